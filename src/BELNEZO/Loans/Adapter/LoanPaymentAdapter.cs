@@ -1,0 +1,9 @@
+namespace GARVEREL.BELNEZO.Loans.Adapter
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class LoanPaymentAdapter
+    {
+    }
+}

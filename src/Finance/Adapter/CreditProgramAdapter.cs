@@ -1,0 +1,51 @@
+using MetroFramework;
+using GARVEREL.Database;
+using GARVEREL.Finance.Class;
+using System;
+using System.Windows.Forms;
+
+namespace GARVEREL.Finance.Adapter
+{
+    /// <summary>
+    /// Writes the credit-program settings on cci00 for a member.
+    /// </summary>
+    class CreditProgramAdapter
+    {
+        DatabaseConfiguration dbConfig;
+        CreditLimit cl;
+        string idUser = frmLogin.idUser;
+
+        /// <summary>
+        /// Same shape as the charge limit update: running = new limit - (old limit - old running),
+        /// so old 1000 with running 400 and a new 1500 gives running 900.
+        /// </summary>
+        internal void UpdateCreditProgramLimit(CreditProgram cl)
+        {
+            try
+            {
+                dbConfig = new DatabaseConfiguration();
+                dbConfig.Set_Connection(dbConfig.ConnectionString);
+                dbConfig.Begin_transaction(dbConfig.conn);
+                // runningCreditProgram must come before creditProgramLimit in SET so it reads the
+                // old limit.
+                dbConfig.Execute_Tsql(string.Format("update cci00 set idUser = @idUser,  runningCreditProgram=((@creditProgramLimit) - (creditProgramLimit - runningCreditProgram)) , creditProgramLimit = @creditProgramLimit, allowCreditProgram = @allowCreditProgram  where memberId = @memberId"), dbConfig.conn);
+                dbConfig.cmd.Parameters.AddWithValue("@memberId", cl.memberID);
+                dbConfig.cmd.Parameters.AddWithValue("@creditProgramLimit", cl.CreditProgramLimit);
+                // The statement has no @runningChargeLimit placeholder; this value is not used.
+                dbConfig.cmd.Parameters.AddWithValue("@runningChargeLimit", cl.RunningCreditProgramLimit);
+                dbConfig.cmd.Parameters.AddWithValue("@allowCreditProgram", cl.AllowCreditProgram);
+                dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
+                dbConfig.cmd.ExecuteNonQuery();
+
+                dbConfig.trans.Commit();
+                dbConfig.Close_Connection(dbConfig.conn);
+            }
+            catch (Exception exc)
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                MetroMessageBox.Show(new Form2(), exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
