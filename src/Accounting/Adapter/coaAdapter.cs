@@ -4,7 +4,6 @@ using MySql.Data.MySqlClient;
 using GARVEREL.Database;
 using GARVEREL.Accounting.Class;
 using System.Data;
-using GARVEREL.AccountsPayable.Adapter;
 
 namespace GARVEREL.Accounting.Adapter
 {

@@ -9,7 +9,7 @@ using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MySql.Data.MySqlClient;
-using GARVEREL.GeneralConfiguration.Class.GenAPI;
+using static GARVEREL.GeneralConfiguration.Class.GenAPI;
 using GARVEREL.Database;
 
 namespace GARVEREL.Customer.Adapter

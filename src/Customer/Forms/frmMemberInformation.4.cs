@@ -3,7 +3,6 @@ using DPFP.Capture;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using MySql.Data.MySqlClient;
-using GARVEREL.Class;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -10,11 +10,7 @@ using System.Text.RegularExpressions;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
 using GARVEREL.Systems.Setup.Adapter;
-using GARVEREL.Sytems.Setup.Adapter;
-using GARVEREL.Systems.CodeMaster.Adapter;
 
-using GARVEREL.Util.Db;
-using GARVEREL.Util;
 
 using DPFP;
 using DPFP.Capture;

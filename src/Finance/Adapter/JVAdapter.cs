@@ -240,7 +240,7 @@ namespace GARVEREL.Finance.Adapter
                             {
                                 //INTEREST
                                 AInterest interest2 = new AInterest();
-                                Interest sldinterest = new Interest();
+                                BELNEZO.Savings.Model.Transaction.Interest sldinterest = new BELNEZO.Savings.Model.Transaction.Interest();
                                 sldinterest.Account = new Depositor();
                                 sldinterest.CrossReference = reference;
                                 sldinterest.Account.DepositorType = new TypeOfDepositor();

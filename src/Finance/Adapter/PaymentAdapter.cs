@@ -1,11 +1,8 @@
 using System.Data.SqlClient;
 using GARVEREL.Finance.Classes;
 using GARVEREL.Finance.Class;
-using GARVEREL.AP;
-using GARVEREL.AP.Model;
 using GARVEREL.Accounting.Class;
 using MySql.Data.MySqlClient;
-using GARVEREL.Finance.Model;
 using GARVEREL.Database;
 
 

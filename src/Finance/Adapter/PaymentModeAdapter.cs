@@ -1,9 +1,7 @@
 using MySql.Data.MySqlClient;
 using GARVEREL.Accounting.Class;
-using GARVEREL.AP;
 using GARVEREL.Finance.Class;
 using GARVEREL.Finance.Classes;
-using GARVEREL.Finance.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -10,22 +10,18 @@ using GARVEREL.Accounting.Class;
 
 using GARVEREL.Accounting.Adapter;
 
-using GARVEREL.AccountingIntegration.Adapter;
-using GARVEREL.AccountingIntegration.Class;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Forms;
 using System.Security.Cryptography;
 using System.Globalization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SMS;
 using DPFP.Gui.Verification;
 using GARVEREL.Global;
 using GARVEREL.Global.Forms;
 using GARVEREL.GeneralConfiguration.Adapter;
 using GARVEREL.GeneralConfiguration.Class;
 using GARVEREL.Accounting.Forms;
-using GARVEREL.Finance.Class.Payable;
 using MySql.Data.MySqlClient;
 
 namespace GARVEREL.Finance.Forms 

@@ -2,7 +2,6 @@ using MetroFramework;
 using Garverel.Systems.Setup.Adapter;
 using Garverel.Systems.Setup.Class;
 using GARVEREL.Finance.Classes;
-using GARVEREL.Finance.Services.Adapter;
 using GARVEREL.GeneralConfiguration.Adapter;
 using GARVEREL.GeneralConfiguration.Class;
 using GARVEREL.Global;

@@ -15,8 +15,6 @@ using GARVEREL.Customer.Class;
 using GARVEREL.Finance.Adapter;
 using GARVEREL.Finance.Classes;
 
-using GARVEREL.Financing.Adapter;
-using GARVEREL.Financing.Class;
 
 using GARVEREL.Inventory.Forms;
 

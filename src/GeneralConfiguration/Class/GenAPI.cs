@@ -1,6 +1,5 @@
 using MetroFramework;
 using Newtonsoft.Json;
-using GARVEREL.Module.Model;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

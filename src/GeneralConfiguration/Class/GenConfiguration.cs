@@ -1,5 +1,4 @@
 using GARVEREL.Database;
-using GARVEREL.Utilities.Classes;
 
 namespace GARVEREL.GeneralConfiguration.Class
 {

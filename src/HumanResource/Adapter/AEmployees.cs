@@ -2,10 +2,6 @@ using MySql.Data.MySqlClient;
 using GARVEREL.Database;
 using GARVEREL.General_Information.Class;
 using GARVEREL.HumanResource.Model;
-using GARVEREL.Module.Adapter;
-using GARVEREL.Module.Model;
-using GARVEREL.UserAccount.Model;
-using GARVEREL.Utilities.Classes;
 using System;
 using System.Data;
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static GARVEREL.IMS_Core;
 
 namespace GARVEREL.Inventory.Adapter
 {

@@ -1,5 +1,5 @@
 using GARVEREL.Database;
-using GARVEREL.GeneralConfiguration.Class.GenAPI;
+using static GARVEREL.GeneralConfiguration.Class.GenAPI;
 using Garverel.Global;
 using Newtonsoft.Json.Linq;
 using System;

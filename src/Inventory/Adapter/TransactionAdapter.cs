@@ -1,6 +1,5 @@
 using MySql.Data.MySqlClient;
 using GARVEREL.Database;
-using GARVEREL.ralleRio.Accounting.Adapter;
 using GARVEREL.Inventory.Transactions;
 using System;
 using System.Data;

@@ -2,7 +2,6 @@ using GARVEREL.Database;
 using GARVEREL.Inventory.Transactions;
 using MySql.Data.MySqlClient;
 using System;
-using GARVEREL.Inventory.Transactions.BatchTransfer;
 using System.Data;
 using GARVEREL.Systems.Setup.Class;
 using Garverel.Global;

@@ -1,6 +1,7 @@
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 using GARVEREL.Database;
+using GARVEREL.Finance.Class;
 using GARVEREL.Global.Class;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Transactions;

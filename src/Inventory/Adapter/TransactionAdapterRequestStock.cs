@@ -3,7 +3,7 @@ using MySql.Data.MySqlClient;
 using MySql.Data;
 using System.Data;
 using GARVEREL.Database;
-using GARVEREL.Inventory.Masterfile;
+using GARVEREL.Finance.Class;
 using System;
 using GARVEREL.Inventory.Transactions;
 using System.Collections.Generic;

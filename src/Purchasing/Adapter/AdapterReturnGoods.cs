@@ -5,7 +5,6 @@ using MySql.Data.MySqlClient;
 using GARVEREL.Database;
 using Garverel.Global;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.Inventory.Transaction;
 using GARVEREL.Systems.Setup.Adapter;
 using GARVEREL.Purchasing.Class;
 using GARVEREL.Purchasing.Transaction;

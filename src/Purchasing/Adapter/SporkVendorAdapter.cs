@@ -1,6 +1,6 @@
 using Newtonsoft.Json.Linq;
 using GARVEREL.Database;
-using GARVEREL.GeneralConfiguration.Class.GenAPI;
+using static GARVEREL.GeneralConfiguration.Class.GenAPI;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -14,7 +14,6 @@ using GARVEREL.Purchasing.Transaction;
 using GARVEREL.Report;
 using GARVEREL.Systems.Administation.Class;
 using GARVEREL.Systems.Administation.Forms;
-using GARVEREL.Systems.Administration.Adapter;
 using GARVEREL.Systems.Setup.Adapter;
 using GARVEREL.Systems.Setup.Class;
 using GARVEREL.Systems.Setup.Forms;

@@ -18,7 +18,6 @@ using System.Globalization;
 using GARVEREL.Purchasing.Transaction;
 using GARVEREL.Report;
 using GARVEREL.Systems.Setup.Class;
-using GARVEREL.Inventory.Transaction;
 using GARVEREL.Global.Forms;
 using Garverel.Global;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using GARVEREL.Global;
-using GARVEREL.Encryption;
 
 namespace GARVEREL.BELNEZO.Loans.Adapter
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GARVEREL.Customer.Classes;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.BELNEZO.Loans.Adapter;
 using GARVEREL.BELNEZO.Loans.Classes;

@@ -6,8 +6,6 @@ using GARVEREL.Database;
 using Garverel.Global;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
-using GARVEREL.BELNEZO.Savings.Model.Lend;
-using GARVEREL.BELNEZO.Savings.Model.Save;
 using GARVEREL.Global;
 
 namespace GARVEREL.BELNEZO.Savings.Adapter

@@ -4,7 +4,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using GARVEREL.Database;
 using System.Data;
-using GARVEREL.BELNEZO.Savings.Model.Share;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
 
 namespace GARVEREL.BELNEZO.Savings.Adapter

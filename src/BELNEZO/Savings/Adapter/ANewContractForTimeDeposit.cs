@@ -1,9 +1,6 @@
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
-using GARVEREL.BELNEZO.Savings.Model.Miscellaneous.TimeDeposit;
-using GARVEREL.BELNEZO.Savings.Model.Miscellaneous;
 using GARVEREL.Database;
 using System;
-using GARVEREL.BELNEZO.Savings.Model.Miscellaneous.DepositorType;
 using Garverel.Global;
 using GARVEREL.Inventory.Adapter;
 namespace GARVEREL.BELNEZO.Savings.Adapter

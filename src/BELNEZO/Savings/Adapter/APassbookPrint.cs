@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GARVEREL.Database;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
 using MySql.Data.MySqlClient;
-using GARVEREL.UI.Messages;
 
 namespace GARVEREL.BELNEZO.Savings.Adapter
 {

@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARVEREL.Database;
-using GARVEREL.BELNEZO.Savings.Util;
-using GARVEREL.BELNEZO.Savings.Provider;
 using MySql.Data.MySqlClient;
-using GARVEREL.UI.Messages;
 
 namespace GARVEREL.BELNEZO.Savings.Adapter
 {

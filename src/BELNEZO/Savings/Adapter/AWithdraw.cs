@@ -1,8 +1,6 @@
 using GARVEREL.Database;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.BELNEZO.Reports;
 using GARVEREL.BELNEZO.Savings.Adapter;
-using GARVEREL.BELNEZO.Savings.Model.Finance;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
 using Garverel.Global;
 using System;

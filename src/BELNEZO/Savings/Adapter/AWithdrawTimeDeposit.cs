@@ -1,6 +1,5 @@
 using GARVEREL.Database;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.BELNEZO.Reports;
 using GARVEREL.BELNEZO.Savings.Adapter;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
 using Garverel.Global;

@@ -2,7 +2,6 @@ using System;
 using GARVEREL.BELNEZO.Savings.Interface;
 using GARVEREL.BELNEZO.Savings.Model;
 using GARVEREL.BELNEZO.Savings.Adapter;
-using GARVEREL.BELNEZO.DailyCollection;
 
 namespace GARVEREL.BELNEZO.Savings.Controller
 {

@@ -2,7 +2,6 @@ using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using GARVEREL.General_Information.Class;
-using GARVEREL.Rules.Business_Rules;
 using GARVEREL.BELNEZO.Savings.Controller;
 using GARVEREL.BELNEZO.Savings.Interface;
 using GARVEREL.BELNEZO.Savings.Model;

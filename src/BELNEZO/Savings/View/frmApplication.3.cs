@@ -1,10 +1,6 @@
 using Microsoft.CSharp;
 using MySql.Data.MySqlClient;
-using GARVEREL.BELNEZO.LoansRetailDivision.View;
-using GARVEREL.BELNEZO.Savings.Class;
-using GARVEREL.BELNEZO.Savings.CRUD;
 using GARVEREL.BELNEZO.Savings.Interface;
-using GARVEREL.BELNEZO.Savings.Presenter;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,7 +1,6 @@
 using GARVEREL.BELNEZO.Savings.Controller.Transaction;
 using GARVEREL.BELNEZO.Savings.Interface.Transaction;
 using GARVEREL.BELNEZO.Savings.Model;
-using GARVEREL.BELNEZO.Savings.Utilities;
 using System;
 using System.Windows.Forms;
 

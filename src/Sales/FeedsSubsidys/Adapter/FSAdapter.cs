@@ -2,7 +2,6 @@ using MySql.Data.MySqlClient;
 using GARVEREL.Accounting.Adapter;
 using GARVEREL.Database;
 using GARVEREL.Sales.FeedsSubsidys.Class;
-using GARVEREL.Systems.Login.Adapter;
 using System;
 using System.Data;
 using System.Linq;
@@ -10,8 +9,6 @@ using System.Windows.Forms;
 using GARVEREL.Global;
 using Garverel.Global;
 using MetroFramework.Forms;
-using GARVEREL.Sales.Setup.Adapter;
-using GARVEREL.Sales.Setup.Class;
 
 
 

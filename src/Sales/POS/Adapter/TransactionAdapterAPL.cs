@@ -1,10 +1,8 @@
-using Garverel.Database;
 using Garverel.Global;
 using GARVEREL.Database;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GARVEREL.Inventory.ClassesAndObject;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Sales.POS.Transactions;
 using MySql.Data.MySqlClient;

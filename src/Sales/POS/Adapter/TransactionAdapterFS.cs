@@ -3,7 +3,6 @@ using Garverel.Global;
 using GARVEREL.Database;
 using GARVEREL.Finance.Classes;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.Inventory.Classes;
 using GARVEREL.Sales.POS.Transactions;
 using System;
 using System.Collections.Generic;

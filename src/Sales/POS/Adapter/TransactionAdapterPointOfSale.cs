@@ -6,7 +6,6 @@ using GARVEREL.Database;
 using MySql.Data.MySqlClient;
 using GARVEREL.Customer.Class;
 using GARVEREL.General_Information.Class;
-using GARVEREL.JobOrder.Class;
 using GARVEREL.Sales.POS.Transactions;
 using GARVEREL.Systems.Setup.Class;
 using GARVEREL.HumanResource.Class;

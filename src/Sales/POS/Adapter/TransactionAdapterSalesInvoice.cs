@@ -11,8 +11,6 @@ using System.Windows.Forms;
 
 using Garverel.Global;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.Member.Class;
-using GARVEREL.Sales.Adapter;
 
 namespace GARVEREL.Sales.POS.Adapter
 {

@@ -7,7 +7,6 @@ using GARVEREL.Accounting.Class;
 using GARVEREL.Sales.POS.Adapter;
 using System;
 using System.Windows.Forms;
-using GARVEREL.Systems.Setup.Forms.Form;
 using MetroFramework;
 
 

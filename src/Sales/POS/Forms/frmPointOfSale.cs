@@ -1,7 +1,6 @@
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
 using GARVEREL.Finance.Adapter;
-using GARVEREL.Font;
 using GARVEREL.HumanResource.Adapter;
 using GARVEREL.HumanResource.Class;
 using GARVEREL.Inventory.Adapter;

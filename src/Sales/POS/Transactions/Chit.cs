@@ -1,24 +1,13 @@
 using MetroFramework;
 using MySql.Data.MySqlClient;
-using GARVEREL.BIR.SDK.DataSet;
-using GARVEREL.BIR.SDK.Service;
-using GARVEREL.Class;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
-using GARVEREL.DataAccess;
-using GARVEREL.EOD;
 using GARVEREL.Finance.Adapter;
 using GARVEREL.Finance.Classes;
-using GARVEREL.Helpers;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Inventory.Class;
-using GARVEREL.Manufacturing.Class;
-using GARVEREL.Reports;
 using GARVEREL.Sales.POS.Adapter;
 using GARVEREL.Systems.Setup.Class;
-using GARVEREL.Systems.Setup.Classes;
-using GARVEREL.Systems.Setup.UI;
-using GARVEREL.Users;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

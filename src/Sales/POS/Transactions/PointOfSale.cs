@@ -1,5 +1,4 @@
 using System;
-using GARVEREL.Class;
 
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -11,13 +10,6 @@ using MySql.Data.MySqlClient;
 using GARVEREL.Systems.Setup.Adapter;
 using GARVEREL.Systems.Setup.Class;
 using GARVEREL.Finance.Classes;
-using GARVEREL.Users;
-using GARVEREL.DataAccess;
-using GARVEREL.Helpers;
-using GARVEREL.Reports;
-using GARVEREL.BIR.SDK.DataSet;
-using GARVEREL.BIR.SDK.Transactions;
-using GARVEREL.Manufacturing.Class;
 using System.Media;
 using System.Xml.Serialization;
 
@@ -26,13 +18,9 @@ using Newtonsoft.Json;
 using MetroFramework;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.EOD;
-using GARVEREL.Systems.Setup.UI;
-using GARVEREL.Systems.Setup.Classes;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
 
-using GARVEREL.BIR.SDK.Service;
 
 
 namespace GARVEREL.Sales.POS.Transactions

@@ -28,7 +28,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// success error is null. On a duplicate it returns false with "Already exist.", and on an
         /// exception it returns false with the exception message.
         /// </summary>
-        public bool saveNewPaiwiBatch(Paiwi paiwi, out string error)
+        public bool saveNewPaiwiBatch(Class.Paiwi paiwi, out string error)
         {
             // This is a local, separate from the dbconfig field. checkBatchIfExist reassigns the
             // field, so this method's transaction and connection are not affected by it.
@@ -86,7 +86,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// applied. Activating is allowed only when the member has no other active batch of the
         /// same type. Otherwise the method rolls back and returns false.
         /// </summary>
-        public bool updatePaiwiBatch(Paiwi paiwi)
+        public bool updatePaiwiBatch(Class.Paiwi paiwi)
         {
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
@@ -130,7 +130,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// Writes the three status flags as given. It does not derive one flag from another, so the
         /// caller must send a consistent combination.
         /// </summary>
-        private void updateActiveStatus(Paiwi paiwi, MySqlConnection conn)
+        private void updateActiveStatus(Class.Paiwi paiwi, MySqlConnection conn)
         {
 
             dbconfig.Execute_Tsql("UPDATE sapb0  set closed=@close, active=@active,cancelled=@cancelled  where memberId=@memberId and lrBatch=@lrBatch and lrType=@lrType;", dbconfig.conn);
@@ -149,7 +149,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// Returns true when at least one active batch of the given type exists for the member,
         /// including the batch being updated itself.
         /// </summary>
-        private bool checkIfHasActiveBatch(Paiwi paiwi, MySqlConnection conn)
+        private bool checkIfHasActiveBatch(Class.Paiwi paiwi, MySqlConnection conn)
         {
             bool result = true;
             dbconfig.Execute_Tsql("SELECT lrBatch FROM sapb0 where memberId=@memberId and active=true and lrType=@lrType;", dbconfig.conn);

@@ -8,7 +8,6 @@ using GARVEREL.Database;
 using GARVEREL.Systems.Setup.Adapter;
 using System.Windows.Forms;
 using System.Data;
-using GARVEREL.MainForms;
 using GARVEREL.Sales.Paiwi.Transaction;
 
 namespace GARVEREL.Sales.Paiwi.Adapter

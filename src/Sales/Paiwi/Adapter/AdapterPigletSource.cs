@@ -2,7 +2,6 @@ using GARVEREL.Database;
 using System.Data;
 using MySql.Data.MySqlClient;
 using GARVEREL.Sales.Paiwi.Class;
-using GARVEREL.MainForms;
 
 namespace GARVEREL.Sales.Paiwi.Adapter
 {

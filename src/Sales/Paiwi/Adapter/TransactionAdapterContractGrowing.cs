@@ -14,8 +14,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARVEREL.Systems.Setup.Class;
-using GARVEREL.Inventory.Transaction;
-using GARVEREL.Utilities;
 using System.Collections.Generic;
 
 namespace GARVEREL.Sales.Paiwi.Adapter

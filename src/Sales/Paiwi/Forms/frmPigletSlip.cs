@@ -1,8 +1,6 @@
 namespace GARVEREL.Sales.Paiwi.Forms
 {
-    using GARVEREL.Global.Classes;
     using GARVEREL.Global.Forms;
-    using GARVEREL.Global.Forms.Reports;
     using GARVEREL.Sales.Paiwi.Adapter;
     using GARVEREL.Sales.Paiwi.Class;
     using GARVEREL.Sales.Paiwi.Transaction;

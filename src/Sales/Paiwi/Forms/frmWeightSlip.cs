@@ -10,7 +10,6 @@ using Garverel.Global;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
 using GARVEREL.Inventory.Adapter;
-using GARVEREL.Sales.Paiwi.Reports.Forms;
 using GARVEREL.Systems.Administation.Class;
 using GARVEREL.Sales.Paiwi.Class;
 using MetroFramework;

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Data;
-using Mysql;
 using Garverel.Global;
 using GARVEREL.Sales.Return.Transactions;
 using GARVEREL.Database;
 using GARVEREL.Finance.Adapter;
-using GARVEREL.Reports.Report.Finance.Classes;
-using GARVEREL.Reports;
-using GARVEREL.Reports.Classes;
 using GARVEREL.Finance.Classes;
-using GARVEREL.Systems.Security.Adapter;
 using GARVEREL.Systems.Setup.Class;
 using GARVEREL.Inventory.Adapter;
 

@@ -4,7 +4,6 @@ using GARVEREL.Finance.Classes;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Sales.Return.Transactions;
 using GARVEREL.Systems.Setup.Class;
-using GARVEREL.Systems.Table;
 using Garverel.Global;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARVEREL.Database;
-using GARVEREL.Util;
 using GARVEREL.Global;
 using GARVEREL.Systems.Administation.Class;
 using GARVEREL.Systems.Setup.Class;

@@ -5,7 +5,6 @@ using GARVEREL.Global;
 using System.Windows.Forms;
 using System.Data;
 using GARVEREL.Database;
-using GARVEREL.Systems.Setup.UserControls;
 
 namespace GARVEREL.Systems.Setup.Adapter
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Data;
 using System.Windows.Forms;
-using GARVEREL.Systems.Setup.UserControls;
 using GARVEREL.Database;
 using GARVEREL.Systems.Setup.Class;
 

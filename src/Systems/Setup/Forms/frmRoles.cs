@@ -1,6 +1,4 @@
 using MetroFramework;
-using GARVEREL.Classes;
-using GARVEREL.Systems.Global;
 using System;
 using System.Windows.Forms;
 

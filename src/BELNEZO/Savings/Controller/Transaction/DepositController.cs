@@ -4,7 +4,6 @@ using GARVEREL.BELNEZO.Savings.Interface.Transaction;
 using GARVEREL.BELNEZO.Savings.Model.Transaction;
 using GARVEREL.BELNEZO.Savings.Adapter;
 using GARVEREL.BELNEZO.Savings.Model;
-using GARVEREL.DB;
 
 namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
 {

@@ -1,6 +1,6 @@
 using GARVEREL.BELNEZO.Savings.Controller.Transaction;
 using GARVEREL.BELNEZO.Savings.Model;
-using GARVEREL.BELNEZO.Savings.Model.Transaction.ComputationOfInterest;
+using static GARVEREL.BELNEZO.Savings.Model.Transaction.ComputationOfInterest;
 using System.Collections.Generic;
 
 namespace GARVEREL.BELNEZO.Savings.Interface.Transaction

@@ -1,0 +1,206 @@
+// Stand-in for the MetroFramework UI library (not served by the NuGet registry here).
+// The themed controls are the plain Windows Forms controls with the extra members the code sets;
+// the styling members are stored and otherwise ignored. MetroMessageBox shows a real message box.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MetroFramework
+{
+    public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green }
+    public enum MetroThemeStyle { Default, Light, Dark }
+    public enum MetroButtonSize { Small, Medium, Tall }
+    public enum MetroCheckBoxSize { Small, Medium, Tall }
+    public enum MetroComboBoxSize { Small, Medium, Tall }
+    public enum MetroLabelSize { Small, Medium, Tall }
+    public enum MetroLabelWeight { Light, Regular, Bold }
+    public enum MetroLinkSize { Small, Medium, Tall }
+    public enum MetroTabControlWeight { Light, Regular, Bold }
+    public enum MetroTextBoxSize { Small, Medium, Tall }
+    public enum MetroTextBoxWeight { Light, Regular, Bold }
+
+    public static class MetroMessageBox
+    {
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        }
+    }
+}
+
+namespace MetroFramework.Components { internal static class ComponentsNamespace { } }
+namespace MetroFramework.Drawing { internal static class DrawingNamespace { } }
+
+namespace MetroFramework.Forms
+{
+    public enum MetroFormShadowType { None, Flat, DropShadow, SystemShadow, AeroShadow }
+
+    public class MetroForm : Form
+    {
+        public bool Movable { get; set; } = true;
+        public bool Resizable { get; set; } = true;
+        public MetroFormShadowType ShadowType { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+    }
+}
+
+namespace MetroFramework.Controls
+{
+    public class MetroLabel : Label
+    {
+        public MetroLabelSize FontSize { get; set; }
+        public MetroLabelWeight FontWeight { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool UseCustomForeColor { get; set; }
+        public bool UseStyleColors { get; set; }
+        public bool WrapToLine { get; set; }
+    }
+
+    public class MetroTextBox : TextBox
+    {
+        public delegate void ButClick(object sender, EventArgs e);
+
+        public event ButClick ButtonClick;
+
+        public class MetroTextButton : Button
+        {
+            public MetroColorStyle Style { get; set; }
+            public MetroThemeStyle Theme { get; set; }
+            public bool UseSelectable { get; set; }
+        }
+
+        public MetroTextBox()
+        {
+            CustomButton = new MetroTextButton { Visible = false, Dock = DockStyle.Right, Width = 22, Text = "..." };
+            CustomButton.Click += (s, e) => ButtonClick?.Invoke(this, e);
+            Controls.Add(CustomButton);
+        }
+
+        public MetroTextButton CustomButton { get; }
+        public MetroTextBoxSize FontSize { get; set; }
+        public MetroTextBoxWeight FontWeight { get; set; }
+        public string PromptText { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool UseCustomForeColor { get; set; }
+        public bool UseSelectable { get; set; }
+        public string WaterMark { get; set; }
+        public Color WaterMarkColor { get; set; }
+        public Font WaterMarkFont { get; set; }
+    }
+
+    public class MetroButton : Button
+    {
+        public MetroButtonSize FontSize { get; set; }
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroPanel : Panel
+    {
+        public bool HorizontalScrollbarBarColor { get; set; }
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+        public int HorizontalScrollbarSize { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool VerticalScrollbarBarColor { get; set; }
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+        public int VerticalScrollbarSize { get; set; }
+    }
+
+    public class MetroComboBox : ComboBox
+    {
+        public MetroComboBoxSize FontSize { get; set; }
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroGrid : DataGridView
+    {
+        public float HighLightPercentage { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool UseCustomForeColor { get; set; }
+        public bool UseStyleColors { get; set; }
+    }
+
+    public class MetroCheckBox : CheckBox
+    {
+        public MetroCheckBoxSize FontSize { get; set; }
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroRadioButton : RadioButton
+    {
+        public MetroCheckBoxSize FontSize { get; set; }
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroToggle : CheckBox
+    {
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroTabPage : TabPage
+    {
+        public bool HorizontalScrollbarBarColor { get; set; }
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+        public int HorizontalScrollbarSize { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public bool VerticalScrollbarBarColor { get; set; }
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+        public int VerticalScrollbarSize { get; set; }
+    }
+
+    public class MetroTabControl : TabControl
+    {
+        public MetroTabControlWeight FontWeight { get; set; }
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+        public bool UseSelectable { get; set; }
+
+        // Hidden pages are taken out of TabPages and put back where they stood.
+        private readonly System.Collections.Generic.Dictionary<TabPage, int> hidden = new System.Collections.Generic.Dictionary<TabPage, int>();
+
+        public void HideTab(TabPage page)
+        {
+            int index = TabPages.IndexOf(page);
+            if (index < 0) return;
+            hidden[page] = index;
+            TabPages.Remove(page);
+        }
+
+        public void ShowTab(TabPage page)
+        {
+            if (TabPages.Contains(page)) return;
+            int index;
+            if (!hidden.TryGetValue(page, out index)) index = TabPages.Count;
+            hidden.Remove(page);
+            TabPages.Insert(Math.Min(index, TabPages.Count), page);
+        }
+    }
+
+    public class MetroLink : Button
+    {
+        public MetroLinkSize FontSize { get; set; }
+        public int ImageSize { get; set; }
+        public Image NoFocusImage { get; set; }
+        public bool UseCustomBackColor { get; set; }
+        public bool UseSelectable { get; set; }
+    }
+
+    public class MetroDateTime : DateTimePicker
+    {
+    }
+
+    public class MetroContextMenu : ContextMenuStrip
+    {
+        public MetroContextMenu() { }
+        public MetroContextMenu(System.ComponentModel.IContainer container) : base(container) { }
+    }
+}
