@@ -14,7 +14,7 @@ namespace GARVEREL.Finance.Adapter
 {
     class BankDepositAdapter
     {
-        String idUser = GARVEREL.FormsUI.DialogsForms.frmLogin.idUser;
+        String idUser = GARVEREL.frmLogin.idUser;
         private DatabaseConfiguration dbConfig;
         private BankDeposit bd;
         private Reference r;

@@ -22,10 +22,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         AdapterSavings adapterSavings;
         ADepositor aDepositor;
         APassbookPrint apassbookprint;
-        String idUser = Garverel.Global.frmLogin.idUser;
-        String segmentCode = Garverel.Global.frmLogin.company.segment.segmentCode;
-        String bsegmentCode = Garverel.Global.frmLogin.company.segment.bsegment.bussinessSegmentCode;
-        String branchCode = Garverel.Global.frmLogin.company.segment.bsegment.branch.branchCode;
+        String idUser = GARVEREL.frmLogin.idUser;
+        String segmentCode = GARVEREL.frmLogin.company.segment.segmentCode;
+        String bsegmentCode = GARVEREL.frmLogin.company.segment.bsegment.bussinessSegmentCode;
+        String branchCode = GARVEREL.frmLogin.company.segment.bsegment.branch.branchCode;
 
         /// <summary>
         /// Returns null on success, or the exception message after rolling back every account in

@@ -12,7 +12,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
     class AdapterSavings
     {
         DatabaseConfiguration dbconfig;
-        String idUser = Garverel.Global.frmLogin.idUser;
+        String idUser = GARVEREL.frmLogin.idUser;
 
         /// <summary>
         /// Balance is the sum of deposits minus the sum of withdrawals over every slsl0 row for the

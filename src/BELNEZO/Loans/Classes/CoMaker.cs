@@ -1,0 +1,12 @@
+namespace GARVEREL.BELNEZO.Loans.Classes
+{
+    /// <summary>
+    /// Loan co-maker child row (slcm0).
+    /// </summary>
+    class CoMaker
+    {
+        public int CmNum { get; set; }
+        public string MemberFullname { get; set; }
+        public int MemberId { get; set; }
+    }
+}
