@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds the program and runs every test on a fresh copy of the database.
+# Installs what is missing (Mono, Xvfb, MariaDB) and starts the private MariaDB (db/start.sh).
+set -euo pipefail
+cd "$(dirname "$0")"
+missing=""
+command -v mono >/dev/null 2>&1 || missing="$missing mono-complete"
+command -v xvfb-run >/dev/null 2>&1 || missing="$missing xvfb xauth"
+[ -x /usr/sbin/mariadbd ] || missing="$missing mariadb-server"
+if [ -n "$missing" ]; then
+  apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
+fi
+bash db/start.sh --fresh
+export MONO_IOMAP=all
+xvfb-run -a dotnet test tests/GARVEREL.Tests/GARVEREL.Tests.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+"
+exit "${PIPESTATUS[0]}"
