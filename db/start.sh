@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the program's private MariaDB server (data in .db/, port 3307 on 127.0.0.1), creates
+# Starts the program's private MariaDB server (data in .db/, on 127.0.0.1 at the DbPort of App.config), creates
 # the program's database and a second one that stands for another branch, the user the program
 # logs in with (App.config), and loads every db/*.sql file in order into both databases.
 #   db/start.sh          start if not running; load the schema into databases that are new
@@ -7,7 +7,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 DIR="$PWD/.db"
-PORT=3307
+PORT=$(grep -o 'key="DbPort" value="[0-9]*"' App.config | grep -o '[0-9]*')
 SOCK="$DIR/sock"
 DBS="sofos2pila sofos2pila_branch"
 client() { mariadb --no-defaults --socket="$SOCK" -uroot "$@"; }
