@@ -39,7 +39,6 @@ namespace GARVEREL.Customer.Forms
         int fingerIndex;
         Rectangle _rectangle;
 
-        private System.ComponentModel.IContainer components;
         private MetroFramework.Controls.MetroTabControl mtMemberInformation;
         private MetroFramework.Controls.MetroTabPage tpPersonalInfo;
         private MetroFramework.Controls.MetroLabel lblMaritalStatus;

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARVEREL.Customer.Forms;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    /// <summary>Customer and member jobs, driven through the forms and adapters.</summary>
+    public class CustomerTests
+    {
+        public CustomerTests()
+        {
+            frmLogin.idUser = "tester";
+            frmLogin.company = new Company { segment = new Segment { segmentCode = "SEG1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } } };
+            Db.Exec("DELETE FROM cci00 WHERE memberId LIKE 'T-%'");
+        }
+
+        /// <summary>Runs action; every message box it opens is closed and its text collected.</summary>
+        internal static List<string> Boxes(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (var fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                            if (fi.FieldType == typeof(string)) texts.Add((string)fi.GetValue(f));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        internal static T Ctl<T>(object form, string name) where T : class
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form) as T;
+        }
+
+        internal static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        [Fact]
+        public void CustomerInformationRegistersACustomerAndShowsIt()
+        {
+            using (var f = new frmCustomerInformation())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txtMemberID").Text = "T-C1";
+                Ctl<ComboBox>(f, "cmbMemberType").SelectedIndex = 0;
+                Ctl<TextBox>(f, "txtLastName").Text = "Dela Cruz";
+                Ctl<TextBox>(f, "txtFirstName").Text = "Juan";
+                Ctl<RadioButton>(f, "rdoMale").Checked = true;
+                Ctl<ComboBox>(f, "cmbMaritalStatus").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtBarangay").Text = "Poblacion";
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member/Customer Successfully registered!", boxes);
+                Assert.Equal("Juan", Db.Scalar("SELECT firstName FROM cci00 WHERE memberId='T-C1'"));
+                Assert.Equal("M", Db.Scalar("SELECT maritalStatus FROM cci00 WHERE memberId='T-C1'"));
+                Assert.Equal(Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C1'").ToString(), Ctl<Control>(f, "dispMemberNum").Text);
+            }
+        }
+    }
+}
