@@ -36,25 +36,6 @@ namespace GARVEREL
         private InvestmentTransactionAdapter ilAdapter;
         private InvestmentTransaction il;
         private InvestmentAccount ia;
-        frmStockCount stockCount;
-        frmTransactionReceiving receiving;
-        frmTransactionIssuance issuance;
-        frmStockRequest requestStock;
-        frmTransactionStockAdjustment adjustment;
-        frmItem item;
-        frmLogin frmlogin;
-        frmRequestTemplate frmrequestTemplate;
-        frmWarehouse frmwareHouse;
-        frmContractGrowing contractGrowing;
-        frmWeightSlip weightSlip;
-        frmMortalitySlip mortalitySlip;
-        frmPigletSlip pigletSlip;
-        frmReturnFromCustomer returnFromCustomer;
-        frmLR lrbatch;
-
-        frmSegment segment;
-        frmBusinessSegment bsegment;
-        frmBranch branch;
 
         private bool switchMode;
 
