@@ -17,6 +17,7 @@ namespace GARVEREL.Tests
             frmLogin.idUser = "tester";
             frmLogin.company = new Company { segment = new Segment { segmentCode = "SEG1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } } };
             Db.Exec("DELETE FROM cci00 WHERE memberId LIKE 'T-%'");
+            Db.Exec("DELETE FROM cli00 WHERE memberId LIKE 'T-%'");
         }
 
         /// <summary>Runs action; every message box it opens is closed and its text collected.</summary>
@@ -67,6 +68,62 @@ namespace GARVEREL.Tests
                 Assert.Equal("Juan", Db.Scalar("SELECT firstName FROM cci00 WHERE memberId='T-C1'"));
                 Assert.Equal("M", Db.Scalar("SELECT maritalStatus FROM cci00 WHERE memberId='T-C1'"));
                 Assert.Equal(Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C1'").ToString(), Ctl<Control>(f, "dispMemberNum").Text);
+            }
+        }
+    
+        [Fact]
+        public void CustomerProfileOpensTheReportForTheShownMember()
+        {
+            using (var f = new frmCustomerInformation())
+            {
+                Ctl<TextBox>(f, "txtMemberID").Text = "T-C2";
+                f.printCustomerProfile();
+                var report = Application.OpenForms.OfType<GARVEREL.Customer.Reports.frmCustomerProfile>().Single();
+                var viewer = Ctl<CrystalDecisions.Windows.Forms.CrystalReportViewer>(report, "crystalReportViewer1");
+                Assert.Contains("memberId = T-C2", viewer.ShownText);
+                report.Close();
+            }
+        }
+
+        private static frmYoungCoop YoungCoop(string id, int age)
+        {
+            var f = new frmYoungCoop();
+            f.Show();
+            Ctl<ComboBox>(f, "cmbMemberType").Text = "Regular";
+            Ctl<TextBox>(f, "txtMemberID").Text = id;
+            Ctl<TextBox>(f, "txtLastName").Text = "Santos";
+            Ctl<TextBox>(f, "txtFirstName").Text = "Ana";
+            Ctl<DateTimePicker>(f, "dtpBirthDate").Value = DateTime.Today.AddYears(-age);
+            Ctl<RadioButton>(f, "rdoFemale").Checked = true;
+            foreach (var t in new[] { "txtBarangay", "txtCity", "txtProvince", "txtCountry", "txtZipCode" })
+                Ctl<TextBox>(f, t).Text = "X1";
+            return f;
+        }
+
+        [Fact]
+        public void YoungCoopRegistersAYouthMember()
+        {
+            using (var f = YoungCoop("T-Y1", 12))
+            {
+                Ctl<TextBox>(f, "txtFatherLastName").Text = "Santos";
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member successfully saved.", boxes);
+                var row = Db.Table("SELECT memberType, gender, fatherSurName, memberStatus FROM cli00 WHERE memberId='T-Y1'").Rows[0];
+                Assert.Equal("Regular", row["memberType"]);
+                Assert.Equal("FEMALE", row["gender"]);
+                Assert.Equal("Santos", row["fatherSurName"]);
+                Assert.Equal(1, row["memberStatus"]);
+            }
+        }
+
+        [Fact]
+        public void YoungCoopRefusesAnAgeOutsideTheMemberType()
+        {
+            using (var f = YoungCoop("T-Y2", 20))
+            {
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Age must be 10 to 17 for Regular members.", boxes);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cli00 WHERE memberId='T-Y2'"));
             }
         }
     }
