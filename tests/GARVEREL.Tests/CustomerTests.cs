@@ -21,7 +21,7 @@ namespace GARVEREL.Tests
         }
 
         /// <summary>Runs action; every message box it opens is closed and its text collected.</summary>
-        internal static List<string> Boxes(Action action)
+        internal static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -32,7 +32,7 @@ namespace GARVEREL.Tests
                     {
                         foreach (var fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                             if (fi.FieldType == typeof(string)) texts.Add((string)fi.GetValue(f));
-                        f.Close();
+                        f.DialogResult = answer;
                     }
             };
             timer.Start();

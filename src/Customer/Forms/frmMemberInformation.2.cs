@@ -84,6 +84,7 @@ namespace GARVEREL.Customer.Forms
                 txtPagIbig.Text = ci.PagibigNo;
                 txtPhilHealth.Text = ci.PhilhealthNo;
                 txtBranchCode.Text = ci.BranchCode;
+                lblCodeBranch.Text = ci.BranchCode;
                 // Disposes the previous member's bitmap before loading a new one, which releases
                 // the GDI handle and the lock on the file it was read from.
                 if (pcbAttach.Image != null)

@@ -37,11 +37,11 @@ namespace GARVEREL.Customer.Forms
             {
                 foreach (DataRow r in dt.Rows)
                 {
-                    // These assignments run once because the loop only runs for a single row. The
-                    // code goes into txtBranchCode and the details into lblCodeBranch, which is
-                    // the reverse of frm_PassValue, where the description goes into txtBranchCode.
-                    txtBranchCode.Text = branchCodeNo;
-                    lblCodeBranch.Text = branchDetails;
+                    // These assignments run once because the loop only runs for a single row. As in
+                    // frm_PassValue, the description goes into txtBranchCode and the code into
+                    // lblCodeBranch, which is what the save reads.
+                    txtBranchCode.Text = branchDetails;
+                    lblCodeBranch.Text = branchCodeNo;
                 }
             }
             else
