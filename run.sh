@@ -11,6 +11,8 @@ if [ -n "$missing" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
 fi
 bash db/start.sh
+# The stand-in web services on 127.0.0.1:8765 (left running; a second start finds the port taken and ends).
+python3 stubs/SporkServer.py >/dev/null 2>&1 &
 dotnet build GARVEREL.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+" || true
 export MONO_IOMAP=all
 cd bin/Debug/net48

@@ -11,6 +11,9 @@ if [ -n "$missing" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
 fi
 bash db/start.sh --fresh
+# The stand-in web services (stubs/SporkServer.py) on 127.0.0.1:8765, as the api00 seed rows say.
+python3 stubs/SporkServer.py 2>/dev/null & SPORK=$!
+trap 'kill $SPORK 2>/dev/null' EXIT
 export MONO_IOMAP=all
 xvfb-run -a dotnet test tests/GARVEREL.Tests/GARVEREL.Tests.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+"
 exit "${PIPESTATUS[0]}"
