@@ -26,7 +26,7 @@ namespace GARVEREL.Systems.Administation.Adapter
                   setNewRoles(user, iRoles, dbconfig.conn);
      
                 //update user group in ssu00
-                  updateUserGroup(user.username, dbconfig.conn);              
+                  updateUserGroup(user, dbconfig.conn);              
 
                 dbconfig.trans.Commit();
                 error = "";
@@ -45,12 +45,13 @@ namespace GARVEREL.Systems.Administation.Adapter
             }
         }
 
-        private void updateUserGroup(string _idUser, MySql.Data.MySqlClient.MySqlConnection conn)
+        private void updateUserGroup(GARVEREL.Systems.Administation.Class.User user, MySql.Data.MySqlClient.MySqlConnection conn)
         {
             String query = String.Format("Update ssu00 set userGroup = @userGroup   where iduser=@idUser ");
 
                     dbconfig.Execute_Tsql(query, dbconfig.conn);
-                            dbconfig.cmd.Parameters.AddWithValue("@idUser", _idUser);
+                            dbconfig.cmd.Parameters.AddWithValue("@idUser", user.username);
+                            dbconfig.cmd.Parameters.AddWithValue("@userGroup", user.userGroup);
                             dbconfig.cmd.ExecuteNonQuery();
         }
 
