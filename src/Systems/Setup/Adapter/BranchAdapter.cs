@@ -1,10 +1,11 @@
 using System.Data;
 using GARVEREL.Database;
+using GARVEREL.Systems.Setup.Class;
 using MySql.Data.MySqlClient;
 
 namespace GARVEREL.Systems.Setup.Adapter
 {
-    /// <summary>Finds branches (table ssb00) by code or description.</summary>
+    /// <summary>Finds and adds branches (table ssb00).</summary>
     class BranchAdapter
     {
         DatabaseConfiguration dbconfig;
@@ -37,6 +38,33 @@ namespace GARVEREL.Systems.Setup.Adapter
                 details = dt.Rows[0]["description"].ToString();
             }
             return dt;
+        }
+            /// <summary>Adds the branch under its business segment; false when its code is already there.</summary>
+        public bool registerNewBranch(Branch branch, string businessSegment)
+        {
+            dbconfig = new DatabaseConfiguration();
+            try
+            {
+                dbconfig.Set_Connection(dbconfig.ConnectionString);
+                dbconfig.Begin_transaction(dbconfig.conn);
+                dbconfig.Execute_Tsql("INSERT INTO ssb00 (branchCode, description, businessSegment, idUser) SELECT @branchCode, @description, @businessSegment, @idUser FROM DUAL WHERE NOT EXISTS (SELECT branchCode FROM ssb00 WHERE branchCode = @branchCode)", dbconfig.conn);
+                dbconfig.cmd.Parameters.AddWithValue("@branchCode", branch.branchCode);
+                dbconfig.cmd.Parameters.AddWithValue("@description", branch.description);
+                dbconfig.cmd.Parameters.AddWithValue("@businessSegment", businessSegment);
+                dbconfig.cmd.Parameters.AddWithValue("@idUser", frmLogin.idUser);
+                int rows = dbconfig.cmd.ExecuteNonQuery();
+                dbconfig.trans.Commit();
+                return rows > 0;
+            }
+            catch
+            {
+                dbconfig.Rollback_transaction(dbconfig.conn);
+                throw;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
     }
 }

@@ -1,0 +1,112 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Garverel.Global;
+using GARVEREL.Database;
+using GARVEREL.Systems.Setup.Forms;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    /// <summary>The set-up screens save their records and find them again.</summary>
+    public class SystemSetupTests
+    {
+        static Control ctl(Form f, string name)
+        {
+            return (Control)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        static DataTable list(Form f)
+        {
+            return (DataTable)((DataGridView)ctl(f, "dgvList")).DataSource;
+        }
+
+        public SystemSetupTests()
+        {
+            frmLogin.idUser = "ADMINISTRATOR";
+        }
+
+        [Fact]
+        public void TransactionTypeIsSavedFoundAndStartsItsSeries()
+        {
+            Db.Exec("DELETE FROM sst00 WHERE transType='ZQ'");
+            using (var f = new frmTransactionTypes())
+            {
+                f.Show();
+                ctl(f, "cmbModule").Text = "Inventory";
+                ctl(f, "txtTransType").Text = "ZQ";
+                ctl(f, "txtDescription").Text = "Test Issue";
+                ctl(f, "txtOperand").Text = "-1";
+                Assert.Null(f.save());
+            }
+            using (var f = new frmTransactionTypes())
+            {
+                f.Show();
+                ctl(f, "txtTransType").Text = "ZQ";
+                Assert.Equal("", f.FindTransationType());
+                Assert.Equal("Test Issue", ctl(f, "txtDescription").Text);
+                ctl(f, "txtDescription").Text = "Test Issue 2";
+                Assert.Null(f.save());
+                ctl(f, "txtTransType").Text = "NOPE";
+                Assert.Equal("Transtype does not exist!", f.FindTransationType());
+            }
+            using (var f = new frmTransactionTypes())
+            {
+                f.Show();
+                ctl(f, "txtTransType").Text = "ZQ";
+                ctl(f, "txtDescription").Text = "x";
+                Assert.Equal("Failed to Save. Transaction type already exist.", f.save());
+            }
+
+            var db = new DatabaseConfiguration();
+            db.Set_Connection(db.ConnectionString);
+            db.Open_Connection(db.conn);
+            string code, op; int series;
+            string reference = new Reference().getLastSeries("Test Issue 2", out code, out series, db.conn, "Inventory", out op, 6);
+            db.Close_Connection(db.conn);
+            Assert.Equal("ZQ000001", reference);
+            Assert.Equal("-1", op);
+        }
+
+        [Fact]
+        public void BusinessSegmentBranchAndWarehouseAreSavedAndFound()
+        {
+            Db.Exec("DELETE FROM ssbs0 WHERE businessSegment='ZBS'");
+            Db.Exec("DELETE FROM ssb00 WHERE branchCode='ZB'");
+            Db.Exec("DELETE FROM ssw00 WHERE warehouseCode='ZW'");
+            using (var f = new Garverel.Inventory.Forms.frmBusinessSegment())
+            {
+                f.Show();
+                ctl(f, "txtBusinessSegment").Text = "ZBS";
+                ctl(f, "txtDescription").Text = "TEST BS";
+                ((ComboBox)ctl(f, "cmbSegment")).SelectedIndex = 0;
+                Assert.Null(f.save());
+                Assert.NotNull(f.save());
+                f.search("TEST BS");
+                Assert.Equal("SG01", list(f).Rows[0]["mainSegment"]);
+            }
+            using (var f = new Garverel.Systems.Setup.Forms.frmBranch())
+            {
+                f.Show();
+                ctl(f, "txtBranchCode").Text = "ZB";
+                ctl(f, "txtDescription").Text = "TEST BRANCH";
+                ((ComboBox)ctl(f, "cmbBusinessSegment")).Text = "ZBS";
+                Assert.Null(f.save());
+                f.search("TEST BRANCH");
+                Assert.Equal("ZB", list(f).Rows[0]["branchCode"]);
+            }
+            Assert.Equal("ZBS", Db.Scalar("SELECT businessSegment FROM ssb00 WHERE branchCode='ZB'"));
+            using (var f = new Garverel.Systems.Setup.Forms.frmWarehouse())
+            {
+                f.Show();
+                ctl(f, "txtWarehouseCode").Text = "ZW";
+                ctl(f, "txtDescription").Text = "TEST WH";
+                ((ComboBox)ctl(f, "cmbBranch")).Text = "ZB";
+                Assert.Null(f.save());
+                f.search("TEST WH");
+                Assert.Equal("ZW", list(f).Rows[0]["warehouseCode"]);
+            }
+            Assert.Equal("ZB", Db.Scalar("SELECT branchCode FROM ssw00 WHERE warehouseCode='ZW'"));
+        }
+    }
+}
