@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 missing=""
 command -v mono >/dev/null 2>&1 || missing="$missing mono-complete"
 command -v xvfb-run >/dev/null 2>&1 || missing="$missing xvfb xauth"
+command -v python3 >/dev/null 2>&1 || missing="$missing python3"
 [ -x /usr/sbin/mariadbd ] || missing="$missing mariadb-server"
 if [ -n "$missing" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
