@@ -108,5 +108,28 @@ namespace GARVEREL.Tests
             }
             Assert.Equal("ZB", Db.Scalar("SELECT branchCode FROM ssw00 WHERE warehouseCode='ZW'"));
         }
+            [Fact]
+        public void SmsConfigurationIsSavedAndReadByTheSenders()
+        {
+            using (var f = new GARVEREL.Systems.Administation.Forms.frmSmsConfiguration())
+            {
+                f.Show();
+                ((CheckBox)ctl(f, "chkActive")).Checked = true;
+                ctl(f, "txtPastDue").Text = "Your account is past due.";
+                ((DataTable)((DataGridView)ctl(f, "dgvCodeNums")).DataSource).Rows.Add("C-77");
+                f.save();
+            }
+            Assert.True(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().search("ssms0", "s0")[0].active);
+            Assert.True(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().validateCodeNum("ssms1", "C-77"));
+            Assert.Equal("Your account is past due.", new GARVEREL.Systems.Setup.Adapter.NotificationAdapter().getMessage("PastDue"));
+            using (var f = new GARVEREL.Systems.Administation.Forms.frmSmsConfiguration())
+            {
+                f.Show();
+                Assert.Equal("C-77", ((DataTable)((DataGridView)ctl(f, "dgvCodeNums")).DataSource).Rows[0]["codeNum"]);
+                ((CheckBox)ctl(f, "chkActive")).Checked = false;
+                f.save();
+            }
+            Assert.False(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().search("ssms0", "s0")[0].active);
+        }
     }
 }
