@@ -8,7 +8,6 @@ using GARVEREL.BELNEZO.Savings.Reports;
 using MetroFramework;
 using CrystalDecisions.Shared;
 using System.Diagnostics;
-using GARVEREL.SharedClass.Reports;
 
 namespace GARVEREL.BELNEZO.Savings.View
 {
