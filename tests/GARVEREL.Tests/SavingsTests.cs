@@ -15,7 +15,7 @@ namespace GARVEREL.Tests
         {
             frmLogin.idUser = "tester";
             frmLogin.company = new Company { telmevexBranchCode = "01", warehouse = new Warehouse { warehouseCode = "W01" }, segment = new Segment { segmentCode = "SEG1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } } };
-            foreach (var t in new[] { "slsl2 WHERE transNum IN (SELECT transNum FROM slsl0 WHERE depositorID LIKE 'T-%')", "slsl0 WHERE depositorID LIKE 'T-%'", "slsa0 WHERE depositorID LIKE 'T-%' OR memberID LIKE 'T-%'", "slsa1 WHERE depositorID LIKE 'T-%' OR memberID LIKE 'T-%'", "slsa2 WHERE depositorID LIKE 'T-%'", "cci00 WHERE memberId LIKE 'T-%'", "slsdt WHERE code LIKE 'T%'" })
+            foreach (var t in new[] { "slsl2 WHERE transNum IN (SELECT transNum FROM slsl0 WHERE depositorID LIKE 'T-%')", "slsl0 WHERE depositorID LIKE 'T-%'", "slsa1 WHERE depositorID IN (SELECT depositorID FROM slsa0 WHERE memberID LIKE 'T-%') OR depositorID LIKE 'T-%'", "slsa2 WHERE depositorID IN (SELECT depositorID FROM slsa0 WHERE memberID LIKE 'T-%') OR depositorID LIKE 'T-%'", "slsa0 WHERE depositorID LIKE 'T-%' OR memberID LIKE 'T-%'", "cci00 WHERE memberId LIKE 'T-%'", "slsdt WHERE code LIKE 'X%'" })
                 Db.Exec("DELETE FROM " + t);
             Db.Exec("UPDATE slsdt SET series = 0, certificateNum = 0");
             Db.Exec("UPDATE sst00 SET series = 0 WHERE module IN ('Savings', 'Time Deposit')");
