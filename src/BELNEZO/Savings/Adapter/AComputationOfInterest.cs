@@ -228,6 +228,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", account.DepositorType.Interests.TransNum);
                 dbconfig.cmd.Parameters.AddWithValue("@reference", account.DepositorType.Interests.Reference);
                 dbconfig.cmd.Parameters.AddWithValue("@interest", interest);
+                dbconfig.cmd.Parameters.AddWithValue("@depositorID", account.AccountID);
                 dbconfig.cmd.ExecuteNonQuery();
             }
             catch (Exception)
