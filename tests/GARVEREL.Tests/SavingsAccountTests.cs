@@ -91,5 +91,29 @@ namespace GARVEREL.Tests
             }
             Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM slsa0 WHERE firstName='ANA'"));
         }
+
+        [Fact]
+        public void DepositorBrowserPicksAnAccountAndTheLedgerListsItsLines()
+        {
+            Account("T-RS-10", balance: 700);
+            Db.Exec("INSERT INTO slsl0 (transNum, transDate, reference, transType, depositorID, deposit, balance, linenumber, pageNumber) VALUES (990101, NOW(), 'T990101', 'SD', 'T-RS-10', 700, 700, 1, 1)");
+            using (var b = new frmDepositorBrowser())
+            {
+                Ctl<TextBox>(b, "txtSearch").Text = "juan santos";
+                var grid = Ctl<DataGridView>(b, "dgvDepositors");
+                int row = -1;
+                foreach (DataGridViewRow r in grid.Rows) if ((string)r.Cells["depositorID"].Value == "T-RS-10") row = r.Index;
+                Call(b, "dgvDepositors_CellDoubleClick", b, new DataGridViewCellEventArgs(0, row));
+            }
+            Assert.Equal("T-RS-10", frmDepositorBrowser.depositorid);
+
+            using (var l = new frmRegularSavings())
+            {
+                Ctl<TextBox>(l, "txtdepositorId").Text = frmDepositorBrowser.depositorid;
+                Call(l, "txtdepositorId_Leave", l, EventArgs.Empty);
+                Assert.Equal("700.00", Ctl<Label>(l, "lblNetDeposit").Text);
+                Assert.Equal("T990101", Ctl<DataGridView>(l, "dgvLines").Rows[0].Cells["reference"].Value);
+            }
+        }
     }
 }
