@@ -7,6 +7,6 @@ namespace GARVEREL.BELNEZO.Loans.Classes
     {
         public int CmNum { get; set; }
         public string MemberFullname { get; set; }
-        public int MemberId { get; set; }
+        public string MemberId { get; set; }
     }
 }
