@@ -574,7 +574,7 @@ namespace GARVEREL.Investment.Adapter
         }
 
         /// <summary>
-        /// Builds one ledger row per deposit (DP), withdrawal (WD) or interest entry (IN). Each row
+        /// Builds one ledger row per deposit (ID), withdrawal (IW) or interest entry (IN). Each row
         /// holds its amount in one column and 0 in the other two. The query has no ORDER BY, so
         /// callers that need date order must sort the rows themselves.
         /// </summary>
@@ -586,13 +586,13 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
             MySql.Data.MySqlClient.MySqlDataAdapter da = new MySql.Data.MySqlClient.MySqlDataAdapter("select transDate, reference, amount 'Deposit', 0 'Withdraw', 0 'Interest'"+
-            " from int00 where investmentNumber =@investmentNumber and transType='DP'"+
+            " from int00 where investmentNumber =@investmentNumber and transType='ID'"+
             " UNION ALL "+
             " select transDate, reference, 0 'Deposit', amount 'Withdraw', 0 'Interest'"+
-            " from int00 where investmentNumber = @investmentNumber and transType='WD'"+
+            " from int00 where investmentNumber = @investmentNumber and transType='IW'"+
             " UNION ALL " +
             " select transDate, reference, 0 'Deposit', 0 'Withdraw', amount 'Interest'"+ 
-            " from ini00 where investmentNumber = @investmentNumber and transType='IN'", dbConfig.conn);
+            " from int00 where investmentNumber = @investmentNumber and transType='IN'", dbConfig.conn);
             da.SelectCommand.Parameters.AddWithValue("@investmentNumber", investmentNumber);
             
             da.Fill(dt);

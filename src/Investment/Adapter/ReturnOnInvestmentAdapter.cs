@@ -72,6 +72,7 @@ namespace GARVEREL.Investment.Adapter
             {
                 while (myreader.Read())
                 {
+                    roi.RoiNum = int.Parse(myreader["roiNum"].ToString());
                     roi.PNum = int.Parse(myreader["pNum"].ToString());
                     roi.ProjectName = myreader["projectName"].ToString();
                     roi.ProjectDesc = myreader["projectDesc"].ToString();
@@ -96,6 +97,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.Execute_Tsql($"update inroi set pNum = @pNum, year = @year, percentage = @percentage where roiNum = @roiNum",
                     dbConfig.conn);
 
+                dbConfig.cmd.Parameters.AddWithValue("@roiNum", roi.RoiNum);
                 dbConfig.cmd.Parameters.AddWithValue("@pNum", roi.PNum);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", roi.IdUser);
                 dbConfig.cmd.Parameters.AddWithValue("@year", roi.Year);
@@ -135,6 +137,7 @@ namespace GARVEREL.Investment.Adapter
             {
                 while (myreader.Read())
                 {
+                    roi.RoiNum = int.Parse(myreader["roiNum"].ToString());
                     roi.PNum = int.Parse(myreader["pNum"].ToString());
                     roi.ProjectName = myreader["projectName"].ToString();
                     roi.ProjectDesc = myreader["projectDesc"].ToString();

@@ -8,6 +8,7 @@ namespace GARVEREL.Investment.Classes
         public string IdUser { get; set; }
         public decimal Percentage { get; set; }
         public int PNum { get; set; }
+        public int RoiNum { get; set; }
         public string ProjectDesc { get; set; }
         public string ProjectName { get; set; }
         public string Year { get; set; }
