@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using MetroFramework;
 using MetroFramework.Forms;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
