@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Data;
 using GARVEREL.BELNEZO.Loans.Adapter;
 using GARVEREL.BELNEZO.Loans.Classes;
 using GARVEREL.BELNEZO.Loans.Forms;
@@ -94,6 +95,134 @@ namespace GARVEREL.Tests
             var texts = Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
             Assert.Contains("Description is required!", texts);
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllts"));
+        }
+
+        private frmLoanApplication Application(string memberId, string approved)
+        {
+            var f = new frmLoanApplication();
+            Ui.Set(f, "txtMemberId", memberId);
+            Ui.Call(f, "txtMemberId_Leave", null, EventArgs.Empty);
+            Ui.Set(f, "txtLoanAmount", "30000"); Ui.Set(f, "txtApprovedAmount", approved);
+            Ui.Set(f, "txtTerms", "6"); Ui.Set(f, "txtCashComponent", "5000"); Ui.Set(f, "txtPurpose", "Rice planting");
+            return f;
+        }
+
+        [Fact]
+        public void LoanApplicationOpensTheAccountWithCoMakersCollateralAndRequirements()
+        {
+            var f = Application("LT-1", "24000");
+            Ui.Get<DataGridView>(f, "dgvCoMaker").Rows.Add(0, "LT-2", "Ben C Reyes");
+            Ui.Get<DataGridView>(f, "dgvCollateral").Rows.Add(0, 1, "40000");
+            Ui.Get<DataGridView>(f, "dgvRequirement").Rows[0].Cells["submitted"].Value = true;
+            var texts = Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+
+            Assert.Equal(new[] { "Loan application saved." }, texts);
+            var la = Db.Table("SELECT * FROM slla0 WHERE memberId = 'LT-1'").Rows[0];
+            Assert.Equal("LR0000000001", la["reference"]);
+            Assert.Equal("Ana B Cruz", la["memberName"]);
+            Assert.Equal(24000m, la["balance"]);
+            Assert.Equal(19000m, la["posBalance"]);
+            Assert.Equal(5000m, la["outstandingCashBalance"]);
+            Assert.Equal(4240m, la["monthlyAmortization"]);
+            Assert.Equal("1-1301", la["accountCode"]);
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM slcm0 WHERE accountNum = @0 AND memberId = 'LT-2'", la["accountNum"]));
+            Assert.Equal(40000m, Db.Scalar("SELECT appraiseValue FROM sllac WHERE accountNum = @0 AND collateralNum = 1", la["accountNum"]));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllar WHERE accountNum = @0", la["accountNum"]));
+            Assert.Equal(1, Db.Scalar("SELECT series FROM sst00 WHERE transType = 'LR'"));
+
+            // Loaded back by Next, a requirement ticked off and the collateral removed are updated.
+            var g = new frmLoanApplication();
+            g.mnuNext_Click(null, EventArgs.Empty);
+            Assert.Equal("Update", Ui.Get<Button>(g, "cmdSave").Text);
+            Assert.Equal(new[] { true, false }, Ui.Get<DataGridView>(g, "dgvRequirement").Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells["submitted"].Value));
+            Ui.Get<DataGridView>(g, "dgvRequirement").Rows[0].Cells["submitted"].Value = false;
+            Ui.Set(g, "txtEquity", "1500");
+            Assert.Null(Ui.Call(g, "save"));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sllar"));
+            Assert.Equal(1500m, Db.Scalar("SELECT equity FROM slla0"));
+        }
+
+        [Fact]
+        public void LoanApplicationRefusesUnknownMembersASecondOpenLoanAndAmountsAboveTheCeiling()
+        {
+            Assert.Equal("Please enter a valid member ID.", Ui.Call(Application("NOBODY", "1000"), "validateEntry"));
+            Assert.Equal("The approved amount is above the ceiling of 50,000.00.", Ui.Call(Application("LT-1", "60000"), "save"));
+            Assert.Null(Ui.Call(Application("LT-1", "20000"), "save"));
+            Assert.Equal("The member already has an open loan of this type.", Ui.Call(Application("LT-1", "20000"), "save"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM slla0"));
+        }
+
+        [Fact]
+        public void CollateralAndBatchAreSavedAndBrowsed()
+        {
+            var c = new frmCollateral();
+            Ui.Set(c, "txtCollateralDesc", "Tractor");
+            Ui.Modal(() => Ui.Click(c, "cmdSave_Click"));
+            var num = Convert.ToInt32(Db.Scalar("SELECT collateralNum FROM slcl0 WHERE collateralDesc = 'Tractor'"));
+            c.mnuPrevious_Click(null, EventArgs.Empty);
+            Assert.Equal(num.ToString(), Ui.Get<Control>(c, "txtCollateralNum").Text);
+            Ui.Set(c, "txtCollateralDesc", "Farm Tractor");
+            Ui.Modal(() => Ui.Click(c, "cmdSave_Click"));
+            Assert.Equal("Farm Tractor", Db.Scalar("SELECT collateralDesc FROM slcl0 WHERE collateralNum = @0", num));
+
+            var b = new frmBatch();
+            Ui.Set(b, "txtBatchNo", "x7");
+            Assert.Contains("Please enter a numeric batch number and the servicing unit.", Ui.Modal(() => Ui.Click(b, "cmdSave_Click")));
+            Ui.Set(b, "txtBatchNo", "7"); Ui.Set(b, "txtLandbankServicingUnit", "Lending Center 2");
+            Ui.Modal(() => Ui.Click(b, "cmdSave_Click"));
+            b.mnuNext_Click(null, EventArgs.Empty);
+            Assert.Equal("7", Ui.Get<Control>(b, "txtBatchNo").Text);
+            Assert.Equal("CURRENT", Db.Scalar("SELECT batchStatus FROM sllb0 WHERE batchNo = '7'"));
+            Assert.Equal(2, new BatchAdapter().getBatch().Rows.Count);
+        }
+
+        [Fact]
+        public void MaturedLoansListsOpenLoansWithinTheNoticeInterval()
+        {
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, applicationDate, maturityDate, ltNum, status) VALUES " +
+                "(1, 'LR1', 'LT-1', NOW(), DATE_ADD(CURDATE(), INTERVAL 10 DAY), 1, 'OPEN'), (2, 'LR2', 'LT-2', NOW(), DATE_ADD(CURDATE(), INTERVAL 90 DAY), 1, 'OPEN'), " +
+                "(3, 'LR3', 'LT-2', NOW(), CURDATE(), 1, 'CLOSED')");
+            var grid = Ui.Get<DataGridView>(new frmMaturedLoan(), "dgvMaturedLoan");
+            Assert.Equal(new[] { "LR1" }, ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["reference"]));
+        }
+
+        [Fact]
+        public void CalculatorAmortizesFlatAndDiminishing()
+        {
+            Assert.Equal(1060m, frmLoanCalculator.compute(6000, 6, 12, "Flat"));
+            Assert.Equal(1035.29m, frmLoanCalculator.compute(6000, 6, 12, "Diminishing"));
+            var f = new frmLoanCalculator();
+            Ui.Set(f, "txtAmount", "abc");
+            Assert.Single(Ui.Modal(() => Ui.Click(f, "cmdCompute_Click")));
+            Ui.Set(f, "txtAmount", "6000"); Ui.Set(f, "txtTerms", "6");
+            Ui.Click(f, "cmdCompute_Click");
+            Assert.Equal("360.00", Ui.Get<Control>(f, "txtTotalInterest").Text);
+        }
+
+        [Fact]
+        public void PenaltyAccountIsStoredForTheLoanTypes()
+        {
+            frmLoanAccountConfig.savePenaltyAccount("4-1101");
+            Assert.Equal("4-1101", new LoanTypeAdapter().retrieveLoanType("search", 1).PenaltyAccountCode);
+            frmLoanAccountConfig.savePenaltyAccount("4-1201");
+        }
+
+        [Fact]
+        public void LoanAccountReportOpensTheReportWithTheTypeAndDates()
+        {
+            var dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Reports", "BELNEZO", "Loans");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "LoanAccount.rpt"), "");
+            var f = new frmLoanAccountReport();
+            Ui.Get<DateTimePicker>(f, "dtFrom").Value = new DateTime(2024, 1, 1);
+            Ui.Get<DateTimePicker>(f, "dtTo").Value = new DateTime(2024, 6, 30);
+            Ui.Click(f, "cmdGenerate_Click");
+            var report = System.Windows.Forms.Application.OpenForms.OfType<frmLoanReport>().Last();
+            var doc = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(report, "crystalReportViewer1").ReportSource;
+            Assert.Equal("2024-01-01", doc.Parameters["dtfrom"]);
+            Assert.Equal("2024-06-30", doc.Parameters["dtto"]);
+            Assert.Equal(1, doc.Parameters["type"]);
+            report.Close();
         }
     }
 }
