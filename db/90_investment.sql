@@ -128,3 +128,6 @@ INSERT IGNORE INTO ino00 (optNum, optName, optDesc, interestRate, plusRoi) VALUE
 INSERT IGNORE INTO inip0 (num, monthFrom, monthTo, percentage) VALUES (1, 0, 5, 0), (2, 6, 11, 2), (3, 12, 9999, 5);
 INSERT IGNORE INTO m_relationship (relationship) VALUES ('SPOUSE'), ('SON'), ('DAUGHTER'), ('FATHER'), ('MOTHER'), ('BROTHER'), ('SISTER');
 INSERT IGNORE INTO m_country (country) VALUES ('PHILIPPINES'), ('JAPAN'), ('UNITED STATES');
+INSERT IGNORE INTO sst00 (transType, description, module, series) VALUES ('ID', 'Investment Deposit', 'Investment', 0),
+  ('IW', 'Investment Withdrawal', 'Investment', 0), ('WI', 'Withdraw Interest', 'Investment', 0),
+  ('IN', 'Investment Interest', 'Investment', 0), ('CD', 'Cancelled Document', 'Investment', 0);

@@ -32,7 +32,7 @@ namespace GARVEREL.Tests
         public static void Click(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
 
         /// <summary>Runs the action; every modal window it opens is closed and its text returned.</summary>
-        public static List<string> Modal(Action action)
+        public static List<string> Modal(Action action, DialogResult answer = DialogResult.OK)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -42,6 +42,7 @@ namespace GARVEREL.Tests
                 {
                     var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                    f.DialogResult = answer;
                     f.Close();
                 }
             };

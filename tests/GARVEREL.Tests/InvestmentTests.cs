@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GARVEREL.Investment.Adapter;
+using GARVEREL.Investment.Forms;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class InvestmentTests
+    {
+        public InvestmentTests()
+        {
+            foreach (var t in new[] { "inp00", "inai0", "inai1", "inb00", "int00", "inroi" }) Db.Exec("DELETE FROM " + t);
+            Db.Exec("UPDATE sst00 SET series = 0 WHERE module = 'Investment'");
+            Db.Exec("DELETE FROM cci00 WHERE memberId = 'IV-1'");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, middleName, lastName) VALUES ('IV-1','Carla','D','Santos')");
+            Db.Exec("INSERT INTO inp00 (pNum, projectName, projectDesc, maxInvestment, status) VALUES (1, 'Feedmill', 'Feed mill expansion', 1000000, 'OPEN')");
+        }
+
+        /// <summary>An OPEN full account 01-01-00001 (inaNum 1) with portfolio P-1 holding the balance.</summary>
+        private static void Account(decimal balance, string contractStart = "2023-01-01")
+        {
+            Db.Exec("INSERT INTO inai0 (inaNum, memberId, investmentNumber, memberName, investmentDate, pNum, optNum, partial, status, accountBalance, accountType, series) VALUES (1, 'IV-1', '01-01-00001', 'Carla D Santos', '2023-01-01', 1, 1, 0, 'OPEN', @0, 'I', 1)", balance);
+            Db.Exec("INSERT INTO inai1 (inai1Num, portfolioNumber, inaNum, status, terms, accountBalance, contractStart, maturityDate, withCertificate, controlNumber) VALUES (1, 'P-1', 1, 'OPEN', 5, @0, @1, DATE_ADD(@1, INTERVAL 5 YEAR), 1, 'CN-1')", balance, contractStart);
+        }
+
+        [Fact]
+        public void ProjectIsCreatedAndRefusedWithoutAName()
+        {
+            var f = new frmInvestmentProject();
+            Ui.Get<ComboBox>(f, "cmbStatus").Text = "OPEN";
+            Ui.Set(f, "txtProjectDesc", "Rice mill");
+            Assert.Contains("Project Name is required\n", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Ui.Set(f, "txtProjectName", "Ricemill"); Ui.Set(f, "txtMaxInvestment", "2,500,000.00");
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+            Assert.Equal(2500000m, Db.Scalar("SELECT maxInvestment FROM inp00 WHERE projectName = 'Ricemill' AND pNum = 2"));
+        }
+
+        [Fact]
+        public void AccountIsOpenedWithItsPortfolioAndBeneficiary()
+        {
+            var f = new frmInvestmentAccount();
+            f.Show();
+            Ui.Set(f, "txtMemberId", "IV-1"); Ui.Set(f, "txtName", "Carla D Santos");
+            Ui.Get<ComboBox>(f, "cmbProjects").SelectedValue = 1;
+            Ui.Get<ComboBox>(f, "cmbOptions").SelectedValue = 1;
+            var grid = Ui.Get<DataGridView>(f, "dgvBeneficiaries");
+            grid.Rows.Add(null, "Santos", "Dino", "E", "2001-05-01", "SON");
+            var texts = Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+
+            Assert.Equal(new[] { "Account Saved." }, texts);
+            var ia = Db.Table("SELECT * FROM inai0").Rows[0];
+            Assert.Equal("01-01-00001", ia["investmentNumber"]);
+            Assert.Equal("OPEN", ia["status"]);
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM inai1 WHERE inaNum = @0", ia["inaNum"]));
+            Assert.Equal("SON", Db.Scalar("SELECT relationship FROM inb00 WHERE investmentNumber = '01-01-00001' AND firstName = 'Dino'"));
+            Assert.Contains("SPOUSE", new GARVEREL.Systems.DAO.RelationshipAdapter().getRelationshipAutocomplete().Cast<string>());
+        }
+
+        private frmInvestmentTransactions Transaction(string type, string amount)
+        {
+            var f = new frmInvestmentTransactions();
+            f.Show();
+            Ui.Set(f, "txtMemberId", "IV-1"); Ui.Set(f, "txtName", "Carla D Santos");
+            var grid = Ui.Get<DataGridView>(f, "dgvTransactions");
+            grid.Rows.Add();
+            var r = grid.Rows[0];
+            r.Cells["inaNum"].Value = "1"; r.Cells["investmentNumber"].Value = "01-01-00001"; r.Cells["portfolioNumber"].Value = "P-1";
+            r.Cells["transType"].Value = type; r.Cells["amount"].Value = amount;
+            r.Cells["accountBalance"].Value = Db.Scalar("SELECT accountBalance FROM inai0").ToString();
+            r.Cells["partial"].Value = "0"; r.Cells["pNum"].Value = "1"; r.Cells["optNum"].Value = "1"; r.Cells["interestBalance"].Value = "0";
+            return f;
+        }
+
+        [Fact]
+        public void DepositAndWithdrawalMoveTheBalances()
+        {
+            Account(0);
+            var texts = Ui.Modal(() => Ui.Click(Transaction("Deposit", "40000"), "cmdSave_Click"), DialogResult.Yes);
+            Assert.Contains("Deposit amount must be 50,000 and above for first investment deposit!", texts);
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM int00"));
+
+            texts = Ui.Modal(() => Ui.Click(Transaction("Deposit", "60000"), "cmdSave_Click"), DialogResult.Yes);
+            Assert.Contains("Transaction Committed", texts);
+            Assert.Equal(60000m, Db.Scalar("SELECT accountBalance FROM inai1 WHERE portfolioNumber = 'P-1'"));
+            Assert.Equal(60000m, Db.Scalar("SELECT totalInvestment FROM inp00 WHERE pNum = 1"));
+            Assert.Equal("ID", Db.Scalar("SELECT transType FROM int00"));
+
+            texts = Ui.Modal(() => Ui.Click(Transaction("Withdraw", "70000"), "cmdSave_Click"), DialogResult.Yes);
+            Assert.Contains("Account balance is less than the amount to withdraw!", texts);
+            Ui.Modal(() => Ui.Click(Transaction("Withdraw", "10000"), "cmdSave_Click"), DialogResult.Yes);
+            Assert.Equal(50000m, Db.Scalar("SELECT accountBalance FROM inai0"));
+
+            var ledger = new frmInvestmentLedger();
+            Ui.Set(ledger, "txtInvestmentNumber", "01-01-00001");
+            ledger.showLedger();
+            var rows = ((DataTable)Ui.Get<DataGridView>(ledger, "dgvLedger").DataSource).Rows;
+            Assert.Equal(new[] { 60000m, 0m }, rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["Deposit"])));
+            Assert.Equal(10000m, Convert.ToDecimal(rows[1]["Withdraw"]));
+        }
+    }
+}
