@@ -100,5 +100,59 @@ namespace GARVEREL.Tests
             Assert.Equal(new[] { 60000m, 0m }, rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["Deposit"])));
             Assert.Equal(10000m, Convert.ToDecimal(rows[1]["Withdraw"]));
         }
+
+        [Fact]
+        public void InterestIsComputedPostedAndTransferredToCapital()
+        {
+            Account(100000);
+            Db.Exec("INSERT INTO int00 (transNum, reference, memberId, transType, transDate, amount, investmentNumber, portfolioNumber, inaNum) VALUES (1, 'ID0000000001', 'IV-1', 'ID', '2023-01-01', 100000, '01-01-00001', 'P-1', 1)");
+            var f = new frmInterestComputation();
+            Ui.Set(f, "txtYear", "24");
+            Assert.Contains("Please enter the year, e.g. 2024.", Ui.Modal(() => Ui.Click(f, "cmdCompute_Click")));
+            Ui.Set(f, "txtYear", "2024");
+            Ui.Click(f, "cmdCompute_Click");
+            Assert.Equal(5000m, ((DataTable)Ui.Get<DataGridView>(f, "dgvInterest").DataSource).Rows[0]["amount"]);
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+            Assert.Equal(5000m, Db.Scalar("SELECT amount FROM int00 WHERE transType = 'IN' AND status = 'O' AND year = '2024'"));
+            Assert.Equal(5000m, Db.Scalar("SELECT interestBalance FROM inai1 WHERE portfolioNumber = 'P-1'"));
+
+            var t = new frmTransferInterestToCapital();
+            Ui.Set(t, "txtYear", "2024");
+            Ui.Click(t, "cmdLoad_Click");
+            Ui.Modal(() => Ui.Click(t, "cmdTransfer_Click"));
+            Assert.Equal("C", Db.Scalar("SELECT status FROM int00 WHERE transType = 'IN'"));
+            Assert.Equal(5000m, Db.Scalar("SELECT amount FROM int00 WHERE transType = 'WI'"));
+            Assert.Equal(105000m, Db.Scalar("SELECT accountBalance FROM inai0"));
+            Assert.Equal(0m, Db.Scalar("SELECT interestBalance FROM inai1 WHERE portfolioNumber = 'P-1'"));
+        }
+
+        [Fact]
+        public void RoiRateIsAddedUpdatedAndNotRepeated()
+        {
+            var f = new frmReturnOnInvestment();
+            Ui.Set(f, "txtYear", "2024"); Ui.Set(f, "txtPercentage", "2.5");
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+            Ui.Set(f, "txtYear", "2024"); Ui.Set(f, "txtPercentage", "3");
+            Assert.Contains("This project already has a rate for 2024.", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Ui.Click(f, "cmdNext_Click");
+            Assert.Equal("Update", Ui.Get<Button>(f, "cmdSave").Text);
+            Ui.Set(f, "txtPercentage", "4");
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+            Assert.Equal(new object[] { 4m }, Db.Table("SELECT percentage FROM inroi WHERE pNum = 1 AND year = '2024'").Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        [Fact]
+        public void CertificatesAreUpdatedAndMaturingOnesListed()
+        {
+            Account(60000, DateTime.Today.AddYears(-5).AddDays(10).ToString("yyyy-MM-dd"));
+            var f = new frmInvestmentCertificate();
+            var grid = Ui.Get<DataGridView>(f, "dgvCertificate");
+            Assert.Equal(1, grid.Rows.Count);
+            grid.Rows[0].Cells["certStatus"].Value = "RELEASED";
+            grid.Rows[0].Cells["receivedBy"].Value = "Carla D Santos";
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+            Assert.Equal("RELEASED", Db.Scalar("SELECT certStatus FROM inai1 WHERE portfolioNumber = 'P-1'"));
+            Assert.Equal(1, Ui.Get<DataGridView>(new frmMaturedAccounts(), "dgvMatured").Rows.Count);
+        }
     }
 }
