@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Adapter;
 using Garverel.Global;
-using Garverel.Global.Class;
 using System.Data;
 using GARVEREL.Inventory.Transactions;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using GARVEREL.Inventory.Forms;
-using Transactions.Forms;
 using GARVEREL.Purchasing.Class;
 using MetroFramework.Controls;
 
@@ -20,56 +18,6 @@ namespace GARVEREL
 {
     public partial class frmTransactionReceiving : MetroForm
     {
-        Garverel.Inventory.Forms.frmSelectItem selectItem;
-        frmBrowserItemAdminUse selectItemForAdminUse;
-        DataTable dt = new DataTable();
-        DataTable dtAll;
-        GARVEREL.Inventory.Adapter.ItemAdapter iAdapter = new ItemAdapter();
-        Item item = new Item();
-        TransactionAdapter transAdapter = new TransactionAdapter();
-        TransactionAdapterReceiving transAdapterReceiving = new TransactionAdapterReceiving();
-        Receiving receiving = new Receiving();
-        Reference reference = new Reference();
-        Form2 mainForm;
-        bool currentColumnBarcode = false;
-        public bool morethanOneResult = false;
-        public bool activeForm = false;
-        static internal object rowIndex;
-        bool forCorrection = false;
-        StockTransferReverse reverse = new StockTransferReverse();
-
-        private MetroFramework.Controls.MetroTextBox txtCrossReference;
-        private MetroFramework.Controls.MetroTextBox txtFromWarehouse;
-        private MetroFramework.Controls.MetroButton btnSave;
-        private MetroFramework.Controls.MetroTextBox txtTotal;
-        private MetroFramework.Controls.MetroTextBox txtRemarks;
-        public MetroFramework.Controls.MetroGrid dgvReceiving;
-        private MetroFramework.Controls.MetroComboBox cmbTranstype;
-        private DateTimePicker dtpDate;
-        public MetroFramework.Controls.MetroTextBox txtInventoryReference;
-        public MetroFramework.Controls.MetroTextBox txtInvReqTransNum;
-        private MetroFramework.Controls.MetroLabel lblReference;
-        private MetroFramework.Controls.MetroTextBox txtVendorCode;
-        private DateTimePicker dtRRSystemDate;
-        private MetroCheckBox chkDummyRR;
-        private MetroCheckBox chkManualRR;
-        private DataGridViewTextBoxColumn Barcode;
-        private DataGridViewTextBoxColumn ItemCode;
-        private DataGridViewTextBoxColumn itemDescription;
-        private DataGridViewTextBoxColumn uomCode;
-        private DataGridViewTextBoxColumn uomDescription;
-        private DataGridViewTextBoxColumn quantity;
-        private DataGridViewTextBoxColumn price;
-        private DataGridViewTextBoxColumn total;
-        private DataGridViewTextBoxColumn accountCode;
-        private DataGridViewComboBoxColumn warehouse;
-        private DataGridViewTextBoxColumn conversion;
-        private DataGridViewTextBoxColumn totalConversion;
-        private DataGridViewTextBoxColumn maxQTY;
-        private DataGridViewTextBoxColumn stPrice;
-        DataGridViewTextBoxColumn runningVal;
-        private int itemCounter;
-        string warehouseCode;
         /// <summary>
         /// Looks up the scanned value in the given column and fills the row, opens the item picker,
         /// or rejects a barcode already in the grid.

@@ -34,17 +34,17 @@ namespace GARVEREL
         private frmBrowserItemAdminUse selectItemForAdminUse;
         private WarehouseAdapter whsAdapter;
 
-        private DataTable dt,dtAll,
+        private DataTable dt = new DataTable(),dtAll,
                           transtype;
-        private ItemAdapter iAdapter;
-        private GARVEREL.Inventory.Class.Item item;
+        private ItemAdapter iAdapter = new ItemAdapter();
+        private GARVEREL.Inventory.Class.Item item = new GARVEREL.Inventory.Class.Item();
 
-        private TransactionAdapter transAdapter;
+        private TransactionAdapter transAdapter = new TransactionAdapter();
 
-        private TransactionAdapterReceiving transAdapterReceiving;
+        private TransactionAdapterReceiving transAdapterReceiving = new TransactionAdapterReceiving();
         
-        private GARVEREL.Inventory.Transactions.Receiving receiving;
-        private Garverel.Global.Reference reference;
+        private GARVEREL.Inventory.Transactions.Receiving receiving = new GARVEREL.Inventory.Transactions.Receiving();
+        private Garverel.Global.Reference reference = new Garverel.Global.Reference();
 
         private Form2 mainForm;
 
@@ -62,7 +62,7 @@ namespace GARVEREL
         internal static object rowIndex;
 
         private Form2 form2;
-        private StockTransferReverse reverse;
+        private StockTransferReverse reverse = new StockTransferReverse();
 
         private IContainer components;
         private MetroLabel metroLabel10;

@@ -47,7 +47,7 @@ namespace GARVEREL.Inventory.Adapter
                 
                     // The item number is drawn inside the same transaction so it is released by
                     // the rollback if any later step fails.
-                    item.itemNum=(string)tnum.selectTransNum(dbconfig.conn,"II000","iNum");
+                    item.itemNum=tnum.selectTransNum(dbconfig.conn,"II000","iNum");
                     resultmessage += iadapter.insertItem(dbconfig.conn,item, item.itemNum);
                     // Runs after insertItem on the same connection and transaction, so a duplicate
                     // UOM also undoes the item insert.

@@ -18,8 +18,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Garverel.Inventory.Forms;
-using Garverel.Inventory.Reports;
-using Garverel.Global.Class;
 
 namespace GARVEREL.Inventory.Forms
 {
