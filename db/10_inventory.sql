@@ -57,9 +57,9 @@ CREATE TABLE IF NOT EXISTS ii000 (
   isTaxable TINYINT(1) NOT NULL DEFAULT 0,
   allowSrCitizenDiscount TINYINT(1) NOT NULL DEFAULT 0,
   srpercentage DECIMAL(18,4) NOT NULL DEFAULT 0,
-  outrightDiscount TINYINT(1) NOT NULL DEFAULT 0,
-  trackingRebate TINYINT(1) NOT NULL DEFAULT 0,
-  cashDiscount TINYINT(1) NOT NULL DEFAULT 0,
+  outrightDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  trackingRebate DECIMAL(18,4) NOT NULL DEFAULT 0,
+  cashDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
   freeze TINYINT(1) NOT NULL DEFAULT 0,
   lastFreezedBy VARCHAR(50),
   allowDecQty TINYINT(1) NOT NULL DEFAULT 0,
@@ -423,3 +423,8 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
 INSERT INTO ssb00 (branchCode, description) SELECT 'MAIN', 'Main Branch' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssb00 WHERE branchCode = 'MAIN');
 INSERT INTO ssw00 (warehouseCode, description, branchCode) SELECT 'WH01', 'Main Warehouse', 'MAIN' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssw00 WHERE warehouseCode = 'WH01');
 INSERT INTO iuom0 (uomCode, description, conversion) SELECT 'PCS', 'Pieces', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM iuom0 WHERE uomCode = 'PCS');
+
+-- POS kanego discount categories, left-joined by the item look-ups (the POS part owns it).
+CREATE TABLE IF NOT EXISTS sdsc0 (
+  catid INT NOT NULL PRIMARY KEY
+);
