@@ -49,7 +49,7 @@ CREATE TABLE IF NOT EXISTS ii000 (
   iscNum INT NOT NULL DEFAULT 0,
   isscNum INT NOT NULL DEFAULT 0,
   packaging VARCHAR(20) NOT NULL DEFAULT '0',
-  runningQuantity DECIMAL(18,4) UNSIGNED NOT NULL DEFAULT 0,
+  runningQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
   runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
   dummyRunVal DECIMAL(18,4) NOT NULL DEFAULT 0,
   wholesalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -90,6 +90,17 @@ CREATE TABLE IF NOT EXISTS iiuom (
   idUser VARCHAR(50),
   KEY (itemCode), KEY (barcode)
 );
+
+-- The code reports insufficient stock when the server refuses an on-hand quantity below zero
+-- with "Out of range" (as strict mode does); the server here runs without strict mode.
+DELIMITER //
+CREATE TRIGGER IF NOT EXISTS ii000_no_negative_stock BEFORE UPDATE ON ii000 FOR EACH ROW
+BEGIN
+  IF NEW.runningQuantity < 0 THEN
+    SIGNAL SQLSTATE '22003' SET MESSAGE_TEXT = 'Out of range value for column ''runningQuantity'' at row 1';
+  END IF;
+END//
+DELIMITER ;
 
 -- Receiving (RR/TR...): header and lines.
 CREATE TABLE IF NOT EXISTS iir00 (
