@@ -34,5 +34,38 @@ namespace GARVEREL.Tests
             Assert.Equal("Z Feeds", rows.Rows[0]["category"]);
             Assert.Equal(true, rows.Rows[0]["taxable"]);
         }
+
+        [Fact]
+        public void UnitOfMeasureFormRefusesAZeroConversionAndSavesAValidUnit()
+        {
+            Db.Exec("DELETE FROM iuom0 WHERE uomCode = 'ZBG'");
+            using (var form = new frmUnitOfMeasure())
+            {
+                form.AddNew();
+                Ui.Get<TextBox>(form, "txtUomCode").Text = "zbg";
+                Ui.Get<TextBox>(form, "txtDescription").Text = "Z Bag";
+                Ui.Get<TextBox>(form, "txtConversion").Text = "0";
+                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "UOM code, description and a conversion above zero required." }, shown);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM iuom0 WHERE uomCode='ZBG'"));
+
+                Ui.Get<TextBox>(form, "txtConversion").Text = "50";
+                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Saved." }, shown);
+            }
+            Assert.Equal(50m, System.Convert.ToDecimal(Db.Scalar("SELECT conversion FROM iuom0 WHERE uomCode='ZBG'")));
+        }
+
+        [Fact]
+        public void SubCategoriesAreAddedByName()
+        {
+            Db.Exec("DELETE FROM isc00 WHERE subcategory = 'Z Tools'");
+            using (var form = new frmCategory())
+            {
+                Ui.Get<TextBox>(form, "txtSubcategory").Text = "Z Tools";
+                Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSaveSub_Click", null, null));
+            }
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM isc00 WHERE subcategory='Z Tools'"));
+        }
     }
 }

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GARVEREL.Inventory.Adapter;
+using GARVEREL.Inventory.Class;
+using GARVEREL.Inventory.Forms;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class InventoryItemTests
+    {
+        public InventoryItemTests()
+        {
+            frmLogin.idUser = "tester";
+            Db.Exec("DELETE FROM ii000 WHERE itemCode LIKE 'ZIT%'");
+            Db.Exec("DELETE FROM iiuom WHERE itemCode LIKE 'ZIT%'");
+        }
+
+        static Item NewItem(string itemCode)
+        {
+            return new Item
+            {
+                itemCode = itemCode, description = "Z Hammer", active = true,
+                category = new Category { num = 7, category = "Hardware" },
+                subcategory = new Subcategory { subcategory = "Tools" },
+                subsubcategory = new Subsubcategory { subsubcategory = "" },
+                rpackaging = new Packaging()
+            };
+        }
+
+        static Item Unit(string barcode, string uom, decimal conversion)
+        {
+            return new Item
+            {
+                uom = new UnitOfMeasure { uomCode = uom },
+                iuom = new ItemUnitOfMeasure { barcode = barcode, conversion = conversion, cost = 80, sellingPrice = 100, active = true }
+            };
+        }
+
+        [Fact]
+        public void AnItemSavedWithItsUnitsIsFoundByBarcodeAndItsCodeCannotBeReused()
+        {
+            string message;
+            Assert.True(new ItemUomAdapter().registerItemWithUOM(NewItem("ZIT01"), new List<Item> { Unit("ZB01", "PCS", 1), Unit("ZB12", "BOX", 12) }, out message));
+            Assert.Equal("Saved", message);
+
+            bool hasRow, moreThanOne;
+            Item found = new ItemAdapter().getItem("ZB12", out hasRow, "barcode", out moreThanOne);
+            Assert.True(hasRow);
+            Assert.Equal("ZIT01", found.itemCode);
+            Assert.Equal("BOX", found.uom.uomCode);
+            Assert.Equal(12m, found.iuom.conversion);
+            Assert.Equal("Hardware", Db.Scalar("SELECT category FROM ii000 WHERE itemCode='ZIT01'"));
+
+            new ItemUomAdapter().registerItemWithUOM(NewItem("ZIT01"), new List<Item> { Unit("ZB99", "PCS", 1) }, out message);
+            Assert.StartsWith("Item Code already exist in Item master data.", message);
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM iiuom WHERE barcode='ZB99'"));
+        }
+
+        [Fact]
+        public void CriticalStockListsOnlyItemsBelowTheirMinimum()
+        {
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (991,'ZIT02','Z Low',3,10,50),(992,'ZIT03','Z Enough',30,10,50)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT02','PCS','ZB02',1,5),('ZIT03','PCS','ZB03',1,5)");
+            using (var form = new frmItemStockCritical())
+            {
+                Ui.Call(form, "InitializeData");
+                var codes = Ui.Get<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ITEM_CODE"].Value.ToString()).ToList();
+                Assert.Contains("ZIT02", codes);
+                Assert.DoesNotContain("ZIT03", codes);
+            }
+        }
+    }
+}
