@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
+using GARVEREL.Inventory.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Inventory.Class;
@@ -90,6 +92,51 @@ namespace GARVEREL.Tests
             Assert.StartsWith("Insufficient stock for item Z Nails.", error);
             Assert.Equal(3m, OnHand());
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM iii00"));
+        }
+    
+
+        [Fact]
+        public void AStockRequestIsSavedWithItsLinesAndNoStockMoves()
+        {
+            var line = Header(Line<RequestStock>(4, 10), "Stock Request");
+            line.printed = "DRAFT";
+            string error; int transNum;
+            Assert.True(new TransactionAdapterRequestStock().registerInventoryRequest(line, new List<RequestStock> { line }, out error, out transNum), error);
+
+            Assert.Equal("SR0000000001", Db.Scalar("SELECT reference FROM iirs0 WHERE transNum=@0", transNum));
+            Assert.Equal(4m, Convert.ToDecimal(Db.Scalar("SELECT remaining FROM iirs1 WHERE transNum=@0", transNum)));
+            Assert.Equal(5m, OnHand());
+        }
+
+        [Fact]
+        public void AnApprovedStockCountIsAdjustedIntoTheOnHandQuantity()
+        {
+            var count = Header(Line<StockCount>(0, 10), "Stock Count");
+            count.item.runningQuantity = 5;
+            count.warehouse = frmLogin.company.warehouse;
+            count.status = "OPEN";
+            string error; int countNum;
+            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            Assert.Equal(-5m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iisc1 WHERE transNum=@0", countNum)));
+
+            using (var form = new frmTransactionStockAdjustment())
+            {
+                var number = Ui.Get<TextBox>(form, "txtStockCountNum");
+                number.Text = countNum.ToString();
+                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "txtStockCountNum_Leave", null, null));
+                Assert.Equal(new[] { "Stock count not found or not approved." }, shown);
+
+                Db.Exec("UPDATE iisc1 SET actualCount = 7, variance = 2, total = 20 WHERE transNum=@0", countNum);
+                Db.Exec("UPDATE iisc0 SET status = 'APPROVED' WHERE transNum=@0", countNum);
+                number.Text = countNum.ToString();
+                Ui.Call(form, "txtStockCountNum_Leave", null, null);
+                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Transaction saved." }, shown);
+            }
+            Assert.Equal(7m, OnHand());
+            Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM iisc0 WHERE transNum=@0", countNum));
+            Assert.Equal("AJ0000000001", Db.Scalar("SELECT reference FROM iia00"));
+            Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iia10")));
         }
     }
 }
