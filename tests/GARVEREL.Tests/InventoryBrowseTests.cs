@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARVEREL.Inventory.Forms;
+using GARVEREL.Inventory.Report;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class InventoryBrowseTests
+    {
+        public InventoryBrowseTests()
+        {
+            frmLogin.idUser = "tester";
+        }
+
+        [Fact]
+        public void ARequestTemplateIsBuiltFromScannedBarcodesAndSaved()
+        {
+            Db.Exec("DELETE FROM irt00"); Db.Exec("DELETE FROM irt10");
+            Db.Exec("DELETE FROM ii000 WHERE itemCode='ZTPL1'"); Db.Exec("DELETE FROM iiuom WHERE itemCode='ZTPL1'");
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription) VALUES (951, 'ZTPL1', 'Z Rope')");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost) VALUES ('ZTPL1', 'ROLL', 'ZT100', 1, 25)");
+            using (var form = new frmRequestTemplate(new Form2()))
+            {
+                var grid = Ui.Get<DataGridView>(form, "dgvItems");
+                int row = grid.Rows.Add();
+                grid.Rows[row].Cells["Barcode"].Value = "NOPE";
+                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row)));
+                Assert.Equal(new[] { "Item not found." }, shown);
+
+                grid.Rows[row].Cells["Barcode"].Value = "ZT100";
+                Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row));
+                grid.Rows[row].Cells["quantity"].Value = "3";
+                Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["quantity"].Index, row));
+                Assert.Equal("75.00", Ui.Get<TextBox>(form, "txtTotal").Text);
+
+                Ui.Get<TextBox>(form, "txtTitle").Text = "Z Weekly";
+                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Transaction saved." }, shown);
+            }
+            var lines = Db.Table("SELECT d.itemCode, d.uomCode, d.quantity, h.title FROM irt10 d JOIN irt00 h ON h.transNum = d.transNum");
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal("ZTPL1", lines.Rows[0]["itemCode"]);
+            Assert.Equal(3m, Convert.ToDecimal(lines.Rows[0]["quantity"]));
+            Assert.Equal("Z Weekly", lines.Rows[0]["title"]);
+        }
+
+        [Fact]
+        public void TheTransactionBrowserHandsBackTheChosenReceipt()
+        {
+            Db.Exec("DELETE FROM iir00");
+            Db.Exec("INSERT INTO iir00 (transNum, reference, transType, transDate) VALUES (41, 'RR0000000041', 'RR', NOW())");
+            string chosen = null;
+            frmBrowserTransactions.CellContentClick handler = n => chosen = n;
+            frmBrowserTransactions.OnCellClickReceiving += handler;
+            try
+            {
+                using (var form = new frmBrowserTransactions("iir00", "Receiving"))
+                {
+                    form.Show();
+                    var grid = Ui.Get<DataGridView>(form, "dgvItems");
+                    grid.Rows[0].Selected = true;
+                    Ui.Call(form, "dgvItems_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                }
+            }
+            finally
+            {
+                frmBrowserTransactions.OnCellClickReceiving -= handler;
+            }
+            Assert.Equal("41", chosen);
+        }
+
+        [Fact]
+        public void InventoryToDateGivesTheReportItsDateThroughTheReportStandIn()
+        {
+            // A rooted name is taken as it is, so the test's report file stays in a temporary folder.
+            string file = Path.Combine(Path.GetTempPath(), "InventoryToDateByDate.rpt");
+            File.WriteAllText(file, "");
+            using (var form = new frmInventoryToDate(file))
+            {
+                Ui.Get<DateTimePicker>(form, "dtpDate").Value = new DateTime(2026, 3, 31);
+                Ui.Call(form, "btnView_Click", null, null);
+                var viewer = Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "crystalReportViewer1");
+                Assert.Contains("InventoryToDateByDate.rpt", viewer.ShownText);
+                Assert.Contains("date = " + new DateTime(2026, 3, 31), viewer.ShownText);
+            }
+        }
+    }
+}
