@@ -407,17 +407,21 @@ CREATE TABLE IF NOT EXISTS istt1 (
 -- System tables the inventory screens join (branches and warehouses; the System part owns them).
 CREATE TABLE IF NOT EXISTS ssb00 (
   num INT AUTO_INCREMENT PRIMARY KEY,
-  branchCode VARCHAR(30) NOT NULL,
-  description VARCHAR(150) NOT NULL DEFAULT ''
+  branchCode VARCHAR(20) NOT NULL,
+  description VARCHAR(100) NOT NULL DEFAULT '',
+  businessSegment VARCHAR(20),
+  idUser VARCHAR(50),
+  UNIQUE KEY (branchCode)
 );
 
 CREATE TABLE IF NOT EXISTS ssw00 (
   num INT AUTO_INCREMENT PRIMARY KEY,
-  warehouseCode VARCHAR(30) NOT NULL,
-  description VARCHAR(150) NOT NULL DEFAULT '',
-  branchCode VARCHAR(30),
+  warehouseCode VARCHAR(20) NOT NULL,
+  description VARCHAR(100) NOT NULL DEFAULT '',
+  branchCode VARCHAR(20),
   IsBranchFranchisee TINYINT(1) NOT NULL DEFAULT 0,
-  idUser VARCHAR(50)
+  idUser VARCHAR(50),
+  UNIQUE KEY (warehouseCode)
 );
 
 -- Seed: the inventory transaction types (read by description and module when a reference is
@@ -431,8 +435,8 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('SP', 'Spoilage', 'Issuance', 0, '-'),
   ('SR', 'Stock Request', 'Stock Request', 0, '0'),
   ('AJ', 'Adjustment', 'Adjustment', 0, '+');
-INSERT INTO ssb00 (branchCode, description) SELECT 'MAIN', 'Main Branch' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssb00 WHERE branchCode = 'MAIN');
-INSERT INTO ssw00 (warehouseCode, description, branchCode) SELECT 'WH01', 'Main Warehouse', 'MAIN' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssw00 WHERE warehouseCode = 'WH01');
+INSERT IGNORE INTO ssb00 (branchCode, description, businessSegment) VALUES ('B01', 'MAIN BRANCH', 'BS01');
+INSERT IGNORE INTO ssw00 (warehouseCode, description, branchCode) VALUES ('W01', 'MAIN WAREHOUSE', 'B01');
 INSERT INTO iuom0 (uomCode, description, conversion) SELECT 'PCS', 'Pieces', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM iuom0 WHERE uomCode = 'PCS');
 
 -- POS kanego discount categories, left-joined by the item look-ups (the POS part owns it).

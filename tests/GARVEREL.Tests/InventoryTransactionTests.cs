@@ -20,8 +20,8 @@ namespace GARVEREL.Tests
             frmLogin.computerName = "TERM1";
             frmLogin.company = new Company
             {
-                warehouse = new Warehouse { warehouseCode = "WH01" },
-                segment = new Segment { segmentCode = "SEG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "MAIN" } } }
+                warehouse = new Warehouse { warehouseCode = "W01" },
+                segment = new Segment { segmentCode = "SEG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "B01" } } }
             };
             foreach (var t in new[] { "iir00", "iir10", "iii00", "iii10", "iia00", "iia10", "iisc0", "iisc1", "iirs0", "iirs1" })
                 Db.Exec("DELETE FROM " + t);
@@ -52,7 +52,7 @@ namespace GARVEREL.Tests
         {
             line.transType = transType;
             line.segment = frmLogin.company.segment;
-            line.toWarehouse = "WH01";
+            line.toWarehouse = "W01";
             line.fromWarehouse = "WH02";
             line.crossReference = "";
             line.remarks = "test";
