@@ -70,11 +70,11 @@ namespace GARVEREL.Inventory.Forms
             try
             {
                 List<SporkUomItem> units = items.SelectMany(i => i.Units).ToList();
-                int added = sporkAdapter.InsertHeader(items);
+                sporkAdapter.InsertHeader(items);
                 sporkAdapter.UpdateHeader(items);
                 sporkAdapter.InsertDetail(units);
                 sporkAdapter.UpdateDetail(units);
-                MetroMessageBox.Show(this, string.Format("{0} item(s) saved, {1} of them new.", items.Count, added), "Result", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MetroMessageBox.Show(this, string.Format("{0} item(s) saved.", items.Count), "Result", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
