@@ -404,7 +404,7 @@ CREATE TABLE IF NOT EXISTS istt1 (
   idUser VARCHAR(50)
 );
 
--- System tables the inventory screens join (branches and warehouses; the System part owns them).
+-- System tables the inventory screens use (branches, warehouses, segments; the System part owns them).
 CREATE TABLE IF NOT EXISTS ssb00 (
   num INT AUTO_INCREMENT PRIMARY KEY,
   branchCode VARCHAR(20) NOT NULL,
@@ -422,6 +422,14 @@ CREATE TABLE IF NOT EXISTS ssw00 (
   IsBranchFranchisee TINYINT(1) NOT NULL DEFAULT 0,
   idUser VARCHAR(50),
   UNIQUE KEY (warehouseCode)
+);
+
+CREATE TABLE IF NOT EXISTS sssg0 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  segmentCode VARCHAR(20) NOT NULL,
+  description VARCHAR(100) NOT NULL DEFAULT '',
+  idUser VARCHAR(50),
+  UNIQUE KEY (segmentCode)
 );
 
 -- Seed: the inventory transaction types (read by description and module when a reference is

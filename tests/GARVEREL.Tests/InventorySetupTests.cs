@@ -67,5 +67,24 @@ namespace GARVEREL.Tests
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM isc00 WHERE subcategory='Z Tools'"));
         }
+    
+
+        [Fact]
+        public void SegmentFormSavesANewCodeAndRefusesAnEmptyOne()
+        {
+            Db.Exec("DELETE FROM sssg0 WHERE segmentCode = 'ZSG'");
+            using (var form = new frmSegment())
+            {
+                var shown = Ui.Answering(DialogResult.Yes, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal("Segment Code required \nDescription required ", shown[1]);
+
+                Ui.Call(form, "btnNew_Click", null, null);
+                Ui.Get<TextBox>(form, "txtSegmentCode").Text = "ZSG";
+                Ui.Get<TextBox>(form, "txtDescription").Text = "Z Segment";
+                shown = Ui.Answering(DialogResult.Yes, () => Ui.Call(form, "btnSave_Click", null, null));
+                Assert.Equal("Saved.", shown[1]);
+            }
+            Assert.Equal("Z Segment", Db.Scalar("SELECT description FROM sssg0 WHERE segmentCode='ZSG'"));
+        }
     }
 }
