@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARVEREL.Customer.Forms;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    /// <summary>Customer and member jobs, driven through the forms and adapters.</summary>
+    public class CustomerTests
+    {
+        public CustomerTests()
+        {
+            frmLogin.idUser = "tester";
+            frmLogin.company = new Company { segment = new Segment { segmentCode = "SEG1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } } };
+            Db.Exec("DELETE FROM cci00 WHERE memberId LIKE 'T-%'");
+            Db.Exec("DELETE FROM cli00 WHERE memberId LIKE 'T-%'");
+        }
+
+        /// <summary>Runs action; every message box it opens is closed and its text collected.</summary>
+        internal static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (var fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                            if (fi.FieldType == typeof(string)) texts.Add((string)fi.GetValue(f));
+                        f.DialogResult = answer;
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        internal static T Ctl<T>(object form, string name) where T : class
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form) as T;
+        }
+
+        internal static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        [Fact]
+        public void CustomerInformationRegistersACustomerAndShowsIt()
+        {
+            using (var f = new frmCustomerInformation())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txtMemberID").Text = "T-C1";
+                Ctl<ComboBox>(f, "cmbMemberType").SelectedIndex = 0;
+                Ctl<TextBox>(f, "txtLastName").Text = "Dela Cruz";
+                Ctl<TextBox>(f, "txtFirstName").Text = "Juan";
+                Ctl<RadioButton>(f, "rdoMale").Checked = true;
+                Ctl<ComboBox>(f, "cmbMaritalStatus").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtBarangay").Text = "Poblacion";
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member/Customer Successfully registered!", boxes);
+                Assert.Equal("Juan", Db.Scalar("SELECT firstName FROM cci00 WHERE memberId='T-C1'"));
+                Assert.Equal("M", Db.Scalar("SELECT maritalStatus FROM cci00 WHERE memberId='T-C1'"));
+                Assert.Equal(Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C1'").ToString(), Ctl<Control>(f, "dispMemberNum").Text);
+            }
+        }
+    
+        [Fact]
+        public void CustomerProfileOpensTheReportForTheShownMember()
+        {
+            using (var f = new frmCustomerInformation())
+            {
+                Ctl<TextBox>(f, "txtMemberID").Text = "T-C2";
+                f.printCustomerProfile();
+                var report = Application.OpenForms.OfType<GARVEREL.Customer.Reports.frmCustomerProfile>().Single();
+                var viewer = Ctl<CrystalDecisions.Windows.Forms.CrystalReportViewer>(report, "crystalReportViewer1");
+                Assert.Contains("memberId = T-C2", viewer.ShownText);
+                report.Close();
+            }
+        }
+
+        private static frmYoungCoop YoungCoop(string id, int age)
+        {
+            var f = new frmYoungCoop();
+            f.Show();
+            Ctl<ComboBox>(f, "cmbMemberType").Text = "Regular";
+            Ctl<TextBox>(f, "txtMemberID").Text = id;
+            Ctl<TextBox>(f, "txtLastName").Text = "Santos";
+            Ctl<TextBox>(f, "txtFirstName").Text = "Ana";
+            Ctl<DateTimePicker>(f, "dtpBirthDate").Value = DateTime.Today.AddYears(-age);
+            Ctl<RadioButton>(f, "rdoFemale").Checked = true;
+            foreach (var t in new[] { "txtBarangay", "txtCity", "txtProvince", "txtCountry", "txtZipCode" })
+                Ctl<TextBox>(f, t).Text = "X1";
+            return f;
+        }
+
+        [Fact]
+        public void YoungCoopRegistersAYouthMember()
+        {
+            using (var f = YoungCoop("T-Y1", 12))
+            {
+                Ctl<TextBox>(f, "txtFatherLastName").Text = "Santos";
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member successfully saved.", boxes);
+                var row = Db.Table("SELECT memberType, gender, fatherSurName, memberStatus FROM cli00 WHERE memberId='T-Y1'").Rows[0];
+                Assert.Equal("Regular", row["memberType"]);
+                Assert.Equal("FEMALE", row["gender"]);
+                Assert.Equal("Santos", row["fatherSurName"]);
+                Assert.Equal(1, row["memberStatus"]);
+            }
+        }
+
+        [Fact]
+        public void YoungCoopRefusesAnAgeOutsideTheMemberType()
+        {
+            using (var f = YoungCoop("T-Y2", 20))
+            {
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Age must be 10 to 17 for Regular members.", boxes);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cli00 WHERE memberId='T-Y2'"));
+            }
+        }
+    }
+}
