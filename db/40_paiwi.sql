@@ -1,0 +1,266 @@
+-- Paiwi (contract growing) and Returns part: batches, slips, outlet sales, returns, their setup lists,
+-- and (IF NOT EXISTS, for this part's tests) the POS, inventory, customer and BIR tables they post to.
+
+-- Paiwi batches (LR batch) per member and type; runningHeads moved by the slips.
+CREATE TABLE IF NOT EXISTS sapb0 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30) NOT NULL,
+  lrBatch VARCHAR(20) NOT NULL,
+  lrType VARCHAR(30) NOT NULL,
+  runningHeads DECIMAL(18,2) UNSIGNED NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  closed TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50),
+  systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE KEY (memberId, lrBatch, lrType)
+);
+
+-- Batch (LR) types.
+CREATE TABLE IF NOT EXISTS sasl0 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  lrType VARCHAR(30) NOT NULL,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE KEY (lrType)
+);
+INSERT IGNORE INTO sasl0 (lrType) VALUES ('FATTENER'), ('SOW');
+
+-- Causes of pig mortality (setup) and piglet sources (setup).
+CREATE TABLE IF NOT EXISTS sspd0 (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Description VARCHAR(150) NOT NULL,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  AddedBy VARCHAR(50),
+  DateAdded TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ssps0 (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Description VARCHAR(150) NOT NULL,
+  Address VARCHAR(255),
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  AddedBy VARCHAR(50),
+  DateAdded TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+
+-- Piglet, weight and mortality slips.
+CREATE TABLE IF NOT EXISTS sapp0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30),
+  transType VARCHAR(10),
+  transDate DATETIME,
+  memberId VARCHAR(30), memberName VARCHAR(150), customerName VARCHAR(150),
+  lrBatch VARCHAR(20), lrType VARCHAR(30),
+  heads DECIMAL(18,2) NOT NULL DEFAULT 0, age DECIMAL(18,2) NOT NULL DEFAULT 0,
+  weight DECIMAL(18,2) NOT NULL DEFAULT 0, grossWeight DECIMAL(18,2) NOT NULL DEFAULT 0,
+  uomCode VARCHAR(20), terms VARCHAR(30),
+  cost DECIMAL(18,2) NOT NULL DEFAULT 0, total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  commission DECIMAL(18,2) NOT NULL DEFAULT 0, sellingPenFee DECIMAL(18,2) NOT NULL DEFAULT 0,
+  pigletSource VARCHAR(150), pigletSlipDate VARCHAR(30), causeOfMortality VARCHAR(150),
+  trucking DECIMAL(18,2), mealallowance DECIMAL(18,2), othercost DECIMAL(18,2), pigletamount DECIMAL(18,2),
+  weekNumber VARCHAR(20), wsReference VARCHAR(30),
+  InsideTisisi TINYINT(1) NOT NULL DEFAULT 0, IsBulk TINYINT(1) NOT NULL DEFAULT 0,
+  NetSales DECIMAL(18,2) NOT NULL DEFAULT 0, Discount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  HaulerID VARCHAR(30), HaulerName VARCHAR(150),
+  accountName VARCHAR(150), accountCode VARCHAR(20), accountNo VARCHAR(30),
+  interestRate DECIMAL(18,4) NOT NULL DEFAULT 0, developmentfund DECIMAL(18,2) NOT NULL DEFAULT 0,
+  otherCharges DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0, intcomputed TINYINT(1) NOT NULL DEFAULT 0,
+  lastPaymentDate DATETIME, interestPaid DECIMAL(18,2) NOT NULL DEFAULT 0, interestBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  remarks VARCHAR(255), status VARCHAR(20) DEFAULT 'OPEN',
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, edited TINYINT(1) NOT NULL DEFAULT 0, editedBy VARCHAR(50),
+  terminalNo VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+
+-- Contract-growing outlet sales: header and lines.
+CREATE TABLE IF NOT EXISTS cgo00 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossreference VARCHAR(30), cgoreference VARCHAR(30), lrreference VARCHAR(30),
+  transType VARCHAR(10), transDate DATETIME, warehouseCode VARCHAR(20),
+  memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150),
+  lrType VARCHAR(30), lrBatch VARCHAR(20), outletCode VARCHAR(30), outletName VARCHAR(150),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidToDate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  srDiscount DECIMAL(18,2) NOT NULL DEFAULT 0, feedsDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  dedDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  vat DECIMAL(18,2) NOT NULL DEFAULT 0, vatExemptSales DECIMAL(18,2) NOT NULL DEFAULT 0, vatAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), colaReference VARCHAR(30),
+  status VARCHAR(20) DEFAULT 'OPEN', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  extracted TINYINT(1) NOT NULL DEFAULT 0,
+  TerminalNo VARCHAR(50), minnumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS cgo10 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  barcode VARCHAR(50), itemCode VARCHAR(30), itemDescription VARCHAR(200), uomCode VARCHAR(20), uomDescription VARCHAR(100),
+  quantity DECIMAL(18,4) NOT NULL DEFAULT 0, cancelledQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  cost DECIMAL(18,4) NOT NULL DEFAULT 0, sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  feedsdiscount DECIMAL(18,4) NOT NULL DEFAULT 0, kanegoDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  srDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0, conversion DECIMAL(18,4) NOT NULL DEFAULT 1,
+  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50), KEY (transNum)
+);
+
+-- Returns from outlet: header and lines.
+CREATE TABLE IF NOT EXISTS rfo00 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossReference VARCHAR(30), transType VARCHAR(10), transDate DATETIME,
+  warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150),
+  lrBatch VARCHAR(20), lrType VARCHAR(30),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), colaReference VARCHAR(30),
+  status VARCHAR(20) DEFAULT 'CLOSED', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  extracted TINYINT(1) NOT NULL DEFAULT 0,
+  terminalNo VARCHAR(50), MinNumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS rfo10 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  barcode VARCHAR(50), itemCode VARCHAR(30), itemDescription VARCHAR(200), uomCode VARCHAR(20), uomDescription VARCHAR(100),
+  quantity DECIMAL(18,4) NOT NULL DEFAULT 0, cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0, discount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0, conversion DECIMAL(18,4) NOT NULL DEFAULT 1,
+  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50), KEY (transNum)
+);
+
+-- (POS) sales header and lines: contract-growing invoices are written here.
+CREATE TABLE IF NOT EXISTS sapt0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossreference VARCHAR(30), lrreference VARCHAR(30), colaReference VARCHAR(30), colaId VARCHAR(30),
+  transType VARCHAR(10), type VARCHAR(30), transDate DATETIME, applicationDate DATETIME, approvalDate DATETIME,
+  warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150), seniorId VARCHAR(30),
+  lrType VARCHAR(30), lrBatch VARCHAR(20), sow VARCHAR(30), parity VARCHAR(30),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, grossTotal DECIMAL(18,2) NOT NULL DEFAULT 0,
+  amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0, paidToDate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  debit DECIMAL(18,2) NOT NULL DEFAULT 0, credit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  srDiscount DECIMAL(18,2) NOT NULL DEFAULT 0, feedsDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  kanegoDiscount DECIMAL(18,2) NOT NULL DEFAULT 0, dedDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  vat DECIMAL(18,2) NOT NULL DEFAULT 0, vatExemptSales DECIMAL(18,2) NOT NULL DEFAULT 0, vatAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  outstandingNotarialFee DECIMAL(18,2) NOT NULL DEFAULT 0, outstandingServiceCharge DECIMAL(18,2) NOT NULL DEFAULT 0,
+  intcomputed TINYINT(1) NOT NULL DEFAULT 0, lastPaymentDate DATETIME,
+  interestPaid DECIMAL(18,2) NOT NULL DEFAULT 0, interestBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30), accountNum VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), status VARCHAR(20) DEFAULT 'OPEN', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, allowNoEffectInventory TINYINT(1) NOT NULL DEFAULT 0,
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, returned TINYINT(1) NOT NULL DEFAULT 0,
+  extracted TINYINT(1) NOT NULL DEFAULT 0, printed TINYINT(1) NOT NULL DEFAULT 0,
+  TerminalNo VARCHAR(50), minnumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS sapt1 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  barcode VARCHAR(50), itemCode VARCHAR(30), itemDescription VARCHAR(200), uomCode VARCHAR(20), uomDescription VARCHAR(100),
+  quantity DECIMAL(18,4) NOT NULL DEFAULT 0, cancelledQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  cost DECIMAL(18,4) NOT NULL DEFAULT 0, averageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  feedsdiscount DECIMAL(18,4) NOT NULL DEFAULT 0, kanegoDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  srDiscount DECIMAL(18,4) NOT NULL DEFAULT 0, dedDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0, lineTotal DECIMAL(18,4) NOT NULL DEFAULT 0, conversion DECIMAL(18,4) NOT NULL DEFAULT 1,
+  vat DECIMAL(18,4) NOT NULL DEFAULT 0, vatable DECIMAL(18,4) NOT NULL DEFAULT 0, vatExempt DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50), KEY (transNum)
+);
+
+-- (POS) returns from customer: header and lines.
+CREATE TABLE IF NOT EXISTS sapr0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossReference VARCHAR(30), transType VARCHAR(10), transDate DATETIME,
+  warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150),
+  lrBatch VARCHAR(20), lrType VARCHAR(30),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  kanegodiscount DECIMAL(18,2) NOT NULL DEFAULT 0, srdiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  feedsdiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), colaReference VARCHAR(30),
+  status VARCHAR(20) DEFAULT 'CLOSED', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, reversal TINYINT(1) NOT NULL DEFAULT 0,
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, extracted TINYINT(1) NOT NULL DEFAULT 0,
+  terminalNo VARCHAR(50), MinNumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS sapr1 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  barcode VARCHAR(50), itemCode VARCHAR(30), itemDescription VARCHAR(200), uomCode VARCHAR(20), uomDescription VARCHAR(100),
+  quantity DECIMAL(18,4) NOT NULL DEFAULT 0, cost DECIMAL(18,4) NOT NULL DEFAULT 0, averageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0, discount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  kanegodiscount DECIMAL(18,4) NOT NULL DEFAULT 0, srdiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0, conversion DECIMAL(18,4) NOT NULL DEFAULT 1,
+  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50), KEY (transNum)
+);
+
+-- (Inventory) items and their units; runningQuantity is the stock the sales and returns move.
+CREATE TABLE IF NOT EXISTS ii000 (
+  inum INT AUTO_INCREMENT PRIMARY KEY,
+  itemCode VARCHAR(30) NOT NULL, itemDescription VARCHAR(200) NOT NULL DEFAULT '',
+  category VARCHAR(30), subcategory VARCHAR(30), subsubcategory VARCHAR(30), packaging VARCHAR(30),
+  icnum INT, iscnum INT, isscnum INT,
+  runningQuantity DECIMAL(18,4) UNSIGNED NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  dummyRunVal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  beginningQty DECIMAL(18,4) NOT NULL DEFAULT 0, beginSetDate DATETIME,
+  minQty DECIMAL(18,4) NOT NULL DEFAULT 0, maxQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  wholesalePrice DECIMAL(18,4) NOT NULL DEFAULT 0, cashDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  outrightDiscount DECIMAL(18,4) NOT NULL DEFAULT 0, srPercentage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  allowDecQty TINYINT(1) NOT NULL DEFAULT 0, allowSrCitizenDiscount TINYINT(1) NOT NULL DEFAULT 0,
+  isCola TINYINT(1) NOT NULL DEFAULT 0, isTaxable TINYINT(1) NOT NULL DEFAULT 0,
+  trackingRebate TINYINT(1) NOT NULL DEFAULT 0, sapActive TINYINT(1) NOT NULL DEFAULT 1,
+  active TINYINT(1) NOT NULL DEFAULT 1, freeze TINYINT(1) NOT NULL DEFAULT 0, lastFreezedBy VARCHAR(50),
+  idUser VARCHAR(50), UNIQUE KEY (itemCode)
+);
+CREATE TABLE IF NOT EXISTS iiuom (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  itemCode VARCHAR(30) NOT NULL, uomCode VARCHAR(20) NOT NULL, barcode VARCHAR(50),
+  conversion DECIMAL(18,4) NOT NULL DEFAULT 1, cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0, lastPurchasePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  markup DECIMAL(18,4) NOT NULL DEFAULT 0, discount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  isBaseUom TINYINT(1) NOT NULL DEFAULT 0, active TINYINT(1) NOT NULL DEFAULT 1, idUser VARCHAR(50),
+  KEY (itemCode)
+);
+
+-- (System) BIR invoice series.
+CREATE TABLE IF NOT EXISTS ssbir (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  TransType VARCHAR(50) NOT NULL, prefix VARCHAR(10), series VARCHAR(20),
+  UNIQUE KEY (TransType)
+);
+INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('Sales Invoice', '001', '0000000000');
+
+-- (Accounting) charge accounts a return credits back.
+CREATE TABLE IF NOT EXISTS acl00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30) NOT NULL, transType VARCHAR(10), accountNumber VARCHAR(30), accountNum VARCHAR(30),
+  accountCode VARCHAR(20), interestAccount VARCHAR(20), chargeType VARCHAR(30), branchCode VARCHAR(20),
+  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0, chargeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  creditBalance DECIMAL(18,2) NOT NULL DEFAULT 0, interestRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+  terms INT NOT NULL DEFAULT 0, haulingDate DATETIME, status VARCHAR(20),
+  active TINYINT(1) NOT NULL DEFAULT 1, inactive TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Transaction types and series of this part.
+INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUES
+  ('CG', 'Contract Growing', 'Paiwi', 0, '-'),
+  ('VS', 'Veterinary Slip', 'Paiwi', 0, '-'),
+  ('PS', 'Piglet Slip', 'Paiwi', 0, '+'),
+  ('WS', 'Weight Slip', 'Paiwi', 0, '-'),
+  ('MS', 'Mortality Slip', 'Paiwi', 0, '-'),
+  ('GO', 'CG Outlet', 'Paiwi Outlet', 0, '-'),
+  ('RC', 'Return From Customer', 'Return', 0, '+'),
+  ('RO', 'Return From Outlet', 'Return Outlet', 0, '+');

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GARVEREL.Accounting.Class;
+using GARVEREL.Customer.Class;
+using GARVEREL.General_Information.Class;
+using GARVEREL.Sales.Paiwi.Adapter;
+using GARVEREL.Sales.Paiwi.Transaction;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    /// <summary>Shared set-up of the Paiwi and Returns tests: log-in statics, one feed item in stock.</summary>
+    static class PaiwiData
+    {
+        public static void Login()
+        {
+            frmLogin.idUser = "tester";
+            frmLogin.computerName = "T1";
+            frmLogin.MinNumber = "MIN1";
+            frmLogin.company = new Company
+            {
+                warehouse = new Warehouse { warehouseCode = "WH1" },
+                segment = new Segment { segmentCode = "S1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } }
+            };
+        }
+
+        /// <summary>Clears this part's transactions and puts item FD1 (bag of 1, cost 10) at 100 in stock.</summary>
+        public static void Reset()
+        {
+            Login();
+            foreach (var t in new[] { "sapt0", "sapt1", "sapr0", "sapr1", "cgo00", "cgo10", "rfo00", "rfo10", "sapp0", "sapb0", "ii000", "iiuom", "acl00" })
+                Db.Exec("DELETE FROM " + t);
+            Db.Exec("UPDATE sst00 SET series = 0 WHERE module IN ('Paiwi','Paiwi Outlet','Return','Return Outlet')");
+            Db.Exec("INSERT INTO ii000 (itemCode, itemDescription, runningQuantity, runningValue) VALUES ('FD1', 'Hog Feed', 100, 1000)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, sellingPrice) VALUES ('FD1', 'BAG', 'B-FD1', 1, 10, 12)");
+        }
+
+        public static decimal Stock() { return Convert.ToDecimal(Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FD1'")); }
+
+        /// <summary>An item grid as the sales screens fill it (the columns transferItemsToList reads).</summary>
+        public static DataGridView Grid(decimal quantity)
+        {
+            var dgv = new DataGridView { AllowUserToAddRows = false };
+            foreach (var c in new[] { "Barcode", "ItemCode", "itemDescription", "uomCode", "quantity", "price", "Cost", "total", "conversion", "discount", "accountCode" })
+                dgv.Columns.Add(c, c);
+            dgv.Rows.Add("B-FD1", "FD1", "Hog Feed", "BAG", quantity, 12m, 10m, quantity * 12, 1m, 0m, "");
+            return dgv;
+        }
+
+        public static Customers Grower()
+        {
+            return new Customers { member = new Member { MemberId = "M001", PersonName = new Name { FirstName = "Juan" } } };
+        }
+
+        public static Segment Segment()
+        {
+            return new Segment { segmentCode = "S1", bsegment = new BusinessSegments { bussinessSegmentCode = "BS1", branch = new Branch { branchCode = "BR1" } } };
+        }
+    }
+
+    public class PaiwiContractGrowingTests
+    {
+        public PaiwiContractGrowingTests() { PaiwiData.Reset(); }
+
+        ContractGrowing NewContract(string crossReference)
+        {
+            return new ContractGrowing
+            {
+                transType = "Contract Growing", transDate = DateTime.Today, crossReference = crossReference,
+                coa = new ChartOfAccount(), customer = PaiwiData.Grower(), segment = PaiwiData.Segment(),
+                paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi { type = "FATTENER", batch = "0001" }, total = 36, remarks = "r"
+            };
+        }
+
+        [Fact]
+        public void ContractIsSavedWithItsItemsTakesStockAndIsFoundAgain()
+        {
+            string err;
+            var items = ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err);
+            int transNum;
+            Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(NewContract(""), items, out err, out transNum), err);
+
+            Assert.Equal(97m, PaiwiData.Stock());
+            var found = new TransactionAdapterContractGrowing().getContractGrowingTransaction("", "desc", "");
+            Assert.Equal(transNum, found.transNum);
+            Assert.Equal("CG0000000001", found.reference);
+            Assert.Equal("0001", found.paiwi.batch);
+            Assert.Equal("M001", found.customer.member.MemberId);
+            var detail = new TransactionAdapterContractGrowing().getContractGrowingDetail(transNum.ToString());
+            Assert.Equal("FD1", detail.Rows[0]["itemCode"]);
+            Assert.Equal("3.00", detail.Rows[0]["quantity"]);
+        }
+
+        [Fact]
+        public void ContractAgainstAReferenceThatHasAReturnIsRefused()
+        {
+            Db.Exec("INSERT INTO sapr0 (transNum, reference, crossReference, cancelled) VALUES (1, 'RC1', 'SI9', 0)");
+            string err; int transNum;
+            var items = ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err);
+            Assert.False(new TransactionAdapterContractGrowing().registerContractGrowing(NewContract("SI9"), items, out err, out transNum));
+            Assert.Equal("SI9 has RC.", err);
+            Assert.Equal(100m, PaiwiData.Stock());
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapt0"));
+        }
+
+        [Fact]
+        public void ZeroQuantityLineIsRejectedBeforeSaving()
+        {
+            string err;
+            Assert.Null(ContractGrowing.transferItemsToList(PaiwiData.Grid(0), out err));
+            Assert.Equal("Quantity", err);
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using GARVEREL.Accounting.Class;
+using GARVEREL.Inventory.Class;
+using GARVEREL.Sales.Paiwi.Adapter;
+using GARVEREL.Sales.Paiwi.Transaction;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class PaiwiSlipTests
+    {
+        public PaiwiSlipTests()
+        {
+            PaiwiData.Reset();
+            Db.Exec("INSERT INTO sapb0 (memberId, lrBatch, lrType, runningHeads) VALUES ('M001', '0001', 'FATTENER', 0)");
+        }
+
+        static T Slip<T>(string type, decimal heads) where T : PaiwiTransaction, new()
+        {
+            return new T
+            {
+                transType = type, transDate = DateTime.Today, numberOfHeads = heads, customer = PaiwiData.Grower(),
+                paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi { type = "FATTENER", batch = "0001", Age = "30", PigletSlipDate = "2026-01-01" },
+                segment = PaiwiData.Segment(), bsegment = new BusinessSegments(), branch = new Branch(),
+                uom = new UnitOfMeasure { uomCode = "HD" }, status = "OPEN", pigletSource = "Farm A", total = 1000, remarks = "r"
+            };
+        }
+
+        static decimal Heads() { return Convert.ToDecimal(Db.Scalar("SELECT runningHeads FROM sapb0 WHERE memberId='M001'")); }
+
+        [Fact]
+        public void PigletWeightAndMortalitySlipsMoveTheBatchHeadsAndAreFoundAgain()
+        {
+            string err; int ps, ms, ws;
+            Assert.True(new AdapterPigletSlip().registerPigletSlip(Slip<PigletSlip>("Piglet Slip", 10), out err, out ps), err);
+            Assert.Equal(10m, Heads());
+            Assert.True(new AdapterMortalitySlip().registerMortalitySlip(Slip<MortalitySlip>("Mortality Slip", 2), out err, out ms), err);
+            Assert.Equal(8m, Heads());
+
+            Db.Exec("INSERT INTO acl00 (memberId, transType, accountNumber, creditLimit, chargeAmount, creditBalance) VALUES ('H01', 'WS', 'A1', 5000, 0, 5000)");
+            var weight = Slip<WeightSlip>("Weight Slip", 5);
+            weight.coa = new ChartOfAccount();
+            weight.customer.HaulerID = "H01";
+            weight.AccountNumber = "A1";
+            Assert.True(new AdapterWeightSlip().registerWeightSlip(weight, out err, out ws), err);
+            Assert.Equal(3m, Heads());
+            Assert.Equal(1000m, Convert.ToDecimal(Db.Scalar("SELECT chargeAmount FROM acl00 WHERE memberId='H01'")));
+
+            var p = new AdapterPigletSlip().getPS("", "desc", "");
+            Assert.Equal(ps, p.transNum);
+            Assert.Equal("PS0000000001", p.reference);
+            Assert.Equal(10m, p.numberOfHeads);
+            var m = new AdapterMortalitySlip().getMS("", "desc", "");
+            Assert.Equal(ms, m.transNum);
+            Assert.Equal(2m, m.numberOfHeads);
+            var w = new AdapterWeightSlip().getWS("", "desc", "");
+            Assert.Equal(ws, w.transNum);
+            Assert.Equal("H01", w.customer.HaulerID);
+            Assert.Equal(3m, new AdapterWeightSlip().getHeads("M001", "FATTENER", "0001"));
+        }
+    }
+}
