@@ -25,7 +25,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbConfig = new DatabaseConfiguration();
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Open_Connection(dbConfig.conn);
-                dbConfig.Execute_Tsql("SELECT PigletSourceName as `Piglet Source Name`, Address FROM ssps0 WHERE Active = 1 ORDER BY id ASC;", dbConfig.conn);
+                dbConfig.Execute_Tsql("SELECT Description as `Piglet Source Name`, Address FROM ssps0 WHERE Active = 1 ORDER BY id ASC;", dbConfig.conn);
                 MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
                 dt.Load(reader);
 
