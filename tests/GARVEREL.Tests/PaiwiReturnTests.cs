@@ -1,0 +1,89 @@
+using System;
+using System.Windows.Forms;
+using GARVEREL.Accounting.Class;
+using GARVEREL.Customer.Class;
+using GARVEREL.General_Information.Class;
+using GARVEREL.Sales.Paiwi.Adapter;
+using GARVEREL.Sales.Paiwi.Transaction;
+using GARVEREL.Sales.Return.Adapter;
+using GARVEREL.Sales.Return.Transactions;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class PaiwiReturnTests
+    {
+        public PaiwiReturnTests() { PaiwiData.Reset(); }
+
+        static DataGridView ReturnGrid(decimal quantity)
+        {
+            var dgv = PaiwiData.Grid(quantity);
+            dgv.Columns.Add("kanegodiscount", "k");
+            dgv.Columns.Add("srdiscount", "s");
+            dgv.Rows[0].Cells["kanegodiscount"].Value = 0m;
+            dgv.Rows[0].Cells["srdiscount"].Value = 0m;
+            dgv.Rows[0].Cells["discount"].Value = 0m;
+            return dgv;
+        }
+
+        static T Return<T>(string type, string crossReference, decimal total) where T : GARVEREL.Sales.POS.Transactions.PointOfSale, new()
+        {
+            var customer = PaiwiData.Grower();
+            customer.employee = new GARVEREL.HumanResource.Class.Employee { PersonName = new Name() };
+            return new T
+            {
+                transType = type, crossReference = crossReference, transDate = DateTime.Today, customer = customer, customerType = "Member",
+                coa = new ChartOfAccount(), segment = PaiwiData.Segment(), warehouse = frmLogin.company.warehouse, total = total, accountNo = ""
+            };
+        }
+
+        [Fact]
+        public void ReturnFromCustomerBringsTheStockBackAgainstTheContractSale()
+        {
+            string err; int saleNum;
+            var sale = new ContractGrowing
+            {
+                transType = "Contract Growing", transDate = DateTime.Today, crossReference = "", coa = new ChartOfAccount(), customer = PaiwiData.Grower(),
+                segment = PaiwiData.Segment(), paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi { type = "FATTENER", batch = "0001" }, total = 36
+            };
+            Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(sale, ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err), out err, out saleNum), err);
+            Assert.Equal(97m, PaiwiData.Stock());
+
+            var ret = Return<ReturnFromCustomer>("Return From Customer", "CG0000000001", 24);
+            ret.paiwi = sale.paiwi;
+            int transNum; string transType;
+            Assert.True(new AdapterReturnFromCustomer().registerReturnFromCustomer(ret, ReturnFromCustomer.transferItemsToList(ReturnGrid(2)), out err, out transNum, out transType), err);
+            Assert.Equal("RC", transType);
+            Assert.Equal(99m, PaiwiData.Stock());
+            Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM sapt1")));
+            Assert.Equal("RC0000000001", Db.Scalar("SELECT reference FROM sapr0 WHERE transNum=@0", transNum));
+        }
+
+        [Fact]
+        public void ReturnAgainstACancelledSaleIsRefused()
+        {
+            Db.Exec("INSERT INTO sapt0 (transNum, reference, transType, cancelled) VALUES (5, 'CG0000000009', 'CG', 1)");
+            string err; int transNum; string transType;
+            var ret = Return<ReturnFromCustomer>("Return From Customer", "CG0000000009", 12);
+            ret.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
+            Assert.False(new AdapterReturnFromCustomer().registerReturnFromCustomer(ret, ReturnFromCustomer.transferItemsToList(ReturnGrid(1)), out err, out transNum, out transType));
+            Assert.Equal("CG0000000009 is already cancelled.", err);
+            Assert.Equal(100m, PaiwiData.Stock());
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapr0"));
+        }
+
+        [Fact]
+        public void ReturnFromOutletBringsTheStockBackAgainstTheOutletSale()
+        {
+            string err;
+            Assert.True(PaiwiOutletTests.Sell("CG-1001", 4, out err) > 0, err);
+            var ret = Return<ReturnFromOutlet>("Return From Outlet", "CG-1001", 12);
+            ret.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi { type = "FATTENER", batch = "0001" };
+            int transNum; string transType;
+            Assert.True(new AdapterReturnFromOutlet().registerReturnFromOutlet(ret, ReturnFromOutlet.transferItemsToList(ReturnGrid(1)), out err, out transNum, out transType), err);
+            Assert.Equal("RO", transType);
+            Assert.Equal(97m, PaiwiData.Stock());
+            Assert.Equal(1m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM cgo10")));
+        }
+    }
+}
