@@ -138,7 +138,7 @@ CREATE TABLE IF NOT EXISTS rfo10 (
 -- (POS) sales header and lines: contract-growing invoices are written here.
 CREATE TABLE IF NOT EXISTS sapt0 (
   transNum INT PRIMARY KEY,
-  reference VARCHAR(30), crossreference VARCHAR(30), lrreference VARCHAR(30), colaReference VARCHAR(30), colaId VARCHAR(30),
+  reference VARCHAR(30), crossreference VARCHAR(30), lrreference VARCHAR(30), colaReference VARCHAR(30), colaId INT NOT NULL DEFAULT 0,
   transType VARCHAR(10), type VARCHAR(30), transDate DATETIME, applicationDate DATETIME, approvalDate DATETIME,
   warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
   employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150), seniorId VARCHAR(30),

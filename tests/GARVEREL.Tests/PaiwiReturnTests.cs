@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Customer.Class;
@@ -37,6 +38,23 @@ namespace GARVEREL.Tests
             };
         }
 
+        static object Field(Form f, string name) { return f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+
+        /// <summary>Types the sale's reference on the return screen, then browses back to the saved return.</summary>
+        static void CheckScreen(Form frm, string saleReference, string returnReference)
+        {
+            frm.Show();
+            ((Control)Field(frm, "txtCrossReference")).Text = saleReference;
+            frm.GetType().GetMethod("txtCrossReference_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            var grid = (DataGridView)Field(frm, "dgvItems");
+            Assert.Equal("FD1", grid.Rows[0].Cells["ItemCode"].Value);
+            Assert.StartsWith("M001", ((Control)Field(frm, "lblMemberName")).Text);
+            frm.GetType().GetMethod("btnPrev_Click").Invoke(frm, new object[] { null, EventArgs.Empty });
+            Assert.Equal(returnReference, ((Control)Field(frm, "lblReference")).Text);
+            Assert.Equal(1, grid.Rows.Count);
+            frm.Dispose();
+        }
+
         [Fact]
         public void ReturnFromCustomerBringsTheStockBackAgainstTheContractSale()
         {
@@ -57,6 +75,7 @@ namespace GARVEREL.Tests
             Assert.Equal(99m, PaiwiData.Stock());
             Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM sapt1")));
             Assert.Equal("RC0000000001", Db.Scalar("SELECT reference FROM sapr0 WHERE transNum=@0", transNum));
+            CheckScreen(new GARVEREL.Sales.Paiwi.Forms.frmReturnFromCustomer(), "CG0000000001", "RC0000000001");
         }
 
         [Fact]
@@ -84,6 +103,7 @@ namespace GARVEREL.Tests
             Assert.Equal("RO", transType);
             Assert.Equal(97m, PaiwiData.Stock());
             Assert.Equal(1m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM cgo10")));
+            CheckScreen(new GARVEREL.Sales.Return.Forms.frmReturnFromOutlet(), "CG-1001", "RO0000000001");
         }
     }
 }
