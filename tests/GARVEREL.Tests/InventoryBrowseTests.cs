@@ -24,20 +24,20 @@ namespace GARVEREL.Tests
             Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost) VALUES ('ZTPL1', 'ROLL', 'ZT100', 1, 25)");
             using (var form = new frmRequestTemplate(new Form2()))
             {
-                var grid = Ui.Get<DataGridView>(form, "dgvItems");
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvItems");
                 int row = grid.Rows.Add();
                 grid.Rows[row].Cells["Barcode"].Value = "NOPE";
-                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row)));
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row)));
                 Assert.Equal(new[] { "Item not found." }, shown);
 
                 grid.Rows[row].Cells["Barcode"].Value = "ZT100";
-                Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row));
+                InventoryUi.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["Barcode"].Index, row));
                 grid.Rows[row].Cells["quantity"].Value = "3";
-                Ui.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["quantity"].Index, row));
-                Assert.Equal("75.00", Ui.Get<TextBox>(form, "txtTotal").Text);
+                InventoryUi.Call(form, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(grid.Columns["quantity"].Index, row));
+                Assert.Equal("75.00", InventoryUi.Get<TextBox>(form, "txtTotal").Text);
 
-                Ui.Get<TextBox>(form, "txtTitle").Text = "Z Weekly";
-                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtTitle").Text = "Z Weekly";
+                shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "Transaction saved." }, shown);
             }
             var lines = Db.Table("SELECT d.itemCode, d.uomCode, d.quantity, h.title FROM irt10 d JOIN irt00 h ON h.transNum = d.transNum");
@@ -60,9 +60,9 @@ namespace GARVEREL.Tests
                 using (var form = new frmBrowserTransactions("iir00", "Receiving"))
                 {
                     form.Show();
-                    var grid = Ui.Get<DataGridView>(form, "dgvItems");
+                    var grid = InventoryUi.Get<DataGridView>(form, "dgvItems");
                     grid.Rows[0].Selected = true;
-                    Ui.Call(form, "dgvItems_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                    InventoryUi.Call(form, "dgvItems_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
                 }
             }
             finally
@@ -80,9 +80,9 @@ namespace GARVEREL.Tests
             File.WriteAllText(file, "");
             using (var form = new frmInventoryToDate(file))
             {
-                Ui.Get<DateTimePicker>(form, "dtpDate").Value = new DateTime(2026, 3, 31);
-                Ui.Call(form, "btnView_Click", null, null);
-                var viewer = Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "crystalReportViewer1");
+                InventoryUi.Get<DateTimePicker>(form, "dtpDate").Value = new DateTime(2026, 3, 31);
+                InventoryUi.Call(form, "btnView_Click", null, null);
+                var viewer = InventoryUi.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "crystalReportViewer1");
                 Assert.Contains("InventoryToDateByDate.rpt", viewer.ShownText);
                 Assert.Contains("date = " + new DateTime(2026, 3, 31), viewer.ShownText);
             }

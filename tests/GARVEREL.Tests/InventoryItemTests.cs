@@ -65,8 +65,8 @@ namespace GARVEREL.Tests
             Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT02','PCS','ZB02',1,5),('ZIT03','PCS','ZB03',1,5)");
             using (var form = new frmItemStockCritical())
             {
-                Ui.Call(form, "InitializeData");
-                var codes = Ui.Get<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ITEM_CODE"].Value.ToString()).ToList();
+                InventoryUi.Call(form, "InitializeData");
+                var codes = InventoryUi.Get<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ITEM_CODE"].Value.ToString()).ToList();
                 Assert.Contains("ZIT02", codes);
                 Assert.DoesNotContain("ZIT03", codes);
             }

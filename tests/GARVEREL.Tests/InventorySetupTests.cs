@@ -18,15 +18,15 @@ namespace GARVEREL.Tests
             using (var form = new frmCategory())
             {
                 form.NewItem();
-                Ui.Get<TextBox>(form, "txtPrefix").Text = "zfd";
-                Ui.Get<TextBox>(form, "txtCategory").Text = "Z Feeds";
-                Ui.Get<CheckBox>(form, "chkTaxable").Checked = true;
-                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtPrefix").Text = "zfd";
+                InventoryUi.Get<TextBox>(form, "txtCategory").Text = "Z Feeds";
+                InventoryUi.Get<CheckBox>(form, "chkTaxable").Checked = true;
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "Saved." }, shown);
 
-                Ui.Get<TextBox>(form, "txtPrefix").Text = "ZFD";
-                Ui.Get<TextBox>(form, "txtCategory").Text = "Z Other";
-                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtPrefix").Text = "ZFD";
+                InventoryUi.Get<TextBox>(form, "txtCategory").Text = "Z Other";
+                shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "Failed to Save. Prefix already exist." }, shown);
             }
             var rows = Db.Table("SELECT category, taxable, idUser FROM ic000 WHERE prefix='ZFD'");
@@ -42,15 +42,15 @@ namespace GARVEREL.Tests
             using (var form = new frmUnitOfMeasure())
             {
                 form.AddNew();
-                Ui.Get<TextBox>(form, "txtUomCode").Text = "zbg";
-                Ui.Get<TextBox>(form, "txtDescription").Text = "Z Bag";
-                Ui.Get<TextBox>(form, "txtConversion").Text = "0";
-                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtUomCode").Text = "zbg";
+                InventoryUi.Get<TextBox>(form, "txtDescription").Text = "Z Bag";
+                InventoryUi.Get<TextBox>(form, "txtConversion").Text = "0";
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "UOM code, description and a conversion above zero required." }, shown);
                 Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM iuom0 WHERE uomCode='ZBG'"));
 
-                Ui.Get<TextBox>(form, "txtConversion").Text = "50";
-                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtConversion").Text = "50";
+                shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "Saved." }, shown);
             }
             Assert.Equal(50m, System.Convert.ToDecimal(Db.Scalar("SELECT conversion FROM iuom0 WHERE uomCode='ZBG'")));
@@ -62,8 +62,8 @@ namespace GARVEREL.Tests
             Db.Exec("DELETE FROM isc00 WHERE subcategory = 'Z Tools'");
             using (var form = new frmCategory())
             {
-                Ui.Get<TextBox>(form, "txtSubcategory").Text = "Z Tools";
-                Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSaveSub_Click", null, null));
+                InventoryUi.Get<TextBox>(form, "txtSubcategory").Text = "Z Tools";
+                InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSaveSub_Click", null, null));
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM isc00 WHERE subcategory='Z Tools'"));
         }
@@ -75,13 +75,13 @@ namespace GARVEREL.Tests
             Db.Exec("DELETE FROM sssg0 WHERE segmentCode = 'ZSG'");
             using (var form = new frmSegment())
             {
-                var shown = Ui.Answering(DialogResult.Yes, () => Ui.Call(form, "btnSave_Click", null, null));
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal("Segment Code required \nDescription required ", shown[1]);
 
-                Ui.Call(form, "btnNew_Click", null, null);
-                Ui.Get<TextBox>(form, "txtSegmentCode").Text = "ZSG";
-                Ui.Get<TextBox>(form, "txtDescription").Text = "Z Segment";
-                shown = Ui.Answering(DialogResult.Yes, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Call(form, "btnNew_Click", null, null);
+                InventoryUi.Get<TextBox>(form, "txtSegmentCode").Text = "ZSG";
+                InventoryUi.Get<TextBox>(form, "txtDescription").Text = "Z Segment";
+                shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal("Saved.", shown[1]);
             }
             Assert.Equal("Z Segment", Db.Scalar("SELECT description FROM sssg0 WHERE segmentCode='ZSG'"));

@@ -7,7 +7,7 @@ using Xunit;
 namespace GARVEREL.Tests
 {
     /// <summary>Drives forms: fills controls, runs handlers, and answers the modal boxes they pop.</summary>
-    static class Ui
+    static class InventoryUi
     {
         public static T Get<T>(object form, string name) where T : class
         {

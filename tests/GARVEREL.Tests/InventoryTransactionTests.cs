@@ -121,16 +121,16 @@ namespace GARVEREL.Tests
 
             using (var form = new frmTransactionStockAdjustment())
             {
-                var number = Ui.Get<TextBox>(form, "txtStockCountNum");
+                var number = InventoryUi.Get<TextBox>(form, "txtStockCountNum");
                 number.Text = countNum.ToString();
-                var shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "txtStockCountNum_Leave", null, null));
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "txtStockCountNum_Leave", null, null));
                 Assert.Equal(new[] { "Stock count not found or not approved." }, shown);
 
                 Db.Exec("UPDATE iisc1 SET actualCount = 7, variance = 2, total = 20 WHERE transNum=@0", countNum);
                 Db.Exec("UPDATE iisc0 SET status = 'APPROVED' WHERE transNum=@0", countNum);
                 number.Text = countNum.ToString();
-                Ui.Call(form, "txtStockCountNum_Leave", null, null);
-                shown = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "btnSave_Click", null, null));
+                InventoryUi.Call(form, "txtStockCountNum_Leave", null, null);
+                shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
                 Assert.Equal(new[] { "Transaction saved." }, shown);
             }
             Assert.Equal(7m, OnHand());
