@@ -138,5 +138,28 @@ namespace GARVEREL.Tests
             Assert.Equal("AJ0000000001", Db.Scalar("SELECT reference FROM iia00"));
             Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iia10")));
         }
+    
+
+        [Fact]
+        public void IssuanceCapsAQuantityAboveTheLoadedMaximumWithItsWarning()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new Garverel.Inventory.Forms.frmTransactionIssuance())
+            {
+                form.Show();
+                InventoryUi.Get<Label>(form, "lblReference").Text = "RR";
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = true;
+                int row = grid.Rows.Add();
+                grid.Rows[row].Cells["quantity"].Value = "12";
+                grid.Rows[row].Cells["price"].Value = "10";
+                grid.Rows[row].Cells["conversion"].Value = "1";
+                grid.Rows[row].Cells["maxQty"].Value = "10";
+                grid.CurrentCell = grid.Rows[row].Cells["quantity"];
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "computeTotalPriceAndConversion", row, row));
+                Assert.Equal(new[] { "Max quantity is 10" }, shown);
+                Assert.Equal(10m, Convert.ToDecimal(grid.Rows[row].Cells["quantity"].Value));
+            }
+        }
     }
 }
