@@ -87,5 +87,22 @@ namespace GARVEREL.Tests
                 Assert.Contains("date = " + new DateTime(2026, 3, 31), viewer.ShownText);
             }
         }
+    
+
+        [Fact]
+        public void TheStockTransferBrowserHandsBackTheTransferAndItsRequest()
+        {
+            Db.Exec("DELETE FROM istt0");
+            Db.Exec("INSERT INTO istt0 (transNum, reference, crossreference, transType, fromWarehouseCode, status) VALUES (5, 'ST0000000005', 'SR0000000002', 'ST', 'W01', 'OPEN')");
+            using (var form = new frmBrowserStockTransfer())
+            {
+                form.Show();
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvStockTransfer");
+                grid.Rows[0].Selected = true;
+                form.getRowsValue();
+            }
+            Assert.Equal("ST0000000005", frmBrowserStockTransfer.StReference);
+            Assert.Equal("SR0000000002", frmBrowserStockTransfer.SrReference);
+        }
     }
 }
