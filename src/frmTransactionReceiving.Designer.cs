@@ -262,6 +262,25 @@ namespace GARVEREL
             this.dgvReceiving.Name = "dgvReceiving";
             this.dgvReceiving.Size = new System.Drawing.Size(990, 300);
             this.dgvReceiving.TabIndex = 26;
+            this.dgvReceiving.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.num,
+            this.Barcode,
+            this.ItemCode,
+            this.itemDescription,
+            this.uomCode,
+            this.uomDescription,
+            this.quantity,
+            this.price,
+            this.total,
+            this.accountCode,
+            this.warehouse,
+            this.conversion,
+            this.totalConversion,
+            this.maxQTY,
+            this.stPrice,
+            this.runningVal});
+            this.dgvReceiving.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReceiving_CellLeave);
+            this.dgvReceiving.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvReceiving_RowPostPaint);
             // 
             // metroLabel8
             // 
@@ -378,7 +397,7 @@ namespace GARVEREL
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(125, 630);
+            this.btnSave.Location = new System.Drawing.Point(20, 630);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(100, 35);
             this.btnSave.TabIndex = 32;
@@ -387,7 +406,7 @@ namespace GARVEREL
             // 
             // btnPrev
             // 
-            this.btnPrev.Location = new System.Drawing.Point(230, 630);
+            this.btnPrev.Location = new System.Drawing.Point(125, 630);
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(100, 35);
             this.btnPrev.TabIndex = 33;
@@ -396,7 +415,7 @@ namespace GARVEREL
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(335, 630);
+            this.btnNext.Location = new System.Drawing.Point(230, 630);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(100, 35);
             this.btnNext.TabIndex = 34;
@@ -405,7 +424,7 @@ namespace GARVEREL
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(440, 630);
+            this.btnCancel.Location = new System.Drawing.Point(335, 630);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 35);
             this.btnCancel.TabIndex = 35;
@@ -414,7 +433,7 @@ namespace GARVEREL
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(545, 630);
+            this.btnPrint.Location = new System.Drawing.Point(440, 630);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(100, 35);
             this.btnPrint.TabIndex = 36;
@@ -423,7 +442,7 @@ namespace GARVEREL
             // 
             // btnExcel
             // 
-            this.btnExcel.Location = new System.Drawing.Point(650, 630);
+            this.btnExcel.Location = new System.Drawing.Point(545, 630);
             this.btnExcel.Name = "btnExcel";
             this.btnExcel.Size = new System.Drawing.Size(100, 35);
             this.btnExcel.TabIndex = 37;

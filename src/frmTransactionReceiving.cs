@@ -413,6 +413,7 @@ namespace GARVEREL
             dt = new DataTable();
             dtAll = new DataTable();
             dt = whsAdapter.getWarehouse();
+            foreach (DataRow row in dt.Rows) { warehouses[row["warehouseCode"].ToString()] = row["description"].ToString(); }
             transtype = new DataTable();
             mainForm = new Form2();
         }
