@@ -8,6 +8,7 @@ namespace GARVEREL.Inventory.Adapter
     {
         PR = 0, RV = 1, SR = 2, ST = 3, SF = 4,
         RR = 5, RG = 6, RC = 7, POS = 8, CG = 9, PS = 10,
-        WS = 11, MS = 12, GO = 13
+        WS = 11, MS = 12, GO = 13,
+        ReceiptFromVendor = RV
     }
 }
