@@ -119,6 +119,12 @@ namespace GARVEREL.Tests
             using (var f = new frmVendor())
             {
                 f.Show();
+                f.btnPrevious_Click(null, null);
+                Assert.Equal("PTV2", ctl<TextBox>(f, "txtVendorCode").Text);
+            }
+            using (var f = new frmVendor())
+            {
+                f.Show();
                 ctl<TextBox>(f, "txtVendorCode").Text = "PTV2";
                 f.FindVendor();
                 Assert.Equal("NEW VENDOR", ctl<TextBox>(f, "txtVendorName").Text);
