@@ -30,7 +30,7 @@ CREATE TABLE IF NOT EXISTS sst00 (
   allowNoEffectInventory TINYINT(1) NOT NULL DEFAULT 0,
   transTypeLedger VARCHAR(10),
   isActive TINYINT(1) NOT NULL DEFAULT 1,
-  UNIQUE KEY (transType)
+  UNIQUE KEY (transType, module)
 );
 
 -- Chart of accounts (the Accounting part adds its columns).

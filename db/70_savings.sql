@@ -181,7 +181,7 @@ END //
 DELIMITER ;
 
 -- Seed: Savings and Time Deposit transaction types (SST00, System part's table), account types
--- and interest brackets. 'TR' (Renew) is also the Receiving part's code; whichever loads first keeps it.
+-- and interest brackets. Codes are unique per module: 'TR' (Renew) stands here and in Inventory.
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUES
   ('SD', 'Savings Deposit', 'Savings', 0, '1'),
   ('SW', 'Savings Withdraw', 'Savings', 0, '-1'),
