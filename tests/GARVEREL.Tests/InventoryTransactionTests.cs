@@ -63,20 +63,6 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void ReceivingRaisesTheOnHandQuantityAndTakesTheNextReference()
-        {
-            var line = Header(Line<Receiving>(3, 12), "Receiving Report");
-            line.vendor = new Vendor();
-            line.inventoryRequest = "";
-            string error; int transNum;
-            Assert.True(new TransactionAdapterReceiving().registerReceiving(line, new List<Receiving> { line }, null, false, false, out error, out transNum), error);
-
-            Assert.Equal(8m, OnHand());
-            Assert.Equal("RR0000000001", Db.Scalar("SELECT reference FROM iir00 WHERE transNum=@0", transNum));
-            Assert.Equal(3m, Convert.ToDecimal(Db.Scalar("SELECT quantity FROM iir10 WHERE transNum=@0", transNum)));
-        }
-
-        [Fact]
         public void IssuanceLowersTheOnHandQuantityAndRefusesMoreThanIsInStock()
         {
             var line = Header(Line<Issuance>(2, 10), "Stock Transfer");
@@ -160,6 +146,29 @@ namespace GARVEREL.Tests
                 Assert.Equal(new[] { "Max quantity is 10" }, shown);
                 Assert.Equal(10m, Convert.ToDecimal(grid.Rows[row].Cells["quantity"].Value));
             }
+        }
+    
+
+        [Fact]
+        public void TheReceivingScreenReceivesAStockRequestIntoTheWarehouse()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("INSERT INTO iirs0 (transNum, reference, transType, fromWarehouse, approved, status, transDate) VALUES (1, 'SR0000000001', 'SR', 'W02', 1, 'OPEN', NOW())");
+            Db.Exec("INSERT INTO iirs1 (transNum, barcode, itemCode, itemDescription, uomCode, uomDescription, quantity, remaining, price, Total, conversion) VALUES (1, 'Z0001', 'ZITEM1', 'Z Nails', 'PCS', 'PCS', 4, 4, 10, 40, 1)");
+            using (var form = new frmTransactionReceiving(new Form2()))
+            {
+                form.Show();
+                InventoryUi.Get<ComboBox>(form, "cmbTranstype").SelectedValue = "RR";
+                var shown = InventoryUi.Answering(DialogResult.OK, () => form.getInventoryRequest("SR0000000001"));
+                Assert.Empty(shown);
+                Assert.Equal("40.00", InventoryUi.Get<TextBox>(form, "txtTotal").Text);
+                InventoryUi.Get<TextBox>(form, "txtCrossReference").Text = "ST0000000009";
+                shown = InventoryUi.Answering(DialogResult.Yes, () => form.metroButton1_Click(null, null));
+                Assert.Equal(new[] { "Do you want to save this transaction?", "Transaction saved." }, shown);
+            }
+            Assert.Equal(9m, OnHand());
+            Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM iirs0 WHERE transNum=1"));
+            Assert.Equal("SR0000000001", Db.Scalar("SELECT invRequestRefence FROM iir00 WHERE reference='RR0000000001'"));
         }
     }
 }
