@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GARVEREL.Inventory.Forms;
+using GARVEREL.Accounting.Class;
+using GARVEREL.Inventory.Adapter;
+using GARVEREL.Inventory.Class;
+using GARVEREL.Inventory.Transactions;
+using GARVEREL.Purchasing.Class;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    public class InventoryTransactionTests
+    {
+        public InventoryTransactionTests()
+        {
+            frmLogin.idUser = "tester";
+            frmLogin.computerName = "TERM1";
+            frmLogin.company = new Company
+            {
+                warehouse = new Warehouse { warehouseCode = "W01" },
+                segment = new Segment { segmentCode = "SEG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "B01" } } }
+            };
+            foreach (var t in new[] { "iir00", "iir10", "iii00", "iii10", "iia00", "iia10", "iisc0", "iisc1", "iirs0", "iirs1" })
+                Db.Exec("DELETE FROM " + t);
+            Db.Exec("UPDATE sst00 SET series = 0 WHERE module IN ('Receiving','Issuance','Adjustment','Stock Request')");
+            Db.Exec("DELETE FROM ii000 WHERE itemCode = 'ZITEM1'");
+            Db.Exec("DELETE FROM iiuom WHERE itemCode = 'ZITEM1'");
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, category, runningQuantity, runningValue) VALUES (901, 'ZITEM1', 'Z Nails', 'Hardware', 5, 50)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, lastPurchasePrice) VALUES ('ZITEM1', 'PCS', 'Z0001', 1, 10, 10)");
+        }
+
+        static decimal OnHand() { return Convert.ToDecimal(Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='ZITEM1'")); }
+
+        static T Line<T>(decimal quantity, decimal price) where T : Transaction, new()
+        {
+            return new T
+            {
+                item = new Item { itemCode = "ZITEM1", description = "Z Nails", runningValue = 50 + quantity * price, category = new Category { category = "Hardware" } },
+                uom = new UnitOfMeasure { uomCode = "PCS", uomdescription = "PCS" },
+                iuom = new ItemUnitOfMeasure { barcode = "Z0001", conversion = 1, totalConversion = quantity, lastPurchasePrice = price, cost = price },
+                coa = new ChartOfAccount { accountCode = "0" },
+                quantity = quantity,
+                price = price,
+                detailTotal = quantity * price
+            };
+        }
+
+        static T Header<T>(T line, string transType) where T : Transaction
+        {
+            line.transType = transType;
+            line.segment = frmLogin.company.segment;
+            line.toWarehouse = "W01";
+            line.fromWarehouse = "WH02";
+            line.crossReference = "";
+            line.remarks = "test";
+            line.transDate = DateTime.Now;
+            line.total = line.detailTotal;
+            line.status = "OPEN";
+            return line;
+        }
+
+        [Fact]
+        public void ReceivingRaisesTheOnHandQuantityAndTakesTheNextReference()
+        {
+            var line = Header(Line<Receiving>(3, 12), "Receiving Report");
+            line.vendor = new Vendor();
+            line.inventoryRequest = "";
+            string error; int transNum;
+            Assert.True(new TransactionAdapterReceiving().registerReceiving(line, new List<Receiving> { line }, null, false, false, out error, out transNum), error);
+
+            Assert.Equal(8m, OnHand());
+            Assert.Equal("RR0000000001", Db.Scalar("SELECT reference FROM iir00 WHERE transNum=@0", transNum));
+            Assert.Equal(3m, Convert.ToDecimal(Db.Scalar("SELECT quantity FROM iir10 WHERE transNum=@0", transNum)));
+        }
+
+        [Fact]
+        public void IssuanceLowersTheOnHandQuantityAndRefusesMoreThanIsInStock()
+        {
+            var line = Header(Line<Issuance>(2, 10), "Stock Transfer");
+            line.SF = new StockFranchisee();
+            string error; int transNum;
+            Assert.True(new TransactionAdapterIssuance().registerIssuance(line, new List<Issuance> { line }, out error, out transNum), error);
+            Assert.Equal(3m, OnHand());
+            Assert.Equal("ST0000000001", Db.Scalar("SELECT reference FROM iii00 WHERE transNum=@0", transNum));
+
+            var tooMuch = Header(Line<Issuance>(4, 10), "Stock Transfer");
+            tooMuch.SF = new StockFranchisee();
+            Assert.False(new TransactionAdapterIssuance().registerIssuance(tooMuch, new List<Issuance> { tooMuch }, out error, out transNum));
+            Assert.StartsWith("Insufficient stock for item Z Nails.", error);
+            Assert.Equal(3m, OnHand());
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM iii00"));
+        }
+    
+
+        [Fact]
+        public void AStockRequestIsSavedWithItsLinesAndNoStockMoves()
+        {
+            var line = Header(Line<RequestStock>(4, 10), "Stock Request");
+            line.printed = "DRAFT";
+            string error; int transNum;
+            Assert.True(new TransactionAdapterRequestStock().registerInventoryRequest(line, new List<RequestStock> { line }, out error, out transNum), error);
+
+            Assert.Equal("SR0000000001", Db.Scalar("SELECT reference FROM iirs0 WHERE transNum=@0", transNum));
+            Assert.Equal(4m, Convert.ToDecimal(Db.Scalar("SELECT remaining FROM iirs1 WHERE transNum=@0", transNum)));
+            Assert.Equal(5m, OnHand());
+        }
+
+        [Fact]
+        public void AnApprovedStockCountIsAdjustedIntoTheOnHandQuantity()
+        {
+            var count = Header(Line<StockCount>(0, 10), "Stock Count");
+            count.item.runningQuantity = 5;
+            count.warehouse = frmLogin.company.warehouse;
+            count.status = "OPEN";
+            string error; int countNum;
+            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            Assert.Equal(-5m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iisc1 WHERE transNum=@0", countNum)));
+
+            using (var form = new frmTransactionStockAdjustment())
+            {
+                var number = InventoryUi.Get<TextBox>(form, "txtStockCountNum");
+                number.Text = countNum.ToString();
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "txtStockCountNum_Leave", null, null));
+                Assert.Equal(new[] { "Stock count not found or not approved." }, shown);
+
+                Db.Exec("UPDATE iisc1 SET actualCount = 7, variance = 2, total = 20 WHERE transNum=@0", countNum);
+                Db.Exec("UPDATE iisc0 SET status = 'APPROVED' WHERE transNum=@0", countNum);
+                number.Text = countNum.ToString();
+                InventoryUi.Call(form, "txtStockCountNum_Leave", null, null);
+                shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Transaction saved." }, shown);
+            }
+            Assert.Equal(7m, OnHand());
+            Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM iisc0 WHERE transNum=@0", countNum));
+            Assert.Equal("AJ0000000001", Db.Scalar("SELECT reference FROM iia00"));
+            Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iia10")));
+        }
+    
+
+        [Fact]
+        public void IssuanceCapsAQuantityAboveTheLoadedMaximumWithItsWarning()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new Garverel.Inventory.Forms.frmTransactionIssuance())
+            {
+                form.Show();
+                InventoryUi.Get<Label>(form, "lblReference").Text = "RR";
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = true;
+                int row = grid.Rows.Add();
+                grid.Rows[row].Cells["quantity"].Value = "12";
+                grid.Rows[row].Cells["price"].Value = "10";
+                grid.Rows[row].Cells["conversion"].Value = "1";
+                grid.Rows[row].Cells["maxQty"].Value = "10";
+                grid.CurrentCell = grid.Rows[row].Cells["quantity"];
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "computeTotalPriceAndConversion", row, row));
+                Assert.Equal(new[] { "Max quantity is 10" }, shown);
+                Assert.Equal(10m, Convert.ToDecimal(grid.Rows[row].Cells["quantity"].Value));
+            }
+        }
+    }
+}
