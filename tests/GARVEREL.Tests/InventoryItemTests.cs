@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Forms;
+using Garverel.Inventory.Forms;
 using Xunit;
 
 namespace GARVEREL.Tests
@@ -69,6 +70,26 @@ namespace GARVEREL.Tests
                 var codes = InventoryUi.Get<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ITEM_CODE"].Value.ToString()).ToList();
                 Assert.Contains("ZIT02", codes);
                 Assert.DoesNotContain("ZIT03", codes);
+            }
+        }
+    
+
+        [Fact]
+        public void TheItemLedgerRunsTheQuantityThroughReceiptsAndIssues()
+        {
+            Db.Exec("DELETE FROM iir00 WHERE transNum = 9101"); Db.Exec("DELETE FROM iir10 WHERE transNum = 9101");
+            Db.Exec("DELETE FROM iii00 WHERE transNum = 9102"); Db.Exec("DELETE FROM iii10 WHERE transNum = 9102");
+            Db.Exec("INSERT INTO iir00 (transNum, reference, transType, transDate) VALUES (9101, 'RR0000009101', 'RR', '2026-01-05')");
+            Db.Exec("INSERT INTO iir10 (transNum, itemCode, quantity, price, conversion) VALUES (9101, 'ZIT09', 10, 5, 1)");
+            Db.Exec("INSERT INTO iii00 (transNum, reference, transType, transDate) VALUES (9102, 'ST0000009102', 'ST', '2026-01-06')");
+            Db.Exec("INSERT INTO iii10 (transNum, itemCode, quantity, price, conversion) VALUES (9102, 'ZIT09', 4, 5, 1)");
+            using (var form = new frmItemLedger())
+            {
+                form.getLedger("ZIT09", "Z Wire", "Hardware");
+                form.Show();
+                var rows = InventoryUi.Get<DataGridView>(form, "dgvItems").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { "RR0000009101", "ST0000009102" }, rows.Select(r => r.Cells["reference"].Value.ToString()));
+                Assert.Equal(6m, System.Convert.ToDecimal(rows[1].Cells["runningQuantity"].Value));
             }
         }
     }
