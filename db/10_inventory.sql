@@ -404,34 +404,6 @@ CREATE TABLE IF NOT EXISTS istt1 (
   idUser VARCHAR(50)
 );
 
--- System tables the inventory screens use (branches, warehouses, segments; the System part owns them).
-CREATE TABLE IF NOT EXISTS ssb00 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  branchCode VARCHAR(20) NOT NULL,
-  description VARCHAR(100) NOT NULL DEFAULT '',
-  businessSegment VARCHAR(20),
-  idUser VARCHAR(50),
-  UNIQUE KEY (branchCode)
-);
-
-CREATE TABLE IF NOT EXISTS ssw00 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  warehouseCode VARCHAR(20) NOT NULL,
-  description VARCHAR(100) NOT NULL DEFAULT '',
-  branchCode VARCHAR(20),
-  IsBranchFranchisee TINYINT(1) NOT NULL DEFAULT 0,
-  idUser VARCHAR(50),
-  UNIQUE KEY (warehouseCode)
-);
-
-CREATE TABLE IF NOT EXISTS sssg0 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  segmentCode VARCHAR(20) NOT NULL,
-  description VARCHAR(100) NOT NULL DEFAULT '',
-  idUser VARCHAR(50),
-  UNIQUE KEY (segmentCode)
-);
-
 -- Seed: the inventory transaction types (read by description and module when a reference is
 -- taken), a branch with its warehouse, and the basic units of measure.
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUES

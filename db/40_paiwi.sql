@@ -207,34 +207,6 @@ CREATE TABLE IF NOT EXISTS sapr1 (
   idUser VARCHAR(50), KEY (transNum)
 );
 
--- (Inventory) items and their units; runningQuantity is the stock the sales and returns move.
-CREATE TABLE IF NOT EXISTS ii000 (
-  inum INT AUTO_INCREMENT PRIMARY KEY,
-  itemCode VARCHAR(30) NOT NULL, itemDescription VARCHAR(200) NOT NULL DEFAULT '',
-  category VARCHAR(30), subcategory VARCHAR(30), subsubcategory VARCHAR(30), packaging VARCHAR(30),
-  icnum INT, iscnum INT, isscnum INT,
-  runningQuantity DECIMAL(18,4) UNSIGNED NOT NULL DEFAULT 0, runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
-  dummyRunVal DECIMAL(18,4) NOT NULL DEFAULT 0,
-  beginningQty DECIMAL(18,4) NOT NULL DEFAULT 0, beginSetDate DATETIME,
-  minQty DECIMAL(18,4) NOT NULL DEFAULT 0, maxQty DECIMAL(18,4) NOT NULL DEFAULT 0,
-  wholesalePrice DECIMAL(18,4) NOT NULL DEFAULT 0, cashDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  outrightDiscount DECIMAL(18,4) NOT NULL DEFAULT 0, srPercentage DECIMAL(18,4) NOT NULL DEFAULT 0,
-  allowDecQty TINYINT(1) NOT NULL DEFAULT 0, allowSrCitizenDiscount TINYINT(1) NOT NULL DEFAULT 0,
-  isCola TINYINT(1) NOT NULL DEFAULT 0, isTaxable TINYINT(1) NOT NULL DEFAULT 0,
-  trackingRebate DECIMAL(18,4) NOT NULL DEFAULT 0, sapActive TINYINT(1) NOT NULL DEFAULT 1,
-  active TINYINT(1) NOT NULL DEFAULT 1, freeze TINYINT(1) NOT NULL DEFAULT 0, lastFreezedBy VARCHAR(50),
-  idUser VARCHAR(50), UNIQUE KEY (itemCode)
-);
-CREATE TABLE IF NOT EXISTS iiuom (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  itemCode VARCHAR(30) NOT NULL, uomCode VARCHAR(20) NOT NULL, barcode VARCHAR(50),
-  conversion DECIMAL(18,4) NOT NULL DEFAULT 1, cost DECIMAL(18,4) NOT NULL DEFAULT 0,
-  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0, lastPurchasePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-  markup DECIMAL(18,4) NOT NULL DEFAULT 0, discount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  isBaseUom TINYINT(1) NOT NULL DEFAULT 0, active TINYINT(1) NOT NULL DEFAULT 1, idUser VARCHAR(50),
-  KEY (itemCode)
-);
-
 -- (System) BIR invoice series.
 CREATE TABLE IF NOT EXISTS ssbir (
   num INT AUTO_INCREMENT PRIMARY KEY,
