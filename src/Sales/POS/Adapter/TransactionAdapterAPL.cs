@@ -49,15 +49,15 @@ namespace GARVEREL.Sales.POS.Adapter
                 string accountName;
                 // getLastSeries also returns, through its out parameters, the series code, series
                 // id, quantity operator and GL account used for the rest of the save.
-                trans.reference = reference.getLastSeries(transCode: trans.transType,
-                                                       conNumber: out conSeries,
-                                                       id: out series,
-                                                       con: dbconfig.conn,
-                                                       table: "POS",
-                                                       qtyOperator: out quantityOperator,
-                                                       lenght: 10,
-                                                       acctCode: out accountCode,
-                                                       acctName: out accountName);
+                trans.reference = reference.getLastSeries(trans.transType,
+                                                       out conSeries,
+                                                       out series,
+                                                       dbconfig.conn,
+                                                       "POS",
+                                                       out quantityOperator,
+                                                       10,
+                                                       out accountCode,
+                                                       out accountName);
                 // refNo is set as soon as the reference is known, so the failure returns before
                 // the catch still pass it out; only the exception path clears it.
                 refNo = trans.reference;
