@@ -40,6 +40,7 @@ namespace GARVEREL.Tests
                 {
                     member = new Member { MemberId = memberId, PersonName = new Name { FirstName = "Juan" }, PersonAddress = new Address() },
                     youngCoop = new YoungCooperative { PersonName = new Name(), PersonAddress = new Address() },
+                    employee = new HumanResource.Class.Employee { employeeId = "E-01", PersonName = new Name { FirstName = "Pedro" } },
                 },
                 coa = new ChartOfAccount(),
             };
@@ -88,6 +89,73 @@ namespace GARVEREL.Tests
             Assert.StartsWith("CI", refNo);
             Assert.Equal(300m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CI-01'"));
             Assert.Equal(48m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
+        }
+            private static void AssertSaved(string refNo, string transType, string msg)
+        {
+            Assert.True(refNo != null && refNo.StartsWith(transType), msg);
+            Assert.Equal(200m, Db.Scalar("SELECT total FROM sapt0 WHERE reference=@0", (object)refNo));
+            Assert.Equal(48m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
+        }
+
+        [Fact]
+        public void ChitLowersTheEmployeesChitLimit()
+        {
+            Db.Exec("DELETE FROM hei00"); Db.Exec("INSERT INTO hei00 (employeeId, chitLimit) VALUES ('E-01', 1000)");
+            var sale = Sale<Chit>("Chit");
+            string msg, refNo; int transNum;
+            new TransactionAdapterChit().registerChit(sale, Lines<Chit>(), out msg, out transNum, out refNo);
+            AssertSaved(refNo, "CT", msg);
+            Assert.Equal(800m, Db.Scalar("SELECT chitLimit FROM hei00 WHERE employeeId='E-01'"));
+        }
+
+        [Fact]
+        public void ColaKeepsItsReference()
+        {
+            var sale = Sale<Cola>("Cola");
+            sale.colaReference = "HC-0001";
+            string msg, refNo; int transNum;
+            new TransactionAdapterCola().registerCola(sale, Lines<Cola>(), out msg, out transNum, out refNo);
+            AssertSaved(refNo, "CO", msg);
+            Assert.Equal("HC-0001", Db.Scalar("SELECT colaReference FROM sapt0 WHERE reference=@0", (object)refNo));
+        }
+
+        [Fact]
+        public void CreditProgramUsesUpTheMembersCreditProgramLimit()
+        {
+            Db.Exec("DELETE FROM cci00 WHERE memberId='M-001'"); Db.Exec("INSERT INTO cci00 (memberId, runningCreditProgram) VALUES ('M-001', 1000)");
+            string msg, refNo; int transNum;
+            new TransactionAdapterCreditProgram().registerCreditProgram(Sale<CreditProgram>("4S Credit Program"), Lines<CreditProgram>(), out msg, out transNum, out refNo);
+            AssertSaved(refNo, "OP", msg);
+            Assert.Equal(800m, Db.Scalar("SELECT runningCreditProgram FROM cci00 WHERE memberId='M-001'"));
+        }
+
+        [Fact]
+        public void AgriProductionLoanAndExpandedCreditLineDrawOnTheLoanAndStartIt()
+        {
+            Db.Exec("DELETE FROM slla0"); Db.Exec("INSERT INTO slla0 (transNum, reference, status, posBalance, releasedAmount, terms) VALUES (1, 'LR-1', 'OPEN', 1000, 0, 6)");
+            var apl = Sale<AgriProductionLoan>("Agri Production Loan"); apl.customer.member.lrReference = "LR-1";
+            string msg, refNo; int transNum;
+            new TransactionAdapterAPL().registerChargeInvoice(apl, Lines<AgriProductionLoan>(), out msg, out transNum, out refNo);
+            AssertSaved(refNo, "AP", msg);
+            Assert.Equal(800m, Db.Scalar("SELECT posBalance FROM slla0 WHERE reference='LR-1'"));
+            Assert.Equal(DateTime.Today, Db.Scalar("SELECT startDate FROM slla0 WHERE reference='LR-1'"));
+
+            var ecl = Sale<ExpandedCreditLine>("Expanded Credit Line"); ecl.customer.member.lrReference = "LR-1";
+            new TransactionAdapterECL().registerChargeInvoice(ecl, Lines<ExpandedCreditLine>(), out msg, out transNum, out refNo);
+            Assert.True(refNo.StartsWith("EC"), msg);
+            Assert.Equal(600m, Db.Scalar("SELECT posBalance FROM slla0 WHERE reference='LR-1'"));
+        }
+
+        [Fact]
+        public void FeedsSubsidyDrawsOnTheSubsidyAccount()
+        {
+            Db.Exec("INSERT INTO sapfs (fsNum, reference, memberId, status, creditLimit, posBalance) VALUES (1, 'FA-1', 'M-001', 'OPEN', 1000, 1000)");
+            var fs = Sale<FeedsSubsidy>("Feeds Subsidy"); fs.customer.member.lrReference = "FA-1";
+            string msg, refNo; int transNum;
+            new TransactionAdapterFS().registerChargeInvoice(fs, Lines<FeedsSubsidy>(), out msg, out transNum, out refNo);
+            AssertSaved(refNo, "FS", msg);
+            Assert.Equal(800m, Db.Scalar("SELECT posBalance FROM sapfs WHERE reference='FA-1'"));
+            Assert.Equal(200m, Db.Scalar("SELECT releasedAmount FROM sapfs WHERE reference='FA-1'"));
         }
     }
 }
