@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS sapt0 (
   branchCode VARCHAR(150) NULL,
   businessSegment VARCHAR(150) NULL,
   Cancelled TINYINT(1) NOT NULL DEFAULT 0,
-  ColaID VARCHAR(150) NULL,
+  ColaID INT NOT NULL DEFAULT 0,
   colaReference VARCHAR(150) NULL,
   crossReference VARCHAR(150) NULL,
   customerType VARCHAR(150) NULL,

@@ -265,7 +265,7 @@ namespace GARVEREL.Sales.POS.Forms
         private void showReport(int transNum)
         {
             // The receipt viewer is modal on the worker thread that created it.
-            GARVEREL.PointOfSale.Report.frmReceipt receipt = new GARVEREL.PointOfSale.Report.frmReceipt(transNum.ToString(), "pos\\POSReceipt.rpt");
+            GARVEREL.Sales.POS.Report.frmReceipt receipt = new GARVEREL.Sales.POS.Report.frmReceipt(transNum.ToString(), "pos\\POSReceipt.rpt");
             receipt.ShowDialog();
         }
         /// <summary>
