@@ -10,7 +10,6 @@ using GARVEREL.General_Information.Class;
 using GARVEREL.HumanResource.Class;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Sales.POS.Adapter;
-using GARVEREL.Sales.Reports.Forms;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -4,15 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Forms;
-using GARVEREL.Reports.SalesInvoice;
 using System.Globalization;
 using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using System.Data;
 using System.Drawing;
 using CrystalDecisions.CrystalReports.Engine;
-using GARVEREL.Setup.Forms;
-using GARVEREL.Sales.POS.Forms.Print;
 using GARVEREL.Finance.Adapter;
 
 namespace GARVEREL.Sales.POS.Forms

@@ -6,7 +6,6 @@ using GARVEREL.HumanResource.Class;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Forms;
-using GARVEREL.Reports.Sales.POS;
 using GARVEREL.Sales.POS.Adapter;
 using GARVEREL.Sales.POS.Class;
 using GARVEREL.Systems.Administation.Class;
