@@ -276,7 +276,7 @@ CREATE TABLE IF NOT EXISTS sapp0 (
 );
 
 -- Tables of other areas that the POS jobs read and write (Inventory ii000/iiuom, Customer
--- cci00/ccs00/acl00, System ssbir, Finance ftp00, HR hei00, Loans slla0); defined here IF NOT EXISTS for the POS tests.
+-- cci00/ccs00/acl00, System ssbir, Finance ftp00/fp000/fp100, HR hei00, Loans slla0); defined here IF NOT EXISTS for the POS tests.
 
 CREATE TABLE IF NOT EXISTS ii000 (
   num INT AUTO_INCREMENT PRIMARY KEY,
@@ -517,7 +517,7 @@ CREATE TABLE IF NOT EXISTS hei00 (
 CREATE TABLE IF NOT EXISTS slla0 (
   transNum INT PRIMARY KEY,
   accountCode VARCHAR(50) NULL,
-  accountName VARCHAR(50) NULL,
+  accountName VARCHAR(150) NULL,
   accountNum VARCHAR(50) NULL,
   applicationDate DATETIME NULL,
   appliedAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -567,6 +567,65 @@ CREATE TABLE IF NOT EXISTS slla0 (
   transType VARCHAR(50) NULL
 );
 
+CREATE TABLE IF NOT EXISTS fp000 (
+  transNum INT PRIMARY KEY,
+  type VARCHAR(5) NULL,
+  accountCode VARCHAR(50) NULL,
+  accountName VARCHAR(150) NULL,
+  accountNo VARCHAR(50) NULL,
+  accountNum VARCHAR(50) NULL,
+  applicationDate DATETIME NULL,
+  approvalDate DATETIME NULL,
+  branchCode VARCHAR(150) NULL,
+  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
+  idUser VARCHAR(150) NULL,
+  IsInterBranch TINYINT(1) NOT NULL DEFAULT 0,
+  lrReference VARCHAR(150) NULL,
+  memberId VARCHAR(150) NULL,
+  memberName VARCHAR(150) NULL,
+  MinNumber VARCHAR(150) NULL,
+  outstandingNotarialFee DECIMAL(18,4) NOT NULL DEFAULT 0,
+  outstandingServiceCharge DECIMAL(18,4) NOT NULL DEFAULT 0,
+  paidBy VARCHAR(150) NULL,
+  Reference VARCHAR(150) NULL,
+  refTransType VARCHAR(150) NULL,
+  Remarks VARCHAR(150) NULL,
+  Series INT NOT NULL DEFAULT 0,
+  smsSentDate DATETIME NULL,
+  smssentstatus VARCHAR(150) NULL,
+  Status VARCHAR(150) NULL,
+  terminalNo VARCHAR(150) NULL,
+  toBranchCode VARCHAR(150) NULL,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  transDate DATETIME NULL,
+  transType VARCHAR(50) NULL
+);
+
+CREATE TABLE IF NOT EXISTS fp100 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  accountCode VARCHAR(50) NULL,
+  accountName VARCHAR(150) NULL,
+  accountNo VARCHAR(50) NULL,
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Balance DECIMAL(18,4) NOT NULL DEFAULT 0,
+  bankCode VARCHAR(150) NULL,
+  changeAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  checkDate DATETIME NULL,
+  checkNumber VARCHAR(150) NULL,
+  crossReference VARCHAR(150) NULL,
+  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
+  idUser VARCHAR(150) NULL,
+  isCashComponent TINYINT(1) NOT NULL DEFAULT 0,
+  memberId VARCHAR(150) NULL,
+  paymentCode VARCHAR(150) NULL,
+  pType VARCHAR(150) NULL,
+  refTransType VARCHAR(150) NULL,
+  Status VARCHAR(150) NULL,
+  transNum INT NOT NULL DEFAULT 0,
+  transType VARCHAR(50) NULL
+);
+
 -- Seed rows: the POS transaction types with their series and receivable accounts, the
 -- feeds subsidy account series, the BIR sales invoice series and the member statuses.
 INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
@@ -583,6 +642,7 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posTy
   ('AP', 'Agri Production Loan', 'POS', 0, '-', 'Non Cash', '1124', 0, 1, 0, 0, 0),
   ('EC', 'Expanded Credit Line', 'POS', 0, '-', 'Non Cash', '1125', 0, 1, 0, 0, 0),
   ('FS', 'Feeds Subsidy', 'POS', 0, '-', 'Non Cash', '1126', 0, 1, 0, 0, 0),
+  ('CD', 'Cancel Document', 'POS', 0, '+', 'Non Cash', '1121', 1, 0, 0, 0, 0),
   ('FA', 'Feeds Subsidy Account', 'Sales', 0, '0', NULL, '1126', 0, 0, 0, 0, 0);
 INSERT INTO ssbir (transType, Prefix, Series)
   SELECT 'Sales Invoice', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssbir WHERE transType = 'Sales Invoice');

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Customer.Class;
 using GARVEREL.Finance.Classes;
@@ -156,6 +159,106 @@ namespace GARVEREL.Tests
             AssertSaved(refNo, "FS", msg);
             Assert.Equal(800m, Db.Scalar("SELECT posBalance FROM sapfs WHERE reference='FA-1'"));
             Assert.Equal(200m, Db.Scalar("SELECT releasedAmount FROM sapfs WHERE reference='FA-1'"));
+        }
+
+        /// <summary>Runs act while closing every other window it opens (message boxes, dialogs); returns their captions and texts.</summary>
+        internal static List<string> Closing(Action act, params Form[] keep)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (!keep.Contains(f) && f.Visible)
+                    {
+                        seen.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        [Fact]
+        public void OtherPaymentTakesCashAndChequeAndTheChequesChangeIsRecorded()
+        {
+            var modes = new DataTable(); modes.Columns.Add("paymentCode"); modes.Columns.Add("paymentName");
+            modes.Rows.Add("CASH", "Cash"); modes.Rows.Add("CHECK", "Check");
+            var banks = new DataTable(); banks.Columns.Add("bankCode"); banks.Columns.Add("bankName"); banks.Rows.Add("BK1", "Bank One");
+            var pay = new GARVEREL.ModalPopUp.frmOtherPayment("0", "0", "0", "200", "0", "0", banks, modes, "200", 0, "M-001, Juan", "0");
+            pay.Show();
+            pay.dgvOtherPayment.Rows.Add("CHECK", "BK1", "250", "CHK-1", DateTime.Today.ToShortDateString(), "", "");
+            var pressPay = typeof(GARVEREL.ModalPopUp.frmOtherPayment).GetMethod("btnPay_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            pressPay.Invoke(pay, new object[] { null, EventArgs.Empty });
+            Assert.Equal(DialogResult.OK, pay.DialogResult);
+            Assert.Equal(250m, pay.totalAmountRendered);
+            Assert.Equal(50m, pay.changeAmount);
+
+            var row = pay.dgvOtherPayment.Rows[0];
+            var payments = new List<PaymentMode> { new PaymentMode { paymentCode = (string)row.Cells["paymentName"].Value, bankCode = row.Cells["bankCode"].Value.ToString(),
+                amount = decimal.Parse(row.Cells["amount"].Value.ToString()), checkNumber = row.Cells["checkNumber"].Value.ToString(), checkDate = DateTime.Today } };
+            var sale = Sale<SalesInvoice>("Cash Invoice");
+            sale.amountReceived = pay.totalAmountRendered; sale.change = pay.changeAmount;
+            string msg, refNo; int transNum;
+            Assert.True(new TransactionAdapterSalesInvoice().registerSalesInvoice(sale, Lines<SalesInvoice>(), payments, out msg, out transNum, out refNo, true), msg);
+            Assert.Equal(250m, Db.Scalar("SELECT amount FROM ftp00 WHERE transNum=@0 AND paymentCode='CHECK'", transNum));
+            Assert.Equal(-50m, Db.Scalar("SELECT amount FROM ftp00 WHERE transNum=@0 AND paymentCode='CASH'", transNum));
+            pay.Close();
+        }
+
+        [Fact]
+        public void OtherPaymentRefusesLessThanTheTotal()
+        {
+            var modes = new DataTable(); modes.Columns.Add("paymentCode"); modes.Columns.Add("paymentName"); modes.Rows.Add("CASH", "Cash");
+            var banks = new DataTable(); banks.Columns.Add("bankCode"); banks.Columns.Add("bankName");
+            var pay = new GARVEREL.ModalPopUp.frmOtherPayment("0", "0", "0", "200", "0", "0", banks, modes, "200", 0, "M-001, Juan", "0");
+            pay.Show();
+            pay.dgvOtherPayment.Rows.Add("CASH", null, "150", "", "", "", "");
+            typeof(GARVEREL.ModalPopUp.frmOtherPayment).GetMethod("btnPay_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pay, new object[] { null, EventArgs.Empty });
+            Assert.NotEqual(DialogResult.OK, pay.DialogResult);
+            pay.Close();
+        }
+
+        [Fact]
+        public void CancelDocumentCancelsTheInvoiceAndGivesTheChargeBack()
+        {
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, chargeType, creditLimit, chargeAmount, creditBalance, status) VALUES ('M-001', 'CI-01', 'CI', 'Charge', 1000, 0, 1000, 1)");
+            var sale = Sale<ChargeInvoice>("Charge Invoice"); sale.accountNo = "CI-01";
+            string msg, refNo, cdRef; int transNum;
+            new TransactionAdapterChargeInvoice().registerChargeInvoice(sale, Lines<ChargeInvoice>(), true, out msg, out transNum, out refNo, true);
+            Assert.Equal(refNo, Assert.Single(new TransactionAdapterPointOfSale().getPOSTransaction("M-001").Rows.Cast<DataRow>()).Field<string>("reference"));
+
+            var cancel = Sale<ChargeInvoice>("Cancel Document"); cancel.accountNo = "CI-01"; cancel.crossReference = refNo; cancel.remarks = "wrong item";
+            Assert.True(new TransactionAdapterChargeInvoice().registerChargeInvoice(cancel, Lines<ChargeInvoice>(), true, out msg, out transNum, out cdRef), msg);
+
+            Assert.Equal(true, Db.Scalar("SELECT cancelled FROM sapt0 WHERE reference=@0", (object)refNo));
+            Assert.Equal(cdRef, Db.Scalar("SELECT crossReference FROM sapt0 WHERE reference=@0", (object)refNo));
+            Assert.Equal(0m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CI-01'"));
+            Assert.Equal(50m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
+        }
+
+        [Fact]
+        public void PosOfficeStepsThroughTheSalesAndReprintsTheReceipt()
+        {
+            string msg, first, second; int n1, n2;
+            new TransactionAdapterSalesInvoice().registerSalesInvoice(Sale<SalesInvoice>("Cash Invoice"), Lines<SalesInvoice>(), new List<PaymentMode>(), out msg, out n1, out first, true);
+            new TransactionAdapterSalesInvoice().registerSalesInvoice(Sale<SalesInvoice>("Cash Invoice"), Lines<SalesInvoice>(1), new List<PaymentMode>(), out msg, out n2, out second, true);
+            var office = new GARVEREL.Sales.POS.Forms.frmPOSOffice();
+            office.Show();
+            Func<string, string> text = name => office.Controls[name].Text;
+            Assert.Equal(second, text("lblReference"));
+            office.btnPrev_Click(null, EventArgs.Empty);
+            Assert.Equal(first, text("lblReference"));
+            Assert.Equal(1, ((MetroFramework.Controls.MetroGrid)office.Controls["dgvDetails"]).Rows.Count);
+            office.btnNext_Click(null, EventArgs.Empty);
+            Assert.Equal(second, text("lblReference"));
+            office.btnNext_Click(null, EventArgs.Empty);
+            Assert.Equal(second, text("lblReference"));
+
+            var shown = Closing(() => office.btnPrint_Click(null, EventArgs.Empty), office);
+            Assert.Contains(shown, s => s.StartsWith("frmReceipt"));
+            office.Close();
         }
     }
 }
