@@ -276,7 +276,7 @@ CREATE TABLE IF NOT EXISTS sapp0 (
 );
 
 -- Tables of other areas that the POS jobs read and write (Inventory ii000/iiuom, Customer
--- cci00/ccs00/acl00, System ssbir, Finance ftp00/fp000/fp100, HR hei00, Loans slla0); defined here IF NOT EXISTS for the POS tests.
+-- cci00/cli00/ccs00/acl00, System ssbir, Finance ftp00/fp000/fp100/fpm00/fb000, HR hei00, Loans slla0); defined here IF NOT EXISTS for the POS tests.
 
 CREATE TABLE IF NOT EXISTS ii000 (
   num INT AUTO_INCREMENT PRIMARY KEY,
@@ -310,7 +310,7 @@ CREATE TABLE IF NOT EXISTS ii000 (
   srPercentage DECIMAL(18,4) NOT NULL DEFAULT 0,
   Subcategory VARCHAR(150) NULL,
   Subsubcategory VARCHAR(150) NULL,
-  trackingRebate VARCHAR(150) NULL,
+  trackingRebate DECIMAL(18,4) NOT NULL DEFAULT 0,
   wholesalePrice DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
@@ -404,6 +404,55 @@ CREATE TABLE IF NOT EXISTS cci00 (
   tinNo VARCHAR(150) NULL,
   YearFrom VARCHAR(10) NULL,
   YearTo VARCHAR(10) NULL,
+  ZipCode VARCHAR(150) NULL
+);
+
+CREATE TABLE IF NOT EXISTS cli00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  Barangay VARCHAR(150) NULL,
+  BirthDate DATETIME NULL,
+  branchCode VARCHAR(150) NULL,
+  City VARCHAR(150) NULL,
+  Country VARCHAR(150) NULL,
+  DateMembership DATETIME NULL,
+  Email VARCHAR(150) NULL,
+  fatherContact VARCHAR(150) NULL,
+  fatherDOB VARCHAR(150) NULL,
+  fatherFirstName VARCHAR(150) NULL,
+  fatherMiddleName VARCHAR(150) NULL,
+  fatherOccupation VARCHAR(150) NULL,
+  fatherSurName VARCHAR(150) NULL,
+  firstName VARCHAR(150) NULL,
+  Gender VARCHAR(150) NULL,
+  HogRaising VARCHAR(150) NULL,
+  HouseNo VARCHAR(150) NULL,
+  idUser VARCHAR(150) NULL,
+  landlineNo VARCHAR(150) NULL,
+  lastName VARCHAR(150) NULL,
+  memberId VARCHAR(150) NULL,
+  memberStatus VARCHAR(150) NULL,
+  memberType VARCHAR(150) NULL,
+  middleName VARCHAR(150) NULL,
+  MiniMart VARCHAR(150) NULL,
+  mNum INT NOT NULL DEFAULT 0,
+  mobileNo VARCHAR(150) NULL,
+  motherContact VARCHAR(150) NULL,
+  motherDOB VARCHAR(150) NULL,
+  motherFirstName VARCHAR(150) NULL,
+  motherMiddleName VARCHAR(150) NULL,
+  motherOccupation VARCHAR(150) NULL,
+  motherSurName VARCHAR(150) NULL,
+  Others VARCHAR(150) NULL,
+  Picture VARCHAR(150) NULL,
+  Poultry VARCHAR(150) NULL,
+  Province VARCHAR(150) NULL,
+  Religion VARCHAR(150) NULL,
+  RiceProduction VARCHAR(150) NULL,
+  School VARCHAR(150) NULL,
+  SchoolAddress VARCHAR(150) NULL,
+  Specify VARCHAR(150) NULL,
+  streetNo VARCHAR(150) NULL,
+  suffixName VARCHAR(150) NULL,
   ZipCode VARCHAR(150) NULL
 );
 
@@ -626,6 +675,24 @@ CREATE TABLE IF NOT EXISTS fp100 (
   transType VARCHAR(50) NULL
 );
 
+CREATE TABLE IF NOT EXISTS fpm00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  paymentCode VARCHAR(30) NOT NULL,
+  paymentName VARCHAR(50),
+  accountCode VARCHAR(20),
+  allowChange TINYINT(1) NOT NULL DEFAULT 0,
+  hierarchy INT NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE KEY (paymentCode)
+);
+
+CREATE TABLE IF NOT EXISTS fb000 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  bankCode VARCHAR(20) NOT NULL,
+  bankName VARCHAR(100),
+  isActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
 -- Seed rows: the POS transaction types with their series and receivable accounts, the
 -- feeds subsidy account series, the BIR sales invoice series and the member statuses.
 INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
@@ -646,4 +713,5 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posTy
   ('FA', 'Feeds Subsidy Account', 'Sales', 0, '0', NULL, '1126', 0, 0, 0, 0, 0);
 INSERT INTO ssbir (transType, Prefix, Series)
   SELECT 'Sales Invoice', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssbir WHERE transType = 'Sales Invoice');
-INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (1, 'Active'), (2, 'Inactive');
+INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (1, 'ACTIVE'), (2, 'INACTIVE'), (3, 'ON-HOLD'), (4, 'TRANSFERRED');
+INSERT IGNORE INTO fpm00 (paymentCode, paymentName, allowChange, hierarchy) VALUES ('CASH', 'Cash', 1, 1), ('CHECK', 'Check', 0, 2);

@@ -171,7 +171,8 @@ namespace GARVEREL.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (!keep.Contains(f) && f.Visible)
                     {
-                        seen.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        seen.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))
+                            + string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                         f.Close();
                     }
             };

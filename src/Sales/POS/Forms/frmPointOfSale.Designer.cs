@@ -464,6 +464,7 @@ namespace GARVEREL.Sales.POS.Forms
             this.dgvItems.Size = new System.Drawing.Size(900, 420);
             this.dgvItems.Name = "dgvItems";
             this.dgvItems.TabIndex = 0;
+            this.dgvItems.AllowUserToAddRows = false;
             this.dgvItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroPanel1.Controls.Add(this.dgvItems);
             this.metroPanel3.Location = new System.Drawing.Point(900, 0);

@@ -34,7 +34,7 @@ namespace GARVEREL.Sales.POS.Transactions
 
             // Sorting by item code before reading puts the returned list in item code order and
             // also reorders the grid the user sees.
-            dgvItems.Sort(dgvItems.Columns["itemcode"], ListSortDirection.Ascending);
+            dgvItems.Sort(dgvItems.Columns["itemCode"], ListSortDirection.Ascending);
             foreach (DataGridViewRow dr in dgvItems.Rows)
             {
                 SalesInvoice d = new SalesInvoice();
