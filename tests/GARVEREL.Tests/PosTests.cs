@@ -135,7 +135,7 @@ namespace GARVEREL.Tests
         [Fact]
         public void AgriProductionLoanAndExpandedCreditLineDrawOnTheLoanAndStartIt()
         {
-            Db.Exec("DELETE FROM slla0"); Db.Exec("INSERT INTO slla0 (transNum, reference, status, posBalance, releasedAmount, terms) VALUES (1, 'LR-1', 'OPEN', 1000, 0, 6)");
+            Db.Exec("DELETE FROM slla0"); Db.Exec("INSERT INTO slla0 (accountNum, ltNum, reference, status, posBalance, releasedAmount, terms) VALUES (1, 1, 'LR-1', 'OPEN', 1000, 0, 6)");
             var apl = Sale<AgriProductionLoan>("Agri Production Loan"); apl.customer.member.lrReference = "LR-1";
             string msg, refNo; int transNum;
             new TransactionAdapterAPL().registerChargeInvoice(apl, Lines<AgriProductionLoan>(), out msg, out transNum, out refNo);
