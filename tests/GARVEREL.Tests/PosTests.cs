@@ -62,7 +62,9 @@ namespace GARVEREL.Tests
         public void CashSaleRecordsTheSaleItsPaymentAndLowersStock()
         {
             var sale = Sale<SalesInvoice>("Cash Invoice");
-            sale.amountReceived = 500; sale.change = 300; sale.SurveyResult = true;
+            var survey = new GARVEREL.ModalPopUp.frmSurvey();
+            Press(survey, "btnYes_Click");
+            sale.amountReceived = 500; sale.change = 300; sale.SurveyResult = survey.SurveyResult;
             var pay = new List<PaymentMode> { new PaymentMode { paymentCode = "CASH", amount = 500, transType = "SI" } };
             string msg, refNo; int transNum;
 
@@ -260,6 +262,93 @@ namespace GARVEREL.Tests
             var shown = Closing(() => office.btnPrint_Click(null, EventArgs.Empty), office);
             Assert.Contains(shown, s => s.StartsWith("frmReceipt"));
             office.Close();
+        }
+
+        internal static void Press(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void SelectTransactionHandsTheTypeAndItsFlagsToTheTill()
+        {
+            object[] got = null;
+            GARVEREL.Sales.POS.Forms.frmSelectTransaction.SelectedTransaction h = (a, b, c, d, e, f, g, h1, i, j, k, l, m) => got = new object[] { a, b, c, f, k };
+            GARVEREL.Sales.POS.Forms.frmSelectTransaction.OnSelectTransaction += h;
+            try
+            {
+                var select = new GARVEREL.Sales.POS.Forms.frmSelectTransaction(0);
+                select.Show();
+                var grid = (DataGridView)select.Controls["dgvTransactions"];
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["transType"].Value.ToString() == "CD");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CI").Cells[0];
+                Press(select, "btnSelect_Click");
+                Assert.Equal(new object[] { "Charge Invoice", "Non Cash", "CI", true, true }, got);
+                select.Close();
+            }
+            finally { GARVEREL.Sales.POS.Forms.frmSelectTransaction.OnSelectTransaction -= h; }
+        }
+
+        [Fact]
+        public void ItemBrowserFindsTheItemAndReturnsItsBarcodeAndQuantity()
+        {
+            var browser = new GARVEREL.ModalPopUp.frmBrowserITEM("SI", "", "", "Hog Grower");
+            browser.Show();
+            var grid = (DataGridView)browser.Controls["dgvItems"];
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["barcode"].Value.ToString() == "B-FEED1").Cells[0];
+            browser.Controls["txtQuantity"].Text = "0";
+            Press(browser, "btnSelect_Click");
+            Assert.Null(browser.productbarcode);
+            browser.Controls["txtQuantity"].Text = "3";
+            Press(browser, "btnSelect_Click");
+            Assert.Equal("B-FEED1", browser.productbarcode);
+            Assert.Equal(3m, browser.productQuantity);
+            browser.Close();
+        }
+
+        [Fact]
+        public void ChargeAccountSelectionReturnsTheChosenAccount()
+        {
+            var select = new GARVEREL.Sales.POS.Forms.frmCIAccountSelection(new List<MemberAccount> {
+                new MemberAccount { AccountNumber = "CI-01", CreditLimit = 100 }, new MemberAccount { AccountNumber = "CI-02", CreditLimit = 900, AccountReceivable = 50, Terms = 30, InterestRate = 2 } });
+            select.Show();
+            var grid = (DataGridView)select.Controls["dgvAccounts"];
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Press(select, "btnSelect_Click");
+            Assert.Equal("CI-02", select.AccountNumber);
+            Assert.Equal(50m, select.AccountsReceivable);
+            select.Close();
+        }
+
+        [Fact]
+        public void FeedsSubsidyAccountIsOpenedWithItsLimitAsBalanceAndSteppedThrough()
+        {
+            var form = new GARVEREL.Sales.FeedsSubsidys.Forms.frmFSAccount();
+            form.Show();
+            form.Controls["txtMemberId"].Text = "M-001";
+            form.Controls["txtCreditLimit"].Text = "5000";
+            var shown = Closing(() => Press(form, "btnSave_Click"), form);
+            Assert.Contains(shown, m => m.Contains("Please select a member."));
+            form.Controls["txtMemberName"].Text = "Juan Cruz";
+            shown = Closing(() => Press(form, "btnSave_Click"), form);
+            Assert.Contains(shown, m => m.Contains("Feeds Subsidy Account Saved!"));
+            Assert.Equal("FA0000000001", form.Controls["lblReference"].Text);
+            Assert.Equal(5000m, Db.Scalar("SELECT posBalance FROM sapfs WHERE reference='FA0000000001'"));
+            Assert.Equal("FA0000000001", new GARVEREL.Sales.FeedsSubsidys.Adapter.FSAdapter().getActiveFS("M-001").Rows[0]["reference"]);
+
+            form.clearForm();
+            form.mnuPrevious_Click(null, EventArgs.Empty);
+            Assert.Equal("M-001", form.Controls["txtMemberId"].Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void SalesReportOpensTheNamedReportInTheViewer()
+        {
+            var report = new GARVEREL.Sales.Reports.frmSalesReport("DailySalesSummaryByIDUser.rpt");
+            var viewer = (CrystalDecisions.Windows.Forms.CrystalReportViewer)report.Controls["crystalReportViewer1"];
+            Assert.EndsWith("DailySalesSummaryByIDUser.rpt", ((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource).FileName);
+            report.Dispose();
         }
     }
 }
