@@ -215,7 +215,7 @@ CREATE TABLE IF NOT EXISTS sapr1 (
   cancelledQty DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
--- Tables of other areas that the POS jobs read and write (System ssbir, Finance
+-- Tables of other areas that the POS jobs read and write (System ssbir, Inventory iir00/iir10, Finance
 -- ftp00/fp000/fp100/fpm00/fb000); defined here IF NOT EXISTS for the POS tests.
 
 CREATE TABLE IF NOT EXISTS ssbir (
@@ -324,6 +324,63 @@ CREATE TABLE IF NOT EXISTS fb000 (
   bankCode VARCHAR(20) NOT NULL,
   bankName VARCHAR(100),
   isActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS iir00 (
+  transNum INT PRIMARY KEY,
+  accountCode VARCHAR(50) NULL,
+  accountName VARCHAR(150) NULL,
+  branchCode VARCHAR(150) NULL,
+  businessSegment VARCHAR(150) NULL,
+  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  crossReference VARCHAR(150) NULL,
+  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
+  fromWarehouse VARCHAR(150) NULL,
+  idUser VARCHAR(150) NULL,
+  invRequestRefence VARCHAR(150) NULL,
+  IsDummy TINYINT(1) NOT NULL DEFAULT 0,
+  IsManual TINYINT(1) NOT NULL DEFAULT 0,
+  NoEffectOnInventory TINYINT(1) NULL DEFAULT 0,
+  Reference VARCHAR(150) NULL,
+  Remarks VARCHAR(150) NULL,
+  segmentCode VARCHAR(150) NULL,
+  Status VARCHAR(150) NULL,
+  systemDate DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
+  terminalNo VARCHAR(150) NULL,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  toWarehouse VARCHAR(150) NULL,
+  transDate DATETIME NULL,
+  transType VARCHAR(50) NULL,
+  vendorCode VARCHAR(150) NULL
+);
+
+CREATE TABLE IF NOT EXISTS iir10 (
+  detailNum INT AUTO_INCREMENT PRIMARY KEY,
+  accountCode VARCHAR(50) NULL,
+  actualCount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  averageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Barcode VARCHAR(150) NULL,
+  Conversion DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(150) NULL,
+  itemCode VARCHAR(150) NULL,
+  itemDescription VARCHAR(150) NULL,
+  maxQTY DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Remaining DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningVal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  stPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  totalConversion DECIMAL(18,4) NOT NULL DEFAULT 0,
+  transDate DATETIME NULL,
+  transNum INT NOT NULL DEFAULT 0,
+  uomCode VARCHAR(150) NULL,
+  uomDescription VARCHAR(150) NULL,
+  Variance DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 -- Seed rows: the POS transaction types with their series and receivable accounts, the

@@ -164,15 +164,19 @@ namespace GARVEREL.Tests
         }
 
         /// <summary>Runs act while closing every other window it opens (message boxes, dialogs); returns their captions and texts.</summary>
-        internal static List<string> Closing(Action act, params Form[] keep)
+        internal static List<string> Closing(Action act, params Form[] keep) { return Closing(act, null, keep); }
+
+        /// <summary>As Closing, but handle gets each window first and may answer it instead (returns true).</summary>
+        internal static List<string> Closing(Action act, Func<Form, bool> handle, params Form[] keep)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (!keep.Contains(f) && f.Visible)
+                    if (!keep.Contains(f) && f.Visible && !f.InvokeRequired)
                     {
+                        if (handle != null && handle(f)) continue;
                         seen.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))
                             + string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                         f.Close();
