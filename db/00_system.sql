@@ -36,9 +36,13 @@ CREATE TABLE IF NOT EXISTS sst00 (
 -- Chart of accounts (the Accounting part adds its columns).
 CREATE TABLE IF NOT EXISTS aca00 (
   num INT AUTO_INCREMENT PRIMARY KEY,
+  cNum INT NOT NULL DEFAULT 0,
   accountCode VARCHAR(20) NOT NULL,
   accountName VARCHAR(150) NOT NULL DEFAULT '',
-  UNIQUE KEY (accountCode)
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  idUser VARCHAR(50),
+  UNIQUE KEY (accountCode),
+  KEY (cNum)
 );
 
 -- Named settings read by GenConfigurationAdapter.

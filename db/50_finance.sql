@@ -1,0 +1,514 @@
+-- Finance and accounting part: journal vouchers, official receipts and their payments, bank
+-- deposits, manual reconciliation, DCPR, interest, revaluation and share capital.
+
+CREATE TABLE IF NOT EXISTS fjv00 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30),
+  branchname VARCHAR(100),
+  total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  transDate DATETIME,
+  remarks VARCHAR(500),
+  paymentCode VARCHAR(30),
+  status VARCHAR(10) NOT NULL DEFAULT 'OPEN',
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50),
+  KEY (reference)
+);
+
+CREATE TABLE IF NOT EXISTS fjv10 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  detailNum INT,
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  memberId VARCHAR(30),
+  memberName VARCHAR(200),
+  crossReference VARCHAR(30),
+  debit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  credit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  status VARCHAR(10) NOT NULL DEFAULT 'OPEN',
+  refTransType VARCHAR(10),
+  AccountNo VARCHAR(30),
+  terminalNo VARCHAR(30),
+  intcomputed TINYINT(1) NOT NULL DEFAULT 0,
+  isCashComponent TINYINT(1) NOT NULL DEFAULT 0,
+  lastPaymentDate DATETIME NULL,
+  idUser VARCHAR(50),
+  KEY (transNum)
+);
+
+CREATE TABLE IF NOT EXISTS fp000 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30),
+  total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  transDate DATETIME,
+  memberId VARCHAR(30),
+  memberName VARCHAR(200),
+  remarks VARCHAR(500),
+  status VARCHAR(10),
+  type INT NOT NULL DEFAULT 0,
+  accountNum VARCHAR(30),
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  paidBy VARCHAR(200),
+  branchCode VARCHAR(20),
+  toBranchCode VARCHAR(20),
+  transType VARCHAR(10),
+  series VARCHAR(30),
+  refTransType VARCHAR(10),
+  isInterBranch TINYINT(1) NOT NULL DEFAULT 0,
+  AccountNo VARCHAR(30),
+  terminalNo VARCHAR(30),
+  minnumber VARCHAR(50),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  extracted CHAR(1) NOT NULL DEFAULT 'N',
+  smsSentStatus TINYINT(1) NOT NULL DEFAULT 0,
+  smsSentDate DATETIME NULL,
+  idUser VARCHAR(50),
+  KEY (reference)
+);
+
+CREATE TABLE IF NOT EXISTS fp100 (
+  detailNum INT PRIMARY KEY,
+  transNum INT NOT NULL,
+  crossReference VARCHAR(30),
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  balance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  pType VARCHAR(5),
+  refTransType VARCHAR(10),
+  idUser VARCHAR(50),
+  KEY (transNum)
+);
+
+-- Payment lines (tender) of receipts and sales.
+CREATE TABLE IF NOT EXISTS ftp00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  orDetailNum INT,
+  transType VARCHAR(10),
+  paymentCode VARCHAR(30),
+  paymentName VARCHAR(50),
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  changeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  checkNumber VARCHAR(50),
+  bankCode VARCHAR(20),
+  bankName VARCHAR(100),
+  checkDate DATETIME NULL,
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  extracted CHAR(1) NOT NULL DEFAULT 'N',
+  idUser VARCHAR(50),
+  KEY (transNum)
+);
+
+CREATE TABLE IF NOT EXISTS fpm00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  paymentCode VARCHAR(30) NOT NULL,
+  paymentName VARCHAR(50),
+  accountCode VARCHAR(20),
+  allowChange TINYINT(1) NOT NULL DEFAULT 0,
+  hierarchy INT NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE KEY (paymentCode)
+);
+
+CREATE TABLE IF NOT EXISTS fb000 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  bankCode VARCHAR(20) NOT NULL,
+  bankName VARCHAR(100),
+  address VARCHAR(200),
+  isActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS fint0 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT,
+  transDate DATETIME,
+  transType VARCHAR(10),
+  refTransType VARCHAR(10),
+  reference VARCHAR(30),
+  crossReference VARCHAR(30),
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  memberId VARCHAR(30),
+  memberName VARCHAR(200),
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  AccountNo VARCHAR(30),
+  segmentCode VARCHAR(20),
+  businessSegment VARCHAR(50),
+  branchCode VARCHAR(20),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  smsSentStatus TINYINT(1) NOT NULL DEFAULT 0,
+  smsSentDate DATETIME NULL,
+  idUser VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS fpi00 (
+  memberId VARCHAR(30) PRIMARY KEY,
+  principal_balance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interest_balance DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+-- Interest notification snapshot (one row per member account and date).
+CREATE TABLE IF NOT EXISTS fsg00 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  accountNo VARCHAR(30),
+  memberId VARCHAR(30),
+  memberName VARCHAR(200),
+  principalBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interestBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interest DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interestPayment DECIMAL(18,2) NOT NULL DEFAULT 0,
+  dateasof DATETIME,
+  status VARCHAR(10),
+  remarks VARCHAR(200),
+  mobileNum VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS fbd00 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30),
+  transType VARCHAR(10),
+  paymentCode VARCHAR(30),
+  depositAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  transDate DATETIME,
+  remarks VARCHAR(500),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS fbd10 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  accountCode VARCHAR(20),
+  accountName VARCHAR(150),
+  debit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  credit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  KEY (transNum)
+);
+
+CREATE TABLE IF NOT EXISTS fmr00 (
+  transNum INT PRIMARY KEY,
+  memberId VARCHAR(30),
+  memberName VARCHAR(200),
+  reference VARCHAR(30),
+  transType VARCHAR(10),
+  transDate DATETIME,
+  reconDate DATETIME,
+  remarks VARCHAR(500),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS fmr10 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  transNum INT NOT NULL,
+  reference VARCHAR(30),
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  amountToReconcile DECIMAL(18,2) NOT NULL DEFAULT 0,
+  reconTransDate DATETIME,
+  KEY (transNum)
+);
+
+-- Daily cash position: one row per payment code per day.
+CREATE TABLE IF NOT EXISTS fdcpr (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  opDate DATETIME NOT NULL,
+  paymentCode VARCHAR(30),
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50)
+);
+
+-- Charge accounts of members (credit limits per transaction type).
+CREATE TABLE IF NOT EXISTS acl00 (
+  accountNum INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30),
+  accountNumber VARCHAR(30),
+  transType VARCHAR(10),
+  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  chargeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  creditBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20),
+  status VARCHAR(20),
+  branchCode VARCHAR(20),
+  chargeType VARCHAR(20),
+  interestRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+  terms DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interestAccount VARCHAR(20),
+  haulingDate DATETIME NULL,
+  KEY (memberId)
+);
+
+CREATE TABLE IF NOT EXISTS asc00 (
+  scNum INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30) NOT NULL,
+  name VARCHAR(200),
+  idUser VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS arev0 (
+  TransId INT AUTO_INCREMENT PRIMARY KEY,
+  Reference VARCHAR(30) NOT NULL,
+  TransDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS arev1 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  Reference VARCHAR(30) NOT NULL,
+  ItemCode VARCHAR(30),
+  Description VARCHAR(200),
+  Uom VARCHAR(20),
+  CurrentCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TransDate DATETIME,
+  IdUser VARCHAR(50),
+  remarks VARCHAR(200)
+);
+
+
+-- Tables of other parts that this part's code and tests read (Customer cci00; POS/Paiwi sapt0,
+-- sapr0, sapp0; Inventory iii00, iir00, ii000, iiuom), as their parts define them.
+
+CREATE TABLE IF NOT EXISTS cci00 (
+  memberNum INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30) NOT NULL,
+  memberType VARCHAR(50),
+  lastName VARCHAR(100), firstName VARCHAR(100), middleName VARCHAR(100), suffixName VARCHAR(20),
+  houseNo VARCHAR(100), streetNo VARCHAR(100), barangay VARCHAR(100), city VARCHAR(100),
+  province VARCHAR(100), country VARCHAR(100), zipcode VARCHAR(20),
+  mobileNo VARCHAR(50), landlineNo VARCHAR(50),
+  birthdate DATE, gender VARCHAR(10), maritalStatus VARCHAR(20),
+  tinNo VARCHAR(50), sssNo VARCHAR(50), philhealthNo VARCHAR(50), pagibigNo VARCHAR(50),
+  maHouseNo VARCHAR(100), maStreetNo VARCHAR(100), maBrgy VARCHAR(100), maCity VARCHAR(100),
+  maProvince VARCHAR(100), maZipcode VARCHAR(20), maCountry VARCHAR(100),
+  isOfw TINYINT(1) NOT NULL DEFAULT 0,
+  dateMembership DATE,
+  memberStatus INT NOT NULL DEFAULT 1,
+  branchCode VARCHAR(20),
+  picture VARCHAR(255),
+  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  educLevel VARCHAR(50), educStatus VARCHAR(50), school VARCHAR(150), schoolAddress VARCHAR(200),
+  yearFrom VARCHAR(10), yearTo VARCHAR(10),
+  spouseName VARCHAR(150), spouseBirthdate DATE NULL,
+  isYoungCoopRepresentative TINYINT(1) NOT NULL DEFAULT 0,
+  isKanegoSosyo TINYINT(1) NOT NULL DEFAULT 0,
+  kanegoCardNumber VARCHAR(50),
+  kanegoPoints DECIMAL(18,2) NOT NULL DEFAULT 0,
+  allowCharge TINYINT(1) NOT NULL DEFAULT 0,
+  chargeLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  runningChargeLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  allowCreditProgram TINYINT(1) NOT NULL DEFAULT 0,
+  creditProgramLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  runningCreditProgram DECIMAL(18,2) NOT NULL DEFAULT 0,
+  shareCapital DECIMAL(18,2) NOT NULL DEFAULT 0,
+  scNum INT NULL,
+  isHauler TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50),
+  systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (memberId)
+);
+
+CREATE TABLE IF NOT EXISTS sapt0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossreference VARCHAR(30), lrreference VARCHAR(30), colaReference VARCHAR(30), colaId VARCHAR(30),
+  transType VARCHAR(10), type VARCHAR(30), transDate DATETIME, applicationDate DATETIME, approvalDate DATETIME,
+  warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150), seniorId VARCHAR(30),
+  lrType VARCHAR(30), lrBatch VARCHAR(20), sow VARCHAR(30), parity VARCHAR(30),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, grossTotal DECIMAL(18,2) NOT NULL DEFAULT 0,
+  amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0, paidToDate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  debit DECIMAL(18,2) NOT NULL DEFAULT 0, credit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  srDiscount DECIMAL(18,2) NOT NULL DEFAULT 0, feedsDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  kanegoDiscount DECIMAL(18,2) NOT NULL DEFAULT 0, dedDiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  vat DECIMAL(18,2) NOT NULL DEFAULT 0, vatExemptSales DECIMAL(18,2) NOT NULL DEFAULT 0, vatAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  outstandingNotarialFee DECIMAL(18,2) NOT NULL DEFAULT 0, outstandingServiceCharge DECIMAL(18,2) NOT NULL DEFAULT 0,
+  intcomputed TINYINT(1) NOT NULL DEFAULT 0, lastPaymentDate DATETIME,
+  interestPaid DECIMAL(18,2) NOT NULL DEFAULT 0, interestBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30), accountNum VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), status VARCHAR(20) NOT NULL DEFAULT 'OPEN', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, allowNoEffectInventory TINYINT(1) NOT NULL DEFAULT 0,
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, returned TINYINT(1) NOT NULL DEFAULT 0,
+  extracted TINYINT(1) NOT NULL DEFAULT 0, printed TINYINT(1) NOT NULL DEFAULT 0,
+  TerminalNo VARCHAR(50), minnumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS sapr0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30), crossReference VARCHAR(30), transType VARCHAR(10), transDate DATETIME,
+  warehouseCode VARCHAR(20), memberId VARCHAR(30), memberName VARCHAR(150), customerType VARCHAR(30),
+  employeeID VARCHAR(30), employeeName VARCHAR(150), youngCoopID VARCHAR(30), youngCoopName VARCHAR(150),
+  lrBatch VARCHAR(20), lrType VARCHAR(30),
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0, amountTendered DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
+  kanegodiscount DECIMAL(18,2) NOT NULL DEFAULT 0, srdiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  feedsdiscount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20), accountName VARCHAR(150), accountNo VARCHAR(30),
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  signatory VARCHAR(150), remarks VARCHAR(255), colaReference VARCHAR(30),
+  status VARCHAR(20) NOT NULL DEFAULT 'CLOSED', series VARCHAR(30),
+  NoEffectOnInventory TINYINT(1) NOT NULL DEFAULT 0, reversal TINYINT(1) NOT NULL DEFAULT 0,
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, extracted TINYINT(1) NOT NULL DEFAULT 0,
+  terminalNo VARCHAR(50), MinNumber VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS sapp0 (
+  transNum INT PRIMARY KEY,
+  reference VARCHAR(30),
+  transType VARCHAR(10),
+  transDate DATETIME,
+  memberId VARCHAR(30), memberName VARCHAR(150), customerName VARCHAR(150),
+  lrBatch VARCHAR(20), lrType VARCHAR(30),
+  heads DECIMAL(18,2) NOT NULL DEFAULT 0, age DECIMAL(18,2) NOT NULL DEFAULT 0,
+  weight DECIMAL(18,2) NOT NULL DEFAULT 0, grossWeight DECIMAL(18,2) NOT NULL DEFAULT 0,
+  uomCode VARCHAR(20), terms VARCHAR(30),
+  cost DECIMAL(18,2) NOT NULL DEFAULT 0, total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  commission DECIMAL(18,2) NOT NULL DEFAULT 0, sellingPenFee DECIMAL(18,2) NOT NULL DEFAULT 0,
+  pigletSource VARCHAR(150), pigletSlipDate VARCHAR(30), causeOfMortality VARCHAR(150),
+  trucking DECIMAL(18,2), mealallowance DECIMAL(18,2), othercost DECIMAL(18,2), pigletamount DECIMAL(18,2),
+  weekNumber VARCHAR(20), wsReference VARCHAR(30),
+  InsideTisisi TINYINT(1) NOT NULL DEFAULT 0, IsBulk TINYINT(1) NOT NULL DEFAULT 0,
+  NetSales DECIMAL(18,2) NOT NULL DEFAULT 0, Discount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  HaulerID VARCHAR(30), HaulerName VARCHAR(150),
+  accountName VARCHAR(150), accountCode VARCHAR(20), accountNo VARCHAR(30),
+  interestRate DECIMAL(18,4) NOT NULL DEFAULT 0, developmentfund DECIMAL(18,2) NOT NULL DEFAULT 0,
+  otherCharges DECIMAL(18,2) NOT NULL DEFAULT 0,
+  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0, intcomputed TINYINT(1) NOT NULL DEFAULT 0,
+  lastPaymentDate DATETIME, interestPaid DECIMAL(18,2) NOT NULL DEFAULT 0, interestBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  segmentCode VARCHAR(20), businessSegment VARCHAR(20), branchCode VARCHAR(20),
+  remarks VARCHAR(255), status VARCHAR(20) NOT NULL DEFAULT 'OPEN',
+  cancelled TINYINT(1) NOT NULL DEFAULT 0, edited TINYINT(1) NOT NULL DEFAULT 0, editedBy VARCHAR(50),
+  terminalNo VARCHAR(50), idUser VARCHAR(50), systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS iii00 (
+  transNum INT NOT NULL PRIMARY KEY,
+  reference VARCHAR(30) NOT NULL DEFAULT '',
+  crossreference VARCHAR(30),
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  transType VARCHAR(10) NOT NULL DEFAULT '',
+  toWarehouse VARCHAR(30),
+  fromWarehouse VARCHAR(30),
+  segmentCode VARCHAR(30),
+  businessSegment VARCHAR(30),
+  branchCode VARCHAR(30),
+  remarks VARCHAR(255),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  status VARCHAR(30) NOT NULL DEFAULT 'OPEN',
+  synced INT NOT NULL DEFAULT 0,
+  IsCopyToRR TINYINT(1) NOT NULL DEFAULT 0,
+  IsDummy TINYINT(1) NOT NULL DEFAULT 0,
+  EmpName VARCHAR(150),
+  Department VARCHAR(150),
+  accountName VARCHAR(150),
+  accountCode VARCHAR(20),
+  accountNo VARCHAR(30),
+  extracted CHAR(1) NOT NULL DEFAULT 'N',
+  terminalNo VARCHAR(50),
+  transDate DATETIME,
+  systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  idUser VARCHAR(50),
+  KEY (reference)
+);
+
+CREATE TABLE IF NOT EXISTS iir00 (
+  transNum INT NOT NULL PRIMARY KEY,
+  reference VARCHAR(30) NOT NULL DEFAULT '',
+  crossreference VARCHAR(30),
+  invRequestRefence VARCHAR(30),
+  vendorCode VARCHAR(30),
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  transType VARCHAR(10) NOT NULL DEFAULT '',
+  toWarehouse VARCHAR(30),
+  fromWarehouse VARCHAR(30),
+  fromBranchCode VARCHAR(30),
+  segmentCode VARCHAR(30),
+  businessSegment VARCHAR(30),
+  branchCode VARCHAR(30),
+  remarks VARCHAR(255),
+  cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  status VARCHAR(30) NOT NULL DEFAULT 'OPEN',
+  IsDummy TINYINT(1) NOT NULL DEFAULT 0,
+  IsManual TINYINT(1) NOT NULL DEFAULT 0,
+  accountName VARCHAR(150),
+  accountCode VARCHAR(20),
+  accountNo VARCHAR(30),
+  extracted CHAR(1) NOT NULL DEFAULT 'N',
+  terminalNo VARCHAR(50),
+  transDate DATETIME,
+  systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  idUser VARCHAR(50),
+  KEY (reference)
+);
+
+CREATE TABLE IF NOT EXISTS ii000 (
+  iNum INT NOT NULL DEFAULT 0,
+  itemCode VARCHAR(30) NOT NULL PRIMARY KEY,
+  itemDescription VARCHAR(200) NOT NULL DEFAULT '',
+  category VARCHAR(100) NOT NULL DEFAULT '',
+  subcategory VARCHAR(100) NOT NULL DEFAULT '',
+  subsubcategory VARCHAR(100) NOT NULL DEFAULT '',
+  icNum INT NOT NULL DEFAULT 0,
+  iscNum INT NOT NULL DEFAULT 0,
+  isscNum INT NOT NULL DEFAULT 0,
+  packaging VARCHAR(20) NOT NULL DEFAULT '0',
+  runningQuantity DECIMAL(18,4) UNSIGNED NOT NULL DEFAULT 0,
+  runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  dummyRunVal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  wholesalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  isTaxable TINYINT(1) NOT NULL DEFAULT 0,
+  allowSrCitizenDiscount TINYINT(1) NOT NULL DEFAULT 0,
+  srpercentage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  outrightDiscount TINYINT(1) NOT NULL DEFAULT 0,
+  trackingRebate TINYINT(1) NOT NULL DEFAULT 0,
+  cashDiscount TINYINT(1) NOT NULL DEFAULT 0,
+  freeze TINYINT(1) NOT NULL DEFAULT 0,
+  lastFreezedBy VARCHAR(50),
+  allowDecQty TINYINT(1) NOT NULL DEFAULT 0,
+  sapactive TINYINT(1) NOT NULL DEFAULT 0,
+  isCola TINYINT(1) NOT NULL DEFAULT 0,
+  BeginningQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  BeginSetDate DATETIME,
+  MinQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  MaxQty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50),
+  systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (iNum)
+);
+
+CREATE TABLE IF NOT EXISTS iiuom (
+  Num INT AUTO_INCREMENT PRIMARY KEY,
+  itemCode VARCHAR(30) NOT NULL,
+  uomCode VARCHAR(20) NOT NULL,
+  barcode VARCHAR(50) NOT NULL DEFAULT '',
+  conversion DECIMAL(18,4) NOT NULL DEFAULT 1,
+  IsBaseUOM TINYINT(1) NOT NULL DEFAULT 0,
+  cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  lastPurchasePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  sellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  markUp DECIMAL(18,4) NOT NULL DEFAULT 0,
+  discount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  idUser VARCHAR(50),
+  KEY (itemCode), KEY (barcode)
+);
+
+-- Seed: the cash, check and gift check accounts the payment modes and the DCPR need, and the
+-- series of this part's documents.
+INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES
+  (1, '1010', 'Cash on Hand'), (2, '1020', 'Cash in Bank'), (3, '1030', 'Checks on Hand'), (4, '1040', 'Gift Checks');
+INSERT IGNORE INTO fpm00 (paymentCode, paymentName, accountCode, allowChange, hierarchy) VALUES
+  ('CASH', 'Cash', '1010', 1, 1), ('CHECK', 'Check', '1030', 0, 2), ('Gift Check', 'Gift Check', '1040', 0, 3);
+INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUES
+  ('BD', 'Bank Deposit', 'Treasury', 0, '0'),
+  ('MR', 'Manual Reconciliation', 'Treasury', 0, '0'),
+  ('IN', 'Interest', 'Treasury', 0, '0'),
+  ('JV', 'Journal Voucher', 'Accounting', 0, '0'),
+  ('OR', 'Official Receipt', 'Finance', 0, '0'),
+  ('RP', 'Revalue Cost', 'Accounting', 0, '0');
