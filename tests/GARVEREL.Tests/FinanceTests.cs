@@ -86,3 +86,90 @@ namespace GARVEREL.Tests
         }
     }
 }
+
+namespace GARVEREL.Tests
+{
+    public class FinanceTreasuryTests
+    {
+        public FinanceTreasuryTests()
+        {
+            Fin.LogIn("frmBankDeposit", "frmManualRecon");
+            foreach (var t in new[] { "fbd00", "fbd10", "fmr00", "fmr10", "fdcpr" }) Db.Exec("DELETE FROM " + t);
+        }
+
+        [Fact]
+        public void BankDepositIsSavedWithItsLinesAndAnUnbalancedOneIsRefused()
+        {
+            using (var frm = new GARVEREL.Finance.Forms.frmBankDeposit())
+            {
+                var grid = Fin.Get<DataGridView>(frm, "dgvBD");
+                frm.clearForm();
+                grid.Rows.Add("1020", "Cash in Bank", "500", "0");
+                grid.Rows.Add("1010", "Cash on Hand", "0", "400");
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Total debit must equal total credit.\n", boxes);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM fbd00"));
+
+                grid.Rows[1].Cells["credit"].Value = "500";
+                boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Bank Deposit Saved!", boxes);
+                var head = Db.Table("SELECT transNum, reference, paymentCode, depositAmount FROM fbd00");
+                Assert.Single(head.Rows);
+                Assert.StartsWith("BD", head.Rows[0]["reference"].ToString());
+                Assert.Equal("CASH", head.Rows[0]["paymentCode"]);
+                Assert.Equal(500m, head.Rows[0]["depositAmount"]);
+                Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM fbd10 WHERE transNum=@0", head.Rows[0]["transNum"]));
+                Assert.Equal(head.Rows[0]["transNum"].ToString(), Fin.Get<Label>(frm, "lblTransNum").Text);
+            }
+        }
+
+        [Fact]
+        public void ManualReconciliationAppliesAReturnToAnInvoice()
+        {
+            Db.Exec("DELETE FROM cci00 WHERE memberId='T-M1'");
+            Db.Exec("DELETE FROM sapt0 WHERE reference='CI-T1'");
+            Db.Exec("DELETE FROM sapr0 WHERE reference='RC-T1'");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-M1', 'Ana', 'Cruz')");
+            Db.Exec("INSERT INTO sapt0 (transNum, reference, transType, transDate, memberId, Total, status) VALUES (9901, 'CI-T1', 'CI', NOW(), 'T-M1', 1000, 'OPEN')");
+            Db.Exec("INSERT INTO sapr0 (transNum, reference, transType, transDate, memberId, Total, status) VALUES (9901, 'RC-T1', 'RC', NOW(), 'T-M1', -300, 'OPEN')");
+            using (var frm = new GARVEREL.Finance.Forms.frmManualRecon())
+            {
+                frm.clearForm();
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-M1";
+                Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty);
+                var grid = Fin.Get<DataGridView>(frm, "dgvRecon");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.Rows[0].Cells["reconAmount"].Value = "400";
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("RC-T1: the amount to reconcile exceeds the open amount.\n", boxes);
+
+                grid.Rows[0].Cells["reconAmount"].Value = "300";
+                grid.Rows[1].Cells["reconAmount"].Value = "300";
+                boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Manual Reconciliation Saved!", boxes);
+            }
+            Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM fmr10"));
+            Assert.Equal(300m, Db.Scalar("SELECT paidToDate FROM sapt0 WHERE reference='CI-T1'"));
+            Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM sapr0 WHERE reference='RC-T1'"));
+        }
+
+        [Fact]
+        public void DcprEndingBalanceIsRunOncePerDay()
+        {
+            Db.Exec("INSERT INTO fdcpr (opDate, paymentCode, amount) VALUES (NOW() - INTERVAL 1 DAY, 'CASH', 1000)");
+            Db.Exec("INSERT INTO fbd00 (transNum, transDate, paymentCode, depositAmount) VALUES (1, NOW(), 'CASH', 200)");
+            Db.Exec("INSERT INTO fbd10 (transNum, accountCode, debit) VALUES (1, '1020', 200)");
+            using (var frm = new GARVEREL.Finance.Forms.frmRunDCPR())
+            {
+                Fin.Get<DateTimePicker>(frm, "dtpDate").Value = DateTime.Today;
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Ending balance saved.", boxes);
+                Assert.Equal(800m, Db.Scalar("SELECT amount FROM fdcpr WHERE DATE(opDate)=CURDATE() AND paymentCode='CASH'"));
+
+                boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("The ending balance of " + DateTime.Today.ToString("yyyy-MM-dd") + " has already been run.", boxes);
+            }
+            Assert.True(new GARVEREL.Finance.Adapter.DCPRAdapter().isSalesDcprExtracted());
+        }
+    }
+}

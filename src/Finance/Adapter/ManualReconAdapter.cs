@@ -372,8 +372,8 @@ namespace GARVEREL.Finance.Adapter
                 " format(total - paidtodate,2) , '2' h " +
                 " from sapt0 a where memberId = @memberId and status = 'OPEN' and transType in ('CI','OP','FS') and a.cancelled=0 " +
                 " union all select str_to_date(date_format(transDate,'%m-%d-%Y'),'%m-%d-%Y') 'transDate', reference, " +
-                " format(debit-paidtodate,2) , '2' h " +
-                " from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and status='OPEN'  and b.accountCode in ((SELECT accountCode FROM ssgs0 where configName in ('FEED_SUBSIDY_ACCOUNT','CHARGE_INVOICE_ACCOUNT')))" +
+                " format(debit-b.paidtodate,2) , '2' h " +
+                " from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and b.status='OPEN'  and b.accountCode in ((SELECT configValue FROM ssgs0 where configName in ('FEED_SUBSIDY_ACCOUNT','CHARGE_INVOICE_ACCOUNT')))" +
                 " and a.cancelled=0 ) x order by x.h,x.transDate ", dbConfig.conn);
 
             adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
