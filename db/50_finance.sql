@@ -6,7 +6,6 @@ CREATE TABLE IF NOT EXISTS fjv00 (
   reference VARCHAR(30),
   branchname VARCHAR(100),
   total DECIMAL(18,2) NOT NULL DEFAULT 0,
-  paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
   transDate DATETIME,
   remarks VARCHAR(500),
   paymentCode VARCHAR(30),
@@ -28,7 +27,6 @@ CREATE TABLE IF NOT EXISTS fjv10 (
   debit DECIMAL(18,2) NOT NULL DEFAULT 0,
   credit DECIMAL(18,2) NOT NULL DEFAULT 0,
   paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
-  total DECIMAL(18,2) NOT NULL DEFAULT 0,
   status VARCHAR(10) NOT NULL DEFAULT 'OPEN',
   refTransType VARCHAR(10),
   AccountNo VARCHAR(30),
@@ -272,7 +270,7 @@ CREATE TABLE IF NOT EXISTS arev1 (
 
 
 -- Tables of other parts that this part's code and tests read (Customer cci00; POS/Paiwi sapt0,
--- sapr0, sapp0; Inventory iii00, iir00, ii000, iiuom), as their parts define them.
+-- sapr0, sapp0; Inventory iii00, iir00, ii000, iiuom; System ssms1, ssnm0), as their parts define them.
 
 CREATE TABLE IF NOT EXISTS cci00 (
   memberNum INT AUTO_INCREMENT PRIMARY KEY,
@@ -499,6 +497,18 @@ CREATE TABLE IF NOT EXISTS iiuom (
   KEY (itemCode), KEY (barcode)
 );
 
+CREATE TABLE IF NOT EXISTS ssms1 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  codeNum VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS ssnm0 (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  name VARCHAR(50) NOT NULL,
+  message VARCHAR(500),
+  active TINYINT(1) NOT NULL DEFAULT 1
+);
+
 -- Seed: the cash, check and gift check accounts the payment modes and the DCPR need, and the
 -- series of this part's documents.
 INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES
@@ -512,3 +522,5 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('JV', 'Journal Voucher', 'Accounting', 0, '0'),
   ('OR', 'Official Receipt', 'Finance', 0, '0'),
   ('RP', 'Revalue Cost', 'Accounting', 0, '0');
+INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.' FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ssnm0 WHERE name = 'PastDue');

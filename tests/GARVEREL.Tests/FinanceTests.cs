@@ -173,3 +173,135 @@ namespace GARVEREL.Tests
         }
     }
 }
+
+namespace GARVEREL.Tests
+{
+    public class FinanceMemberTests
+    {
+        public FinanceMemberTests()
+        {
+            Fin.LogIn("frmCreditProgramLimit", "frmRevalue");
+            Db.Exec("DELETE FROM cci00 WHERE memberId LIKE 'T-C%'");
+            Db.Exec("DELETE FROM asc00 WHERE memberId LIKE 'T-C%'");
+        }
+
+        [Fact]
+        public void CreditProgramLimitKeepsWhatIsAlreadyUsed()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName, creditProgramLimit, runningCreditProgram) VALUES ('T-C1', 'Ben', 'Reyes', 1000, 400)");
+            using (var frm = new GARVEREL.Finance.Forms.frmCreditProgramLimit())
+            {
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-C9";
+                var boxes = Fin.Boxes(() => Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty));
+                Assert.Contains("Code number not found.", boxes);
+
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-C1";
+                Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty);
+                Assert.Equal("Ben Reyes", Fin.Get<TextBox>(frm, "txtMemberName").Text);
+                Fin.Get<CheckBox>(frm, "chkAllowCreditProgram").Checked = true;
+                Fin.Get<TextBox>(frm, "txtCreditProgramLimit").Text = "1500";
+                Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Equal("900.00", Fin.Get<TextBox>(frm, "txtRunningCreditProgram").Text);
+            }
+            var row = Db.Table("SELECT allowCreditProgram, creditProgramLimit, runningCreditProgram FROM cci00 WHERE memberId='T-C1'").Rows[0];
+            Assert.Equal(true, row["allowCreditProgram"]);
+            Assert.Equal(1500m, row["creditProgramLimit"]);
+            Assert.Equal(900m, row["runningCreditProgram"]);
+        }
+
+        [Fact]
+        public void ShareCapitalOfAMemberIsLoggedAndSet()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-C2', 'Carl', 'Diaz')");
+            var sca = new GARVEREL.Accounting.Adapter.ShareCapitalAdapter();
+            var sc = new GARVEREL.Accounting.Class.ShareCapital { MemberId = "T-C2", MemberName = "Carl Diaz", ShareCapitalAmount = 5000 };
+            Assert.False(sca.CheckMemberIfExist(sc));
+            sca.InsertShareCapitalLogs(sc);
+            sca.UpdateShareCapital(sc);
+            Assert.True(sca.CheckMemberIfExist(sc));
+            Assert.Equal(5000m, sca.GetShareCapitalMember("T-C2").ShareCapitalAmount);
+            Assert.Equal(Db.Scalar("SELECT scNum FROM asc00 WHERE memberId='T-C2'"), Db.Scalar("SELECT scNum FROM cci00 WHERE memberId='T-C2'"));
+        }
+
+        [Fact]
+        public void RevaluationSetsTheNewCostOnEveryUnitOfTheItem()
+        {
+            Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT1'");
+            Db.Exec("DELETE FROM ii000 WHERE itemCode='T-IT1'");
+            Db.Exec("INSERT INTO ii000 (itemCode, itemDescription) VALUES ('T-IT1', 'Test Feed')");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, conversion, cost) VALUES ('T-IT1', 'KG', 1, 10), ('T-IT1', 'SACK', 50, 500)");
+            string reference;
+            using (var frm = new GARVEREL.Accounting.Forms.frmRevalue())
+            {
+                frm.ClearForm();
+                reference = Fin.Get<TextBox>(frm, "txtReference").Text;
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Enter the new cost of at least one item.", boxes);
+
+                var grid = Fin.Get<DataGridView>(frm, "dgvItems");
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ItemCode"].Value == "T-IT1" && (string)r.Cells["Uom"].Value == "KG");
+                row.Cells["Cost"].Value = "12";
+                boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Revalued cost saved.", boxes);
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            }
+            Assert.Equal(600m, Db.Scalar("SELECT cost FROM iiuom WHERE itemCode='T-IT1' AND uomCode='SACK'"));
+            Assert.Equal(10m, Db.Scalar("SELECT CurrentCost FROM arev1 WHERE Reference=@0", (object)reference));
+            Assert.NotEqual(reference, new GARVEREL.Accounting.Adapter.RevalueCostAdapter().GetLatestReference());
+        }
+    }
+
+    public class FinanceNotificationTests
+    {
+        public FinanceNotificationTests()
+        {
+            Fin.LogIn("frmInterestGenerationSending");
+            Db.Exec("DELETE FROM fsg00");
+            Db.Exec("DELETE FROM cci00 WHERE memberId='T-S1'");
+            Db.Exec("DELETE FROM sapt0 WHERE reference='TC-T1'");
+            Db.Exec("DELETE FROM sst00 WHERE transType='TC'");
+            Db.Exec("INSERT INTO sst00 (transType, description, module, withOR, accountCode, intAccount, transTypeLedger, interestRate, interestAfter) VALUES ('TC', 'Test Charge', 'POS', 1, '1100', '4100', 'TC', 12, 30)");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName, mobileNo) VALUES ('T-S1', 'Dina', 'Lim', '09170000001')");
+            Db.Exec("INSERT INTO sapt0 (transNum, reference, transType, transDate, memberId, memberName, Total, accountCode, accountNo, status) VALUES (9902, 'TC-T1', 'TC', CURDATE() - INTERVAL 60 DAY, 'T-S1', 'Dina Lim', 1000, '1100', 'A-1', 'OPEN')");
+        }
+
+        [Fact]
+        public void InterestIsGeneratedSavedAndSentBySms()
+        {
+            GARVEREL.Global.SMSSending.Sent.Clear();
+            using (var frm = new GARVEREL.Finance.Forms.frmInterestGenerationSending())
+            {
+                Assert.Empty(Fin.Boxes(() => Fin.Call(frm, "frmInterestGenerationSending_Load", frm, EventArgs.Empty)));
+                var combo = Fin.Get<ComboBox>(frm, "cmbTransType");
+                combo.SelectedItem = combo.Items.Cast<Garverel.Systems.Setup.Class.TransactionType>().First(t => t.transtype == "TC");
+                Fin.Get<DateTimePicker>(frm, "dtpDateAsOf").Value = DateTime.Today;
+                Assert.Empty(Fin.Boxes(() => Fin.Click(frm, "cmdGenerate_Click")));
+                var member = Fin.Get<List<GARVEREL.Finance.Class.InterestMember>>(frm, "members").Single(m => m.CodeNo == "T-S1");
+                Assert.Equal(1000m, member.PrincipalBalance);
+                Assert.Equal(10m, Math.Round(member.InterestBalance, 2));
+
+                Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSendSMS_Click"));
+                Assert.Contains("Number of SMS Sent successfully: 1, Number of SMS Sent Failed: 0.", boxes);
+            }
+            Assert.Equal("09170000001", GARVEREL.Global.SMSSending.Sent.Single().Key);
+            Assert.Contains("1000", GARVEREL.Global.SMSSending.Sent.Single().Value);
+            Assert.Equal("Sent", Db.Scalar("SELECT remarks FROM fsg00 WHERE memberId='T-S1'"));
+        }
+
+        [Fact]
+        public void FinanceReportIsHandedToTheReportViewer()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "Reports", "Finance");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Summary Of Bank Deposit.rpt"), "");
+            using (var frm = new GARVEREL.Finance.Reports.frmReportFinance())
+            {
+                var boxes = Fin.Boxes(() => frm.callReport("Summary Of Bank Deposit"));
+                Assert.Empty(boxes);
+                var doc = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Fin.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(frm, "crystalReportViewer1").ReportSource;
+                Assert.Equal("Summary Of Bank Deposit", doc.Name);
+            }
+        }
+    }
+}

@@ -16,6 +16,28 @@ namespace GARVEREL.Finance.Adapter
         string idUser = frmLogin.idUser;
 
         /// <summary>
+        /// The member's credit-program settings, or null when no member has the code.
+        /// </summary>
+        internal CreditProgram GetCreditProgram(string memberId)
+        {
+            CreditProgram cp = null;
+            dbConfig = new DatabaseConfiguration();
+            dbConfig.Set_Connection(dbConfig.ConnectionString);
+            dbConfig.Open_Connection(dbConfig.conn);
+            dbConfig.Execute_Tsql("select memberNum, memberId, allowCreditProgram, creditProgramLimit, runningCreditProgram from cci00 where memberId = @memberId limit 1", dbConfig.conn);
+            dbConfig.cmd.Parameters.AddWithValue("@memberId", memberId);
+            using (var dr = dbConfig.cmd.ExecuteReader())
+            {
+                while (dr.Read())
+                {
+                    cp = new CreditProgram { id = Convert.ToInt32(dr["memberNum"]), memberID = dr["memberId"].ToString(), AllowCreditProgram = Convert.ToBoolean(dr["allowCreditProgram"]), CreditProgramLimit = Convert.ToDecimal(dr["creditProgramLimit"]), RunningCreditProgramLimit = Convert.ToDecimal(dr["runningCreditProgram"]) };
+                }
+            }
+            dbConfig.Close_Connection(dbConfig.conn);
+            return cp;
+        }
+
+        /// <summary>
         /// Same shape as the charge limit update: running = new limit - (old limit - old running),
         /// so old 1000 with running 400 and a new 1500 gives running 900.
         /// </summary>

@@ -6,11 +6,12 @@ namespace GARVEREL.Finance.Forms
 {
     /// <summary>
     /// Plain search dialog for the finance forms' find(): a search box over a grid filled by the
-    /// given search, whose first column is the transaction number. Returns 0 when nothing is picked.
+    /// given search, whose first column is the key picked (a transaction number or a reference). Returns "" when
+    /// nothing is picked.
     /// </summary>
     static class RecordBrowser
     {
-        public static int Pick(IWin32Window owner, string title, Func<string, DataTable> search)
+        public static string Pick(IWin32Window owner, string title, Func<string, DataTable> search)
         {
             using (var frm = new MetroFramework.Forms.MetroForm { Text = title, Width = 700, Height = 450, Padding = new Padding(20, 60, 20, 20) })
             {
@@ -26,9 +27,9 @@ namespace GARVEREL.Finance.Forms
                 grid.DataSource = search("");
                 if (frm.ShowDialog(owner) == DialogResult.OK && grid.CurrentRow != null)
                 {
-                    return Convert.ToInt32(grid.CurrentRow.Cells[0].Value);
+                    return Convert.ToString(grid.CurrentRow.Cells[0].Value);
                 }
-                return 0;
+                return "";
             }
         }
     }

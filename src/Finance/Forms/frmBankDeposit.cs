@@ -217,10 +217,10 @@ namespace GARVEREL.Finance.Forms
         public void find()
         {
             bda = new BankDepositAdapter();
-            int transNum = RecordBrowser.Pick(this, "Bank Deposit Browser", key => bda.SearchBankDeposit(key));
-            if (transNum != 0)
+            string transNum = RecordBrowser.Pick(this, "Bank Deposit Browser", key => bda.SearchBankDeposit(key));
+            if (transNum != "")
             {
-                displayBankDeposit(bda.GetSpecificBankDeposit(transNum));
+                displayBankDeposit(bda.GetSpecificBankDeposit(Int32.Parse(transNum)));
             }
         }
 
