@@ -7,7 +7,7 @@ namespace GARVEREL.Finance.Classes
     /// </summary>
     public class OR
     {
-        public enum TYPE { LOAN_PAYMENT }
+        public enum TYPE { LOAN_PAYMENT = 4 }
 
         public string AccountCode { get; set; }
         public string AccountName { get; set; }
