@@ -9,7 +9,7 @@ CREATE TABLE IF NOT EXISTS fjv00 (
   transDate DATETIME,
   remarks VARCHAR(500),
   paymentCode VARCHAR(30),
-  status VARCHAR(10) NOT NULL DEFAULT 'OPEN',
+  status VARCHAR(10) DEFAULT 'OPEN',
   cancelled TINYINT(1) NOT NULL DEFAULT 0,
   idUser VARCHAR(50),
   KEY (reference)
@@ -27,7 +27,7 @@ CREATE TABLE IF NOT EXISTS fjv10 (
   debit DECIMAL(18,2) NOT NULL DEFAULT 0,
   credit DECIMAL(18,2) NOT NULL DEFAULT 0,
   paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0,
-  status VARCHAR(10) NOT NULL DEFAULT 'OPEN',
+  status VARCHAR(10) DEFAULT 'OPEN',
   refTransType VARCHAR(10),
   AccountNo VARCHAR(30),
   terminalNo VARCHAR(30),
@@ -270,7 +270,7 @@ CREATE TABLE IF NOT EXISTS arev1 (
 
 
 -- Tables of other parts that this part's code and tests read (Customer cci00; POS/Paiwi sapt0,
--- sapr0, sapp0; Inventory iii00, iir00, ii000, iiuom; System ssms1, ssnm0), as their parts define them.
+-- sapr0, sapp0; Inventory iii00, iir00, ii000, iiuom; System ssbir, ssms1, ssnm0), as their parts define them.
 
 CREATE TABLE IF NOT EXISTS cci00 (
   memberNum INT AUTO_INCREMENT PRIMARY KEY,
@@ -497,6 +497,12 @@ CREATE TABLE IF NOT EXISTS iiuom (
   KEY (itemCode), KEY (barcode)
 );
 
+CREATE TABLE IF NOT EXISTS ssbir (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  TransType VARCHAR(50) NOT NULL, prefix VARCHAR(10), series VARCHAR(20),
+  UNIQUE KEY (TransType)
+);
+
 CREATE TABLE IF NOT EXISTS ssms1 (
   num INT AUTO_INCREMENT PRIMARY KEY,
   codeNum VARCHAR(50) NOT NULL
@@ -522,5 +528,6 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('JV', 'Journal Voucher', 'Accounting', 0, '0'),
   ('OR', 'Official Receipt', 'Finance', 0, '0'),
   ('RP', 'Revalue Cost', 'Accounting', 0, '0');
+INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('OR', '001', '0000000000');
 INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.' FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ssnm0 WHERE name = 'PastDue');
