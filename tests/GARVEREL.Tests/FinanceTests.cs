@@ -257,6 +257,8 @@ namespace GARVEREL.Tests
         {
             Fin.LogIn("frmInterestGenerationSending");
             Db.Exec("DELETE FROM fsg00");
+            Db.Exec("DELETE FROM ssnm0 WHERE name='PastDue'");
+            Db.Exec("INSERT INTO ssnm0 (name, message) VALUES ('PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.')");
             Db.Exec("DELETE FROM cci00 WHERE memberId='T-S1'");
             Db.Exec("DELETE FROM sapt0 WHERE reference='TC-T1'");
             Db.Exec("DELETE FROM sst00 WHERE transType='TC'");
@@ -285,7 +287,7 @@ namespace GARVEREL.Tests
                 Assert.Contains("Number of SMS Sent successfully: 1, Number of SMS Sent Failed: 0.", boxes);
             }
             Assert.Equal("09170000001", GARVEREL.Global.SMSSending.Sent.Single().Key);
-            Assert.Contains("1000", GARVEREL.Global.SMSSending.Sent.Single().Value);
+            Assert.Contains("your balance is 1000", GARVEREL.Global.SMSSending.Sent.Single().Value);
             Assert.Equal("Sent", Db.Scalar("SELECT remarks FROM fsg00 WHERE memberId='T-S1'"));
         }
 

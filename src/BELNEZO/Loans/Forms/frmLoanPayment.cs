@@ -838,7 +838,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
                         // This subscribes to a static event. frm_PassValue() clears the form after
                         // the payment means are saved.
-                        frmPaymentMeans.PassValue += new frmPaymentMeans.ValueHandler(frm_PassValue);
+                        GARVEREL.Finance.Forms.frmPaymentMeans.PassValue += new GARVEREL.Finance.Forms.frmPaymentMeans.ValueHandler(frm_PassValue);
                         frmPaymentMeans frmPaymentMeans = new frmPaymentMeans();
                         py = setValuesForPaymentHeader();
                         frmPaymentMeans.paymentHeader = py;
