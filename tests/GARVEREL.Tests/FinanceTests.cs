@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARVEREL.Systems.Setup.Class;
+using GARVEREL.Finance.Class;
+using GARVEREL.Finance.Classes;
 using Xunit;
 
 namespace GARVEREL.Tests
@@ -210,6 +212,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ChargeAccountOfAMemberIsSavedActiveWithItsLimit()
+        {
+            Db.Exec("DELETE FROM acl00 WHERE memberId='T-C3'");
+            var clc = new GARVEREL.Accounting.Adapter.CreditLimitController();
+            var account = new GARVEREL.Accounting.Class.CreditLimitModel { MemberID = "T-C3", AccountNumber = "CL-T3", TransType = "CI", CreditLimitValue = 5000, AccountCode = "1100", BranchCode = "B01", ChargeType = "Member", InterestRate = 12, Terms = 30, InterestAccount = "1100" };
+            Assert.True(clc.SaveTransaction(new List<GARVEREL.Accounting.Class.CreditLimitModel> { account }));
+            var saved = clc.GetCreditLimit("T-C3", true).Single();
+            Assert.Equal(5000m, saved.CreditLimitValue);
+            Assert.Equal("ACTIVE", saved.Status);
+        }
+
+        [Fact]
         public void ShareCapitalOfAMemberIsLoggedAndSet()
         {
             Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-C2', 'Carl', 'Diaz')");
@@ -303,6 +317,105 @@ namespace GARVEREL.Tests
                 Assert.Empty(boxes);
                 var doc = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Fin.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(frm, "crystalReportViewer1").ReportSource;
                 Assert.Equal("Summary Of Bank Deposit", doc.Name);
+            }
+        }
+    }
+}
+
+namespace GARVEREL.Tests
+{
+    public class FinanceReceiptTests
+    {
+        public FinanceReceiptTests()
+        {
+            Fin.LogIn("frmPayment", "frmJournalVoucher");
+            foreach (var t in new[] { "fp000", "fp100", "ftp00", "fjv00", "fjv10" }) Db.Exec("DELETE FROM " + t);
+            Db.Exec("DELETE FROM cci00 WHERE memberId='T-P1'");
+            Db.Exec("DELETE FROM sapt0 WHERE reference='CI-P1'");
+            Db.Exec("INSERT IGNORE INTO sst00 (transType, description, module) VALUES ('CR', 'Collection Receipt', 'Treasury')");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-P1', 'Eva', 'Sy')");
+            Db.Exec("INSERT INTO sapt0 (transNum, reference, transType, transDate, memberId, Total, status, accountCode, accountNo) VALUES (9903, 'CI-P1', 'CI', NOW(), 'T-P1', 1000, 'OPEN', '1100', 'A-P1')");
+        }
+
+        [Fact]
+        public void MemberPaymentIsRecordedWithItsLinesAndShownOnThePaymentScreen()
+        {
+            var head = new OR { TransType = "Collection Receipt", MemberId = "T-P1", MemberName = "Eva Sy", TransDate = DateTime.Now, Total = 400, Type = 1, Status = "CLOSED", refTransType = "CI", Remarks = "", PaidBy = "" };
+            var lines = new List<OR> { new OR { Type = 1, MemberId = "T-P1", CrossReference = "CI-P1", AccountCode = "1100", AccountName = "Receivable", Amount = 400, PType = "P", isCheck = true, refTransType = "CI" } };
+            var cash = new List<PaymentMode> { new PaymentMode { paymentCode = "CASH", amount = 400, accountCode = "1010", accountName = "Cash on Hand" } };
+            int transNum = 0;
+            Assert.Empty(Fin.Boxes(() => new GARVEREL.Finance.Adapter.ORAdapter().SavePayment(lines, head, cash, 0, null, null, 400, new List<ARInterest>(), null, new List<JV>(), out transNum)));
+            Assert.Equal(400m, Db.Scalar("SELECT paidToDate FROM sapt0 WHERE reference='CI-P1'"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM fp100 WHERE transNum=@0", transNum));
+            Assert.Equal(400m, Db.Scalar("SELECT amount FROM ftp00 WHERE transNum=@0 AND paymentCode='CASH'", transNum));
+
+            using (var frm = new GARVEREL.Finance.Forms.frmPayment())
+            {
+                Assert.Empty(Fin.Boxes(() => frm.mnuNext_Click(frm, EventArgs.Empty)));
+                Assert.Equal("T-P1", Fin.Get<TextBox>(frm, "txtMemberId").Text);
+                Assert.Equal(Db.Scalar("SELECT reference FROM fp000"), Fin.Get<TextBox>(frm, "txtReference").Text);
+                Assert.Equal("CI-P1", Fin.Get<DataGridView>(frm, "dgvPayment").Rows[0].Cells["reference"].Value);
+            }
+        }
+
+        [Fact]
+        public void MembersLedgerListsTheChargesOfTheAccount()
+        {
+            Db.Exec("DELETE FROM acl00 WHERE memberId='T-P1'");
+            Db.Exec("INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES (90, '1100', 'Accounts Receivable')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, accountCode, interestAccount, creditLimit, interestRate, terms) VALUES ('T-P1', 'A-P1', 'CI', '1100', '1100', 5000, 12, 30)");
+            using (var frm = new GARVEREL.Finance.Forms.frmMembersLedger())
+            {
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-P9";
+                Assert.Contains("Code number not found.", Fin.Boxes(() => Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty)));
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-P1";
+                Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty);
+                Assert.Equal("A-P1", Fin.Get<ComboBox>(frm, "cmbAccountNumber").Text);
+                Assert.Empty(Fin.Boxes(() => Fin.Click(frm, "cmdGenerate_Click")));
+                var ledger = (DataTable)Fin.Get<DataGridView>(frm, "dgvLedger").DataSource;
+                var charge = ledger.Rows.Cast<DataRow>().Single(r => r["reference"].ToString() == "CI-P1");
+                Assert.Equal(1000m, Convert.ToDecimal(charge["debit"]));
+            }
+        }
+
+        [Fact]
+        public void PaymentMeansRefusesLessThanTheAmountDue()
+        {
+            using (var frm = new GARVEREL.Finance.Forms.frmPaymentMeans())
+            {
+                frm.paymentHeader = new OR { Type = 2, Total = 250 };
+                frm.paymentList = new List<OR>();
+                frm.getBalance(250);
+                var boxes = Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click"));
+                Assert.Contains("Change must not be negative.", boxes);
+            }
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM fp000"));
+        }
+
+        [Fact]
+        public void BalancedJournalVoucherIsSavedAndFoundInTheBrowser()
+        {
+            var header = new JV { TransDate = DateTime.Now, Remarks = "test voucher", Total = 100 };
+            var lines = new List<JV>
+            {
+                new JV { AccountCode = "1010", AccountName = "Cash on Hand", Debit = 100, CrossReference = "" },
+                new JV { AccountCode = "1020", AccountName = "Cash in Bank", Credit = 100, CrossReference = "" }
+            };
+            bool saved = false;
+            Assert.Empty(Fin.Boxes(() => saved = new GARVEREL.Finance.Adapter.JVAdapter().SaveJv(lines, header, 0, "", null, new List<JV>(), new List<ARInterest>())));
+            Assert.True(saved);
+            var reference = (string)Db.Scalar("SELECT reference FROM fjv00 WHERE remarks='test voucher'");
+            Assert.StartsWith("JV", reference);
+            Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM fjv10 b JOIN fjv00 a ON a.transNum=b.transNum WHERE a.reference=@0", (object)reference));
+
+            using (var frm = new GARVEREL.Finance.Forms.frmJVBrowser())
+            {
+                Fin.Get<TextBox>(frm, "txtSearch").Text = reference;
+                Fin.Call(frm, "search");
+                var grid = Fin.Get<DataGridView>(frm, "dgvTransactions");
+                Assert.Equal(1, grid.Rows.Count);
+                Fin.Click(frm, "cmdSelect_Click");
+                Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT transNum FROM fjv00 WHERE reference=@0", (object)reference)), frm.transNum);
             }
         }
     }
