@@ -268,8 +268,6 @@ CREATE TABLE IF NOT EXISTS arev1 (
   remarks VARCHAR(200)
 );
 
-
-
 -- Seed: the cash, check and gift check accounts the payment modes and the DCPR need, and the
 -- series of this part's documents.
 INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES
