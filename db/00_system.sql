@@ -30,15 +30,19 @@ CREATE TABLE IF NOT EXISTS sst00 (
   allowNoEffectInventory TINYINT(1) NOT NULL DEFAULT 0,
   transTypeLedger VARCHAR(10),
   isActive TINYINT(1) NOT NULL DEFAULT 1,
-  UNIQUE KEY (transType)
+  UNIQUE KEY (transType, module)
 );
 
 -- Chart of accounts (the Accounting part adds its columns).
 CREATE TABLE IF NOT EXISTS aca00 (
   num INT AUTO_INCREMENT PRIMARY KEY,
+  cNum INT NOT NULL DEFAULT 0,
   accountCode VARCHAR(20) NOT NULL,
   accountName VARCHAR(150) NOT NULL DEFAULT '',
-  UNIQUE KEY (accountCode)
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  idUser VARCHAR(50),
+  UNIQUE KEY (accountCode),
+  KEY (cNum)
 );
 
 -- Named settings read by GenConfigurationAdapter.
