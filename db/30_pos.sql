@@ -1,5 +1,5 @@
 -- Sales, point of sale: sale headers and lines (sapt0/sapt1), returns (sapr0/sapr1), feeds subsidy accounts (sapfs), survey answers (sat00), Kanego
--- points (sapke/sapks/sdsc0) and the discount schemes (sds00/sdsb0).
+-- points (sapke/sapks) and the discount schemes (sds00/sdsb0).
 
 CREATE TABLE IF NOT EXISTS sapt0 (
   transNum INT PRIMARY KEY,
@@ -142,11 +142,6 @@ CREATE TABLE IF NOT EXISTS sdsb0 (
   noBagsTo DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
-CREATE TABLE IF NOT EXISTS sdsc0 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  catid VARCHAR(150) NULL
-);
-
 CREATE TABLE IF NOT EXISTS sapr0 (
   transNum INT PRIMARY KEY,
   accountCode VARCHAR(50) NULL,
@@ -215,8 +210,7 @@ CREATE TABLE IF NOT EXISTS sapr1 (
   cancelledQty DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
--- Tables of other areas that the POS jobs read and write (System ssbir, Inventory iir00/iir10, Finance
--- ftp00/fp000/fp100/fpm00/fb000); defined here IF NOT EXISTS for the POS tests.
+-- The System part's BIR series table, which the POS jobs read and write; defined here IF NOT EXISTS.
 
 CREATE TABLE IF NOT EXISTS ssbir (
   num INT AUTO_INCREMENT PRIMARY KEY,
@@ -225,166 +219,8 @@ CREATE TABLE IF NOT EXISTS ssbir (
   transType VARCHAR(50) NULL
 );
 
-CREATE TABLE IF NOT EXISTS ftp00 (
-  detailNum INT AUTO_INCREMENT PRIMARY KEY,
-  accountCode VARCHAR(50) NULL,
-  accountName VARCHAR(150) NULL,
-  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  bankCode VARCHAR(150) NULL,
-  bankName VARCHAR(150) NULL,
-  branchCode VARCHAR(150) NULL,
-  businessSegment VARCHAR(150) NULL,
-  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
-  changeAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  checkDate DATETIME NULL,
-  checkNumber VARCHAR(150) NULL,
-  crossReference VARCHAR(150) NULL,
-  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
-  idUser VARCHAR(150) NULL,
-  orDetailNum INT NOT NULL DEFAULT 0,
-  paymentCode VARCHAR(150) NULL,
-  paymentName VARCHAR(150) NULL,
-  transDate DATETIME NULL,
-  transNum INT NOT NULL DEFAULT 0,
-  transType VARCHAR(50) NULL
-);
-
-CREATE TABLE IF NOT EXISTS fp000 (
-  transNum INT PRIMARY KEY,
-  type VARCHAR(5) NULL,
-  accountCode VARCHAR(50) NULL,
-  accountName VARCHAR(150) NULL,
-  accountNo VARCHAR(50) NULL,
-  accountNum VARCHAR(50) NULL,
-  applicationDate DATETIME NULL,
-  approvalDate DATETIME NULL,
-  branchCode VARCHAR(150) NULL,
-  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
-  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
-  idUser VARCHAR(150) NULL,
-  IsInterBranch TINYINT(1) NOT NULL DEFAULT 0,
-  lrReference VARCHAR(150) NULL,
-  memberId VARCHAR(150) NULL,
-  memberName VARCHAR(150) NULL,
-  MinNumber VARCHAR(150) NULL,
-  outstandingNotarialFee DECIMAL(18,4) NOT NULL DEFAULT 0,
-  outstandingServiceCharge DECIMAL(18,4) NOT NULL DEFAULT 0,
-  paidBy VARCHAR(150) NULL,
-  Reference VARCHAR(150) NULL,
-  refTransType VARCHAR(150) NULL,
-  Remarks VARCHAR(150) NULL,
-  Series INT NOT NULL DEFAULT 0,
-  smsSentDate DATETIME NULL,
-  smssentstatus VARCHAR(150) NULL,
-  Status VARCHAR(150) NULL,
-  terminalNo VARCHAR(150) NULL,
-  toBranchCode VARCHAR(150) NULL,
-  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
-  transDate DATETIME NULL,
-  transType VARCHAR(50) NULL
-);
-
-CREATE TABLE IF NOT EXISTS fp100 (
-  detailNum INT AUTO_INCREMENT PRIMARY KEY,
-  accountCode VARCHAR(50) NULL,
-  accountName VARCHAR(150) NULL,
-  accountNo VARCHAR(50) NULL,
-  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Balance DECIMAL(18,4) NOT NULL DEFAULT 0,
-  bankCode VARCHAR(150) NULL,
-  changeAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  checkDate DATETIME NULL,
-  checkNumber VARCHAR(150) NULL,
-  crossReference VARCHAR(150) NULL,
-  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
-  idUser VARCHAR(150) NULL,
-  isCashComponent TINYINT(1) NOT NULL DEFAULT 0,
-  memberId VARCHAR(150) NULL,
-  paymentCode VARCHAR(150) NULL,
-  pType VARCHAR(150) NULL,
-  refTransType VARCHAR(150) NULL,
-  Status VARCHAR(150) NULL,
-  transNum INT NOT NULL DEFAULT 0,
-  transType VARCHAR(50) NULL
-);
-
-CREATE TABLE IF NOT EXISTS fpm00 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  paymentCode VARCHAR(30) NOT NULL,
-  paymentName VARCHAR(50),
-  accountCode VARCHAR(20),
-  allowChange TINYINT(1) NOT NULL DEFAULT 0,
-  hierarchy INT NOT NULL DEFAULT 0,
-  active TINYINT(1) NOT NULL DEFAULT 1,
-  UNIQUE KEY (paymentCode)
-);
-
-CREATE TABLE IF NOT EXISTS fb000 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  bankCode VARCHAR(20) NOT NULL,
-  bankName VARCHAR(100),
-  isActive TINYINT(1) NOT NULL DEFAULT 1
-);
-
-CREATE TABLE IF NOT EXISTS iir00 (
-  transNum INT PRIMARY KEY,
-  accountCode VARCHAR(50) NULL,
-  accountName VARCHAR(150) NULL,
-  branchCode VARCHAR(150) NULL,
-  businessSegment VARCHAR(150) NULL,
-  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
-  crossReference VARCHAR(150) NULL,
-  extracted VARCHAR(1) NOT NULL DEFAULT 'N',
-  fromWarehouse VARCHAR(150) NULL,
-  idUser VARCHAR(150) NULL,
-  invRequestRefence VARCHAR(150) NULL,
-  IsDummy TINYINT(1) NOT NULL DEFAULT 0,
-  IsManual TINYINT(1) NOT NULL DEFAULT 0,
-  NoEffectOnInventory TINYINT(1) NULL DEFAULT 0,
-  Reference VARCHAR(150) NULL,
-  Remarks VARCHAR(150) NULL,
-  segmentCode VARCHAR(150) NULL,
-  Status VARCHAR(150) NULL,
-  systemDate DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
-  terminalNo VARCHAR(150) NULL,
-  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
-  toWarehouse VARCHAR(150) NULL,
-  transDate DATETIME NULL,
-  transType VARCHAR(50) NULL,
-  vendorCode VARCHAR(150) NULL
-);
-
-CREATE TABLE IF NOT EXISTS iir10 (
-  detailNum INT AUTO_INCREMENT PRIMARY KEY,
-  accountCode VARCHAR(50) NULL,
-  actualCount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  averageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Barcode VARCHAR(150) NULL,
-  Conversion DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
-  idUser VARCHAR(150) NULL,
-  itemCode VARCHAR(150) NULL,
-  itemDescription VARCHAR(150) NULL,
-  maxQTY DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Remaining DECIMAL(18,4) NOT NULL DEFAULT 0,
-  runningQty DECIMAL(18,4) NOT NULL DEFAULT 0,
-  runningQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-  runningVal DECIMAL(18,4) NOT NULL DEFAULT 0,
-  runningValue DECIMAL(18,4) NOT NULL DEFAULT 0,
-  stPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
-  totalConversion DECIMAL(18,4) NOT NULL DEFAULT 0,
-  transDate DATETIME NULL,
-  transNum INT NOT NULL DEFAULT 0,
-  uomCode VARCHAR(150) NULL,
-  uomDescription VARCHAR(150) NULL,
-  Variance DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
 -- Seed rows: the POS transaction types with their series and receivable accounts, the
--- feeds subsidy account series, the BIR sales invoice series and the payment modes.
+-- feeds subsidy account series and the BIR sales invoice series.
 INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
   ('1120', 'Accounts Receivable - Trade'), ('1121', 'Accounts Receivable - Charge'),
   ('1122', 'Accounts Receivable - Employees'), ('1123', 'Accounts Receivable - Credit Program'),
@@ -403,4 +239,3 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posTy
   ('FA', 'Feeds Subsidy Account', 'Sales', 0, '0', NULL, '1126', 0, 0, 0, 0, 0);
 INSERT INTO ssbir (transType, Prefix, Series)
   SELECT 'Sales Invoice', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssbir WHERE transType = 'Sales Invoice');
-INSERT IGNORE INTO fpm00 (paymentCode, paymentName, allowChange, hierarchy) VALUES ('CASH', 'Cash', 1, 1), ('CHECK', 'Check', 0, 2);

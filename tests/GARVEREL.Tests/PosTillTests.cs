@@ -1,0 +1,161 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARVEREL.Sales.POS.Forms;
+using GARVEREL.Systems.Setup.Class;
+using Xunit;
+
+namespace GARVEREL.Tests
+{
+    /// <summary>The till itself, driven through its own handlers.</summary>
+    public class PosTillTests
+    {
+        public PosTillTests()
+        {
+            new PosTests();
+            Db.Exec("DELETE FROM cci00 WHERE memberId='M-001'");
+            Db.Exec("INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (90, 'ACTIVE')");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName, memberStatus, memberType) VALUES ('M-001', 'Juan', 'Cruz', 90, 'Regular')");
+            frmLogin.company = new Company { segment = new Segment { segmentCode = "SG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "BR1", description = "Main" } } }, warehouse = new Warehouse { warehouseCode = "WH1" } };
+            var roles = new DataTable(); roles.Columns.Add("formName"); foreach (var c in new[] { "canAdd", "canEdit", "canCancel", "canPrint", "canApprove", "canAuthorize", "canBackDate", "canView" }) roles.Columns.Add(c, typeof(bool));
+            roles.Rows.Add("frmPointOfSale", true, true, true, true, true, true, true, true);
+            frmLogin.dtRoles = roles;
+        }
+
+        /// <summary>Closing the till asks whether to shut the program down unless it is switching to office mode.</summary>
+        internal static void Close(frmPointOfSale till)
+        {
+            typeof(frmPointOfSale).GetField("switchMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(till, true);
+            till.Close();
+        }
+
+        internal static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>The till prints on a worker thread; its message boxes are closed from here.</summary>
+        internal static System.Collections.Generic.List<string> CloseOtherThreadsWindows()
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            var until = DateTime.Now.AddSeconds(5);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.InvokeRequired) { seen.Add(f.GetType().Name); f.BeginInvoke((MethodInvoker)f.Close); }
+                System.Threading.Thread.Sleep(100);
+            }
+            return seen;
+        }
+
+        private static frmPointOfSale OpenTill()
+        {
+            frmPointOfSale till = null;
+            Assert.Empty(PosTests.Closing(() => { till = new frmPointOfSale(); }));
+            till.Show();
+            return till;
+        }
+
+        private static void Customer(frmPointOfSale till, string code)
+        {
+            till.Controls.Find("txtCodeNumber", true)[0].Text = code;
+            var seen = PosTests.Closing(() => Call(till, "setGetCustomer"), till);
+            Assert.True(code == till.Controls.Find("lblCodeNumber", true)[0].Text, string.Join("|", seen));
+        }
+
+        // Answers the dialogs the till opens: the express payment gets 500, a signatory is given by
+        // hand, confirmations get Yes; anything else (survey, print errors) is closed.
+        private static readonly System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
+
+        private static bool Answer(Form f)
+        {
+            if (!answered.Add(f)) return true;
+            if (f is frmExpressPayment) { f.Controls["txtAmountTendered"].Text = "500"; PosTests.Press(f, "btnPay_Click"); return true; }
+            if (f is frmSignatory) { f.Controls.Find("txtManualSignatory", true)[0].Text = "Maria Cruz"; f.BeginInvoke((MethodInvoker)(() => PosTests.Press(f, "btnSubmit_Click"))); return true; }
+            var yes = f.Controls.Cast<Control>().FirstOrDefault(c => c is Button && c.Text.Replace("&", "") == "Yes");
+            if (yes != null) { ((Button)yes).PerformClick(); return true; }
+            return false;
+        }
+
+        [Fact]
+        public void CashSaleThroughTheTill()
+        {
+            var till = OpenTill();
+            Call(till, "tsbNew_Click", null, EventArgs.Empty);
+            Customer(till, "M-001");
+            Assert.Equal("M-001", till.Controls.Find("lblCodeNumber", true)[0].Text);
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            Assert.Equal("200.00", till.Controls.Find("lblTotal", true)[0].Text);
+            PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F9)), Answer, till);
+            CloseOtherThreadsWindows();
+            Assert.Equal(48m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
+            Assert.Equal(500m, Db.Scalar("SELECT amountTendered FROM sapt0 WHERE memberId='M-001' AND transType='SI'"));
+            Assert.Equal("", till.Controls.Find("lblCodeNumber", true)[0].Text);
+            Close(till);
+        }
+
+        [Fact]
+        public void UnknownCustomerCodeOpensTheCustomerBrowser()
+        {
+            var till = OpenTill();
+            Call(till, "tsbNew_Click", null, EventArgs.Empty);
+            var seen = PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "ZZ-999"; Call(till, "setGetCustomer"); }, till);
+            Assert.Contains(seen, w => w.StartsWith("frmBrowserForCustomerInSales"));
+            Assert.Equal("", till.Controls.Find("lblCodeNumber", true)[0].Text);
+            Close(till);
+        }
+
+        private static void ChargeInvoiceType(frmPointOfSale till)
+        {
+            Call(till, "setSelectedTransaction", "Charge Invoice", "Non Cash", "CI", false, false, true, false, "", "", false, true, false, false);
+        }
+
+        [Fact]
+        public void ChargeInvoiceThroughTheTillTakesTheSignatoryAndChargesTheAccount()
+        {
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, chargeType, creditLimit, chargeAmount, creditBalance, status) VALUES ('M-001', 'CI-01', 'CI', 'Charge', 1000, 0, 1000, 1)");
+            var till = OpenTill();
+            ChargeInvoiceType(till);
+            Customer(till, "M-001");
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            var seen = PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F9)), Answer, till);
+            CloseOtherThreadsWindows();
+            Assert.Equal("Maria Cruz", Db.Scalar("SELECT signatory FROM sapt0 WHERE memberId='M-001' AND transType='CI'"));
+            Assert.Equal(200m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CI-01'"));
+            Close(till);
+        }
+
+        [Fact]
+        public void ItemOverTheCreditLimitIsRefused()
+        {
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, chargeType, creditLimit, chargeAmount, creditBalance, status) VALUES ('M-001', 'CI-01', 'CI', 'Charge', 150, 0, 150, 1)");
+            var till = OpenTill();
+            ChargeInvoiceType(till);
+            Customer(till, "M-001");
+            var seen = PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            Assert.Contains(seen, w => w.Contains("Credit limit exceed. Unable to add item."));
+            Assert.Equal(0, ((DataGridView)till.Controls.Find("dgvItems", true)[0]).Rows.Count);
+            Close(till);
+        }
+
+        [Fact]
+        public void SignatoryByFingerprintWaitsForTheReader()
+        {
+            var till = OpenTill();
+            var sign = new frmSignatory("CI", "M-001", till, "");
+            sign.Show();
+            ((RadioButton)sign.Controls.Find("rbBiometric", true)[0]).Checked = true;
+            Application.DoEvents();
+            var capturer = (DPFP.Capture.Capture)typeof(frmSignatory).GetField("capturer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sign);
+            Assert.True(capturer.Capturing);
+            Assert.True(sign.Visible);
+            Assert.Equal(DialogResult.None, sign.DialogResult);
+            Assert.Equal("", till.signatoryNonCash);
+            sign.Dispose();
+            Close(till);
+        }
+    }
+}
