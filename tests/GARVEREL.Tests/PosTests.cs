@@ -21,6 +21,7 @@ namespace GARVEREL.Tests
         public PosTests()
         {
             frmLogin.idUser = "tester";
+            frmLogin.company = new Company { segment = new Segment { segmentCode = "SG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "BR1", description = "Main" } } }, warehouse = new Warehouse { warehouseCode = "WH1" } };
             foreach (var t in new[] { "sapt1", "sapt0", "ftp00", "sat00", "acl00", "sapfs" }) Db.Exec("DELETE FROM " + t);
             Db.Exec("DELETE FROM iiuom WHERE itemCode = 'FEED1'");
             Db.Exec("DELETE FROM ii000 WHERE itemCode = 'FEED1'");
@@ -353,6 +354,27 @@ namespace GARVEREL.Tests
             var viewer = (CrystalDecisions.Windows.Forms.CrystalReportViewer)report.Controls["crystalReportViewer1"];
             Assert.EndsWith("DailySalesSummaryByIDUser.rpt", ((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource).FileName);
             report.Dispose();
+        }
+
+        [Fact]
+        public void FeedsSubsidyLedgerListsTheReleasesOfTheAccount()
+        {
+            Db.Exec("INSERT INTO sapfs (fsNum, reference, memberId, status, creditLimit, posBalance, applicationDate, haulingDate) VALUES (1, 'FA-1', 'M-001', 'OPEN', 1000, 1000, CURDATE(), CURDATE())");
+            foreach (var c in new[] { "FS_PENALTY_RATE|0", "FEED_SUBSIDY_ACCOUNT|1126", "FS_PENALTY_ACCOUNT|1127" })
+                Db.Exec("INSERT INTO ssgs0 (configName, configValue) VALUES (@0, @1) ON DUPLICATE KEY UPDATE configValue=@1", (object)c.Split('|')[0], c.Split('|')[1]);
+            var fs = Sale<FeedsSubsidy>("Feeds Subsidy"); fs.customer.member.lrReference = "FA-1";
+            string msg, refNo; int transNum;
+            new TransactionAdapterFS().registerChargeInvoice(fs, Lines<FeedsSubsidy>(), out msg, out transNum, out refNo);
+
+            var ledger = new GARVEREL.Sales.FeedsSubsidys.Forms.frmFsLedger();
+            ledger.Show();
+            ledger.Controls["txtMemberId"].Text = "M-001";
+            Press(ledger, "txtMemberId_Leave");
+            Assert.Equal("FA-1", ledger.Controls["cboAccount"].Text);
+            Assert.Empty(Closing(() => Press(ledger, "btnGenerate_Click"), ledger));
+            var rows = ((DataGridView)ledger.Controls["dgvLedger"]).Rows.Cast<DataGridViewRow>();
+            Assert.Contains(rows, r => r.Cells["Reference"].Value as string == refNo);
+            ledger.Close();
         }
     }
 }

@@ -18,7 +18,6 @@ namespace GARVEREL.Tests
             Db.Exec("DELETE FROM cci00 WHERE memberId='M-001'");
             Db.Exec("INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (90, 'ACTIVE')");
             Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName, memberStatus, memberType) VALUES ('M-001', 'Juan', 'Cruz', 90, 'Regular')");
-            frmLogin.company = new Company { segment = new Segment { segmentCode = "SG", bsegment = new BusinessSegments { bussinessSegmentCode = "BS", branch = new Branch { branchCode = "BR1", description = "Main" } } }, warehouse = new Warehouse { warehouseCode = "WH1" } };
             var roles = new DataTable(); roles.Columns.Add("formName"); foreach (var c in new[] { "canAdd", "canEdit", "canCancel", "canPrint", "canApprove", "canAuthorize", "canBackDate", "canView" }) roles.Columns.Add(c, typeof(bool));
             roles.Rows.Add("frmPointOfSale", true, true, true, true, true, true, true, true);
             frmLogin.dtRoles = roles;
