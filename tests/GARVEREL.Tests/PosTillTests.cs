@@ -72,6 +72,14 @@ namespace GARVEREL.Tests
         private static bool Answer(Form f)
         {
             if (!answered.Add(f)) return true;
+            if (f is GARVEREL.ModalPopUp.frmOtherPayment)
+            {
+                var pay = (GARVEREL.ModalPopUp.frmOtherPayment)f;
+                pay.dgvOtherPayment.Rows.Add("CASH", null, "100", "", "", "", "");
+                pay.dgvOtherPayment.Rows.Add("CHECK", "BK1", "150", "CHK-7", DateTime.Today.ToShortDateString(), "", "");
+                PosTests.Press(f, "btnPay_Click");
+                return true;
+            }
             if (f is frmExpressPayment) { f.Controls["txtAmountTendered"].Text = "500"; PosTests.Press(f, "btnPay_Click"); return true; }
             if (f is frmSignatory) { f.Controls.Find("txtManualSignatory", true)[0].Text = "Maria Cruz"; f.BeginInvoke((MethodInvoker)(() => PosTests.Press(f, "btnSubmit_Click"))); return true; }
             var yes = f.Controls.Cast<Control>().FirstOrDefault(c => c is Button && c.Text.Replace("&", "") == "Yes");
@@ -93,6 +101,22 @@ namespace GARVEREL.Tests
             Assert.Equal(48m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
             Assert.Equal(500m, Db.Scalar("SELECT amountTendered FROM sapt0 WHERE memberId='M-001' AND transType='SI'"));
             Assert.Equal("", till.Controls.Find("lblCodeNumber", true)[0].Text);
+            Close(till);
+        }
+
+        [Fact]
+        public void OtherPaymentThroughTheTillRecordsEachPaymentMode()
+        {
+            Db.Exec("INSERT IGNORE INTO fb000 (bankCode, bankName) VALUES ('BK1', 'Bank One')");
+            var till = OpenTill();
+            Call(till, "tsbNew_Click", null, EventArgs.Empty);
+            Customer(till, "M-001");
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F10)), Answer, till);
+            CloseOtherThreadsWindows();
+            var transNum = Db.Scalar("SELECT transNum FROM sapt0 WHERE memberId='M-001' AND transType='SI'");
+            Assert.Equal(250m, Db.Scalar("SELECT amountTendered FROM sapt0 WHERE transNum=@0", transNum));
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("SELECT COUNT(DISTINCT paymentCode) FROM ftp00 WHERE transNum=@0", transNum)));
             Close(till);
         }
 
