@@ -280,6 +280,8 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('IN', 'Interest', 'Treasury', 0, '0'),
   ('JV', 'Journal Voucher', 'Accounting', 0, '0'),
   ('OR', 'Official Receipt', 'Finance', 0, '0'),
+  ('OR', 'Official Receipt', 'Treasury', 0, '0'),
+  ('CR', 'Collection Receipt', 'Treasury', 0, '0'),
   ('RP', 'Revalue Cost', 'Accounting', 0, '0');
 INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('OR', '001', '0000000000');
 INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.' FROM DUAL

@@ -96,7 +96,7 @@ namespace GARVEREL.Tests
         public FinanceTreasuryTests()
         {
             Fin.LogIn("frmBankDeposit", "frmManualRecon");
-            foreach (var t in new[] { "fbd00", "fbd10", "fmr00", "fmr10", "fdcpr" }) Db.Exec("DELETE FROM " + t);
+            foreach (var t in new[] { "fbd00", "fbd10", "fmr00", "fmr10", "fdcpr", "fp000", "ftp00" }) Db.Exec("DELETE FROM " + t);
         }
 
         [Fact]

@@ -282,8 +282,82 @@ namespace GARVEREL.Finance.Forms
 
         internal void cmdSave_Click(object sender, EventArgs e)
         {
-          
+            // A receipt on screen only shows its payment means; a new one is built from the form.
+            if (!string.IsNullOrEmpty(txtTransNum.Text))
+            {
+                var frmPayMeans = new frmPaymentMeans { viewOn = true };
+                frmPayMeans.getPaymentMeans(int.Parse(txtTransNum.Text), "OR");
+                frmPayMeans.viewMode(decimal.Parse(txtTotal.Text));
+                frmPayMeans.ShowDialog();
+                return;
+            }
+            dgvPayment.EndEdit();
+            dgvPaymentOnAccount.EndEdit();
+            OR py = setValuesForPaymentHeader();
+            List<OR> paymentList = new List<OR>();
+            if (cmbPaymentType.Text == "Accounts Receivable")
+            {
+                // Each checked invoice pays its applied amount, and its accrued interest is posted
+                // with the receipt; the interest paid goes on one line of its own.
+                foreach (DataGridViewRow dr in dgvPayment.Rows)
+                {
+                    if (dr.Cells["check"].EditedFormattedValue.ToString() != "True") continue;
+                    OR line = setValuesForPaymentLine(py, dr.Cells["accountCode"].Value.ToString(), dr.Cells["accountName"].Value.ToString(), decimal.Parse(dr.Cells["appliedAmount"].Value.ToString()), dr.Cells["reference"].Value.ToString(), "P");
+                    line.Balance = decimal.Parse(dr.Cells["balance"].Value.ToString());
+                    line.IntComputed = Convert.ToInt32(dr.Cells["intcomputed"].Value);
+                    line.isCheck = true;
+                    paymentList.Add(line);
+                    intlist.Where(c => c.crossReference == line.CrossReference).ToList().ForEach(c => c.isCheck = true);
+                }
+                if (decimal.Parse(txtInterestPayment.Text) > 0)
+                {
+                    paymentList.Add(setValuesForPaymentLine(py, lblInterestAccount.Text, lblInterestAccountName.Text, decimal.Parse(txtInterestPayment.Text), string.Empty, "I"));
+                }
+            }
+            else if (cmbPaymentType.Text == "Encashment")
+            {
+                paymentList.Add(setValuesForPaymentLine(py, lblCashAccountCode.Text, lblCashAccountName.Text, py.Total, string.Empty, null));
+            }
+            else
+            {
+                foreach (DataGridViewRow dr in dgvPaymentOnAccount.Rows)
+                {
+                    if (dr.Cells["acode"].Value != null)
+                    {
+                        paymentList.Add(setValuesForPaymentLine(py, dr.Cells["acode"].Value.ToString(), Convert.ToString(dr.Cells["aname"].Value), Convert.ToDecimal(dr.Cells["transAmount"].Value), string.Empty, null));
+                    }
+                }
+            }
 
+            // This subscribes to a static event. frm_PassValue() clears the form after the payment
+            // means are saved.
+            frmPaymentMeans.PassValue += new frmPaymentMeans.ValueHandler(frm_PassValue);
+            frmPaymentMeans frmMeans = new frmPaymentMeans();
+            frmMeans.paymentHeader = py;
+            frmMeans.paymentList = paymentList;
+            frmMeans.interestList = intlist;
+            frmMeans.principalAmount = decimal.Parse(txtPrincipalPayment.Text);
+            frmMeans.isInterBranchPayment = isInterBranchPayment;
+            if (isInterBranchPayment)
+            {
+                frmMeans.jvHeader = setValuesForJvHeader();
+                frmMeans.jvList = jvList;
+            }
+            frmMeans.getBalance(py.Total);
+            frmMeans.ShowDialog();
+        }
+
+        /// <summary>
+        /// One receipt line (a detail row of type 1) of the member and trans type of the header.
+        /// </summary>
+        private OR setValuesForPaymentLine(OR py, string accountCode, string accountName, decimal amount, string crossReference, string pType)
+        {
+            return new OR { Type = 1, MemberId = py.MemberId, TransDate = py.TransDate, refTransType = py.refTransType, accountNoMember = py.accountNoMember, AccountCode = accountCode, AccountName = accountName, Amount = amount, CrossReference = crossReference, PType = pType };
+        }
+
+        public void frm_PassValue()
+        {
+            clearForm1();
         }
 
         internal void savePayment(List<PaymentMode> paymentModeList)
