@@ -264,3 +264,51 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('GO', 'CG Outlet', 'Paiwi Outlet', 0, '-'),
   ('RC', 'Return From Customer', 'Return', 0, '+'),
   ('RO', 'Return From Outlet', 'Return Outlet', 0, '+');
+
+-- Commission per head on a piglet slip (the piglet-slip screen will not run without it).
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('PAIWI_COMMISSION', '50');
+
+-- (Customer) members and member statuses, as the Customer part defines them; the weight slip reads them.
+CREATE TABLE IF NOT EXISTS cci00 (
+  memberNum INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30) NOT NULL,
+  memberType VARCHAR(50),
+  lastName VARCHAR(100), firstName VARCHAR(100), middleName VARCHAR(100), suffixName VARCHAR(20),
+  houseNo VARCHAR(100), streetNo VARCHAR(100), barangay VARCHAR(100), city VARCHAR(100),
+  province VARCHAR(100), country VARCHAR(100), zipcode VARCHAR(20),
+  mobileNo VARCHAR(50), landlineNo VARCHAR(50),
+  birthdate DATE, gender VARCHAR(10), maritalStatus VARCHAR(20),
+  tinNo VARCHAR(50), sssNo VARCHAR(50), philhealthNo VARCHAR(50), pagibigNo VARCHAR(50),
+  maHouseNo VARCHAR(100), maStreetNo VARCHAR(100), maBrgy VARCHAR(100), maCity VARCHAR(100),
+  maProvince VARCHAR(100), maZipcode VARCHAR(20), maCountry VARCHAR(100),
+  isOfw TINYINT(1) NOT NULL DEFAULT 0,
+  dateMembership DATE,
+  memberStatus INT NOT NULL DEFAULT 1,
+  branchCode VARCHAR(20),
+  picture VARCHAR(255),
+  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  educLevel VARCHAR(50), educStatus VARCHAR(50), school VARCHAR(150), schoolAddress VARCHAR(200),
+  yearFrom VARCHAR(10), yearTo VARCHAR(10),
+  spouseName VARCHAR(150), spouseBirthdate DATE NULL,
+  isYoungCoopRepresentative TINYINT(1) NOT NULL DEFAULT 0,
+  isKanegoSosyo TINYINT(1) NOT NULL DEFAULT 0,
+  kanegoCardNumber VARCHAR(50),
+  kanegoPoints DECIMAL(18,2) NOT NULL DEFAULT 0,
+  allowCharge TINYINT(1) NOT NULL DEFAULT 0,
+  chargeLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  runningChargeLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  allowCreditProgram TINYINT(1) NOT NULL DEFAULT 0,
+  creditProgramLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  runningCreditProgram DECIMAL(18,2) NOT NULL DEFAULT 0,
+  shareCapital DECIMAL(18,2) NOT NULL DEFAULT 0,
+  scNum INT NULL,
+  isHauler TINYINT(1) NOT NULL DEFAULT 0,
+  idUser VARCHAR(50),
+  systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (memberId)
+);
+CREATE TABLE IF NOT EXISTS ccs00 (
+  statusNum INT PRIMARY KEY,
+  statusDesc VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (1, 'Active'), (2, 'Inactive');

@@ -114,3 +114,30 @@ namespace GARVEREL.Tests
         }
     }
 }
+
+namespace GARVEREL.Tests
+{
+    /// <summary>Answers the message boxes (and cancels the other dialogs) a screen pops while it is driven, keeping their texts.</summary>
+    sealed class PaiwiBoxes : System.IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public PaiwiBoxes(System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.Yes)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                {
+                    if (!f.Modal) continue;
+                    var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    Texts.Add(field == null ? f.GetType().Name : (string)field.GetValue(f));
+                    f.DialogResult = field == null ? System.Windows.Forms.DialogResult.Cancel : answer;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
+    }
+}

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Sales.Paiwi.Adapter;
@@ -14,6 +16,12 @@ namespace GARVEREL.Tests
         {
             PaiwiData.Reset();
             Db.Exec("INSERT INTO sapb0 (memberId, lrBatch, lrType, runningHeads) VALUES ('M001', '0001', 'FATTENER', 0)");
+            Db.Exec("DELETE FROM ssps0");
+            Db.Exec("DELETE FROM sspd0");
+            Db.Exec("INSERT INTO ssps0 (Description) VALUES ('Farm A')");
+            Db.Exec("INSERT INTO sspd0 (Description) VALUES ('Scours')");
+            Db.Exec("DELETE FROM cci00 WHERE memberId IN ('M001','H01')");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, middleName, lastName, isHauler) VALUES ('M001', 'Juan', 'D', 'Cruz', 0), ('H01', 'Pedro', 'S', 'Reyes', 1)");
         }
 
         static T Slip<T>(string type, decimal heads) where T : PaiwiTransaction, new()
@@ -58,6 +66,23 @@ namespace GARVEREL.Tests
             Assert.Equal(ws, w.transNum);
             Assert.Equal("H01", w.customer.HaulerID);
             Assert.Equal(3m, new AdapterWeightSlip().getHeads("M001", "FATTENER", "0001"));
+
+            Assert.Equal("PS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip()));
+            Assert.Equal("MS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip()));
+            Assert.Equal("WS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip()));
+        }
+
+        /// <summary>Opens a slip screen, presses Back (the toolbar's call) and reads the reference shown.</summary>
+        static string Browse(Form frm)
+        {
+            using (var boxes = new PaiwiBoxes())
+            using (frm)
+            {
+                frm.Show();
+                frm.GetType().GetMethod("btnPrev_Click").Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("", string.Join("/", boxes.Texts));
+                return ((Control)frm.GetType().GetField("lblReference", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Text;
+            }
         }
     }
 }

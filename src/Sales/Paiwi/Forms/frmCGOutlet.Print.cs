@@ -1,4 +1,4 @@
-using GARVEREL.PointOfSale.Report;
+using GARVEREL.Sales.POS.Report;
 
 namespace GARVEREL.Sales.Paiwi.Forms
 {

@@ -26,7 +26,7 @@ using GARVEREL.Inventory.Forms;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Accounting.Class;
-using GARVEREL.PointOfSale.Report;
+using GARVEREL.Sales.POS.Report;
 using GARVEREL.Systems.Setup.Adapter;
 using Garverel.Inventory.Forms;
 

@@ -1,5 +1,5 @@
 using System;
-using GARVEREL.PointOfSale.Report;
+using GARVEREL.Sales.POS.Report;
 
 namespace GARVEREL.Sales.Paiwi.Forms
 {
