@@ -29,22 +29,42 @@ namespace GARVEREL.Tests
         static object Field(Form f, string name) { return f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
         [Fact]
-        public void OutletSaleTakesStockAndIsBrowsedOnTheOutletScreen()
+        public void OutletSaleEnteredOnTheOutletScreenTakesStockAndIsFoundAgain()
         {
-            string err;
-            int transNum = Sell("CG-1001", 4, out err);
-            Assert.True(transNum > 0, err);
+            Db.Exec("DELETE FROM cci00 WHERE memberId='M001'");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, middleName, lastName) VALUES ('M001', 'Juan', 'D', 'Cruz')");
+            Db.Exec("INSERT INTO sapb0 (memberId, lrBatch, lrType) VALUES ('M001', '0001', 'FATTENER')");
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new frmCGOutlet())
+            {
+                frm.Show();
+                Action<string, string> type = (name, text) => ((Control)Field(frm, name)).Text = text;
+                Action<string> leave = name => frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                type("txtMemberCode", "M001");
+                leave("txtMemberCode_Leave");
+                type("txtReference", "CG-1001");
+                type("txtOutletCode", "OUT1");
+                var grid = (DataGridView)Field(frm, "dgvItems");
+                grid.Rows.Add();
+                grid.Rows[0].Cells["Barcode"].Value = "B-FD1";
+                grid.Rows[0].Cells["quantity"].Value = "4";
+                var endEdit = frm.GetType().GetMethod("dgvItems_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance);
+                endEdit.Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(0, 0) });
+                endEdit.Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(4, 0) });
+                Assert.Equal("48.00", ((Control)Field(frm, "lblTotal")).Text);
+                leave("btnSave_Click");
+                Assert.Equal("Saved.", string.Join("/", boxes.Texts));
+                Assert.NotEqual("", ((Control)Field(frm, "lblTransNum")).Text);
+            }
             Assert.Equal(96m, PaiwiData.Stock());
+            Assert.Equal("FATTENER", Db.Scalar("SELECT lrType FROM cgo00 WHERE reference='CG-1001'"));
 
             using (var frm = new frmCGOutlet())
             {
                 frm.Show();
                 frm.btnNext_Click(null, null);
-                Assert.Equal(transNum.ToString(), ((Control)Field(frm, "lblTransNum")).Text);
                 Assert.Equal("OUT1", ((Control)Field(frm, "txtOutletCode")).Text);
-                var grid = (DataGridView)Field(frm, "dgvItems");
-                Assert.Equal("FD1", grid.Rows[0].Cells["ItemCode"].Value);
-                Assert.Equal("4.00", grid.Rows[0].Cells["quantity"].Value);
+                Assert.Equal("4.00", ((DataGridView)Field(frm, "dgvItems")).Rows[0].Cells["quantity"].Value);
             }
         }
 

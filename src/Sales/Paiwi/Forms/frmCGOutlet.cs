@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Customer.Adapter;
 using GARVEREL.Customer.Class;
+using GARVEREL.Customer.Forms;
 using GARVEREL.Inventory.Adapter;
 using GARVEREL.Inventory.Class;
 using GARVEREL.Sales.Paiwi.Adapter;
@@ -36,21 +37,28 @@ namespace GARVEREL.Sales.Paiwi.Forms
             customerInfo = new CustomerAdapter().getCustomerInfo("", "Paiwi", txtMemberCode.Text.Trim(), "Paiwi", false, false, out active, false);
             if (!active)
             {
+                // As on the contract-growing screen, an unknown code opens the customer browser.
                 customerInfo = null;
                 lblMemberName.Text = "";
-                MetroMessageBox.Show(this, "Member not found.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                frmCustomerBrowser frm = new frmCustomerBrowser("frmCGOutlet");
+                frm.getName("memberid", txtMemberCode.Text.Trim());
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    txtMemberCode.Text = frm.memberId;
+                    txtMemberCode_Leave(sender, e);
+                }
                 return;
             }
             lblMemberName.Text = customerInfo.member.PersonName.FirstName + " " + customerInfo.member.PersonName.LastName;
-            cmbLrType.DataSource = AdapterPaiwi.getPaiwiLrType(customerInfo.member.MemberId);
             cmbLrType.DisplayMember = "lrType";
+            cmbLrType.DataSource = AdapterPaiwi.getPaiwiLrType(customerInfo.member.MemberId);
         }
 
         private void cmbLrType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (customerInfo == null) return;
-            cmbBatch.DataSource = AdapterPaiwi.getPaiwiLrBatch(customerInfo.member.MemberId, cmbLrType.Text);
             cmbBatch.DisplayMember = "lrBatch";
+            cmbBatch.DataSource = AdapterPaiwi.getPaiwiLrBatch(customerInfo.member.MemberId, cmbLrType.Text);
         }
 
         /// <summary>A barcode typed on a row fills the item; an unknown one clears the row.</summary>

@@ -23,9 +23,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
         private void frmLR_Load(object sender, EventArgs e)
         {
-            cmbType.DataSource = AdapterPaiwi.getPaiwiType();
             cmbType.DisplayMember = "lrType";
             cmbType.ValueMember = "lrType";
+            cmbType.DataSource = AdapterPaiwi.getPaiwiType();
             chkActive.Checked = true;
         }
 
