@@ -40,19 +40,30 @@ namespace GARVEREL.Tests
 
         static object Field(Form f, string name) { return f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
-        /// <summary>Types the sale's reference on the return screen, then browses back to the saved return.</summary>
-        static void CheckScreen(Form frm, string saleReference, string returnReference)
+        /// <summary>On the return screen: types the sale's reference, returns some of its one line, saves, and reads the return shown.</summary>
+        static void SaveOnScreen(Form frm, string saleReference, decimal quantity, string returnReference)
         {
-            frm.Show();
-            ((Control)Field(frm, "txtCrossReference")).Text = saleReference;
-            frm.GetType().GetMethod("txtCrossReference_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-            var grid = (DataGridView)Field(frm, "dgvItems");
-            Assert.Equal("FD1", grid.Rows[0].Cells["ItemCode"].Value);
-            Assert.StartsWith("M001", ((Control)Field(frm, "lblMemberName")).Text);
-            frm.GetType().GetMethod("btnPrev_Click").Invoke(frm, new object[] { null, EventArgs.Empty });
-            Assert.Equal(returnReference, ((Control)Field(frm, "lblReference")).Text);
-            Assert.Equal(1, grid.Rows.Count);
-            frm.Dispose();
+            using (var boxes = new PaiwiBoxes())
+            using (frm)
+            {
+                frm.Show();
+                ((Control)Field(frm, "txtCrossReference")).Text = saleReference;
+                Invoke(frm, "txtCrossReference_Leave", null, EventArgs.Empty);
+                var grid = (DataGridView)Field(frm, "dgvItems");
+                Assert.Equal("FD1", grid.Rows[0].Cells["ItemCode"].Value);
+                Assert.StartsWith("M001", ((Control)Field(frm, "lblMemberName")).Text);
+                grid.Rows[0].Cells["quantity"].Value = quantity.ToString();
+                Invoke(frm, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(4, 0));
+                Invoke(frm, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal("Saved.", string.Join("/", boxes.Texts));
+                Assert.Equal(returnReference, ((Control)Field(frm, "lblReference")).Text);
+                Assert.Equal(1, grid.Rows.Count);
+            }
+        }
+
+        static void Invoke(Form frm, string method, params object[] args)
+        {
+            frm.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(frm, args);
         }
 
         [Fact]
@@ -67,15 +78,10 @@ namespace GARVEREL.Tests
             Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(sale, ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err), out err, out saleNum), err);
             Assert.Equal(97m, PaiwiData.Stock());
 
-            var ret = Return<ReturnFromCustomer>("Return From Customer", "CG0000000001", 24);
-            ret.paiwi = sale.paiwi;
-            int transNum; string transType;
-            Assert.True(new AdapterReturnFromCustomer().registerReturnFromCustomer(ret, ReturnFromCustomer.transferItemsToList(ReturnGrid(2)), out err, out transNum, out transType), err);
-            Assert.Equal("RC", transType);
+            SaveOnScreen(new GARVEREL.Sales.Paiwi.Forms.frmReturnFromCustomer(), "CG0000000001", 2, "RC0000000001");
             Assert.Equal(99m, PaiwiData.Stock());
             Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM sapt1")));
-            Assert.Equal("RC0000000001", Db.Scalar("SELECT reference FROM sapr0 WHERE transNum=@0", transNum));
-            CheckScreen(new GARVEREL.Sales.Paiwi.Forms.frmReturnFromCustomer(), "CG0000000001", "RC0000000001");
+            Assert.Equal(24m, Convert.ToDecimal(Db.Scalar("SELECT Total FROM sapr0")));
         }
 
         [Fact]
@@ -96,14 +102,9 @@ namespace GARVEREL.Tests
         {
             string err;
             Assert.True(PaiwiOutletTests.Sell("CG-1001", 4, out err) > 0, err);
-            var ret = Return<ReturnFromOutlet>("Return From Outlet", "CG-1001", 12);
-            ret.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi { type = "FATTENER", batch = "0001" };
-            int transNum; string transType;
-            Assert.True(new AdapterReturnFromOutlet().registerReturnFromOutlet(ret, ReturnFromOutlet.transferItemsToList(ReturnGrid(1)), out err, out transNum, out transType), err);
-            Assert.Equal("RO", transType);
+            SaveOnScreen(new GARVEREL.Sales.Return.Forms.frmReturnFromOutlet(), "CG-1001", 1, "RO0000000001");
             Assert.Equal(97m, PaiwiData.Stock());
             Assert.Equal(1m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM cgo10")));
-            CheckScreen(new GARVEREL.Sales.Return.Forms.frmReturnFromOutlet(), "CG-1001", "RO0000000001");
         }
     }
 }

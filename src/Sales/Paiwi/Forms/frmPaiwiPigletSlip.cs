@@ -54,7 +54,12 @@ namespace GARVEREL.Systems.Setup.Forms
         private void move(int step)
         {
             int id;
-            if (!int.TryParse(txtId.Text, out id)) return;
+            if (!int.TryParse(txtId.Text, out id))
+            {
+                // From a new entry, Back shows the latest one.
+                if (step < 0) display(adapter.DisplaySetup(PaiwiSetup.PigletSlip, "", false));
+                return;
+            }
             PaiwiDataSetup data = adapter.DisplaySetup(PaiwiSetup.PigletSlip, (id + step).ToString(), true);
             if (data.Id != 0) display(data);
         }
