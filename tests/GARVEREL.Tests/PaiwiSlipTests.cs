@@ -72,6 +72,35 @@ namespace GARVEREL.Tests
             Assert.Equal("WS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip()));
         }
 
+        [Fact]
+        public void PigletSlipEnteredOnItsScreenIsSavedAfterTheMissingFieldsAreFilled()
+        {
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip())
+            {
+                frm.Show();
+                Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Action<string> call = name => frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, name.EndsWith("Batch") ? null : new object[] { null, EventArgs.Empty });
+                call("btnSave_Click");
+                c("txtMemberCode").Text = "M001";
+                call("txtMemberCode_Leave");
+                ((ComboBox)c("cmblrType")).SelectedIndex = 0;
+                call("getLrBatch");
+                ((ComboBox)c("cmbBatch")).SelectedIndex = 0;
+                c("txtHeads").Text = "10";
+                c("txtAge").Text = "30";
+                c("txtGrossWeight").Text = "15";
+                c("txtCost").Text = "150";
+                c("txtAmount").Text = "1500";
+                c("txtCommision").Text = "500";
+                c("txtPigletAmount").Text = "1500";
+                call("btnSave_Click");
+                Assert.Equal("Fill up all required fields. /Transaction Saved.", string.Join("/", boxes.Texts));
+            }
+            Assert.Equal(10m, Heads());
+            Assert.Equal("Farm A", Db.Scalar("SELECT pigletSource FROM sapp0 WHERE transType='PS'"));
+        }
+
         /// <summary>Opens a slip screen, presses Back (the toolbar's call) and reads the reference shown.</summary>
         static string Browse(Form frm)
         {
