@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
-using GARVEREL.General_Information.Class;
 using GARVEREL.Sales.POS.Adapter;
 using GARVEREL.Sales.POS.Transactions;
 using GARVEREL.Sales.Return.Adapter;
@@ -85,7 +84,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 MetroMessageBox.Show(this, "No items.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            sale.customer.employee.PersonName = sale.customer.employee.PersonName ?? new Name();
             ReturnFromCustomer trans = new ReturnFromCustomer
             {
                 transType = "Return From Customer", crossReference = sale.reference, transDate = dtpTransDate.Value,
