@@ -7,7 +7,7 @@ CREATE TABLE IF NOT EXISTS sapb0 (
   memberId VARCHAR(30) NOT NULL,
   lrBatch VARCHAR(20) NOT NULL,
   lrType VARCHAR(30) NOT NULL,
-  runningHeads DECIMAL(18,2) UNSIGNED NOT NULL DEFAULT 0,
+  runningHeads DECIMAL(18,2) NOT NULL DEFAULT 0,
   active TINYINT(1) NOT NULL DEFAULT 1,
   cancelled TINYINT(1) NOT NULL DEFAULT 0,
   closed TINYINT(1) NOT NULL DEFAULT 0,
@@ -15,6 +15,17 @@ CREATE TABLE IF NOT EXISTS sapb0 (
   systemDate TIMESTAMP DEFAULT CURRENT_TIMESTAMP,
   UNIQUE KEY (memberId, lrBatch, lrType)
 );
+
+-- The slips take heads off a batch and count on an overdrawn head count failing ("Out of range"),
+-- as the Inventory part does for stock.
+DELIMITER //
+CREATE TRIGGER IF NOT EXISTS sapb0_no_negative_heads BEFORE UPDATE ON sapb0 FOR EACH ROW
+BEGIN
+  IF NEW.runningHeads < 0 THEN
+    SIGNAL SQLSTATE '22003' SET MESSAGE_TEXT = 'Out of range value for column ''runningHeads'' at row 1';
+  END IF;
+END//
+DELIMITER ;
 
 -- Batch (LR) types.
 CREATE TABLE IF NOT EXISTS sasl0 (

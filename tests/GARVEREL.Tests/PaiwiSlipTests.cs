@@ -73,6 +73,17 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void MortalityOfMoreHeadsThanTheBatchHoldsIsRefused()
+        {
+            string err; int ps, ms;
+            Assert.True(new AdapterPigletSlip().registerPigletSlip(Slip<PigletSlip>("Piglet Slip", 3), out err, out ps), err);
+            Assert.False(new AdapterMortalitySlip().registerMortalitySlip(Slip<MortalitySlip>("Mortality Slip", 5), out err, out ms));
+            Assert.StartsWith("Out of range", err);
+            Assert.Equal(3m, Heads());
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapp0 WHERE transType='MS'"));
+        }
+
+        [Fact]
         public void PigletSlipEnteredOnItsScreenIsSavedAfterTheMissingFieldsAreFilled()
         {
             using (var boxes = new PaiwiBoxes())
