@@ -226,15 +226,24 @@ CREATE TABLE IF NOT EXISTS ssbir (
 );
 INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('Sales Invoice', '001', '0000000000');
 
--- (Accounting) charge accounts a return credits back.
+-- (Finance) charge accounts a return credits back and a weight slip charges, as the Finance part defines them.
 CREATE TABLE IF NOT EXISTS acl00 (
-  num INT AUTO_INCREMENT PRIMARY KEY,
-  memberId VARCHAR(30) NOT NULL, transType VARCHAR(10), accountNumber VARCHAR(30), accountNum VARCHAR(30),
-  accountCode VARCHAR(20), interestAccount VARCHAR(20), chargeType VARCHAR(30), branchCode VARCHAR(20),
-  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0, chargeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-  creditBalance DECIMAL(18,2) NOT NULL DEFAULT 0, interestRate DECIMAL(18,4) NOT NULL DEFAULT 0,
-  terms INT NOT NULL DEFAULT 0, haulingDate DATETIME, status VARCHAR(20),
-  active TINYINT(1) NOT NULL DEFAULT 1, inactive TINYINT(1) NOT NULL DEFAULT 0
+  accountNum INT AUTO_INCREMENT PRIMARY KEY,
+  memberId VARCHAR(30),
+  accountNumber VARCHAR(30),
+  transType VARCHAR(10),
+  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
+  chargeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  creditBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  accountCode VARCHAR(20),
+  status VARCHAR(20),
+  branchCode VARCHAR(20),
+  chargeType VARCHAR(20),
+  interestRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+  terms DECIMAL(18,2) NOT NULL DEFAULT 0,
+  interestAccount VARCHAR(20),
+  haulingDate DATETIME NULL,
+  KEY (memberId)
 );
 
 -- Transaction types and series of this part.
