@@ -75,7 +75,7 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void ContractIsSavedWithItsItemsTakesStockAndIsFoundAgain()
+        public void ContractIsSavedWithItsItemsTakesStockAndIsFoundOnItsScreen()
         {
             string err;
             var items = ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err);
@@ -91,6 +91,17 @@ namespace GARVEREL.Tests
             var detail = new TransactionAdapterContractGrowing().getContractGrowingDetail(transNum.ToString());
             Assert.Equal("FD1", detail.Rows[0]["itemCode"]);
             Assert.Equal("3.00", detail.Rows[0]["quantity"]);
+
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing())
+            {
+                frm.Show();
+                frm.btnPrev_Click(null, null);
+                System.Func<string, Control> c = name => (Control)frm.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                Assert.Equal("", string.Join("/", boxes.Texts));
+                Assert.Equal("CG0000000001", c("lblReference").Text);
+                Assert.Equal("FD1", ((DataGridView)c("dgvReceiving")).Rows[0].Cells["ItemCode"].Value);
+            }
         }
 
         [Fact]
