@@ -45,7 +45,7 @@ CREATE TABLE IF NOT EXISTS ccs00 (
   statusNum INT PRIMARY KEY,
   statusDesc VARCHAR(50) NOT NULL
 );
-INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (1, 'Active'), (2, 'Inactive');
+INSERT IGNORE INTO ccs00 (statusNum, statusDesc) VALUES (1, 'ACTIVE'), (2, 'INACTIVE'), (3, 'ON-HOLD'), (4, 'TRANSFERRED');
 
 CREATE TABLE IF NOT EXISTS cli00 (
   mNum INT AUTO_INCREMENT PRIMARY KEY,
@@ -77,25 +77,6 @@ CREATE TABLE IF NOT EXISTS ccfp0 (
   RightThumb LONGBLOB, RightIndex LONGBLOB,
   AddedBy VARCHAR(50),
   dateAdded TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP
-);
-
-CREATE TABLE IF NOT EXISTS acl00 (
-  accountNum INT AUTO_INCREMENT PRIMARY KEY,
-  memberId VARCHAR(30) NOT NULL,
-  accountNumber VARCHAR(30),
-  transType VARCHAR(10),
-  chargeType VARCHAR(30),
-  branchCode VARCHAR(20),
-  accountCode VARCHAR(20),
-  interestAccount VARCHAR(20),
-  interestRate DECIMAL(18,4) NOT NULL DEFAULT 0,
-  terms INT NOT NULL DEFAULT 0,
-  creditLimit DECIMAL(18,2) NOT NULL DEFAULT 0,
-  chargeAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-  creditBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
-  status INT NOT NULL DEFAULT 1,
-  haulingDate DATETIME NULL,
-  UNIQUE KEY (memberId, transType, accountNumber)
 );
 
 CREATE TABLE IF NOT EXISTS hei00 (
