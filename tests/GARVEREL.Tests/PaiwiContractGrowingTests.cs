@@ -75,7 +75,7 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void ContractIsSavedWithItsItemsTakesStockAndIsFoundAgain()
+        public void ContractIsSavedWithItsItemsTakesStockAndIsFoundOnItsScreen()
         {
             string err;
             var items = ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err);
@@ -91,6 +91,17 @@ namespace GARVEREL.Tests
             var detail = new TransactionAdapterContractGrowing().getContractGrowingDetail(transNum.ToString());
             Assert.Equal("FD1", detail.Rows[0]["itemCode"]);
             Assert.Equal("3.00", detail.Rows[0]["quantity"]);
+
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing())
+            {
+                frm.Show();
+                frm.btnPrev_Click(null, null);
+                System.Func<string, Control> c = name => (Control)frm.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                Assert.Equal("", string.Join("/", boxes.Texts));
+                Assert.Equal("CG0000000001", c("lblReference").Text);
+                Assert.Equal("FD1", ((DataGridView)c("dgvReceiving")).Rows[0].Cells["ItemCode"].Value);
+            }
         }
 
         [Fact]
@@ -112,5 +123,32 @@ namespace GARVEREL.Tests
             Assert.Null(ContractGrowing.transferItemsToList(PaiwiData.Grid(0), out err));
             Assert.Equal("Quantity", err);
         }
+    }
+}
+
+namespace GARVEREL.Tests
+{
+    /// <summary>Answers the message boxes (and cancels the other dialogs) a screen pops while it is driven, keeping their texts.</summary>
+    sealed class PaiwiBoxes : System.IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public PaiwiBoxes(System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.Yes)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                {
+                    if (!f.Modal) continue;
+                    var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    Texts.Add(field == null ? f.GetType().Name : (string)field.GetValue(f));
+                    f.DialogResult = field == null ? System.Windows.Forms.DialogResult.Cancel : answer;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
     }
 }
