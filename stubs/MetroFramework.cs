@@ -127,6 +127,31 @@ namespace MetroFramework.Controls
         public bool UseCustomBackColor { get; set; }
         public bool UseCustomForeColor { get; set; }
         public bool UseStyleColors { get; set; }
+
+        // On Windows CellLeave is raised while the cell being left is still in edit mode, and the
+        // screens look a typed barcode up only then; Mono ends the edit first. The cell whose edit
+        // has just ended still counts as in edit mode while its CellLeave runs.
+        private System.Drawing.Point endedEdit = new System.Drawing.Point(-1, -1);
+        private bool leavingEditedCell;
+
+        public new bool IsCurrentCellInEditMode
+        {
+            get { return base.IsCurrentCellInEditMode || leavingEditedCell; }
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            endedEdit = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
+            base.OnCellEndEdit(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            leavingEditedCell = endedEdit == new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
+            endedEdit = new System.Drawing.Point(-1, -1);
+            try { base.OnCellLeave(e); }
+            finally { leavingEditedCell = false; }
+        }
     }
 
     public class MetroCheckBox : CheckBox
