@@ -60,6 +60,20 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ANewFormClearsAndAnItemLoadedBackStillHasItsBaseUnit()
+        {
+            string message;
+            new ItemUomAdapter().registerItemWithUOM(NewItem("ZIT05"), new List<Item> { Unit("ZB05", "PCS", 1) }, out message);
+            using (var form = new frmItem())
+            {
+                form.clearForm();
+                form.ItemCode = "ZIT05";
+                InventoryUi.Call(form, "getItem", "", "");
+                Assert.True((bool)form.GetType().GetMethod("WithSmallestUom", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null));
+            }
+        }
+
+        [Fact]
         public void CriticalStockListsOnlyItemsBelowTheirMinimum()
         {
             Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (991,'ZIT02','Z Low',3,10,50),(992,'ZIT03','Z Enough',30,10,50)");

@@ -358,10 +358,10 @@ namespace Garverel.Inventory.Forms
                                 // edited. An empty or non-numeric cell makes Convert throw here,
                                 // and the outer catch shows that message instead of the listed
                                 // errors.
-                                decimal _conversion = Convert.ToDecimal(rows.Cells["conversion"].EditedFormattedValue.ToString());
-                                decimal _cost = Convert.ToDecimal(rows.Cells["cost"].EditedFormattedValue.ToString());
+                                decimal _conversion = Convert.ToDecimal(rows.Cells["Conversion"].EditedFormattedValue.ToString());
+                                decimal _cost = Convert.ToDecimal(rows.Cells["Cost"].EditedFormattedValue.ToString());
                                 decimal _sellingPrice = Convert.ToDecimal(rows.Cells["sellingPrice"].EditedFormattedValue.ToString());
-                                string _barcode = rows.Cells["barcode"].Value.ToString();
+                                string _barcode = rows.Cells["Barcode"].Value.ToString();
                                 string _uomCode = rows.Cells["uomCode"].Value.ToString();
                                 bool active = Convert.ToBoolean(rows.Cells["active"].EditedFormattedValue);
 
@@ -372,23 +372,23 @@ namespace Garverel.Inventory.Forms
                                 {
                                     if (_conversion < 1)
                                     {
-                                        conversion.Add(rows.Cells["barcode"].Value.ToString());
+                                        conversion.Add(rows.Cells["Barcode"].Value.ToString());
                                     }
                                     else if (string.IsNullOrEmpty(_barcode) || _barcode == null)
                                     {
-                                        barcode.Add(rows.Cells["barcode"].Value.ToString());
+                                        barcode.Add(rows.Cells["Barcode"].Value.ToString());
                                     }
                                     else if (string.IsNullOrEmpty(_uomCode) || _uomCode == null)
                                     {
-                                        uomCode.Add(rows.Cells["barcode"].Value.ToString());
+                                        uomCode.Add(rows.Cells["Barcode"].Value.ToString());
                                     }
                                     else if (_cost < 0 && (_sellingPrice > 0))
                                     {
-                                        cost.Add(rows.Cells["barcode"].Value.ToString());
+                                        cost.Add(rows.Cells["Barcode"].Value.ToString());
                                     }
                                     else if (_cost > _sellingPrice)
                                     {
-                                        markUP.Add(rows.Cells["barcode"].Value.ToString());
+                                        markUP.Add(rows.Cells["Barcode"].Value.ToString());
                                     }
                                 }
                             }
@@ -441,7 +441,7 @@ namespace Garverel.Inventory.Forms
                                 item.iuom.cost = decimal.Parse(row.Cells["Cost"].EditedFormattedValue.ToString());
                                 item.iuom.sellingPrice = decimal.Parse(row.Cells["sellingPrice"].EditedFormattedValue.ToString());
                                 item.iuom.markUp = decimal.Parse(row.Cells["markUP"].EditedFormattedValue.ToString());
-                                item.iuom.num = Int32.Parse(row.Cells["num"].EditedFormattedValue.ToString());
+                                item.iuom.num = Convert.ToInt32(row.Cells["num"].Value);
                                 item.iuom.active = Boolean.Parse(row.Cells["active"].EditedFormattedValue.ToString());
                                 
                                 listUom.Add(item);
@@ -559,8 +559,8 @@ namespace Garverel.Inventory.Forms
                                                                                 a.Cells["Barcode"].EditedFormattedValue.ToString() == totalValue ||
                                                                                 a.Cells["Conversion"].EditedFormattedValue.ToString() == totalValue ||
                                                                                 a.Cells["Cost"].EditedFormattedValue.ToString() == totalValue ||
-                                                                                a.Cells["SellingPrice"].EditedFormattedValue.ToString() == totalValue ||
-                                                                                a.Cells["MarkUp"].EditedFormattedValue.ToString() == totalValue).ToList();
+                                                                                a.Cells["sellingPrice"].EditedFormattedValue.ToString() == totalValue ||
+                                                                                a.Cells["markUP"].EditedFormattedValue.ToString() == totalValue).ToList();
 
             foreach (var rToRemove in valuesToRemove)
             {
@@ -662,7 +662,7 @@ namespace Garverel.Inventory.Forms
                 {
                     if (dgvUom.CurrentCell != null && dgvUom.IsCurrentCellInEditMode && dgvUom.CurrentCell.ColumnIndex == sellingPrice.Index) //this code is for computing the markup from the selling price
                     {
-                        decimal cost = decimal.Parse(dgvUom.Rows[e.RowIndex].Cells["cost"].EditedFormattedValue.ToString());
+                        decimal cost = decimal.Parse(dgvUom.Rows[e.RowIndex].Cells["Cost"].EditedFormattedValue.ToString());
                         decimal _sellingPrice = decimal.Zero;
 
                         if (!string.IsNullOrWhiteSpace(dgvUom.Rows[e.RowIndex].Cells["sellingPrice"].EditedFormattedValue.ToString()))
@@ -687,7 +687,7 @@ namespace Garverel.Inventory.Forms
                     }
                     else if (dgvUom.CurrentCell != null && dgvUom.IsCurrentCellInEditMode && dgvUom.CurrentCell.ColumnIndex == markUP.Index)//this code is for computing the selling price from the markup
                     {
-                        decimal cost = decimal.Parse(dgvUom.Rows[e.RowIndex].Cells["cost"].EditedFormattedValue.ToString());
+                        decimal cost = decimal.Parse(dgvUom.Rows[e.RowIndex].Cells["Cost"].EditedFormattedValue.ToString());
                         decimal _markUp = decimal.Parse(dgvUom.Rows[e.RowIndex].Cells["markUP"].EditedFormattedValue.ToString());
 
                         dgvUom.EndEdit();
@@ -717,7 +717,7 @@ namespace Garverel.Inventory.Forms
 
                 if (dgvUom.CurrentCell != null && dgvUom.CurrentCell.ColumnIndex == uomCode.Index)
                 {
-                    string _barcode = dgvUom.Rows[e.RowIndex].Cells["barcode"].EditedFormattedValue.ToString();
+                    string _barcode = dgvUom.Rows[e.RowIndex].Cells["Barcode"].EditedFormattedValue.ToString();
 
                     if (getUom(dgvUom.Rows[e.RowIndex].Cells["uomCode"].EditedFormattedValue.ToString()) == true)
                     {
@@ -746,7 +746,7 @@ namespace Garverel.Inventory.Forms
                         // item ABC123456 with unit PC gives "ABC123456-PC".
                         if (_barcode.Length < 1)
                         {
-                            dgvUom.Rows[selectedIndex].Cells["barcode"].Value = string.Format("{0}-{1}", txtItemCode.Text, dgvUom.Rows[selectedIndex].Cells["uomCode"].EditedFormattedValue.ToString());
+                            dgvUom.Rows[selectedIndex].Cells["Barcode"].Value = string.Format("{0}-{1}", txtItemCode.Text, dgvUom.Rows[selectedIndex].Cells["uomCode"].EditedFormattedValue.ToString());
                         }
                     }
                     else
@@ -760,7 +760,7 @@ namespace Garverel.Inventory.Forms
                 {
                     iUomAdapter = new ItemUomAdapter();
                     string _newBarcode = "";
-                    _newBarcode = dgvUom.Rows[e.RowIndex].Cells["barcode"].EditedFormattedValue.ToString();
+                    _newBarcode = dgvUom.Rows[e.RowIndex].Cells["Barcode"].EditedFormattedValue.ToString();
                     string oldBarcode = "";
                     oldBarcode = dgvUom.Rows[e.RowIndex].Cells["permaBarcode"].EditedFormattedValue.ToString();
 
@@ -774,7 +774,7 @@ namespace Garverel.Inventory.Forms
                             {
                                 MetroMessageBox.Show(mainForm, "Barcode already exist in database.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 dgvUom.EndEdit();
-                                dgvUom.Rows[e.RowIndex].Cells["barcode"].Value = oldBarcode;
+                                dgvUom.Rows[e.RowIndex].Cells["Barcode"].Value = oldBarcode;
                                 return;
                             }
                         }
@@ -828,9 +828,9 @@ namespace Garverel.Inventory.Forms
             //NUMERIC ONLY COLUMNS
             e.Control.KeyPress -= new KeyPressEventHandler(itemID_KeyPress);
             if (dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["sellingPrice"].Index ||
-                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["cost"].Index ||
-                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["markUp"].Index ||
-                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["conversion"].Index)
+                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["Cost"].Index ||
+                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["markUP"].Index ||
+                dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["Conversion"].Index)
             {
                 TextBox _barcode = e.Control as TextBox;
                 if (_barcode != null)
@@ -843,7 +843,7 @@ namespace Garverel.Inventory.Forms
 
             e.Control.KeyPress -= new KeyPressEventHandler(barcode_KeyPress);
 
-            if (dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["barcode"].Index)
+            if (dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["Barcode"].Index)
             {
                 TextBox _barcode = e.Control as TextBox;
                 if (_barcode != null)
@@ -854,7 +854,7 @@ namespace Garverel.Inventory.Forms
 
             //NUMBER ONLY DECIMAL
             e.Control.KeyPress -= new KeyPressEventHandler(NumberOnly);
-            if (dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["markUp"].Index ||
+            if (dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["markUP"].Index ||
                 dgvUom.CurrentCell.ColumnIndex == dgvUom.Columns["sellingPrice"].Index)
             {
                 TextBox _barcode = e.Control as TextBox;
@@ -1095,12 +1095,12 @@ namespace Garverel.Inventory.Forms
             dgvUom.AllowUserToDeleteRows = allow;
             // The first flag sets whether rows can be added or deleted. The third sets read-only
             // on every editable column. The second parameter is not read.
-            dgvUom.Columns["conversion"].ReadOnly = readOnlyUpdate;
+            dgvUom.Columns["Conversion"].ReadOnly = readOnlyUpdate;
             dgvUom.Columns["uomCode"].ReadOnly = readOnlyUpdate;
             dgvUom.Columns["sellingPrice"].ReadOnly = readOnlyUpdate;
-            dgvUom.Columns["cost"].ReadOnly = readOnlyUpdate;
-            dgvUom.Columns["markUp"].ReadOnly = readOnlyUpdate;
-            dgvUom.Columns["barcode"].ReadOnly = readOnlyUpdate;
+            dgvUom.Columns["Cost"].ReadOnly = readOnlyUpdate;
+            dgvUom.Columns["markUP"].ReadOnly = readOnlyUpdate;
+            dgvUom.Columns["Barcode"].ReadOnly = readOnlyUpdate;
             dgvUom.Columns["active"].ReadOnly = readOnlyUpdate;
         }
 
