@@ -504,7 +504,7 @@ namespace GARVEREL.Purchasing.Forms
         {
             dgvReceiving.Columns["itemDescription"].ReadOnly = true;
             dgvReceiving.Columns["uomCode"].ReadOnly = true;
-            dgvReceiving.Columns["barcode"].ReadOnly = false;
+            dgvReceiving.Columns["Barcode"].ReadOnly = false;
             dgvReceiving.Columns["uomDescription"].ReadOnly = true;
             dgvReceiving.Columns["price"].ReadOnly = false;
             dgvReceiving.Columns["total"].ReadOnly = true;
@@ -1123,7 +1123,7 @@ namespace GARVEREL.Purchasing.Forms
                 // Column lookup by name in a DataGridView is case-insensitive, so "itemCode"
                 // resolves to the ItemCode column.
                 rowIndex = (from DataGridViewRow r in dgvReceiving.Rows
-                            where r.Cells["itemCode"].Value.ToString().Equals(barcode)
+                            where r.Cells["ItemCode"].Value.ToString().Equals(barcode)
                             select r).First().Index;
 
 

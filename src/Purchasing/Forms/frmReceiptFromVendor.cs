@@ -962,7 +962,7 @@ namespace GARVEREL.Purchasing.Forms
             try
             {
                 rowIndex = dgvReceiving.Rows.Cast<DataGridViewRow>()
-                              .Where(r => r.Cells["itemCode"].Value.ToString().Equals(itemCode)).First().Index;
+                              .Where(r => r.Cells["ItemCode"].Value.ToString().Equals(itemCode)).First().Index;
 
                 if (rowIndex.ToString() == rowindex)
                 {
@@ -1402,7 +1402,7 @@ namespace GARVEREL.Purchasing.Forms
         {
             e.Control.KeyPress -= new KeyPressEventHandler(barcode_KeyPress);
             e.Control.KeyPress -= new KeyPressEventHandler(quantity_KeyPress);
-            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["barcode"].Index)
+            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["Barcode"].Index)
             {
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)

@@ -1021,7 +1021,7 @@ namespace GARVEREL.Purchasing.Forms
                 }
             }
             e.Control.KeyPress -= new KeyPressEventHandler(barcode_KeyPress);
-            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["barcode"].Index)
+            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["Barcode"].Index)
             {
                 TextBox tb2 = e.Control as TextBox;
                 if (tb2 != null)
