@@ -286,3 +286,7 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
 INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('OR', '001', '0000000000');
 INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.' FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ssnm0 WHERE name = 'PastDue');
+-- sst00 is System's table; the credit-limit screens split member from issuance types by this flag.
+ALTER TABLE sst00 ADD COLUMN IF NOT EXISTS memberOrBranchCreditLimit TINYINT(1) NOT NULL DEFAULT 0;
+-- Charge invoices are limited per member and paid through an official receipt.
+UPDATE sst00 SET memberOrBranchCreditLimit = 1, withOR = 1 WHERE transType = 'CI';

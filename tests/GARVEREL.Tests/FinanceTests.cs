@@ -216,6 +216,7 @@ namespace GARVEREL.Tests
         {
             Db.Exec("DELETE FROM acl00 WHERE memberId='T-C3'");
             var clc = new GARVEREL.Accounting.Adapter.CreditLimitController();
+            Assert.Contains("CI", clc.GetTransTypeSetup(false).Select(s => s.TransType));
             var account = new GARVEREL.Accounting.Class.CreditLimitModel { MemberID = "T-C3", AccountNumber = "CL-T3", TransType = "CI", CreditLimitValue = 5000, AccountCode = "1100", BranchCode = "B01", ChargeType = "Member", InterestRate = 12, Terms = 30, InterestAccount = "1100" };
             Assert.True(clc.SaveTransaction(new List<GARVEREL.Accounting.Class.CreditLimitModel> { account }));
             var saved = clc.GetCreditLimit("T-C3", true).Single();
