@@ -289,4 +289,6 @@ INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balanc
 -- sst00 is System's table; the credit-limit screens split member from issuance types by this flag.
 ALTER TABLE sst00 ADD COLUMN IF NOT EXISTS memberOrBranchCreditLimit TINYINT(1) NOT NULL DEFAULT 0;
 -- Charge invoices are limited per member and paid through an official receipt.
-UPDATE sst00 SET memberOrBranchCreditLimit = 1, withOR = 1 WHERE transType = 'CI';
+UPDATE sst00 SET memberOrBranchCreditLimit = 1, withOR = 1, transTypeLedger = '''CI''' WHERE transType = 'CI';
+-- Interest discount (percent) a charge-invoice payment reads; none by default.
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('INTEREST_DISCOUNT', '0');
