@@ -199,3 +199,10 @@ INSERT INTO slss0 (depositorType, minAmount, maxAmount, minMonth, maxMonth, inte
 SELECT 'REGULAR SAVINGS', 0, 99999999.99, 0, 0, 2, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM slss0);
 INSERT INTO slss0 (depositorType, minAmount, maxAmount, minMonth, maxMonth, interest, active)
 SELECT 'TIME DEPOSIT', 10000, 99999999.99, 1, 12, 4, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM slss0 WHERE depositorType = 'TIME DEPOSIT');
+
+-- Rights of the deposit and withdrawal screens (they check canAdd and canBackDate by these names).
+INSERT INTO ssur1 (idUser, moduleNum, description, formName, canView, canAdd, canEdit, canPrint, canCancel, canApprove, canAuthorize, canBackDate)
+SELECT 'ADMINISTRATOR', 9, d, f, 1, 1, 1, 1, 1, 1, 1, 1 FROM (SELECT 'Deposit' d, 'frmDeposit' f UNION ALL SELECT 'Withdraw', 'frmWithdraw') x
+WHERE NOT EXISTS (SELECT 1 FROM ssur1 WHERE idUser = 'ADMINISTRATOR' AND formName = x.f);
+INSERT IGNORE INTO ssur0 (idUser, moduleNum, formName, canView, canAdd, canEdit, canPrint, canCancel, canApprove, canAuthorize, canBackDate, uniqueCol)
+  SELECT 'ADMINISTRATOR', 9, formName, 1, 1, 1, 1, 1, 1, 1, 1, CONCAT('ADMINISTRATOR', formName) FROM ssur1 WHERE idUser = 'ADMINISTRATOR' AND formName IN ('frmDeposit', 'frmWithdraw');

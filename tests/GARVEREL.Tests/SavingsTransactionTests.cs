@@ -20,6 +20,19 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AdministratorMayPostDepositsAndWithdrawals()
+        {
+            var old = frmLogin.dtRoles;
+            frmLogin.dtRoles = Db.Table("SELECT formName, canAdd, canBackDate FROM ssur0 WHERE idUser='ADMINISTRATOR'");
+            try
+            {
+                using (var d = new frmDeposit()) Assert.True(Ctl<Control>(d, "btnSave").Enabled);
+                using (var w = new frmWithdraw()) Assert.True(Ctl<Control>(w, "btnSave").Enabled);
+            }
+            finally { frmLogin.dtRoles = old; }
+        }
+
+        [Fact]
         public void DepositThenWithdrawMovesTheBalance()
         {
             Account("T-RS-1");
