@@ -123,6 +123,22 @@ namespace GARVEREL.Tests
             Assert.Null(ContractGrowing.transferItemsToList(PaiwiData.Grid(0), out err));
             Assert.Equal("Quantity", err);
         }
+
+        [Fact]
+        public void ChoosingTheTypeLeavesARowToTypeItemsIn()
+        {
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing())
+            {
+                frm.Show();
+                var f = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+                var dgv = (DataGridView)frm.GetType().GetField("dgvReceiving", f).GetValue(frm);
+                var cmb = (ComboBox)frm.GetType().GetField("cmbTranstype", f).GetValue(frm);
+                dgv.CurrentCell = dgv.Rows[0].Cells["Barcode"];
+                cmb.Text = "Contract Growing";
+                frm.GetType().GetMethod("cmbTranstype_SelectionChangeCommitted", f).Invoke(frm, new object[] { null, null });
+                Assert.Equal(1, dgv.Rows.Count);
+            }
+        }
     }
 }
 

@@ -658,6 +658,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// </summary>
         private bool checkdatagrid()
         {
+            dgvReceiving.CurrentCell = null;
             dgvReceiving.AllowUserToAddRows = false;
             if (dgvReceiving.Rows.Count != 0 && dgvReceiving.Rows != null)
             {
@@ -1288,7 +1289,8 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 ttype = new TransType();
                 noeffectinventory = transAdapterCG.GetNoEffectInventory();
                 // Adding is turned off while the grid is cleared, so the new-row placeholder is
-                // not counted, then turned back on.
+                // not counted, then turned back on (with no current cell, or Mono adds no new row).
+                dgvReceiving.CurrentCell = null;
                 dgvReceiving.AllowUserToAddRows = false;
                 ttype = transAdapterCG.GetTransactionFilter(cmbTranstype.SelectedValue.ToString());
                 if (dgvReceiving.Rows.Count != 0 && dgvReceiving.Rows != null)
