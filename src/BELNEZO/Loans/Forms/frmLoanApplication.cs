@@ -110,6 +110,16 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             if (num > 0) ilCollateralDel.Add(new Collateral { num = num });
         }
 
+        /// <summary>The collateral number of a picked cell; Mono keeps the shown description in it.</summary>
+        private int collateralValue(object value)
+        {
+            int n;
+            if (int.TryParse(Convert.ToString(value), out n)) return n;
+            foreach (DataRow row in ((DataTable)collateralNum.DataSource).Rows)
+                if (Convert.ToString(row["collateralDesc"]) == Convert.ToString(value)) return Convert.ToInt32(row["collateralNum"]);
+            return 0;
+        }
+
         /// <summary>Returns the first problem with the entries, or null when they can be saved.</summary>
         internal string validateEntry()
         {
@@ -175,7 +185,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             foreach (DataGridViewRow row in dgvCollateral.Rows)
             {
                 if (row.IsNewRow) continue;
-                Collateral col = new Collateral { num = Convert.ToInt32(row.Cells["colNum"].Value ?? 0), CollateralNum = Convert.ToInt32(row.Cells["collateralNum"].Value), AppraiseValue = decimal.Parse(row.Cells["appraiseValue"].Value.ToString()) };
+                Collateral col = new Collateral { num = int.TryParse(Convert.ToString(row.Cells["colNum"].Value), out int colN) ? colN : 0, CollateralNum = collateralValue(row.Cells["collateralNum"].Value), AppraiseValue = decimal.Parse(row.Cells["appraiseValue"].Value.ToString()) };
                 (col.num == 0 ? colAdd : colUpdate).Add(col);
             }
             List<Requirement> reqAdd = new List<Requirement>(), reqDel = new List<Requirement>();

@@ -104,8 +104,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
                         // Only rows with a non-empty requirementNum are sent, so a grid row
                         // holding just a typed description that was never resolved through the
-                        // browser is dropped silently. The num column shows "0" when empty, so new
-                        // rows reach int.Parse as 0 rather than failing.
+                        // browser is dropped silently. A new row's num is set to "0" when its
+                        // requirement is picked, so it reaches int.Parse as 0.
                         if (row.Cells["requirementNum"].Value != null && !String.IsNullOrEmpty(row.Cells["requirementNum"].Value.ToString()))
                         {
                             lr.num = int.Parse(row.Cells["num"].EditedFormattedValue.ToString());
@@ -338,6 +338,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     // column order set in the designer.
                     dgvRequirements.CurrentRow.Cells[1].Value = dr["requirementNum"].ToString();
                     dgvRequirements.CurrentRow.Cells[2].Value = dr["requirementDesc"].ToString();
+                    dgvRequirements.CurrentRow.Cells["num"].Value = dgvRequirements.CurrentRow.Cells["num"].Value ?? "0";
                 }
             }
             else if (x > 1)
@@ -373,6 +374,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             {
                 dgvRequirements.CurrentRow.Cells["requirementDesc"].Value = requirementDesc;
                 dgvRequirements.CurrentRow.Cells["requirementNum"].Value = requirementNum;
+                dgvRequirements.CurrentRow.Cells["num"].Value = dgvRequirements.CurrentRow.Cells["num"].Value ?? "0";
             }
         }
 
