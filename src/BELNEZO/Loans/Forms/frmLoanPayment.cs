@@ -1294,6 +1294,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
         private void txtMemberId_Leave(object sender, EventArgs e)
         {
+            if (txtMemberId.Text.Trim() == "") return;
             processWait();
             ca = new CustomerAdapter();
             searchCustomer("memberId", txtMemberId.Text);
