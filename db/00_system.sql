@@ -53,6 +53,15 @@ CREATE TABLE IF NOT EXISTS ssgs0 (
   UNIQUE KEY (configName)
 );
 
+-- Payments spread over their lines by the stored procedure runner (StoreProc), then extracted.
+CREATE TABLE IF NOT EXISTS tmp_ip (
+  num INT AUTO_INCREMENT PRIMARY KEY,
+  branchCode VARCHAR(20), transType VARCHAR(10), reference VARCHAR(50), transDate DATETIME,
+  memberId VARCHAR(50), crossreference VARCHAR(50), idpaymentMethod VARCHAR(20), debit VARCHAR(30),
+  credit VARCHAR(30), checkNo VARCHAR(50), checkDate DATETIME NULL, bank VARCHAR(50),
+  amount DECIMAL(18,2), idUser VARCHAR(50)
+);
+
 -- Users (log-in), their groups, modules and rights.
 CREATE TABLE IF NOT EXISTS ssu00 (
   userNum INT AUTO_INCREMENT PRIMARY KEY,
@@ -214,6 +223,10 @@ INSERT IGNORE INTO ssb00 (branchCode, description, businessSegment) VALUES ('B01
 INSERT IGNORE INTO ssw00 (warehouseCode, description, branchCode) VALUES ('W01', 'MAIN WAREHOUSE', 'B01');
 INSERT IGNORE INTO sscs0 (num, branchCode, defaultWarehouse, telmevexBranchCode) VALUES (1, 'B01', 'W01', '01');
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('USER_PASSWORD_EXPIRATION_IN_DAYS', '90');
+-- Folder (on this machine, with GI/ RV/ IP/ RG/ RC/ GR/ AR/ in it) the extracts are written to.
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('FLAT_FILE_PATH', '/tmp/garverel-flat/');
+-- The extracts are written by the server (SELECT ... INTO OUTFILE): the program's user needs FILE.
+GRANT FILE ON *.* TO 'garverel'@'localhost', 'garverel'@'127.0.0.1';
 INSERT IGNORE INTO ssms0 (num, active) VALUES (1, 0);
 INSERT IGNORE INTO api00 (id, details, link) VALUES
   (1, 'Credentials', 'http://127.0.0.1:8765/api/credentials'),

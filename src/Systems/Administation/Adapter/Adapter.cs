@@ -548,9 +548,7 @@ namespace GARVEREL.Systems.Administation.Adapter
                                     " ENCLOSED BY '\"' LINES TERMINATED BY '\r\n'", dbConfig.conn);
             dbConfig.cmd.ExecuteNonQuery();
 
-            // CS is exported above but is missing from this list, so CS rows stay unextracted and
-            // are exported again on every run.
-            dbConfig.Execute_Tsql("update sapt0 set extracted = 'Y' where extracted = 'N' and transType in ('AP', 'CG', 'CI', 'CO', 'CT', 'EC', 'FS', 'SI', 'SR', 'VS')", dbConfig.conn);
+            dbConfig.Execute_Tsql("update sapt0 set extracted = 'Y' where extracted = 'N' and transType in ('AP', 'CG', 'CI', 'CO', 'CT', 'EC', 'FS', 'SI', 'SR', 'VS', 'CS')", dbConfig.conn);
             dbConfig.cmd.ExecuteNonQuery();
 
             dbConfig.trans.Commit();
