@@ -131,5 +131,18 @@ namespace GARVEREL.Tests
             }
             Assert.False(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().search("ssms0", "s0")[0].active);
         }
+
+        [Fact]
+        public void StoredProcedureRunnerExtractsAndMarksCashSales()
+        {
+            string path = (string)Db.Scalar("SELECT configValue FROM ssgs0 WHERE configName='FLAT_FILE_PATH'");
+            foreach (string d in new[] { "GI", "RV", "IP", "RG", "RC", "GR", "AR" })
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(path, d));
+            Db.Exec("DELETE FROM sapt0 WHERE transNum=987001");
+            Db.Exec("INSERT INTO sapt0 (transNum, transType, branchCode, extracted) VALUES (987001, 'CS', 'B01', 'N')");
+            object proc = System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
+            proc.GetType().GetMethod("RunStoredProcedure").Invoke(proc, null);
+            Assert.Equal("Y", Db.Scalar("SELECT extracted FROM sapt0 WHERE transNum=987001"));
+        }
     }
 }
