@@ -27,6 +27,7 @@ CREATE TABLE IF NOT EXISTS sst00 (
   penAccount VARCHAR(20),
   withSignatory TINYINT(1) NOT NULL DEFAULT 0,
   signatoryOnly TINYINT(1) NOT NULL DEFAULT 0,
+  memberOrBranchCreditLimit TINYINT(1) NOT NULL DEFAULT 0,
   allowNoEffectInventory TINYINT(1) NOT NULL DEFAULT 0,
   transTypeLedger VARCHAR(10),
   isActive TINYINT(1) NOT NULL DEFAULT 1,

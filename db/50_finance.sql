@@ -287,7 +287,6 @@ INSERT IGNORE INTO ssbir (TransType, prefix, series) VALUES ('OR', '001', '00000
 INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balance is @PRINCIPAL and your interest is @INTEREST.' FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ssnm0 WHERE name = 'PastDue');
 -- sst00 is System's table; the credit-limit screens split member from issuance types by this flag.
-ALTER TABLE sst00 ADD COLUMN IF NOT EXISTS memberOrBranchCreditLimit TINYINT(1) NOT NULL DEFAULT 0;
 -- Charge invoices are limited per member and paid through an official receipt.
 UPDATE sst00 SET memberOrBranchCreditLimit = 1, withOR = 1, transTypeLedger = '''CI''' WHERE transType = 'CI';
 -- Interest discount (percent) a charge-invoice payment reads; none by default.

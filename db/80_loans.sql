@@ -145,5 +145,3 @@ INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('LOAN_MATURITY_NOTIF_
 INSERT IGNORE INTO slr00 (requirementNum, requirementDesc) VALUES (1, 'Valid ID'), (2, 'Barangay Clearance'), (3, 'Land Title');
 INSERT IGNORE INTO slcl0 (collateralNum, collateralDesc) VALUES (1, 'Land Title'), (2, 'Vehicle');
 
--- fjv00 (Finance) lacks the paid-to-date the loan release lookup and the OR adapter read and write
-ALTER TABLE fjv00 ADD COLUMN IF NOT EXISTS paidtodate DECIMAL(18,2) NOT NULL DEFAULT 0;

@@ -41,4 +41,6 @@ for db in $DBS; do
   fi
   client -e "GRANT ALL ON $db.* TO 'garverel'@'localhost'; GRANT ALL ON $db.* TO 'garverel'@'127.0.0.1';"
 done
+# The stored-procedure runner writes its flat files here (SELECT ... INTO OUTFILE, FLAT_FILE_PATH).
+mkdir -p /tmp/garverel-flat/{GI,RV,IP,RG,RC,GR,AR}
 echo "MariaDB ready on 127.0.0.1:$PORT ($DBS)"
