@@ -267,7 +267,7 @@ namespace GARVEREL.Sales.POS.Forms
 
         private void txtBarcodeEnterPressed(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.ToString() == "Return" && !string.IsNullOrEmpty(this.txtBarcode.Text))
+            if (e.KeyCode == Keys.Return && !string.IsNullOrEmpty(this.txtBarcode.Text))
             {
                 try
                 {

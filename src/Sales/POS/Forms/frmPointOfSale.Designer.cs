@@ -303,6 +303,7 @@ namespace GARVEREL.Sales.POS.Forms
             this.metroPanel2.Size = new System.Drawing.Size(900, 110);
             this.metroPanel2.Name = "metroPanel2";
             this.metroPanel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.metroPanel1.Controls.Add(this.dgvItems);
             this.metroPanel1.Controls.Add(this.metroPanel2);
             this.label5.Location = new System.Drawing.Point(10, 8);
             this.label5.Size = new System.Drawing.Size(90, 20);
@@ -466,7 +467,6 @@ namespace GARVEREL.Sales.POS.Forms
             this.dgvItems.TabIndex = 0;
             this.dgvItems.AllowUserToAddRows = false;
             this.dgvItems.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.metroPanel1.Controls.Add(this.dgvItems);
             this.metroPanel3.Location = new System.Drawing.Point(900, 0);
             this.metroPanel3.Size = new System.Drawing.Size(460, 0);
             this.metroPanel3.Name = "metroPanel3";
