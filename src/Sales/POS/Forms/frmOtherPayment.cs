@@ -21,12 +21,12 @@ namespace GARVEREL.ModalPopUp
             DataTable dtBank, DataTable dtPaymentMode, string total, decimal kanegoPoints, string customer, string kanegoDiscount)
         {
             InitializeComponent();
+            paymentName.DataSource = dtPaymentMode;
             paymentName.DisplayMember = "paymentName";
             paymentName.ValueMember = "paymentCode";
-            paymentName.DataSource = dtPaymentMode;
+            bankCode.DataSource = dtBank;
             bankCode.DisplayMember = "bankName";
             bankCode.ValueMember = "bankCode";
-            bankCode.DataSource = dtBank;
             totalDue = decimal.Parse(total);
             availablePoints = kanegoPoints;
             lblCustomer.Text = customer;
