@@ -16,5 +16,8 @@ bash db/start.sh --fresh
 python3 stubs/SporkServer.py 2>/dev/null & SPORK=$!
 trap 'kill $SPORK 2>/dev/null' EXIT
 export MONO_IOMAP=all
-xvfb-run -a dotnet test tests/GARVEREL.Tests/GARVEREL.Tests.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+"
-exit "${PIPESTATUS[0]}"
+xvfb-run -a dotnet test tests/GARVEREL.Tests/GARVEREL.Tests.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+" | tee .db/test.log
+status="${PIPESTATUS[0]}"
+# The runner's summary as a plain closing line.
+sed -nE 's/.*Failed: +([0-9]+), Passed: +([0-9]+).*/\2 passed, \1 failed/p' .db/test.log | tail -1
+exit "$status"
