@@ -42,7 +42,7 @@ namespace Garverel.Global
         /// Reads the same SST00 row as getLastSeries, but through HamachiConfiguration's command
         /// instead of DatabaseConfiguration's.
         /// </summary>
-        public string getInterBranchLastSeries(string transtype, out string transCode, out int series, MySqlConnection conn, string module, out string quatityOperator, int digit)
+        public string getInterBranchLastSeries(string transtype, out string transCode, out int series, MySqlConnection conn, string module, out string quatityOperator, int digit = 10)
         {
             hc = new HamachiConfiguration();
             int lastSeries = 0;
@@ -75,7 +75,7 @@ namespace Garverel.Global
             return setReferences(series, transCode2, digit);
         }
             //getLastSeries
-        public string getLastSeries(string transtype, out string transCode, out int series, MySqlConnection conn, string module, out string quatityOperator,int digit)
+        public string getLastSeries(string transtype, out string transCode, out int series, MySqlConnection conn, string module, out string quatityOperator,int digit = 10)
         {
             int lastSeries = 0;
             string transCode2 = "";

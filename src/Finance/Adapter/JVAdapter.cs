@@ -100,7 +100,7 @@ namespace GARVEREL.Finance.Adapter
                 int seriescode;
                 // The reference is read here but the series is advanced only just before commit,
                 // so a failed save leaves the series unchanged.
-                string reference = r.getLastSeries("Journal Voucher", out seriesname, out seriescode, dbConfig.conn, "Accounting", out incrementvalue, 10);
+                string reference = r.getLastSeries("Journal Voucher", out seriesname, out seriescode, dbConfig.conn, "Accounting", out incrementvalue);
                 int transNum = tn.selectTransNum(dbConfig.conn, "fjv00", "transNum");
 
                 //HEADER
@@ -527,7 +527,7 @@ namespace GARVEREL.Finance.Adapter
                 string seriesname = string.Empty, incrementvalue = string.Empty;
                 int seriescode;
                 // The reference and transaction numbers come from the remote series and tables.
-                string reference = r.getInterBranchLastSeries("Journal Voucher", out seriesname, out seriescode, hc.conn, "Accounting", out incrementvalue, 10);
+                string reference = r.getInterBranchLastSeries("Journal Voucher", out seriesname, out seriescode, hc.conn, "Accounting", out incrementvalue);
                 int transNum = tn.selectInterBranchTransNum(hc.conn, "fjv00", "transNum");
 
                 //HEADER
@@ -814,7 +814,7 @@ namespace GARVEREL.Finance.Adapter
 
             string seriesname = string.Empty, incrementvalue = string.Empty;
             int seriescode;
-            string reference = r.getLastSeries("Journal Voucher", out seriesname, out seriescode, conn, "Finance", out incrementvalue, 10);
+            string reference = r.getLastSeries("Journal Voucher", out seriesname, out seriescode, conn, "Finance", out incrementvalue);
             int transNum = tn.selectTransNum(conn, "fjv00", "transNum");
 
             //HEADER

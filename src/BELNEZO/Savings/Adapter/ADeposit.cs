@@ -69,7 +69,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 String warehouseCode;
                 // The reference is taken from the current series, and the series is advanced only
                 // after the header is written, so a failed save leaves the series unchanged.
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out transactionCode, out nextInNumber, dbconfig.conn, "Savings", out warehouseCode, 10);
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out transactionCode, out nextInNumber, dbconfig.conn, "Savings", out warehouseCode);
 
 
 
@@ -199,7 +199,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string jvTranscode;
             int currentJV;
             string jvWh;
-            jvRef = reference.getLastSeries("Journal Voucher", out jvTranscode, out currentJV, dbconfig.conn, "Accounting", out jvWh, 10);
+            jvRef = reference.getLastSeries("Journal Voucher", out jvTranscode, out currentJV, dbconfig.conn, "Accounting", out jvWh);
             jvTranscode = jvTranscode.ToString();
             currentJV = int.Parse(currentJV.ToString());
             jvWh = jvWh.ToString();

@@ -68,7 +68,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // getLastSeries returns the reference for this transaction type; series and
                 // notation are passed to updateSeries below so the next call gets the following
                 // number.
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross, 10);
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
                 series = series.ToString();
                 notation = int.Parse(notation.ToString());
                 cross = cross.ToString();
@@ -189,7 +189,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 string series;
                 int notation;
                 string cross;
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross, 10);
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
                 series = series.ToString();
                 notation = int.Parse(notation.ToString());
                 cross = cross.ToString();
@@ -237,7 +237,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string series;
             int notation;
             string cross;
-            deposit.Reference = reference.getLastSeries("Time Interest", out series, out notation, dbconfig.conn, "Time Deposit", out cross, 10);
+            deposit.Reference = reference.getLastSeries("Time Interest", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
             notation = int.Parse(notation.ToString());
             cross = cross.ToString();
@@ -266,7 +266,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string series;
             int notation;
             string cross;
-            deposit.Reference = reference.getLastSeries("Time Withdraw", out series, out notation, dbconfig.conn, "Time Deposit", out cross, 10);
+            deposit.Reference = reference.getLastSeries("Time Withdraw", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
             notation = int.Parse(notation.ToString());
             cross = cross.ToString();
@@ -291,7 +291,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string series;
             int notation;
             string cross;
-            deposit.Reference = reference.getLastSeries("Renew", out series, out notation, dbconfig.conn, "Time Deposit", out cross, 10);
+            deposit.Reference = reference.getLastSeries("Renew", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
             notation = int.Parse(notation.ToString());
             cross = cross.ToString();
