@@ -60,8 +60,13 @@ namespace GARVEREL.Tests
             Assert.True(File.Exists(Path.Combine(dir, "Member's Picture", "garverel-T-M1.jpg")));
 
             var g = Application.OpenForms.OfType<frmMemberInformation>().Single();
-            Boxes(() => Ctl<Control>(g, "dispMemberNum").Text = row["memberNum"].ToString());
+            var b = new frmCustomerBrowser { formName = "frmMemberInformation", _searchKey = "T-M1" };
+            Call(b, "txtSearch_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            b.selectRow(0);
+            Assert.Equal(Convert.ToInt32(row["memberNum"]), b.memberNum);
+            Boxes(() => Ctl<Control>(g, "dispMemberNum").Text = b.memberNum.ToString());
             Assert.Equal("T-M1", Ctl<TextBox>(g, "txtMemberID").Text);
+            Assert.NotNull(Ctl<PictureBox>(g, "pcbAttach").Image);
             Assert.Equal("Update", Ctl<Button>(g, "btnSave").Text);
             Ctl<TextBox>(g, "txtFirstName").Text = "Lorenzo";
             Assert.Contains("Member Successfully Processed!", Boxes(() => Call(g, "btnSave_Click", null, EventArgs.Empty)));

@@ -22,7 +22,9 @@ namespace GARVEREL.Customer.Forms
         public string formName;
         public string memberId, memberName, memberBranch, employeeName, department;
         public int memberNum;
-        string purpose, fieldName = "Name", search = "Name";
+        // Opened without a mode (the member screen's Find), it searches members by code or name:
+        // GetName's "Name" mode unions six member columns with five branch ones, which the server refuses.
+        string purpose, fieldName = "memberid", search = "Name";
         bool byBranch;
 
         public frmCustomerBrowser()

@@ -186,7 +186,7 @@ namespace GARVEREL.Customer.Forms
             // The picture path is the executable's folder plus "Member's Picture", joined with the
             // stored name. If the stored name is already an absolute path, Path.Combine returns it
             // unchanged.
-            string memberPicturePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\Member's Picture\", txtPictureName.Text);
+            string memberPicturePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "Member's Picture", txtPictureName.Text);
             try
             {
                 if (txtPictureName.Text != string.Empty)
@@ -338,7 +338,7 @@ namespace GARVEREL.Customer.Forms
 
             // PAG SAVE KAG PICTURE SA SANG MEMBER FOLDER AND MA SAVE ANG PATH SA DATABASE 
 
-            const string memberPicturePath = @"\Member's Picture\";
+            const string memberPicturePath = "Member's Picture";
 
             // copyAndSavePicture must run first because it sets newFileName, which the stored path
             // uses.
@@ -347,8 +347,8 @@ namespace GARVEREL.Customer.Forms
                 copyAndSavePicture();
                 string executablePath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                 // The database stores the full absolute path. getPicture later combines it with
-                // the folder again, and Path.Combine keeps an absolute second argument as it is.
-                string a = System.IO.Path.Combine(executablePath + memberPicturePath, newFileName);
+                // the folder again, and Path.Combine keeps an absolute last argument as it is.
+                string a = System.IO.Path.Combine(executablePath, memberPicturePath, newFileName);
                 ci.Picture = a;
             }
 
@@ -434,7 +434,7 @@ namespace GARVEREL.Customer.Forms
         }
         void copyAndSavePicture()
         {
-            const string memberPicturePath = @"\Member's Picture\";
+            const string memberPicturePath = "Member's Picture";
 
             string executablePath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
@@ -451,7 +451,7 @@ namespace GARVEREL.Customer.Forms
             {
                 newFileName = txtPictureName.Text;
             }
-            string destinationPath = System.IO.Path.Combine(executablePath + memberPicturePath, newFileName);
+            string destinationPath = System.IO.Path.Combine(executablePath, memberPicturePath, newFileName);
             // HA CHECKIN KUNG ANLAY YA ANG SOURCEPATH
 
             if (this.sourcePath != null)

@@ -283,7 +283,7 @@ namespace GARVEREL.Customer.Forms
 
             // Pictures are looked up by file name alone in the "Member's Picture" folder next to
             // the executable.
-            var path = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Member's Picture\\",
+            var path = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Member's Picture",
                                         txtPictureName.Text);
 
             try
@@ -744,7 +744,7 @@ namespace GARVEREL.Customer.Forms
                 newFileName = txtPictureName.Text;
             }
 
-            var path = Path.Combine(s + "\\Member's Picture\\", 
+            var path = Path.Combine(s, "Member's Picture", 
                 newFileName); 
 
             try
