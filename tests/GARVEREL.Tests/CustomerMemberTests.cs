@@ -71,6 +71,7 @@ namespace GARVEREL.Tests
             Ctl<TextBox>(g, "txtFirstName").Text = "Lorenzo";
             Assert.Contains("Member Successfully Processed!", Boxes(() => Call(g, "btnSave_Click", null, EventArgs.Empty)));
             Assert.Equal("Lorenzo", Db.Scalar("SELECT firstName FROM cci00 WHERE memberId='T-M1'"));
+            Assert.Equal("T-M1", new GARVEREL.Customer.Adapter.CustomerAdapter().GetName("Name", "Lorenzo").Rows[0]["memberID"]);
             foreach (var h in Application.OpenForms.OfType<frmMemberInformation>().ToList()) h.Dispose();
         }
 

@@ -32,7 +32,7 @@ namespace GARVEREL.Customer.Adapter
             {
                 // Members are unioned with branch warehouses, so one search box finds either.
                 // Branch rows fill the member columns with warehouse data.
-                SQL = "select memberNum, memberID, concat_ws(' ', firstName, middleName,lastName) AS 'Name', concat_ws(' ', firstName, middleName,lastName) AS 'fullName', concat_ws(' ', barangay, city, province) AS 'Address',mobileNo from cci00 where  concat(firstName, ' ', middleName,' ', lastName) like @searchKey and memberStatus=1 union all  select a.num, warehouseCode , a.description,'' ,a.branchCode  from ssb00  a, ssw00 b where a.branchCode=b.branchCode and (a.description like @searchKey or a.branchCode like @searchKey  or warehouseCode like @searchKey)";
+                SQL = "select memberNum, memberID, concat_ws(' ', firstName, middleName,lastName) AS 'Name', concat_ws(' ', firstName, middleName,lastName) AS 'fullName', concat_ws(' ', barangay, city, province) AS 'Address',mobileNo from cci00 where  concat(firstName, ' ', middleName,' ', lastName) like @searchKey and memberStatus=1 union all  select a.num, warehouseCode , a.description,'' ,a.branchCode, ''  from ssb00  a, ssw00 b where a.branchCode=b.branchCode and (a.description like @searchKey or a.branchCode like @searchKey  or warehouseCode like @searchKey)";
             }
             else if (fieldName == "memberId")
             {
