@@ -152,6 +152,16 @@ namespace MetroFramework.Controls
             try { base.OnCellLeave(e); }
             finally { leavingEditedCell = false; }
         }
+
+        // Mono's grid opens only the grid's own menu; Windows also opens the menu that a cell,
+        // its row or its column carries when that cell is right-clicked.
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            if (Type.GetType("Mono.Runtime") == null || e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            ContextMenuStrip menu = this[e.ColumnIndex, e.RowIndex].GetInheritedContextMenuStrip(e.RowIndex);
+            if (menu != null && menu != ContextMenuStrip) menu.Show(this, PointToClient(Cursor.Position));
+        }
     }
 
     public class MetroCheckBox : CheckBox
