@@ -47,6 +47,13 @@ namespace MetroFramework.Forms
         public MetroFormShadowType ShadowType { get; set; }
         public MetroColorStyle Style { get; set; }
         public MetroThemeStyle Theme { get; set; }
+
+        // Hiding a modal dialog ends it; Mono then leaves the other windows disabled, so a modal
+        // dialog that hides itself is closed instead (it ends the same way, with Cancel).
+        public new void Hide()
+        {
+            if (Modal) { Close(); } else { base.Hide(); }
+        }
     }
 }
 

@@ -175,6 +175,29 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ItemPickedForAnUnknownCodeGoesBackToTheRowThatOpenedThePicker()
+        {
+            seed("PT-SI", 0);
+            frmLogin.company = new Company { warehouse = new Warehouse { warehouseCode = "W01" }, segment = header<PurchaseRequest>("", 0).segment };
+            using (var main = new Form { IsMdiContainer = true })
+            using (var pr = new frmPurchaseRequest { MdiParent = main })
+            using (var pick = new Garverel.Inventory.Forms.frmSelectItem("frmPurchaseRequest"))
+            {
+                main.Show();
+                pr.Show();
+                typeof(frmPurchaseRequest).GetField("rowIndex", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 1);
+                pick.setDatasource("PT-SI");
+                pick.Show();
+                int row = -1;
+                Garverel.Inventory.Forms.frmSelectItem.ButtonClicked got = (s, e, r, v) => row = r;
+                Garverel.Inventory.Forms.frmSelectItem.OnCellClickPurchaseRequest += got;
+                pick.selectRow(0);
+                Garverel.Inventory.Forms.frmSelectItem.OnCellClickPurchaseRequest -= got;
+                Assert.Equal(1, row);
+            }
+        }
+
+        [Fact]
         public void ReceiptsAgainstARequestRaiseStockAndCloseTheRequestWhenFullyReceived()
         {
             seed("PT-RV", 10);

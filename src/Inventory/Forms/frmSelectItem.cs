@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARVEREL.Inventory.Adapter;
@@ -77,7 +78,10 @@ namespace Garverel.Inventory.Forms
 
         private void frmSelectItem_Load(object sender, EventArgs e)
         {
-            caller = Owner ?? Form.ActiveForm;
+            // A screen inside the main window is its active MDI child (Mono without a window
+            // manager reports no active form: the main window is then the open MDI container).
+            caller = Owner ?? Form.ActiveForm ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsMdiContainer);
+            caller = caller?.ActiveMdiChild ?? caller;
         }
 
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)
