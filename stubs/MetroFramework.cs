@@ -160,6 +160,17 @@ namespace MetroFramework.Controls
             finally { leavingEditedCell = false; }
         }
 
+        // Windows edits a cell unlocked (ReadOnly = false) in a read-only column; Mono refuses it
+        // while its column is read-only, so the column is unlocked for the moment the edit begins.
+        public override bool BeginEdit(bool selectAll)
+        {
+            DataGridViewColumn column = CurrentCell?.OwningColumn;
+            if (Type.GetType("Mono.Runtime") == null || column == null || !column.ReadOnly || CurrentCell.ReadOnly) return base.BeginEdit(selectAll);
+            column.ReadOnly = false;
+            try { return base.BeginEdit(selectAll); }
+            finally { column.ReadOnly = true; }
+        }
+
         // Mono's grid opens only the grid's own menu; Windows also opens the menu that a cell,
         // its row or its column carries when that cell is right-clicked.
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
