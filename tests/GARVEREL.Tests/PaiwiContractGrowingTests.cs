@@ -125,7 +125,7 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void ChoosingTheTypeLeavesARowToTypeItemsIn()
+        public void ChoosingTheTypeLeavesARowToTypeItemsInAndItsBarcodeCellEditable()
         {
             using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing())
             {
@@ -137,6 +137,9 @@ namespace GARVEREL.Tests
                 cmb.Text = "Contract Growing";
                 frm.GetType().GetMethod("cmbTranstype_SelectionChangeCommitted", f).Invoke(frm, new object[] { null, null });
                 Assert.Equal(1, dgv.Rows.Count);
+                // Editing the barcode cell runs the key filters' set-up, which looks the column up by its name.
+                dgv.CurrentCell = dgv.Rows[0].Cells["Barcode"];
+                Assert.True(dgv.BeginEdit(true));
             }
         }
     }

@@ -1354,7 +1354,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
             e.Control.KeyPress -= new KeyPressEventHandler(barcode_KeyPress);
             e.Control.KeyPress -= new KeyPressEventHandler(quantity_KeyPress);
 
-            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["barcode"].Index)
+            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["Barcode"].Index)
             {
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)
