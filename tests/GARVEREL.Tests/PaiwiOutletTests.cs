@@ -45,11 +45,14 @@ namespace GARVEREL.Tests
                 type("txtReference", "CG-1001");
                 type("txtOutletCode", "OUT1");
                 var grid = (DataGridView)Field(frm, "dgvItems");
-                grid.Rows.Add();
-                grid.Rows[0].Cells["Barcode"].Value = "B-FD1";
+                // The barcode is typed into the grid's new row.
+                grid.CurrentCell = grid.Rows[0].Cells["Barcode"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "B-FD1";
+                grid.EndEdit();
+                Application.DoEvents();
                 grid.Rows[0].Cells["quantity"].Value = "4";
                 var endEdit = frm.GetType().GetMethod("dgvItems_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance);
-                endEdit.Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(0, 0) });
                 endEdit.Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(4, 0) });
                 Assert.Equal("48.00", ((Control)Field(frm, "lblTotal")).Text);
                 leave("btnSave_Click");
