@@ -54,6 +54,8 @@ namespace GARVEREL.Tests
                 Assert.StartsWith("M001", ((Control)Field(frm, "lblMemberName")).Text);
                 grid.Rows[0].Cells["quantity"].Value = quantity.ToString();
                 Invoke(frm, "dgvItems_CellEndEdit", null, new DataGridViewCellEventArgs(4, 0));
+                // Leaving the reference box again keeps the quantity entered.
+                Invoke(frm, "txtCrossReference_Leave", null, EventArgs.Empty);
                 Invoke(frm, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal("Saved.", string.Join("/", boxes.Texts));
                 Assert.Equal(returnReference, ((Control)Field(frm, "lblReference")).Text);

@@ -33,6 +33,8 @@ namespace GARVEREL.Sales.Paiwi.Forms
         private void txtCrossReference_Leave(object sender, EventArgs e)
         {
             if (txtCrossReference.Text.Trim() == "" || !txtCrossReference.Enabled) return;
+            // Leaving the box again on the sale already listed keeps the quantities entered.
+            if (sale != null && sale.reference == txtCrossReference.Text.Trim()) return;
             int saleNum;
             sale = null;
             dgvItems.Rows.Clear();
