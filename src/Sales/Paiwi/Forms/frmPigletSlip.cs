@@ -577,7 +577,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
 			this.transaction.Meal = System.Convert.ToDecimal(this.txtMeal.Text);
 			this.transaction.OtherCost = System.Convert.ToDecimal(this.txtOtherCost.Text);
 			this.transaction.PigletAmount = System.Convert.ToDecimal(this.txtPigletAmount.Text);
-			this.transaction.transDate = DateTime.ParseExact(this.dtpDate.Value.ToString("yyyy - MM - dd hh: mm: ss"), "yyyy - MM - dd hh: mm: ss", System.Globalization.CultureInfo.InvariantCulture);
+			this.transaction.transDate = DateTime.ParseExact(this.dtpDate.Value.ToString("yyyy - MM - dd HH: mm: ss"), "yyyy - MM - dd HH: mm: ss", System.Globalization.CultureInfo.InvariantCulture);
 			string exceptionMessage = "";
 			int lastKey = 0;
 			// The button text is the mode flag. The designer and clearForm set "SAVE", and

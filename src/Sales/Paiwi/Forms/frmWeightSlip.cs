@@ -598,7 +598,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
             transaction.IsBulk = chkBulk.Checked;
             transaction.edited = true;
             //Convert Date and Time
-            transaction.transDate = DateTime.ParseExact(dtpDate.Value.ToString("yyyy - MM - dd hh: mm: ss"), "yyyy - MM - dd hh: mm: ss", CultureInfo.InvariantCulture);
+            transaction.transDate = DateTime.ParseExact(dtpDate.Value.ToString("yyyy - MM - dd HH: mm: ss"), "yyyy - MM - dd HH: mm: ss", CultureInfo.InvariantCulture);
 
             string result = "";
             int transNum = 0;
