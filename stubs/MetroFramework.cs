@@ -42,6 +42,13 @@ namespace MetroFramework.Forms
 
     public class MetroForm : Form
     {
+        // The screens' designer parts lay docked panels out inside a 20, 60, 20, 20 margin unless
+        // they set their own Padding.
+        public MetroForm()
+        {
+            Padding = new Padding(20, 60, 20, 20);
+        }
+
         public bool Movable { get; set; } = true;
         public bool Resizable { get; set; } = true;
         public MetroFormShadowType ShadowType { get; set; }
