@@ -225,7 +225,10 @@ INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
   ('1120', 'Accounts Receivable - Trade'), ('1121', 'Accounts Receivable - Charge'),
   ('1122', 'Accounts Receivable - Employees'), ('1123', 'Accounts Receivable - Credit Program'),
   ('1124', 'Loans Receivable - Agri Production'), ('1125', 'Loans Receivable - Expanded Credit Line'),
-  ('1126', 'Accounts Receivable - Feeds Subsidy');
+  ('1126', 'Accounts Receivable - Feeds Subsidy'), ('1127', 'Penalty Income - Feeds Subsidy');
+-- The feeds subsidy ledger reads its receivable account and penalty rate and account from here.
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
+  ('FS_PENALTY_RATE', '0'), ('FEED_SUBSIDY_ACCOUNT', '1126'), ('FS_PENALTY_ACCOUNT', '1127');
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posType, accountCode, withCreditLimit, withSignatory, employeeOnly, withOrderSlip, allowNoEffectInventory) VALUES
   ('SI', 'Cash Invoice', 'POS', 0, '-', 'Cash', '1120', 0, 0, 0, 0, 1),
   ('CI', 'Charge Invoice', 'POS', 0, '-', 'Non Cash', '1121', 1, 1, 0, 0, 0),

@@ -47,6 +47,14 @@ namespace MetroFramework.Forms
         public MetroFormShadowType ShadowType { get; set; }
         public MetroColorStyle Style { get; set; }
         public MetroThemeStyle Theme { get; set; }
+
+        // On Windows a modal form that hides itself ends its ShowDialog; Mono re-enables the
+        // windows the dialog disabled only when it closes, so hiding it closes it here.
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (!value && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
+        }
     }
 }
 

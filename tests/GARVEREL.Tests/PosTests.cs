@@ -266,6 +266,20 @@ namespace GARVEREL.Tests
 
             var shown = Closing(() => office.btnPrint_Click(null, EventArgs.Empty), office);
             Assert.Contains(shown, s => s.StartsWith("frmReceipt"));
+
+            // Find: the transactions browser hides itself after the pick; the windows its dialog
+            // disabled must come back enabled.
+            Closing(() => office.showSelectedTransaction(), f =>
+            {
+                var grid = f.Controls.Find("dgvItems", true).OfType<DataGridView>().FirstOrDefault();
+                if (!(f is GARVEREL.Inventory.Forms.frmBrowserTransactions) || grid == null) return false;
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transNum"].Value.ToString() == n1.ToString()).Selected = true;
+                f.GetType().GetMethod("dgvItems_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                return true;
+            }, office);
+            Assert.True(office.Enabled);
+            Assert.Equal(first, text("lblReference"));
             office.Close();
         }
 
@@ -360,8 +374,6 @@ namespace GARVEREL.Tests
         public void FeedsSubsidyLedgerListsTheReleasesOfTheAccount()
         {
             Db.Exec("INSERT INTO sapfs (fsNum, reference, memberId, status, creditLimit, posBalance, applicationDate, haulingDate) VALUES (1, 'FA-1', 'M-001', 'OPEN', 1000, 1000, CURDATE(), CURDATE())");
-            foreach (var c in new[] { "FS_PENALTY_RATE|0", "FEED_SUBSIDY_ACCOUNT|1126", "FS_PENALTY_ACCOUNT|1127" })
-                Db.Exec("INSERT INTO ssgs0 (configName, configValue) VALUES (@0, @1) ON DUPLICATE KEY UPDATE configValue=@1", (object)c.Split('|')[0], c.Split('|')[1]);
             var fs = Sale<FeedsSubsidy>("Feeds Subsidy"); fs.customer.member.lrReference = "FA-1";
             string msg, refNo; int transNum;
             new TransactionAdapterFS().registerChargeInvoice(fs, Lines<FeedsSubsidy>(), out msg, out transNum, out refNo);
