@@ -55,11 +55,12 @@ namespace MetroFramework.Forms
         public MetroColorStyle Style { get; set; }
         public MetroThemeStyle Theme { get; set; }
 
-        // Hiding a modal dialog ends it; Mono then leaves the other windows disabled, so a modal
-        // dialog that hides itself is closed instead (it ends the same way, with Cancel).
-        public new void Hide()
+        // On Windows a modal form that hides itself ends its ShowDialog; Mono re-enables the
+        // windows the dialog disabled only when it closes, so hiding it closes it here.
+        protected override void SetVisibleCore(bool value)
         {
-            if (Modal) { Close(); } else { base.Hide(); }
+            base.SetVisibleCore(value);
+            if (!value && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
         }
     }
 }
