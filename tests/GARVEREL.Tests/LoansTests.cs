@@ -112,7 +112,10 @@ namespace GARVEREL.Tests
         public void LoanApplicationOpensTheAccountWithCoMakersCollateralAndRequirements()
         {
             var f = Application("LT-1", "24000");
-            Ui.Get<DataGridView>(f, "dgvCoMaker").Rows.Add(0, "LT-2", "Ben C Reyes");
+            f.Show();
+            var cm = Ui.Get<DataGridView>(f, "dgvCoMaker");   // the co-maker is typed into the new row
+            cm.Focus(); cm.CurrentCell = cm.Rows[0].Cells["memberId"]; cm.BeginEdit(true);
+            cm.EditingControl.Text = "LT-2"; cm.NotifyCurrentCellDirty(true); cm.EndEdit();
             Ui.Get<DataGridView>(f, "dgvCollateral").Rows.Add(0, 1, "40000");
             Ui.Get<DataGridView>(f, "dgvRequirement").Rows[0].Cells["submitted"].Value = true;
             var texts = Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
@@ -126,7 +129,7 @@ namespace GARVEREL.Tests
             Assert.Equal(5000m, la["outstandingCashBalance"]);
             Assert.Equal(4240m, la["monthlyAmortization"]);
             Assert.Equal("1-1301", la["accountCode"]);
-            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM slcm0 WHERE accountNum = @0 AND memberId = 'LT-2'", la["accountNum"]));
+            Assert.Equal("Ben C Reyes", Db.Scalar("SELECT fullName FROM slcm0 WHERE accountNum = @0 AND memberId = 'LT-2'", la["accountNum"]));
             Assert.Equal(40000m, Db.Scalar("SELECT appraiseValue FROM sllac WHERE accountNum = @0 AND collateralNum = 1", la["accountNum"]));
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllar WHERE accountNum = @0", la["accountNum"]));
             Assert.Equal(1, Db.Scalar("SELECT series FROM sst00 WHERE transType = 'LR'"));
@@ -151,6 +154,28 @@ namespace GARVEREL.Tests
             Assert.Null(Ui.Call(Application("LT-1", "20000"), "save"));
             Assert.Equal("The member already has an open loan of this type.", Ui.Call(Application("LT-1", "20000"), "save"));
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM slla0"));
+        }
+
+        [Fact]
+        public void LoanPaymentLoadsTheReleasesAndSplitsThePayment()
+        {
+            Db.Exec("DELETE FROM sapt0 WHERE transNum = 9001"); Db.Exec("DELETE FROM fjv00 WHERE transNum = 9002"); Db.Exec("DELETE FROM fjv10 WHERE transNum = 9002");
+            Db.Exec("UPDATE sllts SET transType = 'AP', withCashComponent = 1 WHERE ltNum = 1");
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, lastPaymentDate, maturityDate, ltNum, approvedAmount, releasedAmount, cashComponent, balance, terms, status, accountCode) " +
+                "VALUES (1, 'LR9', 'LT-1', 'Ana B Cruz', NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 24000, 12000, 5000, 24000, 6, 'OPEN', '1-1301')");
+            Db.Exec("INSERT INTO sapt0 (transNum, transDate, reference, transType, total, paidtodate, accountCode, lrReference, memberId, cancelled, status) VALUES (9001, CURDATE(), 'AP9', 'AP', 12000, 2000, '1-1301', 'LR9', 'LT-1', 0, 'OPEN')");
+            Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate, status, cancelled) VALUES (9002, 'JV9', 5000, CURDATE() - INTERVAL 1 DAY, 'OPEN', 0)");
+            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, memberId, crossReference, debit, paidtodate, isCashComponent, status) VALUES (9002, '1-1301', 'LT-1', 'LR9', 5000, 1000, 1, 'OPEN')");
+            Fin.LogIn("frmLoanPayment");
+            var f = new frmLoanPayment();
+            f.Show();
+            Ui.Set(f, "txtMemberId", "LT-1"); Ui.Set(f, "txtCrossReference", "LR9");
+            var rel = Ui.Get<DataGridView>(f, "dgvReleases");
+            Ui.Call(f, "browseLoanAccount");
+            Assert.Equal(new[] { "JV9:4000.0000", "AP9:10000.0000" }, rel.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["reference"].Value + ":" + r.Cells["balance"].Value));
+            // The releases are read (journal paid-to-date from its line) before the split, so principal is their balance.
+            var pay = Ui.Get<DataGridView>(f, "dgvPayment").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null);
+            Assert.Equal(new[] { "P:14,000.00", "I:5.67" }, pay.Select(r => r.Cells[4].Value + ":" + r.Cells[2].Value));
         }
 
         [Fact]

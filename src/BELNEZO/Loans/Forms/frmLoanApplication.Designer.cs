@@ -211,7 +211,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             this.dgvCoMaker.Size = new System.Drawing.Size(270, 200);
             this.dgvCoMaker.TabIndex = 32;
             this.dgvCoMaker.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.cmNum, this.memberId, this.fullName });
-            this.dgvCoMaker.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCoMaker_CellEndEdit);
+            this.dgvCoMaker.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvCoMaker_CellValidating);
             this.dgvCoMaker.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvCoMaker_UserDeletingRow);
             this.metroLabel16.Location = new System.Drawing.Point(303, 320);
             this.metroLabel16.Name = "metroLabel16";

@@ -89,12 +89,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             txtMemberName.Text = txtMemberId.Text.Trim() == "" ? "" : new GlobalFunctions().getCustomerName(txtMemberId.Text.Trim());
         }
 
-        private void dgvCoMaker_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        // The typed ID is read from the editor: under Mono a new row's cell holds it only after CellEndEdit.
+        private void dgvCoMaker_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            DataGridViewRow row = dgvCoMaker.Rows[e.RowIndex];
-            if (e.ColumnIndex == memberId.Index && row.Cells["memberId"].Value != null)
+            if (e.ColumnIndex == memberId.Index && Convert.ToString(e.FormattedValue) != "")
             {
-                row.Cells["fullName"].Value = new GlobalFunctions().getCustomerName(row.Cells["memberId"].Value.ToString());
+                dgvCoMaker.Rows[e.RowIndex].Cells["fullName"].Value = new GlobalFunctions().getCustomerName(e.FormattedValue.ToString());
             }
         }
 

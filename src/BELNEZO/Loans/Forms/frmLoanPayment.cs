@@ -222,13 +222,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                             dgvReleases.DataSource = null;
                             dgvReleases.Refresh();
                             dgvReleases.AutoGenerateColumns = false;
-                            dgvReleases.DataSource = laa.getLoanReleasesAmount(la.Reference);
                             foreach (DataGridViewColumn column in dgvReleases.Columns)
                             {
                                 // Column names double as the data property names, so the query
                                 // must return columns with exactly these names.
                                 column.DataPropertyName = column.Name;
                             }
+                            dgvReleases.DataSource = laa.getLoanReleasesAmount(la.Reference);
                             dgvReleases.Columns["paidtodate"].Visible = true;
                             dgvReleases.Columns["principalToPay"].Visible = true;
                             ((DataGridView)dgvPayment).Columns["appliedAmount"].ReadOnly = false;
