@@ -160,6 +160,7 @@ namespace GARVEREL.Tests
         public void LoanPaymentLoadsTheReleasesAndSplitsThePayment()
         {
             Db.Exec("DELETE FROM sapt0 WHERE transNum = 9001"); Db.Exec("DELETE FROM fjv00 WHERE transNum = 9002"); Db.Exec("DELETE FROM fjv10 WHERE transNum = 9002");
+            Db.Exec("DELETE FROM fp100 WHERE crossReference = 'LR9'"); Db.Exec("DELETE FROM fp000 WHERE memberId = 'LT-1'");
             Db.Exec("UPDATE sllts SET transType = 'AP', withCashComponent = 1 WHERE ltNum = 1");
             Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, lastPaymentDate, maturityDate, ltNum, approvedAmount, releasedAmount, cashComponent, balance, terms, status, accountCode) " +
                 "VALUES (1, 'LR9', 'LT-1', 'Ana B Cruz', NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 24000, 12000, 5000, 24000, 6, 'OPEN', '1-1301')");
@@ -176,6 +177,19 @@ namespace GARVEREL.Tests
             // The releases are read (journal paid-to-date from its line) before the split, so principal is their balance.
             var pay = Ui.Get<DataGridView>(f, "dgvPayment").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null);
             Assert.Equal(new[] { "P:14,000.00", "I:5.67" }, pay.Select(r => r.Cells[4].Value + ":" + r.Cells[2].Value));
+
+            // A part payment, handed to the payment means screen and posted as it posts it.
+            Ui.Set(f, "txtPaidBy", "Ana B Cruz"); Ui.Set(f, "txtTotal", "6000"); Ui.Call(f, "txtTotal_Leave", null, EventArgs.Empty);
+            GARVEREL.Finance.Forms.frmPaymentMeans means = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { means = System.Windows.Forms.Application.OpenForms.OfType<GARVEREL.Finance.Forms.frmPaymentMeans>().FirstOrDefault(); if (means != null) means.Close(); };
+            timer.Start(); Ui.Click(f, "cmdPaymentMeans_Click"); timer.Stop();
+            int transNum;
+            new GARVEREL.Finance.Adapter.ORAdapter().SavePayment(means.paymentList, means.paymentHeader, new List<GARVEREL.Finance.Classes.PaymentMode> { new GARVEREL.Finance.Classes.PaymentMode { paymentCode = "CASH", amount = 6000, accountCode = "1010", accountName = "Cash on Hand", Hierarchy = 1 } },
+                0, null, null, 0, new List<GARVEREL.Finance.Class.ARInterest>(), null, null, out transNum);
+            Assert.Equal(new object[] { 18005.67m, 5994.33m, 5.67m }, Db.Table("SELECT balance, appliedAmount, appliedInterest FROM slla0").Rows[0].ItemArray);
+            var ledger = new GARVEREL.Finance.Adapter.ORAdapter().generateledger("LT-1", DateTime.Today, "LR9", null, new LoanTypeAdapter().retrieveLoanType("search", 1));
+            Assert.Equal("5.67", ledger.Single(l => l.TransNum == transNum).InterestPayment);
         }
 
         [Fact]
