@@ -188,8 +188,9 @@ namespace GARVEREL.Tests
             new GARVEREL.Finance.Adapter.ORAdapter().SavePayment(means.paymentList, means.paymentHeader, new List<GARVEREL.Finance.Classes.PaymentMode> { new GARVEREL.Finance.Classes.PaymentMode { paymentCode = "CASH", amount = 6000, accountCode = "1010", accountName = "Cash on Hand", Hierarchy = 1 } },
                 0, null, null, 0, new List<GARVEREL.Finance.Class.ARInterest>(), null, null, out transNum);
             Assert.Equal(new object[] { 18005.67m, 5994.33m, 5.67m }, Db.Table("SELECT balance, appliedAmount, appliedInterest FROM slla0").Rows[0].ItemArray);
-            var ledger = new GARVEREL.Finance.Adapter.ORAdapter().generateledger("LT-1", DateTime.Today, "LR9", null, new LoanTypeAdapter().retrieveLoanType("search", 1));
-            Assert.Equal("5.67", ledger.Single(l => l.TransNum == transNum).InterestPayment);
+            var led = new frmLoanLedger(); led.Show();   // the ledger screen lists the releases and the payment
+            led.showLoanLedger("LT-1", "LR9", 1);
+            Assert.Equal(new[] { "JV9:", "0000000001:5.67", "AP9:" }, Ui.Get<DataGridView>(led, "dgvLedger").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["reference"].Value + ":" + r.Cells["interestPayment"].Value));
         }
 
         [Fact]

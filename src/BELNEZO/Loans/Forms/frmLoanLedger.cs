@@ -148,7 +148,6 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             // sorting is stable, so rows with the same date keep their Reference order.
             ledgerList = ora.generateledger( memberId,dtTransDate.Value.Date, la.Reference, la.maturityDate, lt,null).OrderBy(o => o.Reference).OrderBy(o=>o.TransDate).ToList();
             
-            dgvLedger.DataSource = ledgerList;
             foreach (DataGridViewColumn col in dgvLedger.Columns)
             {
                 // Each grid column binds to the ChargeLedger property with the same name as the
@@ -156,6 +155,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 // shows.
                 col.DataPropertyName = col.Name;
             }
+            dgvLedger.DataSource = ledgerList;
             dgvLedger.EndEdit();
             // Loans with monthly payments hide the aging panel. Only the other loans get their
             // aging labels reformatted.

@@ -1215,7 +1215,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 dgvReleases.Rows.Clear();
                 dgvReleases.Refresh();
                 dgvReleases.AutoGenerateColumns = false;
-                foreach (DataGridViewColumn column in dgvPayment.Columns)
+                foreach (DataGridViewColumn column in dgvReleases.Columns)
                 {
                     column.DataPropertyName = column.Name;
                 }

@@ -484,11 +484,11 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             // its name, so the adapter's result must have num, requirementNum and requirementDesc
             // fields.
             dgvRequirements.AutoGenerateColumns = false;
-            dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
             foreach (DataGridViewColumn column in dgvRequirements.Columns)
             {
                 column.DataPropertyName = column.Name;
             }
+            dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
             // This switches cmdSave into update mode for the record that was loaded.
             cmdSave.Text = "Update";
         }
@@ -534,11 +534,11 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             }
 
             dgvRequirements.AutoGenerateColumns = false;
-            dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
             foreach (DataGridViewColumn column in dgvRequirements.Columns)
             {
                 column.DataPropertyName = column.Name;
             }
+            dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
             cmdSave.Text = "Update";
         }
 
