@@ -340,7 +340,9 @@ namespace GARVEREL
                 MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-        
+            // The automatic checks: matured time deposits and loans near maturity open their lists.
+            checkMaturedAccounts();
+            checkEarlyMaturedLoans();
         }
 
         /// <summary>

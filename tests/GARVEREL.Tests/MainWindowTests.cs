@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -9,14 +10,14 @@ namespace GARVEREL.Tests
 {
     public class MainWindowTests
     {
-        static Form2 Open(string user)
+        static Form2 Open(string user, List<string> shown = null)
         {
             string fullName; bool change;
             using (var login = new frmLogin())
                 Assert.Null(login.checkCredential(user, "admin123", out fullName, out change));
             frmLogin.setSession(user, fullName);
             var main = new Form2();
-            main.Show();
+            (shown ?? new List<string>()).AddRange(Ui.Modal(() => main.Show()));
             return main;
         }
 
@@ -30,7 +31,12 @@ namespace GARVEREL.Tests
         [Fact]
         public void AdministratorSeesTheInformationAndEveryScreenOpensInsideTheWindow()
         {
-            var main = Open("ADMINISTRATOR");
+            // A loan maturing within the notice interval opens the matured-loan list on start.
+            Db.Exec("DELETE FROM slla0");
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, applicationDate, maturityDate, ltNum, status) VALUES (1, 'LR1', 'LT-1', NOW(), CURDATE(), 1, 'OPEN')");
+            var shown = new List<string>();
+            var main = Open("ADMINISTRATOR", shown);
+            Assert.Contains("Loans", shown);
             try
             {
                 var rows = Ui.Get<DataGridView>(main, "dgvInformation").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
@@ -61,7 +67,7 @@ namespace GARVEREL.Tests
             foreach (DataRow r in frmLogin.dtRoles.Select("module <> 'Inventory'")) r.Delete();
             frmLogin.dtRoles.AcceptChanges();
             var main = new Form2();
-            main.Show();
+            Ui.Modal(() => main.Show());
             try
             {
                 Assert.True(Ui.Get<ToolStripDropDownButton>(main, "tsbInventory").Enabled);
