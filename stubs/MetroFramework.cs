@@ -154,9 +154,19 @@ namespace MetroFramework.Controls
             get { return base.IsCurrentCellInEditMode || leavingEditedCell; }
         }
 
+        // Windows makes the new row a real row once it is edited, so CellEndEdit reads the typed
+        // value; Mono adds the next new row only after CellEndEdit, and until then the edited cell
+        // reads empty. Here the next new row is added first, as Mono's own EndEdit then would.
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
             endedEdit = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
+            if (Type.GetType("Mono.Runtime") != null && e.RowIndex == NewRowIndex)
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(DataGridView).GetField("new_row_editing", flags).SetValue(this, false);
+                typeof(DataGridView).GetField("editing_row", flags).SetValue(this, null);
+                typeof(DataGridView).GetMethod("PrepareEditingRow", flags).Invoke(this, new object[] { true, false });
+            }
             base.OnCellEndEdit(e);
         }
 
