@@ -208,6 +208,7 @@ namespace GARVEREL
             this.txtInvReqTransNum.Name = "txtInvReqTransNum";
             this.txtInvReqTransNum.Size = new System.Drawing.Size(60, 23);
             this.txtInvReqTransNum.TabIndex = 19;
+            this.txtInvReqTransNum.Text = "0";
             this.txtInvReqTransNum.Visible = false;
             // 
             // metroLabel5
@@ -386,7 +387,7 @@ namespace GARVEREL
             // stPrice
             // 
             this.stPrice.HeaderText = "ST Price";
-            this.stPrice.Name = "stPrice";
+            this.stPrice.Name = "stprice";
             this.stPrice.Width = 70;
             // 
             // runningVal

@@ -35,7 +35,7 @@ namespace GARVEREL
             txtCrossReference.Text = "";
             txtFromWarehouse.Text = "";
             txtInventoryReference.Text = "";
-            txtInvReqTransNum.Text = "";
+            txtInvReqTransNum.Text = "0";
             txtVendorCode.Text = "";
             lblVendorName.Text = "";
             lblBranch.Text = "";

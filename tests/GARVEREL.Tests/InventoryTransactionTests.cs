@@ -170,5 +170,25 @@ namespace GARVEREL.Tests
             Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM iirs0 WHERE transNum=1"));
             Assert.Equal("SR0000000001", Db.Scalar("SELECT invRequestRefence FROM iir00 WHERE reference='RR0000000001'"));
         }
+
+        [Fact]
+        public void TheReceivingScreenReceivesABarcodeLineWithoutAStockRequest()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new frmTransactionReceiving(new Form2()))
+            {
+                form.Show();
+                InventoryUi.Get<ComboBox>(form, "cmbTranstype").SelectedValue = "RR";
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                form.setResultValue(grid.Rows.Add(), "Z0001", "Barcode");
+                Assert.Equal("1.00", grid.Rows[0].Cells["conversion"].Value);
+                InventoryUi.Get<TextBox>(form, "txtCrossReference").Text = "PROD0001";
+                InventoryUi.Get<TextBox>(form, "txtFromWarehouse").Text = "W01";
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "executeSave", true));
+                Assert.Equal(new[] { "Do you want to save this transaction?", "Transaction saved." }, shown);
+            }
+            Assert.Equal(6m, OnHand());
+        }
     }
 }
