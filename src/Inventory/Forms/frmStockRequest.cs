@@ -429,7 +429,7 @@ namespace GARVEREL.Inventory.Forms
         {
             dgvReceiving.Columns["itemDescription"].ReadOnly = true;
             dgvReceiving.Columns["uomCode"].ReadOnly = true;
-            dgvReceiving.Columns["barcode"].ReadOnly = false;
+            dgvReceiving.Columns["Barcode"].ReadOnly = false;
             dgvReceiving.Columns["uomDescription"].ReadOnly = true;
             dgvReceiving.Columns["price"].ReadOnly = false;
             dgvReceiving.Columns["total"].ReadOnly = true;
@@ -1270,7 +1270,7 @@ namespace GARVEREL.Inventory.Forms
             // quantity filter.
             e.Control.KeyPress -= new KeyPressEventHandler(barcode_KeyPress);
             e.Control.KeyPress -= new KeyPressEventHandler(quantity_KeyPress);
-            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["barcode"].Index)
+            if (dgvReceiving.CurrentCell.ColumnIndex == dgvReceiving.Columns["Barcode"].Index)
             {
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)
