@@ -543,8 +543,9 @@ namespace GARVEREL.Inventory.Forms
                 decimal totalValue = 0;
                 // Totals are summed from the cells' display text through Convert.ToDecimal in the
                 // current culture. Any unparseable cell aborts the whole sum and leaves txtTotal
-                // unchanged. Blank cells show the NullValue "0.00".
-                totalValue = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDecimal(t.Cells["total"].EditedFormattedValue));
+                // unchanged. Blank cells show the NullValue "0.00"; the new row is left out, as
+                // Mono shows its cell empty.
+                totalValue = dgvReceiving.Rows.Cast<DataGridViewRow>().Where(t => !t.IsNewRow).Sum(t => Convert.ToDecimal(t.Cells["total"].EditedFormattedValue));
                 string result = string.Format("{0:C}", totalValue.ToString("N", CultureInfo.InvariantCulture));
                 // totalRemQty is also set here. getReceivingTransaction overwrites it through
                 // computeTotalRemQty before reading it.
