@@ -190,5 +190,24 @@ namespace GARVEREL.Tests
             }
             Assert.Equal(6m, OnHand());
         }
+
+        [Fact]
+        public void ANewStockCountSheetIsSavedWhileItsCountsAreStillEmpty()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                var cells = grid.Rows[grid.Rows.Add()].Cells;
+                foreach (var c in new[] { "barcode=Z0001", "ItemCode=ZITEM1", "itemDescription=Z Nails", "category=Hardware", "runningQuantity=5", "cost=10.00", "total=50.00", "uomCode=PCS", "conversion=1" })
+                    cells[c.Split('=')[0]].Value = c.Split('=')[1];
+                InventoryUi.Call(form, "computeTotal");
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "ExecuteSaveStockForCounting", true));
+                Assert.Equal(new[] { "Save transaction?", "Stock count saved." }, shown);
+            }
+            Assert.Equal(50m, Convert.ToDecimal(Db.Scalar("SELECT total FROM iisc0 WHERE status='SAVED'")));
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace GARVEREL.Inventory.Forms
 {
     /// <summary>
     /// Lists stock counts (iisc0) by branch code or date; a double-click hands the chosen
-    /// transaction number to the stock count form.
+    /// transaction number to the form that opened it.
     /// </summary>
     public partial class frmBrowserStockCount : MetroForm
     {
@@ -15,6 +15,7 @@ namespace GARVEREL.Inventory.Forms
 
         public delegate void CellContentClick(string transNum);
         public static event CellContentClick OnCellClickStockCount;
+        public static event CellContentClick OnCellClickStockAdjustment;
 
         public frmBrowserStockCount(string _formName)
         {
@@ -34,7 +35,9 @@ namespace GARVEREL.Inventory.Forms
         private void dgvItems_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) { return; }
-            OnCellClickStockCount?.Invoke(dgvItems.Rows[e.RowIndex].Cells["transNum"].Value.ToString());
+            // Only the opener is told, as frmBrowserTransactions does by form name: the stock count
+            // form listens for as long as it lives.
+            (formName == "frmStockCount" ? OnCellClickStockCount : OnCellClickStockAdjustment)?.Invoke(dgvItems.Rows[e.RowIndex].Cells["transNum"].Value.ToString());
             Close();
         }
     }

@@ -101,7 +101,7 @@ namespace GARVEREL.Inventory.Forms
                 dgvReceiving.Columns["Count"].Visible = visible;
                 dgvReceiving.Columns["variance"].Visible = visible;
                 dgvReceiving.Columns["Count"].ReadOnly = count;
-                dgvReceiving.Columns["itemCode"].ReadOnly = readOnlyItemCode;
+                dgvReceiving.Columns["ItemCode"].ReadOnly = readOnlyItemCode;
                 dgvReceiving.Columns["itemDescription"].ReadOnly = readOnly;
                 dgvReceiving.Columns["runningQuantity"].ReadOnly = readOnly;
                 dgvReceiving.Columns["category"].ReadOnly = readOnly;
@@ -825,7 +825,7 @@ namespace GARVEREL.Inventory.Forms
                     else
                     {
                         dgvReceiving.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-                        dgvReceiving.Columns["itemcode"].ReadOnly = true;
+                        dgvReceiving.Columns["ItemCode"].ReadOnly = true;
                         dgvReceiving.Columns["barcode"].ReadOnly = true;
 
                         // Each status sets how editable the grid is. SAVED allows entering counts.
@@ -1148,16 +1148,18 @@ namespace GARVEREL.Inventory.Forms
             {
                 // Sums the formatted total and count cells of all rows. If any cell fails to
                 // convert, the exception is swallowed and txtTotal and totalCount keep their old
-                // values.
+                // values. An empty cell counts as the NullValue 0.00 that Windows shows for it
+                // (Mono shows it empty).
+                Func<object, decimal> shown = v => Convert.ToString(v) == "" ? 0 : Convert.ToDecimal(v);
                 decimal toTotal = dgvReceiving.Rows
                            .Cast<DataGridViewRow>()
-                           .Sum(t => Convert.ToDecimal(t.Cells["total"].EditedFormattedValue));
+                           .Sum(t => shown(t.Cells["total"].EditedFormattedValue));
 
                 string totalValue = string.Format("{0:C}", (toTotal).ToString("N", CultureInfo.InvariantCulture));
 
                 decimal totCount = dgvReceiving.Rows
                            .Cast<DataGridViewRow>()
-                           .Sum(t => Convert.ToDecimal(t.Cells["count"].EditedFormattedValue));
+                           .Sum(t => shown(t.Cells["count"].EditedFormattedValue));
 
                 string count = string.Format("{0:C}", (totCount).ToString("N", CultureInfo.InvariantCulture));
                 totalCount = count;

@@ -87,14 +87,14 @@ namespace GARVEREL.Inventory.Forms
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            frmBrowserStockCount.OnCellClickStockCount += loadSelectedCount;
+            frmBrowserStockCount.OnCellClickStockAdjustment += loadSelectedCount;
             try
             {
                 new frmBrowserStockCount(Name).ShowDialog();
             }
             finally
             {
-                frmBrowserStockCount.OnCellClickStockCount -= loadSelectedCount;
+                frmBrowserStockCount.OnCellClickStockAdjustment -= loadSelectedCount;
             }
         }
 
