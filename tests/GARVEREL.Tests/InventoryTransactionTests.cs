@@ -209,5 +209,30 @@ namespace GARVEREL.Tests
             }
             Assert.Equal(50m, Convert.ToDecimal(Db.Scalar("SELECT total FROM iisc0 WHERE status='SAVED'")));
         }
+
+        [Fact]
+        public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("DELETE FROM isrt0"); Db.Exec("DELETE FROM isrt1");
+            Db.Exec("INSERT INTO isrt0 (transNum, reference, transType, toWarehouseCode, toBranchCode, status) VALUES (1, 'SR0000000007', 'ST', 'W02', 'B01', 'OPEN')");
+            Db.Exec("INSERT INTO isrt1 (transNum, itemCode, uomCode, quantity) VALUES (1, 'ZITEM1', 'PCS', 5)");
+            using (var form = new Garverel.Inventory.Forms.frmTransactionIssuance())
+            {
+                form.Show();
+                InventoryUi.Get<Label>(form, "lblSrTransNum").Text = "1";
+                form.getStockRequest();
+                form.GetType().GetField("isSync", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.Rows[0].Cells["quantity"].Value = "8";
+                grid.CurrentCell = grid.Rows[0].Cells["quantity"];
+                var left = new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0);
+                InventoryUi.Call(form, "dgvReceiving_CellEndEdit", null, left);
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "dgvReceiving_CellLeave", null, left));
+                Assert.Equal(new[] { "Quantity is greater than the requested stock. 5.00" }, shown);
+                Assert.Equal(5m, Convert.ToDecimal(grid.Rows[0].Cells["quantity"].Value));
+                Assert.Equal("50.00", grid.Rows[0].Cells["total"].Value);
+            }
+        }
     }
 }

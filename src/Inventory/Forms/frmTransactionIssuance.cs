@@ -834,7 +834,7 @@ namespace Garverel.Inventory.Forms
                     setResultValue(rowindex, item, Barcode);                      
                 }
                 #region checking for Quantity for SR
-                else if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.CurrentCell.ColumnIndex == 5)
+                else if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.CurrentCell.ColumnIndex == this.quantity.Index)
                 {
                     if (isSync)
                     {
@@ -855,6 +855,8 @@ namespace Garverel.Inventory.Forms
                                     MetroMessageBox.Show(mainForm, message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     this.dgvReceiving.Rows[rowindex].Cells["quantity"].Value = Convert.ToDecimal(sr.quantity);
                                     this.dgvReceiving.RefreshEdit();
+                                    // Mono ends the edit (and prices the line) before this runs.
+                                    computeTotalPriceAndConversion(rowindex, rowindex);
                                 }
                             }
                         }
@@ -896,7 +898,7 @@ namespace Garverel.Inventory.Forms
                 #region checking for Quantity for SR
                 if (isSync)
                 {
-                    if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.CurrentCell.ColumnIndex == 5)
+                    if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.CurrentCell.ColumnIndex == this.quantity.Index)
                     {
                         computeQuantityAndPrice(rowindex, price, quantity, conversion);
                     }
