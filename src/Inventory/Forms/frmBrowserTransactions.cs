@@ -53,9 +53,9 @@ namespace GARVEREL.Inventory.Forms
 
         private void searchEnterPress(object sender, KeyEventArgs e)
         {
-            // Enter and Return share one key value, so its name is always "Return"; pressing Enter
-            // runs the same search as the search link.
-            if (e.KeyCode.ToString() == "Return")
+            // Enter and Return share one key value (its name reads "Return" on Windows, "Enter"
+            // under Mono); pressing Enter runs the same search as the search link.
+            if (e.KeyCode == Keys.Return)
             {
                 dgvItems.DataSource = transAdapter.getTransactionsRecord(module, txtSearchKey.Text);
                 hideColumns();
