@@ -170,5 +170,69 @@ namespace GARVEREL.Tests
             Assert.Equal("CLOSED", Db.Scalar("SELECT status FROM iirs0 WHERE transNum=1"));
             Assert.Equal("SR0000000001", Db.Scalar("SELECT invRequestRefence FROM iir00 WHERE reference='RR0000000001'"));
         }
+
+        [Fact]
+        public void TheReceivingScreenReceivesABarcodeLineWithoutAStockRequest()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new frmTransactionReceiving(new Form2()))
+            {
+                form.Show();
+                InventoryUi.Get<ComboBox>(form, "cmbTranstype").SelectedValue = "RR";
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                form.setResultValue(grid.Rows.Add(), "Z0001", "Barcode");
+                Assert.Equal("1.00", grid.Rows[0].Cells["conversion"].Value);
+                InventoryUi.Get<TextBox>(form, "txtCrossReference").Text = "PROD0001";
+                InventoryUi.Get<TextBox>(form, "txtFromWarehouse").Text = "W01";
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "executeSave", true));
+                Assert.Equal(new[] { "Do you want to save this transaction?", "Transaction saved." }, shown);
+            }
+            Assert.Equal(6m, OnHand());
+        }
+
+        [Fact]
+        public void ANewStockCountSheetIsSavedWhileItsCountsAreStillEmpty()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                var cells = grid.Rows[grid.Rows.Add()].Cells;
+                foreach (var c in new[] { "barcode=Z0001", "ItemCode=ZITEM1", "itemDescription=Z Nails", "category=Hardware", "runningQuantity=5", "cost=10.00", "total=50.00", "uomCode=PCS", "conversion=1" })
+                    cells[c.Split('=')[0]].Value = c.Split('=')[1];
+                InventoryUi.Call(form, "computeTotal");
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "ExecuteSaveStockForCounting", true));
+                Assert.Equal(new[] { "Save transaction?", "Stock count saved." }, shown);
+            }
+            Assert.Equal(50m, Convert.ToDecimal(Db.Scalar("SELECT total FROM iisc0 WHERE status='SAVED'")));
+        }
+
+        [Fact]
+        public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("DELETE FROM isrt0"); Db.Exec("DELETE FROM isrt1");
+            Db.Exec("INSERT INTO isrt0 (transNum, reference, transType, toWarehouseCode, toBranchCode, status) VALUES (1, 'SR0000000007', 'ST', 'W02', 'B01', 'OPEN')");
+            Db.Exec("INSERT INTO isrt1 (transNum, itemCode, uomCode, quantity) VALUES (1, 'ZITEM1', 'PCS', 5)");
+            using (var form = new Garverel.Inventory.Forms.frmTransactionIssuance())
+            {
+                form.Show();
+                InventoryUi.Get<Label>(form, "lblSrTransNum").Text = "1";
+                form.getStockRequest();
+                form.GetType().GetField("isSync", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.Rows[0].Cells["quantity"].Value = "8";
+                grid.CurrentCell = grid.Rows[0].Cells["quantity"];
+                var left = new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0);
+                InventoryUi.Call(form, "dgvReceiving_CellEndEdit", null, left);
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "dgvReceiving_CellLeave", null, left));
+                Assert.Equal(new[] { "Quantity is greater than the requested stock. 5.00" }, shown);
+                Assert.Equal(5m, Convert.ToDecimal(grid.Rows[0].Cells["quantity"].Value));
+                Assert.Equal("50.00", grid.Rows[0].Cells["total"].Value);
+            }
+        }
     }
 }
