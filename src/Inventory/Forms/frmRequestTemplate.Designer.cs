@@ -85,7 +85,6 @@ namespace GARVEREL.Inventory.Forms
             this.dgvItems.Columns.Add("accountCode", "Account");
             this.dgvItems.Columns["detailNum"].Visible = false;
             this.dgvItems.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellEndEdit);
-            this.dgvItems.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellLeave);
             this.dgvItems.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvItems_UserDeletingRow);
             // 
             // lblTotal

@@ -110,18 +110,6 @@ namespace GARVEREL.Inventory.Forms
             computeTotal();
         }
 
-        /// <summary>
-        /// Under Mono a barcode typed into the new row reaches the cell only after CellEndEdit has
-        /// run; a line not filled yet is looked up on leaving the cell, as the sibling screens do.
-        /// </summary>
-        private void dgvItems_CellLeave(object sender, DataGridViewCellEventArgs e)
-        {
-            if (dgvItems.IsCurrentCellInEditMode && dgvItems.Columns[e.ColumnIndex].Name == "Barcode" && dgvItems.Rows[e.RowIndex].Cells["ItemCode"].Value == null)
-            {
-                dgvItems_CellEndEdit(sender, e);
-            }
-        }
-
         private void dgvItems_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             int detailNum;

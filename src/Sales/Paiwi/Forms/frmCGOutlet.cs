@@ -64,13 +64,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// <summary>A barcode typed on a row fills the item; an unknown one clears the row.</summary>
         private void dgvItems_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Mono ends the edit of the new row before the row is added (its cells still read
-            // empty): the row is looked up once it has been added.
-            if (dgvItems.Rows[e.RowIndex].IsNewRow)
-            {
-                BeginInvoke(new MethodInvoker(() => { if (!dgvItems.Rows[e.RowIndex].IsNewRow) dgvItems_CellEndEdit(sender, e); }));
-                return;
-            }
             DataGridViewRow row = dgvItems.Rows[e.RowIndex];
             if (dgvItems.Columns[e.ColumnIndex].Name == "Barcode" && row.Cells["Barcode"].Value != null)
             {
