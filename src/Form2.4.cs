@@ -186,10 +186,7 @@ namespace GARVEREL
                 // save from the toolbar.
                 switch (frm.Name)
                 {
-                    // This case label is compared with the child's Name, so it fires only for a
-                    // form named exactly "TransactionReceiving". The Next and Print cases use
-                    // "frmTransactionReceiving" instead.
-                    case "TransactionReceiving": ((frmTransactionReceiving)this.ActiveMdiChild).metroButton1_Click(sender, e); break;
+                    case "frmTransactionReceiving": ((frmTransactionReceiving)this.ActiveMdiChild).metroButton1_Click(sender, e); break;
                     case "frmTransactionIssuance": ((Garverel.Inventory.Forms.frmTransactionIssuance)this.ActiveMdiChild).btnSave_Click(sender, e); break;
                     case "frmItem": ((Garverel.Inventory.Forms.frmItem)this.ActiveMdiChild).btnSave_Click(sender, e); break;
                 }
