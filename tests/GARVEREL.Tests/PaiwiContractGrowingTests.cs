@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GARVEREL.Accounting.Class;
 using GARVEREL.Customer.Class;
@@ -102,6 +103,29 @@ namespace GARVEREL.Tests
                 Assert.Equal("CG0000000001", c("lblReference").Text);
                 Assert.Equal("FD1", ((DataGridView)c("dgvReceiving")).Rows[0].Cells["ItemCode"].Value);
             }
+        }
+
+        [Fact]
+        public void EachLineOfATwoItemContractAndOutletSaleCarriesItsOwnItemsRunningFigures()
+        {
+            Db.Exec("INSERT INTO ii000 (itemCode, itemDescription, runningQuantity, runningValue) VALUES ('FD2', 'Pig Feed', 50, 1500)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, sellingPrice) VALUES ('FD2', 'BAG', 'B-FD2', 1, 30, 35)");
+            Func<decimal, decimal, DataGridView> grid = (fd1, fd2) =>
+            {
+                var dgv = PaiwiData.Grid(fd1);
+                dgv.Rows.Add("B-FD2", "FD2", "Pig Feed", "BAG", fd2, 35m, 30m, fd2 * 35, 1m, 0m, "");
+                return dgv;
+            };
+            Func<string, string> figures = sql => string.Join(" ", Db.Table(sql).Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "/" + r[1]));
+            string err; int transNum;
+
+            Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(NewContract(""), ContractGrowing.transferItemsToList(grid(3, 2), out err), out err, out transNum), err);
+            // FD1: 100 - 3 and 1000 - 3 x 10; FD2: 50 - 2 and 1500 - 2 x 30.
+            Assert.Equal("97.0000/970.0000 48.0000/1440.0000", figures("SELECT runningQty, runningValue FROM sapt1 ORDER BY itemCode"));
+
+            Assert.True(PaiwiOutletTests.Sell("CG-1001", 0, out err, grid(4, 1)) > 0, err);
+            Assert.Equal("93.0000/930.0000 47.0000/1410.0000", figures("SELECT runningQty, runningValue FROM cgo10 ORDER BY itemCode"));
+            Assert.Equal("93.0000/930.0000 47.0000/1410.0000", figures("SELECT runningQuantity, runningValue FROM ii000 ORDER BY itemCode"));
         }
 
         [Fact]

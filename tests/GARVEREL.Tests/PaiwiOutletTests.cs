@@ -13,7 +13,7 @@ namespace GARVEREL.Tests
     {
         public PaiwiOutletTests() { PaiwiData.Reset(); }
 
-        internal static int Sell(string reference, decimal quantity, out string err)
+        internal static int Sell(string reference, decimal quantity, out string err, DataGridView grid = null)
         {
             var trans = new ContractGrowing
             {
@@ -22,7 +22,7 @@ namespace GARVEREL.Tests
                 outletCode = "OUT1", outletName = "Town Outlet", total = quantity * 12
             };
             int transNum;
-            new TransactionAdapterCGOutlet().registerContractGrowing(trans, ContractGrowing.transferItemsToList(PaiwiData.Grid(quantity), out err), out err, out transNum);
+            new TransactionAdapterCGOutlet().registerContractGrowing(trans, ContractGrowing.transferItemsToList(grid ?? PaiwiData.Grid(quantity), out err), out err, out transNum);
             return transNum;
         }
 

@@ -187,6 +187,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
             foreach (var Trans in iIssuance)
             {
+                unitCost = 0;
+                RQ = 0;
                 // The line quantity is written to both runningQuantity and quantity through the
                 // same @quantity parameter.
                 dbconfig.Execute_Tsql(@"INSERT INTO cgo10 (runningQuantity,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,cost,sellingPrice,feedsdiscount,Total,conversion,idUser,runningQty,runningValue) VALUES (@quantity,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@cost,@sellingPrice,@discount,@Total,@conversion,@idUser,@runningQty,@runningValue)", dbconfig.conn);
@@ -206,14 +208,13 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
                 if (quatityOperator == "-")
                 {
-                    // RQ is never reset between lines, so each line's running quantity also adds
-                    // every earlier line's figure. For example, line one with stock 100 and 2
-                    // units at conversion 10 gives 80; line two with stock 50 and 1 unit at
-                    // conversion 5 gives 80 + 50 - 5 = 125.
+                    // RQ starts again on each line from its own item's stock. For example, line
+                    // one with stock 100 and 2 units at conversion 10 gives 80; line two with
+                    // stock 50 and 1 unit at conversion 5 gives 50 - 5 = 45.
                     RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
-                    // unitCost accumulates the same way as RQ: each line adds its item's running
-                    // value less quantity times the small-unit cost on top of the earlier lines'
-                    // totals. That total is what is passed to updateRunningQuantity.
+                    // unitCost is worked out the same way as RQ: the item's running value less
+                    // quantity times the small-unit cost. That is what is passed to
+                    // updateRunningQuantity.
                     unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.costSmUnit) * -1;
                 }
                 else
@@ -542,6 +543,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             decimal RQ = 0;
             foreach (var Trans in receiving)
             {
+                unitCost = 0;
+                RQ = 0;
                 if (Trans.detailNum > 0)
                 {
 
@@ -569,8 +572,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@discount", Trans.iuom.discount);
                 dbconfig.cmd.Parameters.AddWithValue("@Total", Trans.detailTotal);
                 dbconfig.cmd.Parameters.AddWithValue("@conversion", Trans.iuom.conversion);
-                // This always subtracts, regardless of operator, and accumulates across lines just
-                // like insertDetailSalesInvoice.
+                // This always subtracts, regardless of operator, and each line starts from its own
+                // item's figures just like insertDetailSalesInvoice.
                 RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
                 unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.costSmUnit) * -1;
 

@@ -257,6 +257,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             decimal _totalQty = 0.00M;
             foreach (ContractGrowing item in iIssuance)
             {
+                _totalCost = 0.00M;
+                _totalQty = 0.00M;
                 dbconfig.Execute_Tsql("INSERT INTO `sapt1` (" +
                                       "`runningQuantity`, `barcode`,`transNum`,`itemCode`,`itemDescription`,`uomCode`,`uomDescription`," +
                                       "`quantity`,`cost`,`sellingPrice`,`feedsdiscount`,`Total`,`conversion`,`idUser`,`runningQty`,`runningValue`)" +
@@ -279,12 +281,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
                 if (quatityOperator == "-")
                 {
-                    // Each line's running quantity is cumulative across the loop: it adds this
-                    // item's stored runningQuantity to the previous line's total. Two lines of the
-                    // same item with runningQuantity 100, conversion 10 and quantity 2 under "-"
-                    // give 80, then 80 + 100 - 20 = 160, not 60.
+                    // Each line's running quantity starts again from its own item's stored
+                    // runningQuantity: 100 in stock, conversion 10 and quantity 2 under "-" give 80.
                     _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
-                    // Running value follows the same cumulative pattern using the smallest-unit
+                    // Running value follows the same pattern using the smallest-unit
                     // cost. With runningValue 500, costSmUnit 5 and quantity 2 under "-", the
                     // first line stores 490.
                     _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.costSmUnit * -1);
@@ -318,7 +318,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                         {
                             // The quantity passed is in the smallest unit, quantity times
                             // conversion; 3 units at conversion 12 moves 36. The cost passed is
-                            // the cumulative running value, not this line's own cost.
+                            // this line's running value, not its own cost.
                             itemError = transAdapter.updateRunningQuantity(dbconfig.conn, item.item.description, item.item.itemCode, quatityOperator, item.iuom.conversion * item.quantity, _totalCost);
                         }
                     }
@@ -618,6 +618,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             decimal _totalQty = 0.00M;
             foreach (ContractGrowing item in receiving)
             {
+                _totalCost = 0.00M;
+                _totalQty = 0.00M;
                 // A detailNum above zero identifies an existing line to update; zero or below
                 // inserts a new line for this transNum.
                 if (item.detailNum > 0)
@@ -655,7 +657,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@Total", item.detailTotal);
                 dbconfig.cmd.Parameters.AddWithValue("@conversion", item.iuom.conversion);
                 // On update the running figures always subtract, whatever the transaction type's
-                // operand, and they accumulate across lines just as on insert.
+                // operand, and each line starts from its own item's figures as on insert.
                 _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
                 _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.costSmUnit * -1);
                 dbconfig.cmd.Parameters.AddWithValue("@runningQty", _totalQty);
