@@ -232,9 +232,9 @@ namespace GARVEREL
         }
         private void lnkLock_Click(object sender, EventArgs e)
         {
-            // The login form is shown modally, so the main window stays blocked until it is
-            // closed.
-            frmlogin.ShowDialog();
+            // The login form is shown modally, so the main window stays blocked until the user
+            // logs in again: Cancel or closing it shows it anew.
+            while (frmlogin.ShowDialog() != DialogResult.OK) { }
         }
 
         private void uOMToolStripMenuItem_Click(object sender, EventArgs e)

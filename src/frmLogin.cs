@@ -124,6 +124,8 @@ namespace GARVEREL
                     idUser = null;
                     return;
                 }
+                // The lock screen is shown again by the same form: it must not keep the password.
+                txtPassword.Clear();
                 DialogResult = DialogResult.OK;
                 Close();
             }

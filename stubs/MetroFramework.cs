@@ -62,6 +62,14 @@ namespace MetroFramework.Forms
             base.SetVisibleCore(value);
             if (!value && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
         }
+
+        // On Windows ShowDialog starts with no dialog result, so a form shown again and closed
+        // gives Cancel; Mono keeps the result of the last time it was shown.
+        public new DialogResult ShowDialog()
+        {
+            DialogResult = DialogResult.None;
+            return base.ShowDialog();
+        }
     }
 }
 

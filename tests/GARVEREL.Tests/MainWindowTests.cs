@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -82,16 +83,25 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void LockAsksTheSameUserToLogInAgain()
+        public void LockAsksTheSameUserToLogInAgainAndCancelDoesNotUnlock()
         {
             var main = Open("ADMINISTRATOR");
             try
             {
-                var shown = Ui.Modal(() => Ui.Get<ToolStripButton>(main, "tspLock").PerformClick(), DialogResult.Cancel);
-                Assert.Single(shown);
                 var login = Ui.Get<frmLogin>(main, "frmlogin");
+                int shown = 0;
+                // The first time the lock screen is cancelled; the second time the password is given.
+                login.VisibleChanged += (s, e) =>
+                {
+                    if (!login.Visible) return;
+                    if (++shown == 1) login.BeginInvoke((Action)(() => Ui.Click(login, "btnCancel_Click")));
+                    else login.BeginInvoke((Action)(() => { Ui.Set(login, "txtPassword", "admin123"); Ui.Click(login, "btnLogin_Click"); }));
+                };
+                Ui.Get<ToolStripButton>(main, "tspLock").PerformClick();
+                Assert.Equal(2, shown);
                 Assert.Equal("ADMINISTRATOR", Ui.Get<Control>(login, "txtUsername").Text);
                 Assert.False(Ui.Get<Control>(login, "txtUsername").Enabled);
+                Assert.Equal("", Ui.Get<Control>(login, "txtPassword").Text);
             }
             finally { Close(main); }
         }
