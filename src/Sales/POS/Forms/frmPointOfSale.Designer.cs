@@ -815,10 +815,10 @@ namespace GARVEREL.Sales.POS.Forms
             this.label17.Size = new System.Drawing.Size(440, 2);
             this.label17.Name = "label17";
             this.metroPanel5.Controls.Add(this.label17);
-            this.metroPanel6.Location = new System.Drawing.Point(5, 650);
+            this.metroPanel6.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.metroPanel6.Size = new System.Drawing.Size(450, 100);
             this.metroPanel6.Name = "metroPanel6";
-            this.metroPanel3.Controls.Add(this.metroPanel6);
+            this.metroPanel1.Controls.Add(this.metroPanel6);
             this.btnNew.Location = new System.Drawing.Point(5, 5);
             this.btnNew.Size = new System.Drawing.Size(85, 28);
             this.btnNew.Name = "btnNew";
@@ -955,7 +955,7 @@ namespace GARVEREL.Sales.POS.Forms
             this.btnPayment.MouseHover += new System.EventHandler(this.btnPayment_MouseHover);
             this.metroButton12.Click += new System.EventHandler(this.metroButton12_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1360, 760);
             this.Controls.Add(this.metroPanel1);
             this.Controls.Add(this.metroPanel3);
