@@ -232,8 +232,8 @@ INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posType, accountCode, withCreditLimit, withSignatory, employeeOnly, withOrderSlip, allowNoEffectInventory) VALUES
   ('SI', 'Cash Invoice', 'POS', 0, '-', 'Cash', '1120', 0, 0, 0, 0, 1),
   ('CI', 'Charge Invoice', 'POS', 0, '-', 'Non Cash', '1121', 1, 1, 0, 0, 0),
-  ('CT', 'Chit', 'POS', 0, '-', 'Non Cash', '1122', 0, 1, 1, 0, 0),
-  ('CO', 'Cola', 'POS', 0, '-', 'Non Cash', '1122', 0, 1, 1, 1, 0),
+  ('CT', 'Chit', 'POS', 0, '-', 'Non Cash', '1122', 1, 1, 1, 0, 0),
+  ('CO', 'Cola', 'POS', 0, '-', 'Non Cash', '1122', 1, 1, 1, 1, 0),
   ('OP', '4S Credit Program', 'POS', 0, '-', 'Non Cash', '1123', 0, 1, 0, 0, 0),
   ('AP', 'Agri Production Loan', 'POS', 0, '-', 'Non Cash', '1124', 0, 1, 0, 0, 0),
   ('EC', 'Expanded Credit Line', 'POS', 0, '-', 'Non Cash', '1125', 0, 1, 0, 0, 0),

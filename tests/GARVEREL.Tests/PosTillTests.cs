@@ -165,6 +165,26 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ChitPickedFromTheSetupFindsTheEmployeeByTheirChitAccount()
+        {
+            Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");
+            Db.Exec("INSERT INTO hei00 (employeeId, lastName, firstName, memberID) VALUES ('E-01', 'Cruz', 'Pedro', 'M-001')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, creditLimit, chargeAmount, status) VALUES ('E-01', 'CT-01', 'CT', 1000, 0, 1)");
+            var till = OpenTill();
+            using (var pick = new frmSelectTransaction(0))
+            {
+                pick.Show();
+                var grid = (DataGridView)pick.Controls.Find("dgvTransactions", true)[0];
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CT").Cells["transType"];
+                Call(pick, "btnSelect_Click", null, EventArgs.Empty);
+            }
+            var seen = PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "E-01"; Call(till, "setGetCustomer"); }, till);
+            Assert.True("CT-01" == till.Controls.Find("lblAccountNumber", true)[0].Text, string.Join("|", seen));
+            Assert.Equal("E-01", till.Controls.Find("lblEmployeeCode", true)[0].Text);
+            Close(till);
+        }
+
+        [Fact]
         public void SignatoryByFingerprintWaitsForTheReader()
         {
             var till = OpenTill();
