@@ -81,6 +81,7 @@ namespace GARVEREL.Tests
                 Assert.Equal(1, lines.Rows.Count);
                 Assert.Equal(3m, lines.Rows[0]["quantity"]);
                 Assert.Equal("BR1", Db.Scalar("SELECT branchCode FROM hct00 WHERE employeeID='T-E9'"));
+                Assert.Equal("tester", Db.Scalar("SELECT idUser FROM hct00 WHERE employeeID='T-E9'"));
             }
         }
 

@@ -21,9 +21,9 @@ namespace GARVEREL.HumanResource.Adapter
         private TransactionNumber tnum;
         TransactionAdapter transAdapter;
         /// <summary>
-        /// Every header and line row is stamped with this fixed user value.
+        /// Every header and line row is stamped with the logged-in user.
         /// </summary>
-        private string idUser = "user1";
+        private string idUser = frmLogin.idUser;
 
         /// <summary>
         /// Header and lines are written in one transaction: any failure rolls back all of them,
