@@ -14,7 +14,7 @@ fi
 bash db/start.sh --fresh
 # The stand-in web services (stubs/SporkServer.py) on 127.0.0.1:8765, as the api00 seed rows say.
 python3 stubs/SporkServer.py 2>/dev/null & SPORK=$!
-trap 'kill $SPORK 2>/dev/null' EXIT
+trap 'kill $SPORK 2>/dev/null || true' EXIT
 export MONO_IOMAP=all
 xvfb-run -a dotnet test tests/GARVEREL.Tests/GARVEREL.Tests.csproj -v q -clp:NoSummary 2>&1 | grep -vE "warning (MSB|NU)[0-9]+" | tee .db/test.log
 status="${PIPESTATUS[0]}"
