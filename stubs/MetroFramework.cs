@@ -156,7 +156,8 @@ namespace MetroFramework.Controls
 
         // Windows makes the new row a real row once it is edited, so CellEndEdit reads the typed
         // value; Mono adds the next new row only after CellEndEdit, and until then the edited cell
-        // reads empty. Here the next new row is added first, as Mono's own EndEdit then would.
+        // reads empty. Here the next new row is added first, as Mono's own EndEdit then would; a
+        // row added to a data source is committed to it, as Windows does once the row is validated.
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
             endedEdit = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
@@ -166,8 +167,54 @@ namespace MetroFramework.Controls
                 typeof(DataGridView).GetField("new_row_editing", flags).SetValue(this, false);
                 typeof(DataGridView).GetField("editing_row", flags).SetValue(this, null);
                 typeof(DataGridView).GetMethod("PrepareEditingRow", flags).Invoke(this, new object[] { true, false });
+                if (DataSource != null) BindingContext[DataSource, DataMember].EndCurrentEdit();
             }
             base.OnCellEndEdit(e);
+        }
+
+        // A grid over a data source, under Mono: taking out the new row while it is current (to add
+        // or cancel its item) moves the current cell, and leaving the new row cancels it once more
+        // and moves onto a next new row, which adds another item; and the data source reports a
+        // committed new item as added a second time, which gave it a second row. As on Windows, the
+        // current cell here leaves a new row that is being taken out without cancelling it again,
+        // only the user's own move onto the new row adds an item, and an item has one row.
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        private int moving;
+        private CurrencyManager boundList;
+
+        private CurrencyManager BoundList
+        {
+            get { return Type.GetType("Mono.Runtime") != null && DataSource != null ? (CurrencyManager)BindingContext[DataSource, DataMember] : null; }
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            CurrencyManager list = BoundList;
+            if (list != null && CurrentCell != null && CurrentCell.RowIndex >= list.Count && (bool)typeof(DataGridView).GetField("new_row_editing", Private).GetValue(this))
+                typeof(DataGridView).GetField("currentCell", Private).SetValue(this, null);
+            moving++;
+            try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+            finally { moving--; }
+        }
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (moving < 2 || BoundList == null) base.OnUserAddedRow(e);
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (boundList != null) boundList.ListChanged -= OnBoundListChanged;
+            boundList = BoundList;
+            if (boundList != null) boundList.ListChanged += OnBoundListChanged;
+            base.OnDataBindingComplete(e);
+        }
+
+        private void OnBoundListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (DataSource == null) return;
+            bool newRow = typeof(DataGridView).GetField("editing_row", Private).GetValue(this) != null;
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && Rows.Count - (newRow ? 1 : 0) > boundList.Count) Rows.RemoveAt(boundList.Count);
         }
 
         protected override void OnCellLeave(DataGridViewCellEventArgs e)

@@ -116,16 +116,26 @@ namespace GARVEREL.Tests
                 f.Show();
                 ((CheckBox)ctl(f, "chkActive")).Checked = true;
                 ctl(f, "txtPastDue").Text = "Your account is past due.";
-                ((DataTable)((DataGridView)ctl(f, "dgvCodeNums")).DataSource).Rows.Add("C-77");
+                // Two codes typed on the grid's new row, as a user enters them.
+                var grid = (DataGridView)ctl(f, "dgvCodeNums");
+                foreach (string code in new[] { "C-77", "C-78" })
+                {
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = code;
+                    grid.EndEdit();
+                }
                 f.save();
             }
             Assert.True(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().search("ssms0", "s0")[0].active);
             Assert.True(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().validateCodeNum("ssms1", "C-77"));
+            Assert.True(new GARVEREL.Systems.Setup.Adapter.SmsAdapter().validateCodeNum("ssms1", "C-78"));
             Assert.Equal("Your account is past due.", new GARVEREL.Systems.Setup.Adapter.NotificationAdapter().getMessage("PastDue"));
             using (var f = new GARVEREL.Systems.Administation.Forms.frmSmsConfiguration())
             {
                 f.Show();
                 Assert.Equal("C-77", ((DataTable)((DataGridView)ctl(f, "dgvCodeNums")).DataSource).Rows[0]["codeNum"]);
+                Assert.Equal("C-78", ((DataTable)((DataGridView)ctl(f, "dgvCodeNums")).DataSource).Rows[1]["codeNum"]);
                 ((CheckBox)ctl(f, "chkActive")).Checked = false;
                 f.save();
             }
