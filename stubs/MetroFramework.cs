@@ -99,6 +99,18 @@ namespace MetroFramework.Controls
         }
 
         public MetroTextButton CustomButton { get; }
+
+        // Mono raises Leave on the box that holds the focus when its screen is only activated (on
+        // opening, and when the main window gives the focus back to it after a message box has
+        // closed); Windows raises none, and a box shown from Leave came back each time it closed.
+        // The box is left when its form's active control is another one.
+        protected override void OnLeave(EventArgs e)
+        {
+            Control focused = TopLevelControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null) focused = ((ContainerControl)focused).ActiveControl;
+            if (focused != this) base.OnLeave(e);
+        }
+
         public MetroTextBoxSize FontSize { get; set; }
         public MetroTextBoxWeight FontWeight { get; set; }
         public string PromptText { get; set; }
