@@ -394,6 +394,29 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void JournalVoucherCreditCellOpensOnAnOrdinaryAccountAndADebitLocksIt()
+        {
+            using (var frm = new GARVEREL.Finance.Forms.frmJournalVoucher())
+            {
+                frm.Show();
+                var grid = Fin.Get<DataGridView>(frm, "dgvJV");
+                Action<int, string, string> type = (row, column, text) =>
+                {
+                    grid.Focus(); grid.CurrentCell = grid.Rows[row].Cells[column];
+                    Assert.True(grid.BeginEdit(true), column + " of row " + row + " is read-only");
+                    grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit();
+                };
+                type(0, "accountCode", "1020");
+                type(0, "debit", "100");
+                Assert.True(grid.Rows[0].Cells["credit"].ReadOnly);
+                type(1, "accountCode", "1010");
+                type(1, "credit", "100");
+                Assert.Equal("Cash on Hand", grid.Rows[1].Cells["accountName"].Value);
+                Assert.Equal("100.00", Fin.Get<TextBox>(frm, "txtTotalCredit").Text);
+            }
+        }
+
+        [Fact]
         public void BalancedJournalVoucherIsSavedAndFoundInTheBrowser()
         {
             var header = new JV { TransDate = DateTime.Now, Remarks = "test voucher", Total = 100 };

@@ -378,14 +378,9 @@ namespace GARVEREL.Finance.Forms
         {
             if (dgvJV.CurrentRow.Cells[2].EditedFormattedValue.ToString() == "212010000000000")
             {
-                // For this account code the credit cell is forced editable. On every other code,
-                // credit is made read-only again, which also overrides what enableDisableDebit
-                // chose.
+                // For this account code the credit cell is forced editable. On every other code
+                // the credit cell keeps what the edit above chose.
                 dgvJV.CurrentRow.Cells[6].ReadOnly = false;
-            }
-            else
-            {
-                dgvJV.CurrentRow.Cells[6].ReadOnly = true;
             }
         }
         /// <summary>
