@@ -156,6 +156,30 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ManualReconciliationMovesThePaidToDateOfTheJournalVoucherLine()
+        {
+            Db.Exec("DELETE FROM cci00 WHERE memberId='T-M2'");
+            Db.Exec("DELETE FROM fjv00 WHERE transNum=9911");
+            Db.Exec("DELETE FROM fjv10 WHERE transNum=9911");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-M2', 'Rey', 'Lim')");
+            Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate) VALUES (9911, 'JV-T1', 500, NOW())");
+            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, memberId, debit, credit) VALUES (9911, '1126', 'T-M2', 500, 0), (9911, '1010', '', 0, 500)");
+            using (var frm = new GARVEREL.Finance.Forms.frmManualRecon())
+            {
+                frm.clearForm();
+                Fin.Get<TextBox>(frm, "txtMemberId").Text = "T-M2";
+                Fin.Call(frm, "txtMemberId_Leave", frm, EventArgs.Empty);
+                Fin.Get<DataGridView>(frm, "dgvRecon").Rows[0].Cells["reconAmount"].Value = "500";
+                Assert.Contains("Manual Reconciliation Saved!", Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click")));
+                Assert.Equal(new object[] { 500m, "CLOSED", 0m, "OPEN" }, Db.Table("SELECT paidtodate, status FROM fjv10 WHERE transNum=9911 ORDER BY debit DESC").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+
+                Fin.Get<TextBox>(frm, "txtRemarks").Text = "wrong amount";
+                Fin.Call(frm, "mnuCancel_Click", frm, EventArgs.Empty);
+            }
+            Assert.Equal(new object[] { 0m, "OPEN" }, Db.Table("SELECT paidtodate, status FROM fjv10 WHERE transNum=9911 AND debit>0").Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void DcprEndingBalanceIsRunOncePerDay()
         {
             Db.Exec("INSERT INTO fdcpr (opDate, paymentCode, amount) VALUES (NOW() - INTERVAL 1 DAY, 'CASH', 1000)");

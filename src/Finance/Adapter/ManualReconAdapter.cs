@@ -96,15 +96,16 @@ namespace GARVEREL.Finance.Adapter
         private void UpdateCIPaidToDate(MySqlConnection conn, String reconReference, decimal reconAmount)
         {
             dbConfig.cmd.Parameters.Clear();
-            // The first two characters of the reference pick the table: JV goes to fjv00, CI and
+            // The first two characters of the reference pick the table: JV goes to fjv10, CI and
             // FS to sapt0, RC to sapr0. Any other prefix leaves every document untouched. A
             // reference shorter than two characters makes Substring throw.
             if (reconReference.Substring(0, 2) == "JV")
             {
                 // MySQL applies single-table SET assignments left to right, so the status test
-                // already sees the new paidtodate. For example, with total 1000, paidtodate 600
+                // already sees the new paidtodate. For example, with debit 1000, paidtodate 600
                 // and an amount of 400, paidtodate becomes 1000 and the status becomes CLOSED.
-                dbConfig.Execute_Tsql("update fjv00 set paidtodate=paidtodate+@amountToReconcile, status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@reference", dbConfig.conn);
+                // The lines are those GetOpenRCCI lists under the reference.
+                dbConfig.Execute_Tsql("update fjv10 set paidtodate=paidtodate+@amountToReconcile, status=(if(paidtodate=debit,'CLOSED','OPEN')) where transNum in (select transNum from fjv00 where reference=@reference) and accountCode in (SELECT configValue FROM ssgs0 where configName in ('FEED_SUBSIDY_ACCOUNT','CHARGE_INVOICE_ACCOUNT'))", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@reference", reconReference);
                 dbConfig.cmd.Parameters.AddWithValue("@amountToReconcile", reconAmount);
                 dbConfig.cmd.ExecuteNonQuery();
@@ -332,7 +333,7 @@ namespace GARVEREL.Finance.Adapter
                 // Because of the left-to-right SET order, status is recomputed from the reduced
                 // paidtodate, so a CLOSED document goes back to OPEN once it is no longer fully
                 // paid.
-                dbConfig.Execute_Tsql("update fjv00 set paidtodate=paidtodate-@amount, status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@reference", dbConfig.conn);
+                dbConfig.Execute_Tsql("update fjv10 set paidtodate=paidtodate-@amount, status=(if(paidtodate=debit,'CLOSED','OPEN')) where transNum in (select transNum from fjv00 where reference=@reference) and accountCode in (SELECT configValue FROM ssgs0 where configName in ('FEED_SUBSIDY_ACCOUNT','CHARGE_INVOICE_ACCOUNT'))", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@reference", reconReference);
                 dbConfig.cmd.Parameters.AddWithValue("@amount", reconAmount);
                 dbConfig.cmd.ExecuteNonQuery();

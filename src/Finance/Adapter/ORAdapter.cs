@@ -856,9 +856,9 @@ namespace GARVEREL.Finance.Adapter
                         if (i.CrossReference != string.Empty && i.CrossReference.Substring(0, 2) == "JV")
                         {
                             // Single-table update: status is evaluated after paidtodate is reduced
-                            // in the same statement.
-                            dbConfig.Execute_Tsql("update fjv00 set paidtodate=paidtodate-@amount, " +
-                            "status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@reference", dbConfig.conn);
+                            // in the same statement. The line is the debit the releases list reads.
+                            dbConfig.Execute_Tsql("update fjv10 set paidtodate=paidtodate-@amount, " +
+                            "status=(if(paidtodate=debit,'CLOSED','OPEN')) where transNum in (select transNum from fjv00 where reference=@reference) and debit>0", dbConfig.conn);
                             dbConfig.cmd.Parameters.AddWithValue("@reference", i.CrossReference);
                             dbConfig.cmd.Parameters.AddWithValue("@amount", i.Amount);
                             dbConfig.cmd.ExecuteNonQuery();
