@@ -139,9 +139,9 @@ INSERT IGNORE INTO sst00 (transType, description, module, series) VALUES ('LR', 
 INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
   ('1-1301', 'Loans Receivable - Current'), ('1-1302', 'Loans Receivable - Past Due'),
   ('4-1101', 'Interest Income - Loans Current'), ('4-1102', 'Interest Income - Loans Past Due'),
-  ('4-1201', 'Penalties on Loans');
+  ('4-1201', 'Penalties on Loans'), ('4-1301', 'Service Charges on Loans'), ('4-1302', 'Notarial Fees on Loans');
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('LOAN_MATURITY_NOTIF_INTRVL', '30'),
-  ('LOAN_PENALTY_ACCOUNT_CODE', '4-1201');
+  ('LOAN_PENALTY_ACCOUNT_CODE', '4-1201'), ('SERVICE_CHARGE_ACCOUNT_CODE', '4-1301'), ('NOTARIAL_FEE_ACCOUNT', '4-1302');
 INSERT IGNORE INTO slr00 (requirementNum, requirementDesc) VALUES (1, 'Valid ID'), (2, 'Barangay Clearance'), (3, 'Land Title');
 INSERT IGNORE INTO slcl0 (collateralNum, collateralDesc) VALUES (1, 'Land Title'), (2, 'Vehicle');
 

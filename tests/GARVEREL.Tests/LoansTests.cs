@@ -194,6 +194,22 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanPaymentPutsTheServiceChargeAndNotarialFeeOnTheirOwnAccounts()
+        {
+            Db.Exec("DELETE FROM fp100 WHERE crossReference = 'LR8'");
+            Db.Exec("UPDATE sllts SET transType = 'AP', withMonthlyPayment = 1 WHERE ltNum = 1");
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, approvalDate, lastPaymentDate, maturityDate, ltNum, approvedAmount, balance, terms, status, accountCode, outstandingServiceCharge, outstandingNotarialFee) " +
+                "VALUES (1, 'LR8', 'LT-1', 'Ana B Cruz', NOW(), NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 20000, 20000, 6, 'OPEN', '1-1301', 400, 150)");
+            Fin.LogIn("frmLoanPayment");
+            var f = new frmLoanPayment();
+            f.Show();
+            Ui.Set(f, "txtMemberId", "LT-1"); Ui.Set(f, "txtCrossReference", "LR8");
+            Ui.Call(f, "browseLoanAccount");
+            var pay = Ui.Get<DataGridView>(f, "dgvPayment").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null);
+            Assert.Equal(new[] { "S:4-1301:400.00", "N:4-1302:150.00" }, pay.Where(r => "SN".Contains((string)r.Cells[4].Value)).Select(r => r.Cells[4].Value + ":" + r.Cells[0].Value + ":" + r.Cells[2].Value));
+        }
+
+        [Fact]
         public void CollateralAndBatchAreSavedAndBrowsed()
         {
             var c = new frmCollateral();
