@@ -12,6 +12,7 @@ namespace GARVEREL.Tests
     {
         public InvestmentTests()
         {
+            Fin.LogIn("frmInvestmentProject");
             foreach (var t in new[] { "inp00", "inai0", "inai1", "inb00", "int00", "inroi" }) Db.Exec("DELETE FROM " + t);
             Db.Exec("UPDATE sst00 SET series = 0 WHERE module = 'Investment'");
             Db.Exec("DELETE FROM cci00 WHERE memberId = 'IV-1'");
@@ -54,6 +55,7 @@ namespace GARVEREL.Tests
             var ia = Db.Table("SELECT * FROM inai0").Rows[0];
             Assert.Equal("01-01-00001", ia["investmentNumber"]);
             Assert.Equal("OPEN", ia["status"]);
+            Assert.Equal("B01", ia["branchCode"]);
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM inai1 WHERE inaNum = @0", ia["inaNum"]));
             Assert.Equal("SON", Db.Scalar("SELECT relationship FROM inb00 WHERE investmentNumber = '01-01-00001' AND firstName = 'Dino'"));
             Assert.Contains("SPOUSE", new GARVEREL.Systems.DAO.RelationshipAdapter().getRelationshipAutocomplete().Cast<string>());

@@ -73,7 +73,7 @@ namespace GARVEREL.Investment.Forms
                     ia.Status = "OPEN";
                     ia.Partial = chkPartial.Checked;
                     ia.IdUser = "jdoe"; // temporary.
-                    ia.BranchCode = "test"; //temporary
+                    ia.BranchCode = frmLogin.company.segment.bsegment.branch.branchCode;
                     ia.Origin = txtOrigin.Text;
                     List<Beneficiaries> lb = new List<Beneficiaries>();
                     foreach (DataGridViewRow row in dgvBeneficiaries.Rows)
