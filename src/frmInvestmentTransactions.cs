@@ -680,13 +680,15 @@ namespace GARVEREL
                     it = new InvestmentTransaction();
                     it.ia = new InvestmentAccount();
                     it.ci = new Customers(); 
+                    it.ci.member = new Member();
+                    it.ia.ip = new InvestmentProject();
                     if (dr.Cells[0].Value != null)
                     {
                         it.TransNum = Int32.Parse(txtTransNum.Text);
                         it.ci.member.MemberId = txtMemberId.Text.ToString();
                         it.ia.InvestmentNumber = dr.Cells[1].Value.ToString();
-                        it.TransType = dr.Cells[2].Value.ToString();
-                        it.Amount = Decimal.Parse(dr.Cells[3].Value.ToString());
+                        it.TransType = dr.Cells[3].Value.ToString();
+                        it.Amount = Decimal.Parse(dr.Cells[4].Value.ToString());
                         it.CrossReference = dr.Cells[0].Value.ToString();
                         it.Remarks = remarks;
                         listInvestmentTransaction.Add(it);
@@ -702,17 +704,19 @@ namespace GARVEREL
         }
 
         /// <summary>
-        /// Builds the form's right-click menu with Previous and Next. It is called again after each
-        /// record load and replaces the earlier menu.
+        /// Builds the form's right-click menu with Previous, Next and Cancel. It is called again
+        /// after each record load and replaces the earlier menu.
         /// </summary>
         private void ShowContextMenu()
         {
             ContextMenuStrip cms = new ContextMenuStrip();
             ToolStripMenuItem md1 = new ToolStripMenuItem("Previous");
             ToolStripMenuItem md2 = new ToolStripMenuItem("Next");
+            ToolStripMenuItem md3 = new ToolStripMenuItem("Cancel");
             md1.Click += new EventHandler(mnuPrevious_Click);
             md2.Click += new EventHandler(mnuNext_Click);
-            cms.Items.AddRange(new ToolStripItem[] { md1, md2 });
+            md3.Click += new EventHandler(mnuCancel_Click);
+            cms.Items.AddRange(new ToolStripItem[] { md1, md2, md3 });
             this.ContextMenuStrip = cms;
         }
 

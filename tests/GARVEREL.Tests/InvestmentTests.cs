@@ -104,6 +104,32 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoadedDepositIsCancelledFromTheRightClickMenu()
+        {
+            Account(0);
+            Ui.Modal(() => Ui.Click(Transaction("Deposit", "60000"), "cmdSave_Click"), DialogResult.Yes);
+            var f = new frmInvestmentTransactions();
+            f.Show();
+            Ui.Set(f, "txtTransNum", "1");
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var c = Application.OpenForms.OfType<frmCancellation>().FirstOrDefault();
+                if (c == null) return;
+                Ui.Set(c, "txtRemarks", "entered twice");
+                Ui.Get<Button>(c, "cmdOk").PerformClick();
+            };
+            timer.Start();
+            f.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancel").PerformClick();
+            timer.Stop();
+
+            var cd = Db.Table("SELECT amount, crossReference, remarks FROM int00 WHERE transType = 'CD'").Rows[0];
+            Assert.Equal(new object[] { -60000m, "ID0000000001", "entered twice" }, cd.ItemArray);
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT cancelled FROM int00 WHERE transType = 'ID'")));
+            Assert.Equal(0m, Db.Scalar("SELECT accountBalance FROM inai0"));
+        }
+
+        [Fact]
         public void InterestIsComputedPostedAndTransferredToCapital()
         {
             Account(100000);
