@@ -12,6 +12,7 @@ namespace GARVEREL.Tests
     {
         public InvestmentTests()
         {
+            Fin.LogIn("frmInvestmentProject");
             foreach (var t in new[] { "inp00", "inai0", "inai1", "inb00", "int00", "inroi" }) Db.Exec("DELETE FROM " + t);
             Db.Exec("UPDATE sst00 SET series = 0 WHERE module = 'Investment'");
             Db.Exec("DELETE FROM cci00 WHERE memberId = 'IV-1'");
@@ -54,6 +55,7 @@ namespace GARVEREL.Tests
             var ia = Db.Table("SELECT * FROM inai0").Rows[0];
             Assert.Equal("01-01-00001", ia["investmentNumber"]);
             Assert.Equal("OPEN", ia["status"]);
+            Assert.Equal("B01", ia["branchCode"]);
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM inai1 WHERE inaNum = @0", ia["inaNum"]));
             Assert.Equal("SON", Db.Scalar("SELECT relationship FROM inb00 WHERE investmentNumber = '01-01-00001' AND firstName = 'Dino'"));
             Assert.Contains("SPOUSE", new GARVEREL.Systems.DAO.RelationshipAdapter().getRelationshipAutocomplete().Cast<string>());
@@ -99,6 +101,32 @@ namespace GARVEREL.Tests
             var rows = ((DataTable)Ui.Get<DataGridView>(ledger, "dgvLedger").DataSource).Rows;
             Assert.Equal(new[] { 60000m, 0m }, rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["Deposit"])));
             Assert.Equal(10000m, Convert.ToDecimal(rows[1]["Withdraw"]));
+        }
+
+        [Fact]
+        public void LoadedDepositIsCancelledFromTheRightClickMenu()
+        {
+            Account(0);
+            Ui.Modal(() => Ui.Click(Transaction("Deposit", "60000"), "cmdSave_Click"), DialogResult.Yes);
+            var f = new frmInvestmentTransactions();
+            f.Show();
+            Ui.Set(f, "txtTransNum", "1");
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var c = Application.OpenForms.OfType<frmCancellation>().FirstOrDefault();
+                if (c == null) return;
+                Ui.Set(c, "txtRemarks", "entered twice");
+                Ui.Get<Button>(c, "cmdOk").PerformClick();
+            };
+            timer.Start();
+            f.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancel").PerformClick();
+            timer.Stop();
+
+            var cd = Db.Table("SELECT amount, crossReference, remarks FROM int00 WHERE transType = 'CD'").Rows[0];
+            Assert.Equal(new object[] { -60000m, "ID0000000001", "entered twice" }, cd.ItemArray);
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT cancelled FROM int00 WHERE transType = 'ID'")));
+            Assert.Equal(0m, Db.Scalar("SELECT accountBalance FROM inai0"));
         }
 
         [Fact]
