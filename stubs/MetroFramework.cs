@@ -167,6 +167,9 @@ namespace MetroFramework.Controls
                 typeof(DataGridView).GetField("editing_row", flags).SetValue(this, null);
                 typeof(DataGridView).GetMethod("PrepareEditingRow", flags).Invoke(this, new object[] { true, false });
             }
+            // The picked text that Mono keeps on ending a combo cell's edit is put back as its value.
+            object kept = ComboItem(e.ColumnIndex, this[e.ColumnIndex, e.RowIndex].Value, true);
+            if (kept != null) this[e.ColumnIndex, e.RowIndex].Value = kept;
             base.OnCellEndEdit(e);
         }
 
@@ -197,6 +200,56 @@ namespace MetroFramework.Controls
             if (Type.GetType("Mono.Runtime") == null || e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             ContextMenuStrip menu = this[e.ColumnIndex, e.RowIndex].GetInheritedContextMenuStrip(e.RowIndex);
             if (menu != null && menu != ContextMenuStrip) menu.Show(this, PointToClient(Cursor.Position));
+        }
+
+        // Mono rebinds a grid whenever its binding context changes, bound or not; the first combo
+        // editor of a form makes the form's context, so an unbound grid's edit ended there and its
+        // current cell moved to the first row. Windows rebinds only a bound grid.
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            var binding = typeof(DataGridView).GetField("is_binding", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            bool rebinds = Type.GetType("Mono.Runtime") == null || DataSource != null || (bool)binding.GetValue(this);
+            if (!rebinds) binding.SetValue(this, true);
+            try { base.OnBindingContextChanged(e); }
+            finally { if (!rebinds) binding.SetValue(this, false); }
+        }
+
+        // A combo column bound to a list shows on Windows its DisplayMember, keeps its ValueMember
+        // and opens the editor on the cell's own item; Mono shows and keeps the picked text and
+        // opens the editor on the list's current item.
+        private object ComboItem(int column, object key, bool byDisplay)
+        {
+            var combo = column >= 0 && key != null && Type.GetType("Mono.Runtime") != null ? Columns[column] as DataGridViewComboBoxColumn : null;
+            var list = combo == null || string.IsNullOrEmpty(combo.DisplayMember) || string.IsNullOrEmpty(combo.ValueMember) ? null : ListBindingHelper.GetList(combo.DataSource) as System.Collections.IList;
+            if (list == null) return null;
+            foreach (object item in list)
+            {
+                var properties = System.ComponentModel.TypeDescriptor.GetProperties(item);
+                object display = properties.Find(combo.DisplayMember, true).GetValue(item), value = properties.Find(combo.ValueMember, true).GetValue(item);
+                if (Convert.ToString(byDisplay ? display : value) == key.ToString()) return byDisplay ? value : display;
+            }
+            return null;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            object shown = e.FormattingApplied ? null : ComboItem(e.ColumnIndex, e.Value, false);
+            if (shown != null) e.Value = shown;
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            var editor = e.Control as ComboBox;
+            if (editor != null && editor.DataSource != null && Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's bound combo follows its list's position, which the first -1 moves to the
+                // first item; the second then stays.
+                editor.SelectedIndex = -1;
+                editor.SelectedIndex = -1;
+                editor.Text = Convert.ToString(CurrentCell.FormattedValue);
+            }
+            base.OnEditingControlShowing(e);
         }
     }
 

@@ -43,7 +43,7 @@ namespace GARVEREL.Tests
             Ui.Call(frm, "txtTotal_Leave", frm, EventArgs.Empty);
             Ui.Set(frm, "txtPaidBy", "Fe Go");
 
-            // The payment-means dialog opens modal: pick CASH in it (it fills the amount due) and save.
+            // The payment-means dialog opens modal: pick Cash in it (it fills the amount due) and save.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -51,10 +51,10 @@ namespace GARVEREL.Tests
                 if (means == null) return;
                 timer.Stop();
                 var grid = Ui.Get<DataGridView>(means, "dgvPaymentMeans");
-                grid.Rows.Add();
                 grid.CurrentCell = grid.Rows[0].Cells["paymentName"];
-                grid.Rows[0].Cells["paymentName"].Value = "CASH";
-                Ui.Call(means, "dgvPaymentMeans_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Cash";
+                grid.EndEdit();
                 texts.AddRange(Ui.Modal(() => Ui.Click(means, "cmdSave_Click"), DialogResult.Yes));
             };
             timer.Start();

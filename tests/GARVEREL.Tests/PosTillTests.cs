@@ -74,9 +74,15 @@ namespace GARVEREL.Tests
             if (!answered.Add(f)) return true;
             if (f is GARVEREL.ModalPopUp.frmOtherPayment)
             {
-                var pay = (GARVEREL.ModalPopUp.frmOtherPayment)f;
-                pay.dgvOtherPayment.Rows.Add("CASH", null, "100", "", "", "", "");
-                pay.dgvOtherPayment.Rows.Add("CHECK", "BK1", "150", "CHK-7", DateTime.Today.ToShortDateString(), "", "");
+                var grid = ((GARVEREL.ModalPopUp.frmOtherPayment)f).dgvOtherPayment;
+                foreach (var entry in new[] { "0|paymentName|Cash", "0|amount|100", "1|paymentName|Check", "1|bankCode|Bank One", "1|amount|150", "1|checkNumber|CHK-7", "1|checkDate|" + DateTime.Today.ToShortDateString() })
+                {
+                    var part = entry.Split('|');
+                    grid.CurrentCell = grid.Rows[int.Parse(part[0])].Cells[part[1]];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = part[2];
+                    grid.EndEdit();
+                }
                 PosTests.Press(f, "btnPay_Click");
                 return true;
             }
@@ -116,7 +122,9 @@ namespace GARVEREL.Tests
             CloseOtherThreadsWindows();
             var transNum = Db.Scalar("SELECT transNum FROM sapt0 WHERE memberId='M-001' AND transType='SI'");
             Assert.Equal(250m, Db.Scalar("SELECT amountTendered FROM sapt0 WHERE transNum=@0", transNum));
-            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("SELECT COUNT(DISTINCT paymentCode) FROM ftp00 WHERE transNum=@0", transNum)));
+            Assert.Equal("BK1", Db.Scalar("SELECT bankCode FROM ftp00 WHERE transNum=@0 AND paymentCode='CHECK'", transNum));
+            // 250 tendered on 200: the cash row and the 50 change given back in cash.
+            Assert.Equal(50m, Db.Scalar("SELECT SUM(amount) FROM ftp00 WHERE transNum=@0 AND paymentCode='CASH'", transNum));
             Close(till);
         }
 
