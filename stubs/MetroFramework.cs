@@ -185,6 +185,7 @@ namespace MetroFramework.Controls
         // while its column is read-only, so the column is unlocked for the moment the edit begins.
         public override bool BeginEdit(bool selectAll)
         {
+            AddItemForNewRow();
             DataGridViewColumn column = CurrentCell?.OwningColumn;
             if (Type.GetType("Mono.Runtime") == null || column == null || !column.ReadOnly || CurrentCell.ReadOnly) return base.BeginEdit(selectAll);
             column.ReadOnly = false;
@@ -212,6 +213,67 @@ namespace MetroFramework.Controls
             if (!rebinds) binding.SetValue(this, true);
             try { base.OnBindingContextChanged(e); }
             finally { if (!rebinds) binding.SetValue(this, false); }
+        }
+
+        // Windows raises DefaultValuesNeeded when the user enters the new row, Mono never (it
+        // raises UserAddedRow then). On a bound grid Mono also adds the list's item then, dropping
+        // its new row while the current cell is on it, which lost the item before, added a second
+        // one, or looped on leaving the row untouched: there the item is added when the new row's
+        // first edit begins, as Windows keeps only an edited new row.
+        private bool addingItem;
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            if (mono && DataSource != null && !addingItem) return;
+            base.OnUserAddedRow(e);
+            if (mono && CurrentRow != null) OnDefaultValuesNeeded(new DataGridViewRowEventArgs(CurrentRow));
+        }
+
+        private void AddItemForNewRow()
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var editing = typeof(DataGridView).GetField("new_row_editing", flags);
+            if (Type.GetType("Mono.Runtime") == null || DataSource == null || CurrentCell == null || CurrentCell.RowIndex != NewRowIndex || (bool)editing.GetValue(this)) return;
+            int column = CurrentCell.ColumnIndex;
+            enteringNewRow = false;
+            BindingContext[DataSource, DataMember].EndCurrentEdit();
+            typeof(DataGridView).GetMethod("RemoveEditingRow", flags).Invoke(this, null);
+            editing.SetValue(this, true);
+            addingItem = true;
+            try { OnUserAddedRow(new DataGridViewRowEventArgs(null)); }
+            finally { addingItem = false; }
+            CurrentCell = this[column, NewRowIndex];
+        }
+
+        // Entering a bound grid's new row, Mono moves the list to the row's index, which the list
+        // puts back on its last item, and the current cell then went back to that item's row.
+        private bool enteringNewRow;
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (enteringNewRow && rowIndex != NewRowIndex) return false;
+            bool entering = Type.GetType("Mono.Runtime") != null && DataSource != null && rowIndex >= 0 && rowIndex == NewRowIndex;
+            if (entering) enteringNewRow = true;
+            try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+            finally { if (entering) enteringNewRow = false; }
+        }
+
+        // Mono's DataView tells of an added item again when it is kept, and Mono's grid then adds
+        // a row that has no item (deleting it threw): that row is dropped.
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            var list = Type.GetType("Mono.Runtime") != null ? (CurrencyManager)BindingContext[DataSource, DataMember] : null;
+            if (list != null) { list.ListChanged -= DropRowWithoutItem; list.ListChanged += DropRowWithoutItem; }
+            base.OnDataBindingComplete(e);
+        }
+
+        private void DropRowWithoutItem(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            bool newRow = typeof(DataGridView).GetField("editing_row", flags).GetValue(this) != null;
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && DataSource != null && sender == BindingContext[DataSource, DataMember] && Rows.Count - (newRow ? 1 : 0) > ((CurrencyManager)sender).Count)
+                typeof(DataGridViewRowCollection).GetMethod("RemoveInternal", flags).Invoke(Rows, new object[] { Rows[Rows.Count - 1] });
         }
 
         // A combo column bound to a list shows on Windows its DisplayMember, keeps its ValueMember

@@ -212,16 +212,28 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void ChargeAccountOfAMemberIsSavedActiveWithItsLimit()
+        public void ChargeAccountOfAMemberIsEnteredOnTheCreditLimitScreenAndSavedActive()
         {
             Db.Exec("DELETE FROM acl00 WHERE memberId='T-C3'");
-            var clc = new GARVEREL.Accounting.Adapter.CreditLimitController();
-            Assert.Contains("CI", clc.GetTransTypeSetup(false).Select(s => s.TransType));
-            var account = new GARVEREL.Accounting.Class.CreditLimitModel { MemberID = "T-C3", AccountNumber = "CL-T3", TransType = "CI", CreditLimitValue = 5000, AccountCode = "1100", BranchCode = "B01", ChargeType = "Member", InterestRate = 12, Terms = 30, InterestAccount = "1100" };
-            Assert.True(clc.SaveTransaction(new List<GARVEREL.Accounting.Class.CreditLimitModel> { account }));
-            var saved = clc.GetCreditLimit("T-C3", true).Single();
-            Assert.Equal(5000m, saved.CreditLimitValue);
-            Assert.Equal("ACTIVE", saved.Status);
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-C3', 'Dina', 'Uy')");
+            var frm = new GARVEREL.Accounting.Forms.frmCreditLimit();
+            frm.Show();
+            Fin.Get<Control>(frm, "txtMemberId").Text = "T-C3";
+            Fin.Call(frm, "Find");
+            // The new row gets its account number and branch when it is entered, as on Windows.
+            var grid = Fin.Get<DataGridView>(frm, "dgvView");
+            foreach (var cell in new[] { "TTYPE=CI", "CHARGE_TYPE=COLLATERALIZED", "CREDIT_LIMIT=5000" })
+            {
+                grid.CurrentCell = grid.Rows[0].Cells[cell.Split('=')[0]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = cell.Split('=')[1];
+                grid.EndEdit();
+            }
+            Assert.Contains("Saved", Ui.Modal(() => Fin.Call(frm, "Save"), DialogResult.Yes));
+            frm.Dispose();
+            var saved = new GARVEREL.Accounting.Adapter.CreditLimitController().GetCreditLimit("T-C3", true).Single();
+            Assert.Equal(new object[] { "CI", 5000m, "B01", "ACTIVE" }, new object[] { saved.TransType, saved.CreditLimitValue, saved.BranchCode, saved.Status });
+            Assert.Matches("^[0-9]{10}$", saved.AccountNumber);
         }
 
         [Fact]
