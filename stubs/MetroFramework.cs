@@ -167,10 +167,21 @@ namespace MetroFramework.Controls
                 typeof(DataGridView).GetField("editing_row", flags).SetValue(this, null);
                 typeof(DataGridView).GetMethod("PrepareEditingRow", flags).Invoke(this, new object[] { true, false });
             }
-            // The picked text that Mono keeps on ending a combo cell's edit is put back as its value.
-            object kept = ComboItem(e.ColumnIndex, this[e.ColumnIndex, e.RowIndex].Value, true);
-            if (kept != null) this[e.ColumnIndex, e.RowIndex].Value = kept;
+            // The picked text that Mono keeps on ending a combo cell's edit is put back as its
+            // value; an edit that picked nothing (Mono keeps "") leaves the value as on Windows.
+            DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
+            object kept = ComboItem(e.ColumnIndex, cell.Value, true);
+            bool unpicked = Type.GetType("Mono.Runtime") != null && "".Equals(cell.Value) && (Columns[e.ColumnIndex] as DataGridViewComboBoxColumn)?.DataSource != null;
+            if (kept != null || unpicked) cell.Value = unpicked ? valueBeforeEdit : kept;
             base.OnCellEndEdit(e);
+        }
+
+        private object valueBeforeEdit;
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            valueBeforeEdit = this[e.ColumnIndex, e.RowIndex].Value;
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
