@@ -189,6 +189,12 @@ namespace MetroFramework.Controls
                 typeof(DataGridView).GetMethod("PrepareEditingRow", flags).Invoke(this, new object[] { true, false });
                 if (DataSource != null) BindingContext[DataSource, DataMember].EndCurrentEdit();
             }
+            // The picked text that Mono keeps on ending a combo cell's edit is put back as its
+            // value; an edit that picked nothing (Mono keeps "") leaves the value as on Windows.
+            DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
+            object kept = ComboItem(e.ColumnIndex, cell.Value, true);
+            bool unpicked = Type.GetType("Mono.Runtime") != null && "".Equals(cell.Value) && (Columns[e.ColumnIndex] as DataGridViewComboBoxColumn)?.DataSource != null;
+            if (kept != null || unpicked) cell.Value = unpicked ? valueBeforeEdit : kept;
             base.OnCellEndEdit(e);
         }
 
@@ -217,9 +223,13 @@ namespace MetroFramework.Controls
             finally { moving--; }
         }
 
+        // Windows also raises DefaultValuesNeeded when the user enters the new row, Mono never (it
+        // raises UserAddedRow then).
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if (moving < 2 || BoundList == null) base.OnUserAddedRow(e);
+            if (moving >= 2 && BoundList != null) return;
+            base.OnUserAddedRow(e);
+            if (Type.GetType("Mono.Runtime") != null && CurrentRow != null) OnDefaultValuesNeeded(new DataGridViewRowEventArgs(CurrentRow));
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -235,6 +245,14 @@ namespace MetroFramework.Controls
             if (DataSource == null) return;
             bool newRow = typeof(DataGridView).GetField("editing_row", Private).GetValue(this) != null;
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && Rows.Count - (newRow ? 1 : 0) > boundList.Count) Rows.RemoveAt(boundList.Count);
+        }
+
+        private object valueBeforeEdit;
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            valueBeforeEdit = this[e.ColumnIndex, e.RowIndex].Value;
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
@@ -264,6 +282,56 @@ namespace MetroFramework.Controls
             if (Type.GetType("Mono.Runtime") == null || e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             ContextMenuStrip menu = this[e.ColumnIndex, e.RowIndex].GetInheritedContextMenuStrip(e.RowIndex);
             if (menu != null && menu != ContextMenuStrip) menu.Show(this, PointToClient(Cursor.Position));
+        }
+
+        // Mono rebinds a grid whenever its binding context changes, bound or not; the first combo
+        // editor of a form makes the form's context, so an unbound grid's edit ended there and its
+        // current cell moved to the first row. Windows rebinds only a bound grid.
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            var binding = typeof(DataGridView).GetField("is_binding", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            bool rebinds = Type.GetType("Mono.Runtime") == null || DataSource != null || (bool)binding.GetValue(this);
+            if (!rebinds) binding.SetValue(this, true);
+            try { base.OnBindingContextChanged(e); }
+            finally { if (!rebinds) binding.SetValue(this, false); }
+        }
+
+        // A combo column bound to a list shows on Windows its DisplayMember, keeps its ValueMember
+        // and opens the editor on the cell's own item; Mono shows and keeps the picked text and
+        // opens the editor on the list's current item.
+        private object ComboItem(int column, object key, bool byDisplay)
+        {
+            var combo = column >= 0 && key != null && Type.GetType("Mono.Runtime") != null ? Columns[column] as DataGridViewComboBoxColumn : null;
+            var list = combo == null || string.IsNullOrEmpty(combo.DisplayMember) || string.IsNullOrEmpty(combo.ValueMember) ? null : ListBindingHelper.GetList(combo.DataSource) as System.Collections.IList;
+            if (list == null) return null;
+            foreach (object item in list)
+            {
+                var properties = System.ComponentModel.TypeDescriptor.GetProperties(item);
+                object display = properties.Find(combo.DisplayMember, true).GetValue(item), value = properties.Find(combo.ValueMember, true).GetValue(item);
+                if (Convert.ToString(byDisplay ? display : value) == key.ToString()) return byDisplay ? value : display;
+            }
+            return null;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            object shown = e.FormattingApplied ? null : ComboItem(e.ColumnIndex, e.Value, false);
+            if (shown != null) e.Value = shown;
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            var editor = e.Control as ComboBox;
+            if (editor != null && editor.DataSource != null && Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's bound combo follows its list's position, which the first -1 moves to the
+                // first item; the second then stays.
+                editor.SelectedIndex = -1;
+                editor.SelectedIndex = -1;
+                editor.Text = Convert.ToString(CurrentCell.FormattedValue);
+            }
+            base.OnEditingControlShowing(e);
         }
     }
 
