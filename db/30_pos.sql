@@ -225,10 +225,14 @@ INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
   ('1120', 'Accounts Receivable - Trade'), ('1121', 'Accounts Receivable - Charge'),
   ('1122', 'Accounts Receivable - Employees'), ('1123', 'Accounts Receivable - Credit Program'),
   ('1124', 'Loans Receivable - Agri Production'), ('1125', 'Loans Receivable - Expanded Credit Line'),
-  ('1126', 'Accounts Receivable - Feeds Subsidy'), ('1127', 'Penalty Income - Feeds Subsidy');
--- The feeds subsidy ledger reads its receivable account and penalty rate and account from here.
+  ('1126', 'Accounts Receivable - Feeds Subsidy'), ('1127', 'Penalty Income - Feeds Subsidy'),
+  ('1128', 'Interest Income - Charge Invoice'), ('1129', 'Penalty Income - Credit Program');
+-- The feeds subsidy ledger reads its receivable account and penalty rate and account from here;
+-- the charge invoice and credit program ledgers, the JV's open items and manual reconciliation theirs.
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
-  ('FS_PENALTY_RATE', '0'), ('FEED_SUBSIDY_ACCOUNT', '1126'), ('FS_PENALTY_ACCOUNT', '1127');
+  ('FS_PENALTY_RATE', '0'), ('FEED_SUBSIDY_ACCOUNT', '1126'), ('FS_PENALTY_ACCOUNT', '1127'),
+  ('CHARGE_INVOICE_ACCOUNT', '1121'), ('CI_INTEREST_RATE', '0'), ('CI_INTEREST_ACCOUNT', '1128'),
+  ('CP_PENALTY_RATE', '0'), ('CP_PENALTY_ACCOUNT', '1129');
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posType, accountCode, withCreditLimit, withSignatory, employeeOnly, withOrderSlip, allowNoEffectInventory) VALUES
   ('SI', 'Cash Invoice', 'POS', 0, '-', 'Cash', '1120', 0, 0, 0, 0, 1),
   ('CI', 'Charge Invoice', 'POS', 0, '-', 'Non Cash', '1121', 1, 1, 0, 0, 0),

@@ -271,7 +271,8 @@ CREATE TABLE IF NOT EXISTS arev1 (
 -- Seed: the cash, check and gift check accounts the payment modes and the DCPR need, and the
 -- series of this part's documents.
 INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES
-  (1, '1010', 'Cash on Hand'), (2, '1020', 'Cash in Bank'), (3, '1030', 'Checks on Hand'), (4, '1040', 'Gift Checks');
+  (1, '1010', 'Cash on Hand'), (2, '1020', 'Cash in Bank'), (3, '1030', 'Checks on Hand'), (4, '1040', 'Gift Checks'),
+  (5, '1050', 'Due To/From Inter-Branch');
 INSERT IGNORE INTO fpm00 (paymentCode, paymentName, accountCode, allowChange, hierarchy) VALUES
   ('CASH', 'Cash', '1010', 1, 1), ('CHECK', 'Check', '1030', 0, 2), ('Gift Check', 'Gift Check', '1040', 0, 3);
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUES
@@ -291,3 +292,5 @@ INSERT INTO ssnm0 (name, message) SELECT 'PastDue', 'As of @DATEASOF your balanc
 UPDATE sst00 SET memberOrBranchCreditLimit = 1, withOR = 1, transTypeLedger = '''CI''' WHERE transType = 'CI';
 -- Interest discount (percent) a charge-invoice payment reads; none by default.
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('INTEREST_DISCOUNT', '0');
+-- Account of a payment for another branch's charges (payment, JV and its invoice browser).
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES ('INTER_BRANCH_ACCOUNT', '1050');

@@ -190,6 +190,11 @@ INSERT IGNORE INTO sst00 (transType, description, module, series, operand) VALUE
   ('TI', 'Time Interest', 'Time Deposit', 0, '1'),
   ('TW', 'Time Withdraw', 'Time Deposit', 0, '-1'),
   ('TR', 'Renew', 'Time Deposit', 0, '1');
+-- The accounts a JV line posts to savings as a deposit or withdrawal, or as savings interest.
+INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
+  ('2-1101', 'Savings Deposits'), ('2-1102', 'Interest on Savings Deposits');
+INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
+  ('SAVINGS_ACCOUNT', '2-1101'), ('SAVINGS_INTEREST_ACCOUNT', '2-1102');
 
 INSERT IGNORE INTO slsdt (num, prefix, depositorType, code, series, active, OpeningBalance, MinBalToComputeInterest, maintainingBalance) VALUES
   (1, 'RS', 'REGULAR SAVINGS', 'RS', 0, 1, 100, 1000, 100),
