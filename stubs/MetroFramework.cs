@@ -265,9 +265,19 @@ namespace MetroFramework.Controls
 
         // Windows edits a cell unlocked (ReadOnly = false) in a read-only column; Mono refuses it
         // while its column is read-only, so the column is unlocked for the moment the edit begins.
+        // Windows also gives a combo column's list to the cells of the rows already there; Mono
+        // only to rows added afterwards, so a cell takes its column's list when its edit begins.
         public override bool BeginEdit(bool selectAll)
         {
             DataGridViewColumn column = CurrentCell?.OwningColumn;
+            var comboCell = CurrentCell as DataGridViewComboBoxCell;
+            var comboColumn = column as DataGridViewComboBoxColumn;
+            if (Type.GetType("Mono.Runtime") != null && comboCell != null && comboColumn != null && comboCell.DataSource != comboColumn.DataSource)
+            {
+                comboCell.DataSource = comboColumn.DataSource;
+                comboCell.DisplayMember = comboColumn.DisplayMember;
+                comboCell.ValueMember = comboColumn.ValueMember;
+            }
             if (Type.GetType("Mono.Runtime") == null || column == null || !column.ReadOnly || CurrentCell.ReadOnly) return base.BeginEdit(selectAll);
             column.ReadOnly = false;
             try { return base.BeginEdit(selectAll); }
