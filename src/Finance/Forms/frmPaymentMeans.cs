@@ -399,7 +399,8 @@ namespace GARVEREL.Finance.Forms
                 dgvPaymentMeans.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.LightGray;
                 dgvPaymentMeans.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
 
-                if (!onPreviewPayment)
+                // A saved payment opened for viewing (viewOn) has no lines to look the contact up by.
+                if (!onPreviewPayment && !viewOn)
                 {
                     foreach (OR p in paymentList)
                     {
