@@ -309,6 +309,12 @@ namespace GARVEREL.Finance.Forms
                     paymentList.Add(line);
                     intlist.Where(c => c.crossReference == line.CrossReference).ToList().ForEach(c => c.isCheck = true);
                 }
+                // With no history in this branch there is no invoice to check: the principal goes
+                // on one line of the inter-branch account read when the payment was allowed.
+                if (allowPaymentNoHistory && decimal.Parse(txtPrincipalPayment.Text) > 0)
+                {
+                    paymentList.Add(setValuesForPaymentLine(py, interBranchAccountCode, interBranchAccountName, decimal.Parse(txtPrincipalPayment.Text), string.Empty, "P"));
+                }
                 if (decimal.Parse(txtInterestPayment.Text) > 0)
                 {
                     paymentList.Add(setValuesForPaymentLine(py, lblInterestAccount.Text, lblInterestAccountName.Text, decimal.Parse(txtInterestPayment.Text), string.Empty, "I"));
