@@ -222,7 +222,7 @@ CREATE TABLE IF NOT EXISTS ssbir (
 -- Seed rows: the POS transaction types with their series and receivable accounts, the
 -- feeds subsidy account series and the BIR sales invoice series.
 INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
-  ('1120', 'Accounts Receivable - Trade'), ('1121', 'Accounts Receivable - Charge'),
+  ('1120', 'Accounts Receivable - Trade'), ('112010000000001', 'Accounts Receivable - Charge'),
   ('1122', 'Accounts Receivable - Employees'), ('1123', 'Accounts Receivable - Credit Program'),
   ('1124', 'Loans Receivable - Agri Production'), ('1125', 'Loans Receivable - Expanded Credit Line'),
   ('1126', 'Accounts Receivable - Feeds Subsidy'), ('1127', 'Penalty Income - Feeds Subsidy'),
@@ -231,18 +231,18 @@ INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
 -- the charge invoice and credit program ledgers, the JV's open items and manual reconciliation theirs.
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
   ('FS_PENALTY_RATE', '0'), ('FEED_SUBSIDY_ACCOUNT', '1126'), ('FS_PENALTY_ACCOUNT', '1127'),
-  ('CHARGE_INVOICE_ACCOUNT', '1121'), ('CI_INTEREST_RATE', '0'), ('CI_INTEREST_ACCOUNT', '1128'),
+  ('CHARGE_INVOICE_ACCOUNT', '112010000000001'), ('CI_INTEREST_RATE', '0'), ('CI_INTEREST_ACCOUNT', '1128'),
   ('CP_PENALTY_RATE', '0'), ('CP_PENALTY_ACCOUNT', '1129');
 INSERT IGNORE INTO sst00 (transType, description, module, series, operand, posType, accountCode, withCreditLimit, withSignatory, employeeOnly, withOrderSlip, allowNoEffectInventory) VALUES
   ('SI', 'Cash Invoice', 'POS', 0, '-', 'Cash', '1120', 0, 0, 0, 0, 1),
-  ('CI', 'Charge Invoice', 'POS', 0, '-', 'Non Cash', '1121', 1, 1, 0, 0, 0),
+  ('CI', 'Charge Invoice', 'POS', 0, '-', 'Non Cash', '112010000000001', 1, 1, 0, 0, 0),
   ('CT', 'Chit', 'POS', 0, '-', 'Non Cash', '1122', 1, 1, 1, 0, 0),
   ('CO', 'Cola', 'POS', 0, '-', 'Non Cash', '1122', 1, 1, 1, 1, 0),
   ('OP', '4S Credit Program', 'POS', 0, '-', 'Non Cash', '1123', 0, 1, 0, 0, 0),
   ('AP', 'Agri Production Loan', 'POS', 0, '-', 'Non Cash', '1124', 0, 1, 0, 0, 0),
   ('EC', 'Expanded Credit Line', 'POS', 0, '-', 'Non Cash', '1125', 0, 1, 0, 0, 0),
   ('FS', 'Feeds Subsidy', 'POS', 0, '-', 'Non Cash', '1126', 0, 1, 0, 0, 0),
-  ('CD', 'Cancel Document', 'POS', 0, '+', 'Non Cash', '1121', 1, 0, 0, 0, 0),
+  ('CD', 'Cancel Document', 'POS', 0, '+', 'Non Cash', '112010000000001', 1, 0, 0, 0, 0),
   ('FA', 'Feeds Subsidy Account', 'Sales', 0, '0', NULL, '1126', 0, 0, 0, 0, 0);
 INSERT INTO ssbir (transType, Prefix, Series)
   SELECT 'Sales Invoice', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ssbir WHERE transType = 'Sales Invoice');

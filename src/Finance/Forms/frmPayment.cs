@@ -306,6 +306,8 @@ namespace GARVEREL.Finance.Forms
                     line.Balance = decimal.Parse(dr.Cells["balance"].Value.ToString());
                     line.IntComputed = Convert.ToInt32(dr.Cells["intcomputed"].Value);
                     line.isCheck = true;
+                    // A JV charge on the charge account is paid by its voucher's transaction number.
+                    if (line.CrossReference.StartsWith("JV")) line.TransNum = Convert.ToInt32(((System.Data.DataTable)new JVAdapter().getTransactions(line.CrossReference)).Rows[0]["Transaction number"]);
                     paymentList.Add(line);
                     intlist.Where(c => c.crossReference == line.CrossReference).ToList().ForEach(c => c.isCheck = true);
                 }
