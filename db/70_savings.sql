@@ -196,8 +196,10 @@ INSERT IGNORE INTO aca00 (accountCode, accountName) VALUES
 INSERT IGNORE INTO ssgs0 (configName, configValue) VALUES
   ('SAVINGS_ACCOUNT', '2-1101'), ('SAVINGS_INTEREST_ACCOUNT', '2-1102');
 
+-- A JV line on the savings account finds its depositor's type by the first three characters of the
+-- account id (code-branch-series), so the regular savings code has three letters.
 INSERT IGNORE INTO slsdt (num, prefix, depositorType, code, series, active, OpeningBalance, MinBalToComputeInterest, maintainingBalance) VALUES
-  (1, 'RS', 'REGULAR SAVINGS', 'RS', 0, 1, 100, 1000, 100),
+  (1, 'RS', 'REGULAR SAVINGS', 'RSD', 0, 1, 100, 1000, 100),
   (2, 'TD', 'TIME DEPOSIT', 'TD', 0, 1, 10000, 0, 0);
 
 INSERT INTO slss0 (depositorType, minAmount, maxAmount, minMonth, maxMonth, interest, active)

@@ -59,14 +59,14 @@ namespace GARVEREL.Tests
             using (var f = Application("T-M1"))
             {
                 id = Ctl<TextBox>(f, "txtdepositorId").Text;
-                Assert.Equal("RS-01-0001", id);
+                Assert.Equal("RSD-01-0001", id);
                 Assert.Equal("JUAN", Ctl<TextBox>(f, "txtFirstName").Text);
                 Ctl<DataGridView>(f, "dgvBenefiaciary").Rows.Add("Cruz", "Pedro", "Reyes", new DateTime(2010, 2, 1).ToShortDateString(), "Son");
                 Assert.Null(Run(f, "Save"));
             }
             Assert.Equal("TARLAC", Db.Scalar(Db.Main, "SELECT city FROM slsa0 WHERE depositorID=@0 AND memberID='T-M1' AND depositorType='REGULAR SAVINGS'", id));
             Assert.Equal("Son", Db.Scalar(Db.Main, "SELECT relationship FROM slsa2 WHERE depositorID=@0 AND firstName='Pedro'", id));
-            Assert.Equal(1, Db.Scalar("SELECT series FROM slsdt WHERE code='RS'"));
+            Assert.Equal(1, Db.Scalar("SELECT series FROM slsdt WHERE code='RSD'"));
 
             using (var f = new frmApplication())
             {

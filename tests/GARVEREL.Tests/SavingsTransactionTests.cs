@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using GARVEREL.BELNEZO.Savings.Controller.Transaction;
 using GARVEREL.BELNEZO.Savings.View;
+using GARVEREL.Finance.Adapter;
+using GARVEREL.Finance.Class;
+using GARVEREL.Finance.Classes;
 using Xunit;
 
 namespace GARVEREL.Tests
@@ -92,6 +96,23 @@ namespace GARVEREL.Tests
             Db.Exec("INSERT INTO slsl0 (transNum, transDate, reference, transType, depositorID, deposit, balance, linenumber, pageNumber) VALUES (999001, @0, 'T', 'SD', 'T-RS-4', 1000, 1000, 1, 1)", new DateTime(year, month, 1));
             using (var d = new frmDeposit())
                 Assert.Equal("No interest generate for the last quarter.", Post(d, "T-RS-4", 500));
+        }
+
+        [Fact]
+        public void JournalVoucherCreditOnTheSavingsAccountIsADepositOfItsCrossReferencedDepositor()
+        {
+            Account("RSD-01-9901", balance: 100);
+            var header = new JV { TransDate = DateTime.Now, Remarks = "savings voucher", Total = 500 };
+            var lines = new List<JV>
+            {
+                new JV { AccountCode = "1010", AccountName = "Cash on Hand", Debit = 500, CrossReference = "", refTransType = "", accountNoMember = "", MemberId = "", MemberName = "", Total = 500, Status = "OPEN", TransDate = DateTime.Now },
+                new JV { AccountCode = "2-1101", AccountName = "Savings Deposits", Credit = 500, CrossReference = "RSD-01-9901", refTransType = "", accountNoMember = "", MemberId = "T-M1", MemberName = "JUAN CRUZ", Total = 500, Status = "OPEN", TransDate = DateTime.Now }
+            };
+            bool saved = false;
+            Assert.Empty(Boxes(() => saved = new JVAdapter().SaveJv(lines, header, 0, "", null, new List<JV>(), new List<ARInterest>())));
+            Assert.True(saved);
+            Assert.Equal(600m, Db.Scalar("SELECT runningNetDeposit FROM slsa0 WHERE depositorID='RSD-01-9901'"));
+            Assert.Equal(500m, Db.Scalar("SELECT deposit FROM slsl0 WHERE depositorID='RSD-01-9901' AND transType='SD'"));
         }
     }
 }

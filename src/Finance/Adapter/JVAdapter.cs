@@ -153,8 +153,15 @@ namespace GARVEREL.Finance.Adapter
                     dbConfig.cmd.Parameters.AddWithValue("@TerminalNo", frmLogin.computerName);
                     dbConfig.cmd.ExecuteNonQuery();
 
-
+                    // As in CancelJV, the first three characters of the cross reference choose
+                    // the savings account type; a line on the savings or interest account takes
+                    // the depositor as cross reference and leaves the credit limits alone.
                     if (jvnew.CrossReference != string.Empty)
+                    {
+                        this.at = this.aat.getSpecificAccountType(jvnew.CrossReference.Substring(0, 3), dbConfig.conn);
+                    }
+
+                    if (jvnew.CrossReference != string.Empty && jvnew.AccountCode != savingsAccountCode && jvnew.AccountCode != interestAccount)
                     {
                         if (jvnew.Debit > 0)
                         {
