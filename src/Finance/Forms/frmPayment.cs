@@ -306,8 +306,16 @@ namespace GARVEREL.Finance.Forms
                     line.Balance = decimal.Parse(dr.Cells["balance"].Value.ToString());
                     line.IntComputed = Convert.ToInt32(dr.Cells["intcomputed"].Value);
                     line.isCheck = true;
+                    // A JV charge on the charge account is paid by its voucher's transaction number.
+                    if (line.CrossReference.StartsWith("JV")) line.TransNum = Convert.ToInt32(((System.Data.DataTable)new JVAdapter().getTransactions(line.CrossReference)).Rows[0]["Transaction number"]);
                     paymentList.Add(line);
                     intlist.Where(c => c.crossReference == line.CrossReference).ToList().ForEach(c => c.isCheck = true);
+                }
+                // With no history in this branch there is no invoice to check: the principal goes
+                // on one line of the inter-branch account read when the payment was allowed.
+                if (allowPaymentNoHistory && decimal.Parse(txtPrincipalPayment.Text) > 0)
+                {
+                    paymentList.Add(setValuesForPaymentLine(py, interBranchAccountCode, interBranchAccountName, decimal.Parse(txtPrincipalPayment.Text), string.Empty, "P"));
                 }
                 if (decimal.Parse(txtInterestPayment.Text) > 0)
                 {
