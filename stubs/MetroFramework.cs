@@ -247,6 +247,16 @@ namespace MetroFramework.Controls
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && Rows.Count - (newRow ? 1 : 0) > boundList.Count) Rows.RemoveAt(boundList.Count);
         }
 
+        // Mono takes the new row out when adding is switched off but keeps counting it as being
+        // edited (its CancelEdit looks for the new row once there is none), so switching adding on
+        // again adds no new row and the last filled row is taken for it. Windows ends the new
+        // row's edit as it takes the row out.
+        protected override void OnAllowUserToAddRowsChanged(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && !AllowUserToAddRows) typeof(DataGridView).GetField("new_row_editing", Private).SetValue(this, false);
+            base.OnAllowUserToAddRowsChanged(e);
+        }
+
         private object valueBeforeEdit;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
