@@ -98,6 +98,25 @@ namespace GARVEREL.Tests
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllts"));
         }
 
+        [Fact]
+        public void LoanTypeUpdateAddsARequirementPickedOnANewLine()
+        {
+            Db.Exec("UPDATE sllts SET loanReceivableCodeP = '1-1301', interestIncomeCodeP = '4-1101'");
+            var f = new frmLoanTypeSetup();
+            f.Show();
+            f.mnuNext_Click(null, EventArgs.Empty);
+            var grid = Ui.Get<DataGridView>(f, "dgvRequirements");
+            var loaded = (DataTable)grid.DataSource;
+            loaded.Rows.Add(loaded.NewRow());   // the new line of the loaded type: its num is DBNull
+            grid.CurrentCell = grid.Rows[2].Cells["requirementDesc"];
+            f.frm_PassValue(3, "Land Title");
+            var texts = Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+
+            Assert.Contains("Loan Type Updated!", texts);
+            Assert.Equal(3L, Db.Scalar("SELECT COUNT(*) FROM sllr0 WHERE ltNum = 1"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllr0 WHERE ltNum = 1 AND requirementNum = 3"));
+        }
+
         private frmLoanApplication Application(string memberId, string approved)
         {
             var f = new frmLoanApplication();

@@ -441,7 +441,7 @@ namespace Garverel.Inventory.Forms
                                 item.iuom.cost = decimal.Parse(row.Cells["Cost"].EditedFormattedValue.ToString());
                                 item.iuom.sellingPrice = decimal.Parse(row.Cells["sellingPrice"].EditedFormattedValue.ToString());
                                 item.iuom.markUp = decimal.Parse(row.Cells["markUP"].EditedFormattedValue.ToString());
-                                item.iuom.num = Convert.ToInt32(row.Cells["num"].Value);
+                                item.iuom.num = Convert.IsDBNull(row.Cells["num"].Value) ? 0 : Convert.ToInt32(row.Cells["num"].Value);
                                 item.iuom.active = Boolean.Parse(row.Cells["active"].EditedFormattedValue.ToString());
                                 
                                 listUom.Add(item);

@@ -338,7 +338,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     // column order set in the designer.
                     dgvRequirements.CurrentRow.Cells[1].Value = dr["requirementNum"].ToString();
                     dgvRequirements.CurrentRow.Cells[2].Value = dr["requirementDesc"].ToString();
-                    dgvRequirements.CurrentRow.Cells["num"].Value = dgvRequirements.CurrentRow.Cells["num"].Value ?? "0";
+                    if (Convert.ToString(dgvRequirements.CurrentRow.Cells["num"].Value) == "") dgvRequirements.CurrentRow.Cells["num"].Value = "0";
                 }
             }
             else if (x > 1)
@@ -374,7 +374,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             {
                 dgvRequirements.CurrentRow.Cells["requirementDesc"].Value = requirementDesc;
                 dgvRequirements.CurrentRow.Cells["requirementNum"].Value = requirementNum;
-                dgvRequirements.CurrentRow.Cells["num"].Value = dgvRequirements.CurrentRow.Cells["num"].Value ?? "0";
+                if (Convert.ToString(dgvRequirements.CurrentRow.Cells["num"].Value) == "") dgvRequirements.CurrentRow.Cells["num"].Value = "0";
             }
         }
 
