@@ -257,6 +257,18 @@ namespace MetroFramework.Controls
             base.OnAllowUserToAddRowsChanged(e);
         }
 
+        // Under Mono a row removed from the data source while the current cell is on it can leave
+        // the current cell on the removed row (the grid enters the new row below, whose added item
+        // moves the list's position back onto the row being removed); the next focus change then
+        // throws. Windows puts the current cell on the row that takes the removed one's place.
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            var current = typeof(DataGridView).GetField("currentCell", Private);
+            var cell = (DataGridViewCell)current.GetValue(this);
+            if (cell != null && cell.DataGridView == null) current.SetValue(this, e.RowIndex < Rows.Count ? this[cell.OwningRow.Cells.IndexOf(cell), e.RowIndex] : null);
+            base.OnRowsRemoved(e);
+        }
+
         private object valueBeforeEdit;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
