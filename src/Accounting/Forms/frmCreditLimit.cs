@@ -567,10 +567,13 @@ namespace GARVEREL.Accounting.Forms
         }
         /// <summary>
         /// Columns are removed by name, and only if present, so this can be called whether the grid
-        /// is empty, bound or filled row by row.
+        /// is empty, bound or filled row by row. The sizing a found code's rows were given is put back
+        /// first: Mono sizes every column to its cells when one is added, before the new row has a
+        /// cell for it.
         /// </summary>
         private void ClearTables()
         {
+            dgvView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             if (dgvView.Columns.Contains("ACCOUNT_CODE"))
             {
                 dgvView.Columns.Remove("ACCOUNT_CODE");
