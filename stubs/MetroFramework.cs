@@ -247,6 +247,28 @@ namespace MetroFramework.Controls
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && Rows.Count - (newRow ? 1 : 0) > boundList.Count) Rows.RemoveAt(boundList.Count);
         }
 
+        // Mono takes the new row out when adding is switched off but keeps counting it as being
+        // edited (its CancelEdit looks for the new row once there is none), so switching adding on
+        // again adds no new row and the last filled row is taken for it. Windows ends the new
+        // row's edit as it takes the row out.
+        protected override void OnAllowUserToAddRowsChanged(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && !AllowUserToAddRows) typeof(DataGridView).GetField("new_row_editing", Private).SetValue(this, false);
+            base.OnAllowUserToAddRowsChanged(e);
+        }
+
+        // Under Mono a row removed from the data source while the current cell is on it can leave
+        // the current cell on the removed row (the grid enters the new row below, whose added item
+        // moves the list's position back onto the row being removed); the next focus change then
+        // throws. Windows puts the current cell on the row that takes the removed one's place.
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            var current = typeof(DataGridView).GetField("currentCell", Private);
+            var cell = (DataGridViewCell)current.GetValue(this);
+            if (cell != null && cell.DataGridView == null) current.SetValue(this, e.RowIndex < Rows.Count ? this[cell.OwningRow.Cells.IndexOf(cell), e.RowIndex] : null);
+            base.OnRowsRemoved(e);
+        }
+
         private object valueBeforeEdit;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
