@@ -193,6 +193,53 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ColaSlipRedeemedByItsReferenceIsSavedAsACOSaleAndACashSaleFollowsOnTheSameTill()
+        {
+            Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");
+            Db.Exec("INSERT INTO hei00 (employeeId, lastName, firstName, memberID) VALUES ('E-01', 'Cruz', 'Pedro', 'M-001')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, creditLimit, chargeAmount, status) VALUES ('E-01', 'CO-01', 'CO', 1000, 0, 1)");
+            Db.Exec("DELETE FROM hct10 WHERE transNum=901"); Db.Exec("DELETE FROM hct00 WHERE transNum=901");
+            Db.Exec("INSERT INTO hct00 (transNum, reference, employeeID, Total) VALUES (901, 'COLA000901', 'E-01', 300)");
+            Db.Exec("INSERT INTO hct10 (transNum, barcode, itemCode, uomCode, quantity, sellingPrice, Total, conversion) VALUES (901, 'B-FEED1', 'FEED1', 'BAG', 3, 100, 300, 1)");
+            var till = OpenTill();
+            // A signatory screen builds a till of its own, which hears the type picked and every reference given.
+            new frmSignatory().Dispose();
+            using (var pick = new frmSelectTransaction(0))
+            {
+                pick.Show();
+                var grid = (DataGridView)pick.Controls.Find("dgvTransactions", true)[0];
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CO").Cells["transType"];
+                Call(pick, "btnSelect_Click", null, EventArgs.Empty);
+            }
+            int boxes = 0;
+            Func<Form, bool> answer = f =>
+            {
+                if (!(f is frmColaReference)) return Answer(f);
+                if (!answered.Add(f)) return true;
+                if (++boxes > 1) return false;
+                f.Controls.Find("txtReference", true)[0].Text = "COLA000901";
+                f.BeginInvoke((MethodInvoker)(() => PosTests.Press(f, "btnOk_Click")));
+                return true;
+            };
+            var seen = PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "E-01"; Call(till, "setGetCustomer"); }, answer, till);
+            Assert.Equal(1, boxes);
+            Assert.True("300.00" == till.Controls.Find("lblTotal", true)[0].Text, string.Join("|", seen));
+            PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F9)), answer, till);
+            CloseOtherThreadsWindows();
+            Assert.Equal("COLA000901", Db.Scalar("SELECT colaReference FROM sapt0 WHERE employeeID='E-01' AND transType='CO'"));
+            Assert.Equal(300m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CO-01'"));
+            Assert.Equal(47m, Db.Scalar("SELECT runningQuantity FROM ii000 WHERE itemCode='FEED1'"));
+
+            Call(till, "tsbNew_Click", null, EventArgs.Empty);
+            Customer(till, "M-001");
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            seen = PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F9)), Answer, till);
+            CloseOtherThreadsWindows();
+            Assert.True(Db.Scalar("SELECT amountTendered FROM sapt0 WHERE memberId='M-001' AND transType='SI'") != null, string.Join("|", seen));
+            Close(till);
+        }
+
+        [Fact]
         public void SignatoryByFingerprintWaitsForTheReader()
         {
             var till = OpenTill();

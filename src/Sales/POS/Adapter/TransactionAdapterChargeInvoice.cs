@@ -521,7 +521,7 @@ namespace GARVEREL.Sales.POS.Adapter
         /// </summary>
         private void insertHeaderSalesInvoice(ChargeInvoice trans, MySqlConnection conn, string transCode)
         {
-            dbConfig.Execute_Tsql(@"INSERT INTO sapt0 (accountName,warehouseCode,srDiscount,feedsDiscount,vat,vatExemptSales,vatAmount,accountCode,crossreference,transDate,reference,transNum,transType,memberId,memberName,customerType,Total,amountTendered,segmentCode,businessSegment,branchCode,signatory,idUser,kanegoDiscount, grossTotal, sow,parity, dedDiscount, series, employeeID, EmployeeName, youngCoopID, youngCoopName,allowNoEffectInventory, TerminalNo, AccountNo, status, minnumber, seniorid, lrtype, lrbatch) VALUES (@accountName,@warehouseCode,@srDiscount,@feedsDiscount,@vat,@vatExemptSales,@vatAmount,@accountCode,@crossreference,@transDate,@reference,@transNum,@transType,@memberId,@memberName,@customerType,@Total,@amountTendered,@segmentCode,@businessSegment,@branchCode,@signatory,@idUser,@kanegoDiscount, @grossTotal, @sow,@parity, @dedDiscount, @series, @empID, @empName, @youngID, @youngName,@NoEffectOnInventory, @terminal, @accountNo, @status, @minno, @seniorid, @lrtype, @lrbatch)", dbConfig.conn);
+            dbConfig.Execute_Tsql(@"INSERT INTO sapt0 (accountName,warehouseCode,srDiscount,feedsDiscount,vat,vatExemptSales,vatAmount,accountCode,crossreference,transDate,reference,transNum,transType,memberId,memberName,customerType,Total,amountTendered,segmentCode,businessSegment,branchCode,signatory,idUser,kanegoDiscount, grossTotal, sow,parity, dedDiscount, series, employeeID, EmployeeName, youngCoopID, youngCoopName,allowNoEffectInventory, TerminalNo, AccountNo, status, minnumber, seniorid, lrtype, lrbatch, colaReference) VALUES (@accountName,@warehouseCode,@srDiscount,@feedsDiscount,@vat,@vatExemptSales,@vatAmount,@accountCode,@crossreference,@transDate,@reference,@transNum,@transType,@memberId,@memberName,@customerType,@Total,@amountTendered,@segmentCode,@businessSegment,@branchCode,@signatory,@idUser,@kanegoDiscount, @grossTotal, @sow,@parity, @dedDiscount, @series, @empID, @empName, @youngID, @youngName,@NoEffectOnInventory, @terminal, @accountNo, @status, @minno, @seniorid, @lrtype, @lrbatch, @colaReference)", dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
             dbConfig.cmd.Parameters.AddWithValue("@reference", trans.reference);
             dbConfig.cmd.Parameters.AddWithValue("@crossreference", trans.crossReference);
@@ -577,6 +577,7 @@ namespace GARVEREL.Sales.POS.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@seniorid", trans.SeniorID);
             dbConfig.cmd.Parameters.AddWithValue("@lrtype", trans.LrType);
             dbConfig.cmd.Parameters.AddWithValue("@lrbatch", trans.LrBatch);
+            dbConfig.cmd.Parameters.AddWithValue("@colaReference", trans.ColaReference);
             dbConfig.cmd.ExecuteNonQuery();
 
             // The BIR series advances right after the header is written. A failure throws, which

@@ -550,6 +550,9 @@ namespace GARVEREL.Sales.POS.Forms
             chargeInvoice.SurveyResult = surveyResult;
             chargeInvoice.SeniorID = txtSeniorID.Text;
             chargeInvoice.NoEffectOnInventory = chkEffectInInventory.Checked;
+            // A redeemed COLA order slip's reference, shown while its sale is open, is kept on
+            // the sale.
+            chargeInvoice.ColaReference = lblColaReference.Visible ? lblColaReference.Text : null;
             
             // Sow, parity, type and batch are attached only for "PI". For other codes they stay at
             // their defaults. Sow is upper-cased so the same entry is stored the same way whatever

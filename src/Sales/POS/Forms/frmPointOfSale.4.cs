@@ -88,7 +88,9 @@ namespace GARVEREL.Sales.POS.Forms
             }
             else if (isFound && this.lblPOSType.Text == "Non Cash" && IsActiveMember(this.customerInfo.member.memberDescription))
             {
-                if (this.chkWithOrdeSlip.Checked)
+                // The order slip's reference is asked for once: not again while its lines are
+                // being redeemed (the reference is then shown).
+                if (this.chkWithOrdeSlip.Checked && !this.lblColaReference.Visible)
                 {
                     this.colaReference = new frmColaReference();
                     int num = (int)this.colaReference.ShowDialog();

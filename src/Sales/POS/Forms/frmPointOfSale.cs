@@ -616,6 +616,9 @@ namespace GARVEREL.Sales.POS.Forms
 
         private void setColaReference(string reference)
         {
+            // The event is static and reaches every till built in the session (a signatory
+            // screen builds one of its own): only the till whose box is open takes the reference.
+            if (colaReference == null || !colaReference.Visible) return;
             lblColaReference.Text = reference;
             colaShow(true);
             getColaFromReference(reference);
@@ -710,20 +713,15 @@ namespace GARVEREL.Sales.POS.Forms
                 dt = new DataTable();
                 adapterCola = new AdapterCola();
                 dt = adapterCola.getColaFromReference(reference);
-                // A COLA reference fills the grid from its own rows and sets the customer from the
-                // first row's employeeID. An empty result throws and is ignored, leaving the grid
-                // unchanged.
+                // A COLA reference sets the customer from the first row's employeeID, then adds
+                // each of its lines as a scanned line is added, with its quantity (as typed: 5,
+                // not the stored 5.0000), so the totals follow. An empty result throws and is
+                // ignored, leaving the grid unchanged.
                 getCustomerInfo(dt.Rows[0]["employeeID"].ToString(), "");
-                dgvItems.AutoGenerateColumns = false;
-                foreach (DataGridViewColumn column in dgvItems.Columns)
+                foreach (DataRow row in dt.Rows)
                 {
-                    // Columns are bound by name, so the COLA query's column names must match the
-                    // grid column names for values to appear.
-                    column.DataPropertyName = column.Name;
-
+                    getItem(row["barcode"].ToString(), "barcode", decimal.Parse(Convert.ToDecimal(row["quantity"]).ToString("G29")), true);
                 }
-                dgvItems.DataSource = dt;
-                computeTotal();
             }
             catch (Exception)
             {
