@@ -776,7 +776,9 @@ namespace GARVEREL.Sales.POS.Forms
 
         private void tsLock_Click(object sender, EventArgs e)
         {
-            login.ShowDialog();
+            // As the main window's lock: Cancel or closing the log-in shows it anew, until the
+            // user's password is given.
+            while (login.ShowDialog() != DialogResult.OK) { }
         }
 
         
