@@ -108,24 +108,25 @@ namespace GARVEREL.Tests
         [Fact]
         public void EachLineOfATwoItemContractAndOutletSaleCarriesItsOwnItemsRunningFigures()
         {
+            // FD2 is sold by the bag of 10 kg, a kg costing 30.
             Db.Exec("INSERT INTO ii000 (itemCode, itemDescription, runningQuantity, runningValue) VALUES ('FD2', 'Pig Feed', 50, 1500)");
-            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, sellingPrice) VALUES ('FD2', 'BAG', 'B-FD2', 1, 30, 35)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, sellingPrice) VALUES ('FD2', 'KG', 'K-FD2', 1, 30, 35), ('FD2', 'BAG', 'B-FD2', 10, 300, 350)");
             Func<decimal, decimal, DataGridView> grid = (fd1, fd2) =>
             {
                 var dgv = PaiwiData.Grid(fd1);
-                dgv.Rows.Add("B-FD2", "FD2", "Pig Feed", "BAG", fd2, 35m, 30m, fd2 * 35, 1m, 0m, "");
+                dgv.Rows.Add("B-FD2", "FD2", "Pig Feed", "BAG", fd2, 350m, 300m, fd2 * 350, 10m, 0m, "");
                 return dgv;
             };
             Func<string, string> figures = sql => string.Join(" ", Db.Table(sql).Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "/" + r[1]));
             string err; int transNum;
 
             Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(NewContract(""), ContractGrowing.transferItemsToList(grid(3, 2), out err), out err, out transNum), err);
-            // FD1: 100 - 3 and 1000 - 3 x 10; FD2: 50 - 2 and 1500 - 2 x 30.
-            Assert.Equal("97.0000/970.0000 48.0000/1440.0000", figures("SELECT runningQty, runningValue FROM sapt1 ORDER BY itemCode"));
+            // FD1: 100 - 3 and 1000 - 3 x 10; FD2: 50 - 2 x 10 and 1500 - 2 x 10 x 30.
+            Assert.Equal("97.0000/970.0000 30.0000/900.0000", figures("SELECT runningQty, runningValue FROM sapt1 ORDER BY itemCode"));
 
             Assert.True(PaiwiOutletTests.Sell("CG-1001", 0, out err, grid(4, 1)) > 0, err);
-            Assert.Equal("93.0000/930.0000 47.0000/1410.0000", figures("SELECT runningQty, runningValue FROM cgo10 ORDER BY itemCode"));
-            Assert.Equal("93.0000/930.0000 47.0000/1410.0000", figures("SELECT runningQuantity, runningValue FROM ii000 ORDER BY itemCode"));
+            Assert.Equal("93.0000/930.0000 20.0000/600.0000", figures("SELECT runningQty, runningValue FROM cgo10 ORDER BY itemCode"));
+            Assert.Equal("93.0000/930.0000 20.0000/600.0000", figures("SELECT runningQuantity, runningValue FROM ii000 ORDER BY itemCode"));
         }
 
         [Fact]

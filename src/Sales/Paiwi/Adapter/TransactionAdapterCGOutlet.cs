@@ -213,14 +213,14 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                     // stock 50 and 1 unit at conversion 5 gives 50 - 5 = 45.
                     RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
                     // unitCost is worked out the same way as RQ: the item's running value less
-                    // quantity times the small-unit cost. That is what is passed to
-                    // updateRunningQuantity.
-                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.costSmUnit) * -1;
+                    // the quantity in small units times the small-unit cost. That is what is
+                    // passed to updateRunningQuantity.
+                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit) * -1;
                 }
                 else
                 {
                     RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion);
-                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.costSmUnit);
+                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit);
                 }
 
                 dbconfig.cmd.Parameters.AddWithValue("@runningQty", RQ); // running quantity
@@ -575,7 +575,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // This always subtracts, regardless of operator, and each line starts from its own
                 // item's figures just like insertDetailSalesInvoice.
                 RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
-                unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.costSmUnit) * -1;
+                unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit) * -1;
 
                 dbconfig.cmd.Parameters.AddWithValue("@runningQty", RQ); // running quantity
                 dbconfig.cmd.Parameters.AddWithValue("@runningValue", unitCost); // running unitCost

@@ -285,9 +285,9 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                     // runningQuantity: 100 in stock, conversion 10 and quantity 2 under "-" give 80.
                     _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
                     // Running value follows the same pattern using the smallest-unit
-                    // cost. With runningValue 500, costSmUnit 5 and quantity 2 under "-", the
-                    // first line stores 490.
-                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.costSmUnit * -1);
+                    // cost. With runningValue 500, costSmUnit 5, conversion 10 and quantity 2
+                    // under "-", the first line stores 400.
+                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
                 }
                 else
                 {
@@ -295,7 +295,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                     // a positive running figure on the line even though the stock update below is
                     // skipped.
                     _totalQty = (_totalQty + item.item.runningQuantity) + (item.quantity * item.iuom.conversion);
-                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.costSmUnit);
+                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit);
                 }
 
                 dbconfig.cmd.Parameters.AddWithValue("@runningQty", _totalQty);
@@ -659,7 +659,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // On update the running figures always subtract, whatever the transaction type's
                 // operand, and each line starts from its own item's figures as on insert.
                 _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
-                _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.costSmUnit * -1);
+                _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
                 dbconfig.cmd.Parameters.AddWithValue("@runningQty", _totalQty);
                 dbconfig.cmd.Parameters.AddWithValue("@runningValue", _totalCost);
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
