@@ -163,7 +163,7 @@ namespace GARVEREL.Tests
             Db.Exec("DELETE FROM fjv10 WHERE transNum=9911");
             Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-M2', 'Rey', 'Lim')");
             Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate) VALUES (9911, 'JV-T1', 500, NOW())");
-            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, memberId, debit, credit) VALUES (9911, '1126', 'T-M2', 500, 0), (9911, '1010', '', 0, 500)");
+            Db.Exec("INSERT INTO fjv10 (transNum, detailNum, accountCode, memberId, debit, credit) VALUES (9911, 9911, '1126', 'T-M2', 500, 0), (9911, 9912, '1010', '', 0, 500)");
             using (var frm = new GARVEREL.Finance.Forms.frmManualRecon())
             {
                 frm.clearForm();

@@ -185,7 +185,7 @@ namespace GARVEREL.Tests
                 "VALUES (1, 'LR9', 'LT-1', 'Ana B Cruz', NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 24000, 12000, 5000, 24000, 6, 'OPEN', '1-1301')");
             Db.Exec("INSERT INTO sapt0 (transNum, transDate, reference, transType, total, paidtodate, accountCode, lrReference, memberId, cancelled, status) VALUES (9001, CURDATE(), 'AP9', 'AP', 12000, 2000, '1-1301', 'LR9', 'LT-1', 0, 'OPEN')");
             Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate, status, cancelled) VALUES (9002, 'JV9', 5000, CURDATE() - INTERVAL 1 DAY, 'OPEN', 0)");
-            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, memberId, crossReference, debit, paidtodate, isCashComponent, status) VALUES (9002, '1-1301', 'LT-1', 'LR9', 5000, 1000, 1, 'OPEN')");
+            Db.Exec("INSERT INTO fjv10 (transNum, detailNum, accountCode, memberId, crossReference, debit, paidtodate, isCashComponent, status) VALUES (9002, 9002, '1-1301', 'LT-1', 'LR9', 5000, 1000, 1, 'OPEN')");
             Fin.LogIn("frmLoanPayment");
             var f = new frmLoanPayment();
             f.Show();
