@@ -16,12 +16,14 @@ namespace GARVEREL.Accounting.Adapter
         public void getAccountCode(AutoCompleteStringCollection dataCollection)
         {
             dbconfig = new DatabaseConfiguration();
+            bool committed = false;
             try
             {
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Begin_transaction(dbconfig.conn);
                 dbconfig.Execute_Tsql("SELECT accountCode FROM aca00", dbconfig.conn);
                 dbconfig.trans.Commit();
+                committed = true;
 
                 MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
 
@@ -38,7 +40,8 @@ namespace GARVEREL.Accounting.Adapter
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                dbconfig.trans.Rollback();
+                if (!committed && dbconfig.trans != null)
+                    dbconfig.trans.Rollback();
             }
             finally
             {
