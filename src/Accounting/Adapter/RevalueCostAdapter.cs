@@ -138,7 +138,7 @@ namespace GARVEREL.Accounting.Adapter
             }
             catch
             {
-                db.trans.Rollback();
+                db.Rollback_transaction(db.conn);
                 throw;
             }
             finally
@@ -253,6 +253,10 @@ namespace GARVEREL.Accounting.Adapter
             {
                 throw;
             }
+            finally
+            {
+                db.Close_Connection(db.conn);
+            }
         }
 
         /// <summary>
@@ -278,6 +282,10 @@ namespace GARVEREL.Accounting.Adapter
             catch
             {
                 throw;
+            }
+            finally
+            {
+                db.Close_Connection(db.conn);
             }
         }
 
@@ -332,6 +340,10 @@ namespace GARVEREL.Accounting.Adapter
             catch
             {
                 throw;
+            }
+            finally
+            {
+                db.Close_Connection(db.conn);
             }
         }
     }
