@@ -39,7 +39,7 @@ namespace GARVEREL.Accounting.Adapter
             }
             catch
             {
-                dbConfig.trans.Rollback();
+                dbConfig.Rollback_transaction(dbConfig.conn);
                 throw;
             }
             finally
@@ -88,7 +88,7 @@ namespace GARVEREL.Accounting.Adapter
             }
             catch
             {
-                dbConfig.trans.Rollback();
+                dbConfig.Rollback_transaction(dbConfig.conn);
                 throw;
             }
             finally
@@ -176,7 +176,7 @@ namespace GARVEREL.Accounting.Adapter
                 string query = String.Format(@"select scnum, memberId,  concat(firstName, ' ', middleName , ' ', lastName) memberName, shareCapital from cci00 where scnum is not null and scNum != '' and scnum!=0 order by scNum " + sortOrder + " limit 1");
                 if(scNum != "" && scNum != "1")
                 {
-                    query = String.Format(@"select scnum, memberId,  concat(firstName, ' ', middleName , ' ', lastName) memberName, shareCapital from cci00 where scnum is not null and scNum != '' and scnum!=0 order by scNum and scNum={0}", int.Parse(scNum));
+                    query = String.Format(@"select scnum, memberId,  concat(firstName, ' ', middleName , ' ', lastName) memberName, shareCapital from cci00 where scnum is not null and scNum != '' and scnum!=0 and scNum={0} order by scNum", int.Parse(scNum));
                 }
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Begin_transaction(dbConfig.conn);
@@ -232,6 +232,8 @@ namespace GARVEREL.Accounting.Adapter
                 }
             }
            
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return sc;
         }
 
