@@ -34,6 +34,8 @@ namespace GARVEREL.Accounting.Forms
         {
             InitializeComponent();
             GARVEREL.Customer.Forms.frmCustomerBrowser.PassCreditLimit += FrmCustomerBrowser_PassCreditLimit;
+            this.FormClosed += (o, e) => GARVEREL.Customer.Forms.frmCustomerBrowser.PassCreditLimit -= FrmCustomerBrowser_PassCreditLimit;
+            txtMemberId.TextChanged += (o, e) => byPassEvent = false;
 
             // The setup lists for members and for issuance are read once when the form opens.
             // Every later lookup of trans types, terms, rates and account codes uses these cached
@@ -56,13 +58,13 @@ namespace GARVEREL.Accounting.Forms
             };
             // The grid reuses one editing control across cells. The handler is detached first so
             // it is never attached twice, and it is attached again only for column indexes 3 and
-            // 4.
+            // 4 and for the CREDIT_LIMIT column.
             dgvView.EditingControlShowing += (o, e) => {
                 //Remove an existing event-handler
                 e.Control.KeyPress -= new KeyPressEventHandler(NumericColumn_KeyPress);
 
                 //Add the event handler for validating numeric entry
-                if (dgvView.CurrentCell.ColumnIndex == 3 || dgvView.CurrentCell.ColumnIndex == 4)
+                if (dgvView.CurrentCell.ColumnIndex == 3 || dgvView.CurrentCell.ColumnIndex == 4 || dgvView.CurrentCell.OwningColumn.Name == "CREDIT_LIMIT")
                 {
                     //Get the focused cell in the grid
                     TextBox txtNumeric = e.Control as TextBox;
@@ -100,10 +102,8 @@ namespace GARVEREL.Accounting.Forms
                             maxCreditLimit = sc.ShareCapitalAmount * details;
                             string c = (dgvView.Rows[e.RowIndex].Cells["CREDIT_LIMIT"].EditedFormattedValue ?? "0").ToString();
                             // Only non-collateral CI rows are capped, and only for codes that do
-                            // not start with "NM". Substring(0, 2) needs at least two characters
-                            // in the code box; txtMemberId_Leave only runs Find when the code is
-                            // longer than one character.
-                            if ((dgvView.Rows[e.RowIndex].Cells["CHARGE_TYPE"].EditedFormattedValue ?? string.Empty).ToString() == "NON-COLLATERAL" && txtMemberId.Text.Substring(0, 2) != "NM")
+                            // not start with "NM".
+                            if ((dgvView.Rows[e.RowIndex].Cells["CHARGE_TYPE"].EditedFormattedValue ?? string.Empty).ToString() == "NON-COLLATERAL" && !txtMemberId.Text.StartsWith("NM"))
                             {
                                 // An empty cell is treated as zero so that Convert.ToDecimal does
                                 // not throw while the user is still typing.
@@ -710,7 +710,7 @@ namespace GARVEREL.Accounting.Forms
                             valid = false;
                             break;
                         }
-                        else if ((chargeType == "NON-COLLATERAL") & (txtType == "CI") & (Convert.ToDecimal(creditLimit) > (sc.ShareCapitalAmount * (decimal)0.75)))
+                        else if ((chargeType == "NON-COLLATERAL") & (txtType == "CI") & !txtMemberId.Text.StartsWith("NM") && (Convert.ToDecimal(creditLimit) > (sc.ShareCapitalAmount * (decimal)0.75)))
                         {
                             MetroMessageBox.Show(this, $"Unable to proceed transaction. The input credit limit is greater than 75% of the share capital in row {i + 1}.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             valid = false;
@@ -754,7 +754,7 @@ namespace GARVEREL.Accounting.Forms
                         var inConciTxntype = details.Where(x => x.TransType != "CI").ToList();
                         var ciNonCollateralCount = ciTxntype.Where(x => x.ChargeType == "NON-COLLATERAL").Count();
                         var ciCollateralCount = ciTxntype.Where(x => x.ChargeType == "COLLATERALIZED").Count();
-                        var ciTermsDistincCount = ciTxntype.Select(n => n.Terms).Distinct().Count();
+                        var ciTermsDistincCount = ciTxntype.Where(x => x.ChargeType == "COLLATERALIZED").Select(n => n.Terms).Distinct().Count();
 
                         if (ciTxntype.Count() > 0)
                         {
