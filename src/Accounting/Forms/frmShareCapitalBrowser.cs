@@ -64,9 +64,9 @@ namespace GARVEREL.Accounting.Forms
 
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // KeyPress fires before the typed character is in the box, so each search uses the
-            // text without the key just pressed.
-            getShareCapital(txtSearch.Text);
+            // KeyPress fires before the typed character is in the box, so the search is deferred
+            // until the key just pressed has been applied.
+            BeginInvoke(new Action(() => getShareCapital(txtSearch.Text)));
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
