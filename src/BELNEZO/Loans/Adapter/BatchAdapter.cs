@@ -45,9 +45,10 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             }
             catch(Exception ex)
             {
-                // Rollback relies on trans having been started; an exception thrown before
+                // Rollback only runs when trans has been started; an exception thrown before
                 // Begin_transaction reaches this line with no transaction set.
-                dbConfig.trans.Rollback();
+                if (dbConfig.trans != null)
+                    dbConfig.trans.Rollback();
 
                 MetroMessageBox.Show(new Form2(), ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
@@ -88,7 +89,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             }
             catch (Exception ex)
             {
-                dbConfig.trans.Rollback();
+                if (dbConfig.trans != null)
+                    dbConfig.trans.Rollback();
 
                 MetroMessageBox.Show(new Form2(), ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
@@ -119,6 +121,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     "UNION SELECT * FROM sllb0 WHERE batchStatus = 'CURRENT' ORDER BY batchNo ASC", dbConfig.conn);
 
                  myDa.Fill(retDt);
+                 dbConfig.Close_Connection(dbConfig.conn);
 
                 return retDt;
             }
@@ -166,18 +169,17 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                         }
                         else
                         {
-                          // With gaps in num, stepping back by one and then taking the first num
-                          // >= it can land on the current row again, e.g. from 5 with 4 missing it
-                          // returns 5.
+                          // With gaps in num, stepping back by one and then taking the last num
+                          // <= it skips the gap, e.g. from 5 with 4 missing it returns 3.
                           num = num - 1;
                         }
 
                         da2.Dispose();
                         retFirstRow.Dispose();
 
-                        // ">=" skips over deleted nums going forward, so prev only moves back when
-                        // num - 1 exists.
-                        dbConfig.Execute_Tsql("SELECT * FROM sllb0 WHERE num >= @num ORDER BY num LIMIT 1", dbConfig.conn);
+                        // "<=" with descending order skips over deleted nums going back, so prev
+                        // always moves to the nearest lower num.
+                        dbConfig.Execute_Tsql("SELECT * FROM sllb0 WHERE num <= @num ORDER BY num DESC LIMIT 1", dbConfig.conn);
                         dbConfig.cmd.Parameters.AddWithValue("@num", num);
                     }
                     break;
