@@ -31,6 +31,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             daGetCollateral.SelectCommand.Parameters.AddWithValue("@collateralDesc", "%" + searchKey + "%");
 
             daGetCollateral.Fill(retDt);
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return retDt;
         }
@@ -57,7 +58,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                 // Unlike the batch adapter, the message is shown before rollback, so rollback
                 // waits until the box is dismissed.
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                dbConfig.trans.Rollback();
+                if (dbConfig.trans != null)
+                    dbConfig.trans.Rollback();
                 return false;
             }
             finally
@@ -87,7 +89,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             catch(Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                dbConfig.trans.Rollback();
+                if (dbConfig.trans != null)
+                    dbConfig.trans.Rollback();
                 return false;
             }
             finally
@@ -137,15 +140,15 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                         }
                         else
                         {
-                            // Gaps in collateralNum make ">=" return the current row again, so
-                            // prev can stall at a gap.
+                            // The search below takes the nearest collateralNum at or under this
+                            // value, so gaps are stepped over.
                             num = num - 1;
                         }
 
                         da2.Dispose();
                         retFirstRow.Dispose();
 
-                        dbConfig.Execute_Tsql("SELECT * FROM slcl0 WHERE collateralNum >= @collateralNum ORDER BY collateralNum LIMIT 1", dbConfig.conn);
+                        dbConfig.Execute_Tsql("SELECT * FROM slcl0 WHERE collateralNum <= @collateralNum ORDER BY collateralNum DESC LIMIT 1", dbConfig.conn);
                         dbConfig.cmd.Parameters.AddWithValue("@collateralNum", num);
                     }
                     break;
