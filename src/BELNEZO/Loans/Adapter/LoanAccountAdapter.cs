@@ -111,6 +111,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             {
                 dbConfig.trans.Rollback();
                 MetroMessageBox.Show(new Form2(), ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                dbConfig.Close_Connection(dbConfig.conn);
+                return;
             }
 
             // The series is advanced only after the account and its children are written, so that
@@ -484,6 +486,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     la.releasedAmount = decimal.Parse(sdr["releasedAmount"].ToString());
                     la.approvedAmount = decimal.Parse(sdr["approvedAmount"].ToString());
                     la.cashComponent = decimal.Parse(sdr["cashComponent"].ToString());
+                    la.monthlyAmortization = decimal.Parse(sdr["monthlyAmortization"].ToString());
                     la.outstandingBalance = decimal.Parse(sdr["outstandingBalance"].ToString());
                     la.outstandingInterest = decimal.Parse(sdr["outstandingInterest"].ToString());
                     la.outstandingPenalty = decimal.Parse(sdr["outstandingPenalty"].ToString());
@@ -526,6 +529,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     la.googleMapId = sdr["googleMapId"].ToString();
                 }
             }
+            sdr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return la;
         }
 
@@ -600,6 +606,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     la.googleMapId = sdr["googleMapId"].ToString();
                 }
             }
+            sdr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return la;
         }
 
@@ -735,6 +744,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     la.approvalDate = sdr["approvalDate"] != DBNull.Value ? DateTime.Parse(sdr["approvalDate"].ToString()) : (DateTime?)null;
                 }
             }
+            sdr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return la;
         }
 
@@ -805,6 +817,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     la.approvalDate = sdr["approvalDate"] != DBNull.Value ? DateTime.Parse(sdr["approvalDate"].ToString()) : (DateTime?)null;
                 }
             }
+            sdr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return la;
         }
 
@@ -818,6 +833,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             // maturing in 30 days or earlier is listed, soonest first.
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT memberId, memberName, reference,DATE(applicationDate) AS applicationDate, DATE(maturityDate) AS maturityDate FROM slla0 WHERE DATE(maturityDate) <= DATE_ADD(CURDATE(), INTERVAL (SELECT (SELECT configValue FROM ssgs0 WHERE configName = 'LOAN_MATURITY_NOTIF_INTRVL') AS date_interval) DAY) AND status = 'OPEN' ORDER BY maturityDate ASC", dbConfig.conn);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -829,6 +845,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT * FROM sllp0 AS a WHERE a.accountNum = @accountNum", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@accountNum", accountNum);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -842,6 +859,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT a.num, b.*, a.appraiseValue FROM sllac AS a INNER JOIN slcl0 AS b ON a.collateralNum = b.collateralNum WHERE accountNum = @accountNum", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@accountNum", accountNum);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -853,6 +871,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT * FROM slcm0 AS a WHERE a.accountNum = @accountNum", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@accountNum", accountNum);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -867,6 +886,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT CASE WHEN c.num IS NOT NULL THEN c.num ELSE 0 END AS rNum, b.requirementNum, b.requirementDesc, CASE WHEN c.num IS NOT NULL THEN 1 ELSE 0 END AS submitted FROM sllr0 AS a INNER JOIN slr00 AS b ON a.requirementNum = b.requirementNum LEFT JOIN sllar AS c ON b.requirementNum = c.requirementnum AND c.accountNum = @accountNum WHERE a.ltNum = (SELECT ltNum FROM slla0 WHERE accountNum = @accountNum)", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@accountNum", accountNum);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -879,6 +899,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT * FROM sllr0 AS a INNER JOIN slr00 AS b ON a.requirementNum = b.requirementNum  WHERE a.ltNum = @ltNum", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@ltNum", ltNum);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -894,6 +915,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("select * from ( select STR_TO_DATE(DATE_FORMAT(a.transDate, '%m-%d-%Y'), '%m-%d-%Y') AS transDate, reference, Total AS amount, paidtodate, (Total - paidtodate) AS balance, accountCode, accountName, lrReference, 'R' AS type, '0' AS principalToPay from sapt0 a where left(reference, 2) in ('OP', 'EC','AP','IP','PI') and a.cancelled = 0 and a.status = 'OPEN' AND a.lrreference = @lrReference union all select STR_TO_DATE(DATE_FORMAT(a.transDate, '%m-%d-%Y'), '%m-%d-%Y') AS transDate, a.reference, a.total AS amount, b.paidtodate, (a.total - b.paidtodate) AS balance, b.accountCode, b.accountName, b.crossReference AS lrReference, 'C' AS type, '0' AS principalToPay from fjv00 a inner join fjv10 b on a.transNum = b.transNum left join ssu00 c on a.idUser = c.idUser where a.cancelled = 0 and debit > 0 and a.status = 'OPEN' and b.isCashComponent = 1 AND b.crossReference = @lrReference ) AS a ORDER BY transDate ASC, CASE WHEN left(reference,2) = 'JV' THEN 0 ELSE 1 END", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@lrreference", lrreference);
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
@@ -920,6 +942,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             adapter.SelectCommand.Parameters.AddWithValue("@type", type);
             adapter.Fill(dt);
             adapter.Dispose();
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
 
