@@ -51,9 +51,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                                        + "from fjv00 a "
                                        + "inner join fjv10 b on a.transNum = b.transNum "
                                        + "left join ssu00 c on a.idUser = c.idUser "
-                                       + "LEFT JOIN slla0 AS d ON b.memberId = d.memberId "
-                                       + "LEFT JOIN sllts AS e ON d.ltNum = e.ltNum "
-                                       + "WHERE b.accountCode = e.loanReceivableCodeC "
+                                       + "WHERE EXISTS (SELECT 1 FROM slla0 AS d "
+                                       + "INNER JOIN sllts AS e ON d.ltNum = e.ltNum "
+                                       + "WHERE d.memberId = b.memberId AND e.loanReceivableCodeC = b.accountCode) "
                                        + "AND a.cancelled = 0 and debit > 0 "
                                        + "AND b.memberId = @memberId "
                                        + "AND b.crossReference = @lrReference";
@@ -120,6 +120,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             MySql.Data.MySqlClient.MySqlDataAdapter da = new MySql.Data.MySqlClient.MySqlDataAdapter("SELECT reference, accountNum FROM slla0 WHERE status = 'OPEN' AND memberId = @memberId ORDER BY CASE WHEN reference IS NULL THEN 1 ELSE 0 END",dbConfig.conn);
             da.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
             da.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
         public DataTable getActiveLRAccounts(string memberId, string reference)
@@ -135,6 +136,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             da.SelectCommand.Parameters.AddWithValue("@reference", "%"+reference+"%");
             da.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
             da.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
         /// <summary>
@@ -150,6 +152,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             da.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
             da.SelectCommand.Parameters.AddWithValue("@lrReference", "%"+reference+"%");
             da.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
     }
