@@ -79,6 +79,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             catch (Exception ex)
             {
                 dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
             }
             dbConfig.Close_Connection(dbConfig.conn);
         }
@@ -111,6 +113,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             catch (Exception ex)
             {
                 dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
             }
             dbConfig.Close_Connection(dbConfig.conn);
         }
@@ -226,15 +230,15 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                         }
                         else
                         {
-                            // Stepping back by one with a >= search does not skip gaps. Example:
-                            // with ltNums 1, 2 and 5, going back from 5 searches >= 4 and returns
-                            // 5 again.
+                            // Stepping back by one with a <= search skips gaps. Example:
+                            // with ltNums 1, 2 and 5, going back from 5 searches <= 4 and returns
+                            // 2.
                             ltNum = ltNum - 1;
                         }
                         dalt.Dispose();
                         LoanTypeDetails.Dispose();
 
-                        dbConfig.Execute_Tsql("SELECT *,(SELECT configValue FROM ssgs0 WHERE configName = 'SERVICE_CHARGE_ACCOUNT_CODE') AS serviceAccount, (SELECT configValue FROM ssgs0 WHERE configName = 'NOTARIAL_FEE_ACCOUNT') AS notarialAccount, (SELECT configValue FROM ssgs0 WHERE configName = 'LOAN_PENALTY_ACCOUNT_CODE') AS penaltyAccount FROM sllts WHERE ltNum >= @ltNum ORDER BY ltNum LIMIT 1", dbConfig.conn);
+                        dbConfig.Execute_Tsql("SELECT *,(SELECT configValue FROM ssgs0 WHERE configName = 'SERVICE_CHARGE_ACCOUNT_CODE') AS serviceAccount, (SELECT configValue FROM ssgs0 WHERE configName = 'NOTARIAL_FEE_ACCOUNT') AS notarialAccount, (SELECT configValue FROM ssgs0 WHERE configName = 'LOAN_PENALTY_ACCOUNT_CODE') AS penaltyAccount FROM sllts WHERE ltNum <= @ltNum ORDER BY ltNum DESC LIMIT 1", dbConfig.conn);
                         dbConfig.cmd.Parameters.AddWithValue("@ltNum", ltNum);
                     }
 
@@ -319,6 +323,8 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     interestType = dr["interestType"].ToString();
                 }
             }
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
         }
     }
 }
