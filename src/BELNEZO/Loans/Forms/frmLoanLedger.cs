@@ -238,6 +238,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             // multi-value parameter. Blank references are skipped.
             if (cmbLR.SelectedValue == null || String.IsNullOrEmpty(cmbLR.SelectedValue.ToString()))
             {
+                if (lla == null)
+                    lla = new LoanLedgerAdapter();
                 foreach (DataRow row in lla.getActiveLR(txtMemberId.Text).Rows)
                 {
                     if (!row["reference"].ToString().Equals("") || !String.IsNullOrEmpty(row["reference"].ToString()))
@@ -251,7 +253,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
             else
 
-                rptProperties.Add(new ReportParameter("lrReference", cmbLR.SelectedValue.ToString()));
+                rptProperties.Add(new ReportParameter("lrReference", cmbLR.Text));
 
             rptProperties.Add(new ReportParameter("idUser", frmLogin.idUser));
             rptProperties.Add(new ReportParameter("memberId", txtMemberId.Text));
