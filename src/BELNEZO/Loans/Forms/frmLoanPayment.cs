@@ -847,6 +847,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                         // it has to balance to.
                         frmPaymentMeans.getBalance((decimal)py.Total);
                         frmPaymentMeans.ShowDialog();
+                        frmPaymentMeans.PassValue -= new frmPaymentMeans.ValueHandler(frm_PassValue);
                     }
                 }
             }
@@ -990,7 +991,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             }
             else
             {
-                txtTotal.Text = String.Format("{0:C}", decimal.Parse(txtTotal.Text).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+                txtTotal.Text = String.Format("{0:C}", StrToDoubleDef(txtTotal.Text, 0).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
             }
             computePaymentBreakdown(decimal.Parse(txtTotal.Text));
         }
@@ -1069,6 +1070,10 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
             // Needs a payment loaded through the transaction number, since payment is only set by
             // the navigation and lookup paths.
+            if (payment == null)
+            {
+                return;
+            }
             if (!payment.Cancelled)
             {
                 if (MetroMessageBox.Show(frmMain, "Are you sure you want to cancel the payment?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
