@@ -155,6 +155,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
         public void VerifyDatabase() { }
         public void Refresh() { }
+        public void Close() { }
         public void Export() { Printed.Add(this); }
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
         {

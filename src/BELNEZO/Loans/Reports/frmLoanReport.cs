@@ -34,6 +34,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             // empty instead of throwing.
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -66,6 +67,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -91,6 +93,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\OfficialReceipt.rpt");
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -120,6 +123,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + @"\Reports\BELNEZO\Loans\" + reportFilename);
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -142,6 +146,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\LoanAccount.rpt");
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -162,6 +167,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -183,6 +189,7 @@ namespace GARVEREL.BELNEZO.Loans.Reports
             string rptFileName = Path.Combine(directoy + rptName);
             if (!File.Exists(rptFileName))
             {
+                cryrpt.Dispose();
                 MessageBox.Show(rptFileName);
                 return;
             }
@@ -214,6 +221,15 @@ namespace GARVEREL.BELNEZO.Loans.Reports
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument shownReport = crystalReportViewer1.ReportSource as ReportDocument;
+                if (shownReport != null)
+                {
+                    shownReport.Close();
+                    shownReport.Dispose();
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
