@@ -184,9 +184,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
-            // LPAD pads to 4 characters and truncates longer values, so a series of 10000 or more
-            // comes back cut to its first four digits.
-            dbconfig.Execute_Tsql("select LPAD(series + 1, 4, '0') as series from slsdt where active = true and  code=@code limit 1;", dbconfig.conn);
+            // LPAD pads to at least 4 characters; longer values are returned with all their digits.
+            dbconfig.Execute_Tsql("select LPAD(series + 1, GREATEST(4, LENGTH(series + 1)), '0') as series from slsdt where active = true and  code=@code limit 1;", dbconfig.conn);
             dbconfig.cmd.Parameters.AddWithValue("@code", code);
             MySqlDataReader dr = dbconfig.cmd.ExecuteReader();
             if (dr.HasRows)

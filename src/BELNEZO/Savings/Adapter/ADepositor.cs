@@ -49,11 +49,11 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                     insertJCInfo(depositor.AccountID, depositor.ListJCDepositor, dbconfig.conn);
                 }
                 AAccountTypes accounttype = new AAccountTypes();
-                // The account series is read from the last three characters of AccountID. For
-                // example, an AccountID ending in "012" gives series 12. An AccountID shorter than
-                // three characters, or one ending in non-digits, throws here, and the whole save
-                // rolls back, including the rows already inserted.
-                accounttype.updateSeries(dbconfig.conn, depositor.DepositorType.Type,Convert.ToInt32(depositor.AccountID.Substring(depositor.AccountID.Length-3)));
+                // The account series is read from the digits that end AccountID. For example,
+                // "RSD-01-0012" gives series 12 and "RSD-01-10000" gives 10000. An AccountID
+                // ending in a non-digit throws here, and the whole save rolls back, including the
+                // rows already inserted.
+                accounttype.updateSeries(dbconfig.conn, depositor.DepositorType.Type,Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(depositor.AccountID, @"\d+$").Value));
                 // Commit only after every insert and the series update have succeeded. A null
                 // return means success, and otherwise the exception message is handed back to the
                 // caller.
