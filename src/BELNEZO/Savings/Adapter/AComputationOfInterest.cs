@@ -91,8 +91,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                     // it in by reference, depositorID and transNum. The header must exist first or
                     // the update matches no row.
                     this.insertHeaderInterest(computation.Passbook.LineNumberMobilization, computation.Passbook.PageNumberMobilization, computation.Passbook.LineNumber, computation.Passbook.PageNumber, computation.TransDate, trans, dbconfig.conn, transCode);
-                    // insertInterest swallows its own errors and returns 0, so a failed
-                    // computation still posts a zero-interest row without rollback.
+                    // insertInterest passes its errors on, so a failed computation rolls back
+                    // the whole batch.
                     amount = insertInterest(computation, trans, dbconfig.conn);
                     // updateBalance follows the net-deposit update and is keyed by this entry's
                     // transNum.
@@ -214,8 +214,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         }
 
         /// <summary>
-        /// Returns the computed interest, or 0 if either the computation or the update throws.
-        /// Exceptions are not passed on to saveInterest.
+        /// Returns the computed interest. Exceptions from the computation or the update are
+        /// passed on to saveInterest.
         /// </summary>
         private decimal insertInterest(ComputationOfInterest computation, Depositor account, MySqlConnection conn)
         {
@@ -233,6 +233,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             }
             catch (Exception)
             {
+                throw;
             }
             return interest;
         }
@@ -252,8 +253,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             String year = trans.Year;
             if (trans.CQuarter == ComputationOfInterest.ComputationQuarter.First)
             {
-                // Year must parse as an integer, or int.Parse throws, is caught below, and
-                // interest is 0.
+                // Year must parse as an integer, or int.Parse throws and the batch is rolled
+                // back.
                 fromDate = (int.Parse(year) - 1) + "-12-31 00:00:00";
                 toDate = year + "-03-31 23:59:59";
                 baseDate = (int.Parse(year) - 1) + "-12-31 23:59:59";
@@ -299,12 +300,17 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // runs only after the interest is read. The parameters are added to the command
                 // again because Execute_Tsql replaces it.
                 dbconfig.Execute_Tsql(" CALL updateSavingsTransactions(@depositorID,@baseDate,@fromDate,@toDate);", dbconfig.conn);
+                dbconfig.cmd.Parameters.AddWithValue("@depositorID", accountID);
+                dbconfig.cmd.Parameters.AddWithValue("@baseDate", baseDate);
+                dbconfig.cmd.Parameters.AddWithValue("@fromDate", fromDate);
+                dbconfig.cmd.Parameters.AddWithValue("@toDate", toDate);
                 dbconfig.cmd.ExecuteNonQuery();
 
                 return amount;
             }
             catch (Exception)
             {
+                throw;
             }
             return amount;
         }
