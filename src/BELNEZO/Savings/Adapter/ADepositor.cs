@@ -532,8 +532,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 depositor.MiddleName = row["middleName"].ToString().ToUpper();
                 depositor.LastName = row["lastName"].ToString().ToUpper();
                 depositor.SuffixName = row["suffixName"].ToString().ToUpper();
-                // Birthday is not read from slsa1 and is set to the current time instead.
-                depositor.Birthday = DateTime.Now;
+                // Birthday is read from slsa1. A NULL birthday falls back to the current time.
+                depositor.Birthday = row["birthday"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(row["birthday"]);
                 depositor.HomeAddress = new Address();
                 depositor.HomeAddress.HouseNo = row["houseNo"].ToString().ToUpper();
                 depositor.HomeAddress.Street = row["streetNo"].ToString().ToUpper();
@@ -573,9 +573,9 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 benificiary.FirstName = row["firstName"].ToString().ToUpper();
                 benificiary.MiddleName = row["middleName"].ToString().ToUpper();
                 benificiary.LastName = row["lastName"].ToString().ToUpper();
-                // As with joint holders, the beneficiary birthday is set to now and not read from
-                // slsa2.
-                benificiary.Birthday = DateTime.Now;
+                // As with joint holders, the beneficiary birthday is read from slsa2, and a NULL
+                // birthday falls back to now.
+                benificiary.Birthday = row["birthday"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(row["birthday"]);
                 benificiary.RelationShip = row["relationship"].ToString().ToUpper();
                 list.Add(benificiary);
             }

@@ -85,6 +85,9 @@ namespace GARVEREL.BELNEZO.Savings.View
                     _jcdepositor.MiddleName = row.Cells["jsMiddleName"].EditedFormattedValue.ToString();
                     _jcdepositor.LastName = row.Cells["jsLastName"].EditedFormattedValue.ToString();
                     _jcdepositor.SuffixName = row.Cells["jsSuffixName"].EditedFormattedValue.ToString();
+                    DateTime jcBirthday;
+                    DateTime.TryParse(row.Cells["jsbday"].EditedFormattedValue.ToString(), out jcBirthday);
+                    _jcdepositor.Birthday = jcBirthday;
                     _jcdepositor.HomeAddress = new Address();
                     _jcdepositor.HomeAddress.HouseNo = row.Cells["houserNumber"].EditedFormattedValue.ToString();
                     _jcdepositor.HomeAddress.Street = row.Cells["street"].EditedFormattedValue.ToString();
