@@ -58,6 +58,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
             }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
 
         /// <summary>
@@ -97,6 +101,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             {
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
         
