@@ -312,11 +312,12 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         private void insertInterest(NewContractForTimeDeposit timedeposit, MySql.Data.MySqlClient.MySqlConnection conn, string transCode)
         {
 
-            // The interest column is filled by a subquery on the old contract's reference, so the
-            // amount written here comes from the database row and not from the value getInterest
-            // returned to saveInterest.
-            string sql = "INSERT INTO slsl0 (linenumberMob,pageNumberMob,linenumber,pageNumber,depositorType,transNum,transDate,reference,crossreference,transType,depositorID,depositorName,interest,segmentCode,businessSegment,branchCode,idUser) VALUES (@LineNumberMob,@PageNumberMob,@LineNumber,@PageNumber,@depositorType,@transNum,@transDate,@reference,@crossreference,@transType,@accountID,@accountName,(SELECT interestToBeEarn FROM slsl2 d inner join slsl0 h on h.transNum=d.transnum where reference=@crossreference),@segmentCode,@businessSegment,@branchCode,@idUser)";
+            // The interest column is filled from the old contract's detail row, read through
+            // getInterest on the same connection before the insert.
+            decimal interest = getInterest(timedeposit.CrossReference, dbconfig.conn);
+            string sql = "INSERT INTO slsl0 (linenumberMob,pageNumberMob,linenumber,pageNumber,depositorType,transNum,transDate,reference,crossreference,transType,depositorID,depositorName,interest,segmentCode,businessSegment,branchCode,idUser) VALUES (@LineNumberMob,@PageNumberMob,@LineNumber,@PageNumber,@depositorType,@transNum,@transDate,@reference,@crossreference,@transType,@accountID,@accountName,@interest,@segmentCode,@businessSegment,@branchCode,@idUser)";
             dbconfig.Execute_Tsql(sql, dbconfig.conn);
+            dbconfig.cmd.Parameters.AddWithValue("@interest", interest);
             dbconfig.cmd.Parameters.AddWithValue("@transNum", timedeposit.TransNum);
             dbconfig.cmd.Parameters.AddWithValue("@reference", timedeposit.Reference);
             dbconfig.cmd.Parameters.AddWithValue("@crossreference", timedeposit.CrossReference);
