@@ -64,6 +64,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
             }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
         /// <summary>
         /// Marks the given entries printed, then sets forPrint on every entry of the account.
@@ -106,6 +110,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
             }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
         /// <summary>
         /// Stores the mobilization line position on every row with this reference, not only one
@@ -135,6 +143,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
             }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
         /// <summary>
         /// Same as the mobilization version but for the passbook line column; all rows sharing the
@@ -163,6 +175,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 //Rollback transaction
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
 

@@ -56,6 +56,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
             }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
         }
         /// <summary>
         /// Writes all four flags per entry as held in the list, under one transaction, so either
@@ -93,6 +97,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 //Rollback transaction
                 dbconfig.Rollback_transaction(dbconfig.conn);
                 return ex.Message;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
         
