@@ -33,9 +33,9 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             {
                 while (dr.Read())
                 {
-                    // When the account has no rows, SUM yields NULL, ToString gives an empty
-                    // string, and decimal.Parse throws.
-                    amountBalance = decimal.Parse(dr["amount"].ToString());
+                    // When the account has no rows, SUM yields NULL, which is taken as a
+                    // zero balance.
+                    amountBalance = dr["amount"] == DBNull.Value ? 0 : decimal.Parse(dr["amount"].ToString());
                 }
             }
             dr.Close();
