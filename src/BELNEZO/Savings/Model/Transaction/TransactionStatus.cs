@@ -26,8 +26,8 @@ namespace GARVEREL.BELNEZO.Savings.Model.Transaction
 
         public TransactionStatus(List<Passbook> passbook, Depositor account, int pagenumber)
         {
-            // The passbook argument is not stored, so Passbook stays null after this constructor.
-            new List<Passbook>();
+            // The passbook argument is stored in Passbook.
+            Passbook = passbook;
             Account = new Depositor();
 
             Account = account;
