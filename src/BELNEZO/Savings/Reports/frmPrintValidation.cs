@@ -124,5 +124,16 @@ namespace GARVEREL.BELNEZO.Savings.Reports
         {
             loadReport();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (cryRpt != null)
+            {
+                cryRpt.Close();
+                cryRpt.Dispose();
+                cryRpt = null;
+            }
+            base.OnFormClosed(e);
+        }
     }
 }
