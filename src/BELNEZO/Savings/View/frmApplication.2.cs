@@ -106,7 +106,7 @@ namespace GARVEREL.BELNEZO.Savings.View
                     _jcdepositor.Contacts.Landline = row.Cells["contact"].EditedFormattedValue.ToString();
                     _jcdepositor.Contacts.MobileLine = row.Cells["mobile"].EditedFormattedValue.ToString();
                     _jcdepositor.Contacts.OfficeMobileLine = row.Cells["officeContact"].EditedFormattedValue.ToString();
-                    _jcdepositor.Contacts.OfficeFax = row.Cells["officeFax"].Value.ToString();
+                    _jcdepositor.Contacts.OfficeFax = row.Cells["officeFax"].EditedFormattedValue.ToString();
 
                     // Rows with a blank first name are skipped, including any empty entry row the
                     // grid shows, so an unfinished row is never returned as a co-depositor.
@@ -368,7 +368,11 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            // Expects a current cell in the files grid.
+            // Does nothing without a current cell in the files grid.
+            if (dgvFiles.CurrentCell == null)
+            {
+                return;
+            }
             int row = dgvFiles.CurrentCell.RowIndex;
 
             // Column 2 holds the stored full path and column 1 the display file name. The copy
