@@ -145,8 +145,8 @@ namespace GARVEREL.BELNEZO.Savings.View
             cmbAccountType.Enabled = v;
             cmbType.Enabled = v;
             txtCodenumber.Enabled = v;
-            // The caption changes regardless of v, which switches btnSave_Click into update mode.
-            btnSave.Text = "UPDATE";
+            // The caption follows v. A false v switches btnSave_Click into update mode.
+            btnSave.Text = v ? "Register" : "UPDATE";
             txtdepositorId.Enabled = v;
         }
 
@@ -158,7 +158,8 @@ namespace GARVEREL.BELNEZO.Savings.View
             {
                 MetroMessageBox.Show(_main, "Account saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 _controller.ClearFields();
-                txtdepositorId.Enabled = true;
+                enableFields(true);
+                btnSave.Enabled = canAdd;
             }
             else
             {
@@ -470,10 +471,12 @@ namespace GARVEREL.BELNEZO.Savings.View
                     _beneficiary.RelationShip = row.Cells["relationship"].EditedFormattedValue.ToString();
 
                     // Rows with a blank first name are skipped, including the trailing new row.
-                    // Only the kept rows have their birthday parsed, and a bad date there throws.
+                    // Only the kept rows have their birthday parsed, and a blank or bad date there
+                    // falls back to today's date, as on cell edit.
                     if (!string.IsNullOrWhiteSpace(_beneficiary.FirstName))
                     {
-                        _beneficiary.Birthday = DateTime.Parse(row.Cells["birthday"].EditedFormattedValue.ToString());
+                        DateTime parsedBirthday;
+                        _beneficiary.Birthday = DateTime.TryParse(row.Cells["birthday"].EditedFormattedValue.ToString(), out parsedBirthday) ? parsedBirthday : DateTime.Today;
                         _iBeneficiary.Add(_beneficiary);
                     }
                 }
