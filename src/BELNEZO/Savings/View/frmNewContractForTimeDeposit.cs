@@ -464,8 +464,8 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void txtAmount_Leave(object sender, EventArgs e)
         {
-            // The amount is normalised before the recalculation, and the renewal split runs last
-            // so it sees the updated amount.
+            // The amount is normalised before the recalculation, and the renewal split runs after
+            // it so it sees the updated amount; the recalculation then repeats on the split amount.
             convertAmount();
             getinterest();
             // Only the renew constructors change the title from "New Contract", so a new contract
@@ -473,6 +473,7 @@ namespace GARVEREL.BELNEZO.Savings.View
             if (this.Text != "New Contract")
             {
                 txtAmount.Text = validAmountToRenew().ToString();
+                getinterest();
             }
         }
 
