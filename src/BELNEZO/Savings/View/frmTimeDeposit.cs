@@ -154,6 +154,7 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void tsiRePrint_Click(object sender, EventArgs e)
         {
+            if (mouseLocation == null || mouseLocation.RowIndex < 0) return;
             string transType = dgvItems.Rows[mouseLocation.RowIndex].Cells["transType"].Value.ToString();
             // The certificate is keyed by the hidden transNum cell. Reprint does not check
             // transType.
@@ -163,11 +164,13 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void tsiRenew_Click(object sender, EventArgs args)
         {
+            if (mouseLocation == null || mouseLocation.RowIndex < 0) return;
             decimal depositAmount = 0;
             decimal interestAmount = 0;
             DateTime dueDate = DateTime.Now;
             string reference = "";
             string renewStatus = null;
+            string withdrawStatus = null;
             notification = null;
             String transType = dgvItems.Rows[mouseLocation.RowIndex].Cells["transType"].Value.ToString();
             // Values are read only for SJ rows. For other rows dueDate stays at DateTime.Now and
@@ -176,6 +179,7 @@ namespace GARVEREL.BELNEZO.Savings.View
             {
                 dueDate = DateTime.Parse(dgvItems.Rows[mouseLocation.RowIndex].Cells["dueDate"].Value.ToString());
                 renewStatus = dgvItems.Rows[mouseLocation.RowIndex].Cells["renewed"].Value.ToString();
+                withdrawStatus = dgvItems.Rows[mouseLocation.RowIndex].Cells["withdrawn"].Value.ToString();
                 String maturedStatus = dgvItems.Rows[mouseLocation.RowIndex].Cells["matured"].Value.ToString();
                 reference = dgvItems.Rows[mouseLocation.RowIndex].Cells["reference"].Value.ToString();
                 depositAmount = decimal.Parse(dgvItems.Rows[mouseLocation.RowIndex].Cells["deposit"].Value.ToString());
@@ -187,6 +191,10 @@ namespace GARVEREL.BELNEZO.Savings.View
             } else if(DateTime.Now < dueDate)
             {
                 notification = reference + " transactions is not mature.";
+            }
+            else if (withdrawStatus == "True")
+            {
+                notification = "Contract is already withdrawn.";
             }
             else if (renewStatus == "False")
             {
@@ -217,6 +225,7 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void tsiWithdraw_Click(object sender, EventArgs args)
         {
+            if (mouseLocation == null || mouseLocation.RowIndex < 0) return;
             decimal depositAmount = 0;
             decimal interestAmount = 0;            
             DateTime dueDate = DateTime.Now;
