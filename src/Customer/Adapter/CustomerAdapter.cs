@@ -167,7 +167,7 @@ namespace GARVEREL.Customer.Adapter
 
         /// <summary>
         /// Name autocomplete for every member. A NULL in any name part makes CONCAT return NULL,
-        /// and the cast then fails.
+        /// and that member is left out.
         /// </summary>
         public AutoCompleteStringCollection GetName()
         {
@@ -182,7 +182,7 @@ namespace GARVEREL.Customer.Adapter
             {
                 while (reader.Read())
                 {
-                    suggestList.Add((string)reader["name"]);
+                    if (reader["name"] != DBNull.Value) suggestList.Add((string)reader["name"]);
                 }
             }
             dbConfig.Close_Connection(dbConfig.conn);

@@ -53,6 +53,7 @@ namespace GARVEREL.Customer.Adapter
            // which matches every non-null value.
            adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
            adapter.Fill(data);
+           dbConfig.Close_Connection(dbConfig.conn);
 
            return data;
         }
@@ -94,6 +95,8 @@ namespace GARVEREL.Customer.Adapter
                 }
             }
 
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return count;
         }
 
@@ -120,6 +123,8 @@ namespace GARVEREL.Customer.Adapter
                 }
             }
 
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return collection;
         }
 
@@ -141,10 +146,12 @@ namespace GARVEREL.Customer.Adapter
             {
                 while (dr.Read())
                 {
-                    collection.Add((string)dr["name"]);
+                    if (dr["name"] != DBNull.Value) collection.Add((string)dr["name"]);
                 }
             }
 
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return collection;
         }
 
@@ -161,6 +168,7 @@ namespace GARVEREL.Customer.Adapter
                 " where memberId like @searchKey or lastName like @searchKey or firstName like @searchKey", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
             adapter.Fill(dt);
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return dt;
         }
@@ -182,7 +190,8 @@ namespace GARVEREL.Customer.Adapter
                 dbConfig.Begin_transaction(dbConfig.conn);
 
                 // Only the first letter of the middle name is returned.
-                dbConfig.Execute_Tsql(String.Format("SELECT memberId as id, memberStatus as status, lastName, firstName, left(middleName,1) as middleName, suffixName, barangay, city,province FROM cci00 where memberId=@searchKey or concat(firstName, ' ', middleName,' ', lastName) like @searchKey"), dbConfig.conn);
+                dbConfig.Execute_Tsql(String.Format("SELECT memberId as id, memberStatus as status, lastName, firstName, left(middleName,1) as middleName, suffixName, barangay, city,province FROM cci00 where memberId=@memberId or concat(firstName, ' ', middleName,' ', lastName) like @searchKey"), dbConfig.conn);
+                dbConfig.cmd.Parameters.AddWithValue("@memberId", searchKey);
                 dbConfig.cmd.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
                 MySqlDataReader dr = dbConfig.cmd.ExecuteReader();
                 DataTable table = new DataTable();
