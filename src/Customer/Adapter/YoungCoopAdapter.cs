@@ -114,6 +114,9 @@ namespace GARVEREL.Customer.Adapter
                 yc = null;
             }
 
+            read.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return yc;
         }
         /// <summary>
@@ -130,7 +133,11 @@ namespace GARVEREL.Customer.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@MemberId", memberId);
 
             MySqlDataReader read = dbConfig.cmd.ExecuteReader();
-            if (read.HasRows)
+            bool exists = read.HasRows;
+            read.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
+            if (exists)
             {
                 // Form2 is only the owner window for the MetroMessageBox. The using block disposes
                 // it even though the method returns from inside the block.
@@ -212,8 +219,8 @@ namespace GARVEREL.Customer.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@specify", yc.Specify);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", yc.IdUser);
                 dbConfig.cmd.ExecuteNonQuery();
-                // The commit happens before the memberNum lookup. If that lookup throws, the catch
-                // calls Rollback on a transaction that is already committed.
+                // The commit happens before the memberNum lookup. If that lookup throws, the
+                // catch's rollback finds the transaction already committed and leaves it.
                 dbConfig.trans.Commit();
                 dbConfig.Execute_Tsql("SELECT memberNum FROM cci00 ORDER BY memberNum DESC limit 1", dbConfig.conn);
                 memberNum = Convert.ToInt32(dbConfig.cmd.ExecuteScalar());
@@ -224,7 +231,7 @@ namespace GARVEREL.Customer.Adapter
             {
                 // Rethrows after rolling back, so the caller sees the original exception. The
                 // finally block closes the connection on every path.
-                dbConfig.trans.Rollback();
+                dbConfig.Rollback_transaction(dbConfig.conn);
                 throw;
             }
             finally
