@@ -39,7 +39,7 @@ namespace GARVEREL.Customer.Forms
             txtMAProvince.Enabled = !tglCopyPermanent.Checked;
             txtMACountry.Enabled = !tglCopyPermanent.Checked;
             txtMAZipcode.Enabled = !tglCopyPermanent.Checked;
-            if (tglCopyPermanent.Enabled == true)
+            if (tglCopyPermanent.Checked)
             {
                 txtMAHouseno.Text = txtHouseNo.Text;
                 txtMAStreet.Text = txtStreet.Text;
@@ -255,6 +255,10 @@ namespace GARVEREL.Customer.Forms
             {
                 rdoMale.Checked = true;
             }
+            else if (ci.Gender != null && ci.Gender.StartsWith("F"))
+            {
+                rdoFemale.Checked = true;
+            }
 
             // Maps the stored status letter to the combo's item order: Single, Married, Widowed,
             // Divorced/Separated. Any other letter leaves the selection cleared by navigate.
@@ -272,6 +276,7 @@ namespace GARVEREL.Customer.Forms
 
             txtMobileNo.Text = ci.MobileNo;
             txtLandLine.Text = ci.LandlineNo;
+            if (ci.BirthDate.Year > 1800) dtpBirthDate.Value = ci.BirthDate;
             txtHouseNo.Text = ci.PersonAddress.HouseNo;
             txtStreet.Text = ci.PersonAddress.Street;
             txtBarangay.Text = ci.PersonAddress.Barangay;
@@ -299,6 +304,7 @@ namespace GARVEREL.Customer.Forms
             txtPhilHealth.Text = ci.PhilhealthNo;
             txtBranchCode.Text = ci.BranchCode;
             tglOFW.Checked = ci.IsOFW;
+            if (ci.DateMembership.Year > 1800) dtpMembershipDate.Value = ci.DateMembership;
             // The credit limit is shown with the default ToString format of its type.
             txtCreditLimit.Text = ci.CreditLimit.ToString();
             cmbEducationLevel.Text = ci.EducLevel;
@@ -306,6 +312,7 @@ namespace GARVEREL.Customer.Forms
             txtFrom.Text = ci.YearFrom;
             txtTo.Text = ci.YearTo;
             txtSpouseName.Text = ci.SpouseName;
+            if (ci.SpouseBirthDate.Year > 1800) dtpSpouseBirthDate.Value = ci.SpouseBirthDate;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -342,8 +349,13 @@ namespace GARVEREL.Customer.Forms
                 m.Gender = "FEMALE";
             }
             // Stores only the first letter of the chosen status, e.g. "Widowed" becomes 'W', which
-            // loadData maps back to index 2. An empty combo text makes the index throw, so a
-            // status must be chosen before saving.
+            // loadData maps back to index 2. An empty combo text is reported and nothing is
+            // saved, so a status must be chosen before saving.
+            if (cmbMaritalStatus.Text.Length == 0)
+            {
+                MetroMessageBox.Show(mainForm, "Please choose a marital status.", "Member/Customer Registration", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             m.MaritalStatus = cmbMaritalStatus.Text[0];
             m.MobileNo = txtMobileNo.Text;
             m.LandlineNo = txtLandLine.Text;
