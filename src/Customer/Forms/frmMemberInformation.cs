@@ -253,15 +253,15 @@ namespace GARVEREL.Customer.Forms
 
         private void txtBrowse_Click(object sender, EventArgs e)
         {
-            if (pcbAttach.Image != null)
-            {
-                this.pcbAttach.Image.Dispose();
-            }
-
             openPic.Filter = "JPeg Image|*.jpg|Bitmap Image|*.bmp|Gif Image|*.gif";
             if (openPic.ShowDialog() == DialogResult.OK)
             {
+                Image oldImage = this.pcbAttach.Image;
                 this.pcbAttach.Image = new Bitmap(openPic.FileName);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 this.txtPictureName.Text = openPic.SafeFileName;
                 this.sourcePath = openPic.FileName;
                 this.fileName = openPic.SafeFileName;
