@@ -93,9 +93,9 @@ namespace GARVEREL.Customer.Forms
                     txtMemberID.Enabled = false;
             }
 
-            // This chained assignment runs after the branch above, so txtMemberID is always
-            // enabled in the end, whatever the branch set.
-            txtMemberID.Enabled =
+            // This chained assignment runs after the branch above, so txtMemberID is set from
+            // the tag again here and stays disabled in edit mode.
+            txtMemberID.Enabled = this.Tag.ToString() != "Edit";
             cmbMemberType.Enabled =
             txtLastName.Enabled =
             txtFirstName.Enabled =
@@ -254,6 +254,9 @@ namespace GARVEREL.Customer.Forms
             chkOthers.Checked = yc.Others;
             txtSpecify.Text = yc.Specify;
 
+
+            fileName = null;
+            sourcePath = null;
 
             // The old image is disposed before a new one is loaded, which releases the file handle
             // that Bitmap holds on its source file.
@@ -681,10 +684,10 @@ namespace GARVEREL.Customer.Forms
                 if (Tag.ToString() == "Add")
                 {
                     
-                    // An existing member ID makes success false, but registerNewMember still runs
-                    // because &= does not short-circuit.
+                    // An existing member ID makes success false, and registerNewMember then does
+                    // not run because && short-circuits.
                     success = !YCA.IsMemberExisting(txtMemberID.Text);
-                    success &= YCA.registerNewMember(yc, out membershipId);
+                    success = success && YCA.registerNewMember(yc, out membershipId);
                 }
                 else if (Tag.ToString() == "Edit")
                 {
@@ -782,9 +785,10 @@ namespace GARVEREL.Customer.Forms
             if (pcbAttach.Image != null)
             {
 
-                // The old image is disposed but stays assigned. If the dialog is cancelled, the
-                // picture box still refers to the disposed image.
+                // The old image is disposed and cleared. If the dialog is cancelled, the
+                // picture box stays empty.
                 pcbAttach.Image.Dispose();
+                pcbAttach.Image = null;
             }
 
             openPic.Filter = "JPeg Image|*.jpg|Bitmap Image|*.bmp|Gif Image|*.gif";
