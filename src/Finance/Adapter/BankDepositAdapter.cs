@@ -30,6 +30,8 @@ namespace GARVEREL.Finance.Adapter
             // Serializable isolation keeps the number lookup, the inserts and the series update in
             // one unit, so two concurrent saves should not take the same transNum or reference.
             dbConfig.Begin_transaction(dbConfig.conn,IsolationLevel.Serializable);
+            try
+            {
             // The header number is chosen inside the open transaction because the detail rows and
             // the series update below are keyed to it.
             int transNum = tn.selectTransNum(dbConfig.conn, "fbd00", "transNum");
@@ -53,9 +55,16 @@ namespace GARVEREL.Finance.Adapter
             // committed with them, so a failure before Commit leaves the series unused.
             s.updateSeries(dbConfig.conn, transType,beginning,"Treasury");
             dbConfig.trans.Commit();
+            }
+            catch
+            {
+                try { dbConfig.trans.Rollback(); }
+                finally { dbConfig.Close_Connection(dbConfig.conn); }
+                throw;
+            }
             dbConfig.Close_Connection(dbConfig.conn);
-            // Nothing here rolls back on an exception; the transaction stays open until the
-            // connection is dropped.
+            // On an exception before Commit the transaction is rolled back, the connection is
+            // closed and the exception is passed on.
             MetroFramework.MetroMessageBox.Show(new Form2(), "Bank Deposit Saved!", "Bank Deposit", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         /// <summary>
@@ -177,6 +186,7 @@ namespace GARVEREL.Finance.Adapter
                 bd = null;
             }
             dataReader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return bd;
         }
         /// <summary>
@@ -241,6 +251,7 @@ namespace GARVEREL.Finance.Adapter
                 bd = null;
             }
             dataReader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return bd;
         }
         /// <summary>
@@ -335,6 +346,7 @@ namespace GARVEREL.Finance.Adapter
                 bd = null;
             }
             dataReader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return bd;
         }
     }
