@@ -112,8 +112,9 @@ namespace GARVEREL.Finance.Adapter
                 da.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
                 da.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
                 da.SelectCommand.Parameters.AddWithValue("@transType", transType);
-                // @intRate is not used in this query, and @transDate is never bound here.
+                // @intRate is not used in this query.
                 da.SelectCommand.Parameters.AddWithValue("@intRate", intRate / 100);
+                da.SelectCommand.Parameters.AddWithValue("@transDate", transDate);
                 for (int i = 0; i < ledgerTypes.Count; i++)
                 {
                     da.SelectCommand.Parameters.AddWithValue(ledgerParams[i], ledgerTypes[i]);
