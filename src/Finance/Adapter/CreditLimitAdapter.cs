@@ -38,8 +38,7 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Open_Connection(dbConfig.conn);
                 // ACCOUNT_NUMBER is selected but not read below; the reader looks up columns by
-                // their original names, which MySQL resolves case-insensitively against the
-                // aliases.
+                // their aliases.
                 dbConfig.Execute_Tsql("SELECT transType `TRANS_TYPE`, accountNumber `ACCOUNT_NUMBER`,creditLimit `CREDIT_LIMIT`, chargeAmount `CHARGE_AMOUNT`, accountCode `ACCOUNT_CODE` FROM acl00 WHERE memberId = @id", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@id", memberid);
 
@@ -50,14 +49,16 @@ namespace GARVEREL.Finance.Adapter
                     {
                         transactions.Add(new CreditLimit
                         {
-                            TransType = dr["transType"].ToString(),
-                            CreditLemit = Convert.ToDecimal(dr["creditLimit"]),
-                            ChargeAmount = Convert.ToDecimal(dr["chargeAmount"]),
-                            AccountCode = dr["accountCode"].ToString()
+                            TransType = dr["TRANS_TYPE"].ToString(),
+                            CreditLemit = Convert.ToDecimal(dr["CREDIT_LIMIT"]),
+                            ChargeAmount = Convert.ToDecimal(dr["CHARGE_AMOUNT"]),
+                            AccountCode = dr["ACCOUNT_CODE"].ToString()
 
                         });
                     }
                 }
+                dr.Close();
+                dbConfig.Close_Connection(dbConfig.conn);
                 return transactions;
             }
             catch
@@ -91,6 +92,8 @@ namespace GARVEREL.Finance.Adapter
                         transtype.Add(dr["description"].ToString(), dr["accountcode"].ToString());
                     }
                 }
+                dr.Close();
+                dbConfig.Close_Connection(dbConfig.conn);
                 return transtype;
             }
             catch
@@ -251,6 +254,9 @@ namespace GARVEREL.Finance.Adapter
                 // Null is the signal that no member qualified; callers must check it.
                 cl = null;
             }
+            dr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return cl;
         }
 
@@ -261,15 +267,15 @@ namespace GARVEREL.Finance.Adapter
         public CreditLimit GetNextCreditLimit(int memberNum)
         {
             cl = new CreditLimit();
-            dbConfig = new DatabaseConfiguration();
-            dbConfig.Set_Connection(dbConfig.ConnectionString);
-            dbConfig.Begin_transaction(dbConfig.conn);
             // At the last member the key resets to 0, so the query below returns the lowest member
             // number.
             if (getLastMemberNum() == memberNum)
             {
                 memberNum = 0;
             }
+            dbConfig = new DatabaseConfiguration();
+            dbConfig.Set_Connection(dbConfig.ConnectionString);
+            dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql(string.Format("select memberNum, memberId, concat(firstName, ' ', middleName,' ', lastName) memberName, allowCharge, chargeLimit, runningChargeLimit, shareCapital from cci00 where memberNum>@memberNum and chargeLimit>0 order by memberNum limit 1"), dbConfig.conn);
             // The parameter name differs in case from @memberNum in the query; the match relies on
             // the connector treating parameter names case-insensitively.
@@ -293,6 +299,9 @@ namespace GARVEREL.Finance.Adapter
             {
                 cl = null;
             }
+            dr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return cl;
         }
 
@@ -326,6 +335,9 @@ namespace GARVEREL.Finance.Adapter
             {
                 cl = null;
             }
+            dr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return cl;
         }
 
@@ -348,6 +360,8 @@ namespace GARVEREL.Finance.Adapter
                 }
             }
             dr.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return id;
         }
     }
