@@ -126,7 +126,7 @@ namespace GARVEREL.Finance.Adapter
 
                     SELECT a.transDate, 'Beginning Balance' transType,'1' hierarchy,
                     (select case
-							when accountcode=@giftCheckCode then 'GC'
+							when accountcode=@giftCheckCode then 'Gift Check'
                         when accountcode=@checkCode then 'CHECK'
                         when accountcode=@cashCode then 'CASH'
 							else '' 
@@ -283,15 +283,16 @@ namespace GARVEREL.Finance.Adapter
                     db.cmd.ExecuteNonQuery();
                 }
 
+                db.trans.Commit();
                 return result;
             }
             catch
             {
+                db.Rollback_transaction(db.conn);
                 throw;
             }
             finally
             {
-                db.trans.Commit();
                 db.Close_Connection(db.conn);
             }
         }
