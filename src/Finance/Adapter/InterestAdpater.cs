@@ -97,11 +97,10 @@ namespace GARVEREL.Finance.Adapter
                 }
 
             }
-            // After the loop, seriesnum is one past the last reference used, and that value is
-            // what gets stored here. If no row is checked, the value stored is the one
-            // getLastSeries returned.
+            // After the loop, seriesnum is one past the last reference used. The "- 1" makes
+            // the stored series equal the last reference actually written.
             s = new Series();
-            s.updateSeries(conn, seriestype, seriesnum, "Treasury");
+            s.updateSeries(conn, seriestype, seriesnum - 1, "Treasury");
         }
 
         public void SaveInterBranchInterest(MySqlConnection conn, ARInterest interest)
