@@ -381,7 +381,7 @@ namespace GARVEREL.Finance.Adapter
                     {
                         dbConfig.Execute_Tsql("update sapt0 set paidtodate=paidtodate-@amount where reference=@crossReference", dbConfig.conn);
                         dbConfig.cmd.Parameters.AddWithValue("@crossReference", jvnew.CrossReference);
-                        dbConfig.cmd.Parameters.AddWithValue("@amount", jvnew.Credit);
+                        dbConfig.cmd.Parameters.AddWithValue("@amount", jvnew.Debit);
                         dbConfig.cmd.ExecuteNonQuery();
 
                         dbConfig.Execute_Tsql("update sapt0 set status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@crossReference", dbConfig.conn);
@@ -590,7 +590,7 @@ namespace GARVEREL.Finance.Adapter
                     if (jvnew.CrossReference != string.Empty && jvnew.CrossReference.Substring(0, 2) == "JV")
                     {
                         hc.Execute_Tsql(String.Format(@"update fjv00 a inner join fjv10 b on a.transNum = b.transNum
-                                                                set b.paidtodate=paidtodate+@amount, status=(if(paidtodate=total,'CLOSED','OPEN'))
+                                                                set b.paidtodate=paidtodate+@amount, b.status=(if(paidtodate=total,'CLOSED','OPEN'))
                                                                 where a.reference = @reference and b.memberid = @memberId"), hc.conn);
                         hc.cmd.Parameters.AddWithValue("@reference", jvnew.CrossReference);
                         hc.cmd.Parameters.AddWithValue("@memberId", jvnew.MemberId);
@@ -610,7 +610,7 @@ namespace GARVEREL.Finance.Adapter
                     {
                         hc.Execute_Tsql("update sapt0 set paidtodate=paidtodate-@amount, status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@crossReference", hc.conn);
                         hc.cmd.Parameters.AddWithValue("@crossReference", jvnew.CrossReference);
-                        hc.cmd.Parameters.AddWithValue("@amount", jvnew.Credit);
+                        hc.cmd.Parameters.AddWithValue("@amount", jvnew.Debit);
                         hc.cmd.ExecuteNonQuery();
                     }
 
@@ -909,6 +909,8 @@ namespace GARVEREL.Finance.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
             dbConfig.cmd.ExecuteNonQuery();
 
+            try
+            {
             foreach (var item in jvList)
             {
                 // The reset of _accountcode is not repeated here, so when no row is found the
@@ -931,7 +933,7 @@ namespace GARVEREL.Finance.Adapter
                     dbConfig.cmd.ExecuteNonQuery();
 
 
-                    dbConfig.Execute_Tsql("update fjv00 a inner join fjv10 b set b.status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@reference", dbConfig.conn);
+                    dbConfig.Execute_Tsql("update fjv00 a inner join fjv10 b on a.transNum = b.transNum set b.status=(if(paidtodate=total,'CLOSED','OPEN')) where reference=@reference", dbConfig.conn);
                     dbConfig.cmd.Parameters.AddWithValue("@reference", item.CrossReference);
                     dbConfig.cmd.ExecuteNonQuery();
                 }
@@ -974,14 +976,15 @@ namespace GARVEREL.Finance.Adapter
 
                         if (checkChargeLimit(dbConfig.conn, memberid, item.Debit, _transtype))
                         {
-                            //add charge limit
-                            addDeductToCreditLimit(dbConfig.conn, memberid, item.Debit, item.refTransType);
+                            //release charge limit
+                            addDeductToCreditLimit(dbConfig.conn, memberid, item.Debit * -1, item.refTransType);
                         }
                         else
                         {
                             dbConfig.trans.Rollback();
                             dbConfig.Close_Connection(dbConfig.conn);
                             MetroFramework.MetroMessageBox.Show(new Form2(), "Not enough credit limit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                     }
                     else if (item.Credit > 0 && item.AccountCode != "112010000000001")
@@ -1002,14 +1005,15 @@ namespace GARVEREL.Finance.Adapter
                         string memberid = getDetailMemberId(dbConfig.conn, transNum, item.AccountCode);
                         if (checkChargeLimit(dbConfig.conn, memberid, item.Debit, _transtype))
                         {
-                            //add charge limit
-                            addDeductToCreditLimit(dbConfig.conn, memberid, item.Debit, item.refTransType);
+                            //release charge limit
+                            addDeductToCreditLimit(dbConfig.conn, memberid, item.Debit * -1, item.refTransType);
                         }
                         else
                         {
                             dbConfig.trans.Rollback();
                             dbConfig.Close_Connection(dbConfig.conn);
                             MetroFramework.MetroMessageBox.Show(new Form2(), "Not enough credit limit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                     }
                     else if (item.Credit > 0 && item.AccountCode != "112010000000003")
@@ -1101,6 +1105,13 @@ namespace GARVEREL.Finance.Adapter
                             int savingsAccountNum;
                             newContractForTimeDeposit.saveDeposit(belnezoNewContractForTimeDeposit, out savingsAccountNum, dbConfig.conn);
                         }
+            }
+            }
+            catch (Exception)
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
             }
             // Commit failure rolls back and swallows the exception, so the caller is not told.
             try
@@ -1217,7 +1228,7 @@ namespace GARVEREL.Finance.Adapter
         private int getLastTransNum()
         {
             int lastTransNum = 0;
-            dbConfig = new DatabaseConfiguration();
+            DatabaseConfiguration dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql("select transNum from fjv00 order by transNum desc limit 1", dbConfig.conn);
@@ -1230,6 +1241,7 @@ namespace GARVEREL.Finance.Adapter
                 }
             }
             reader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return lastTransNum;
         }
 
