@@ -67,6 +67,8 @@ namespace GARVEREL.Finance.Adapter
             }
             catch (Exception ex)
             {
+                dbConfig.Rollback_transaction(dbConfig.conn);
+                dbConfig.Close_Connection(dbConfig.conn);
                 MetroFramework.MetroMessageBox.Show(new Form2(), ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 }
@@ -197,6 +199,8 @@ namespace GARVEREL.Finance.Adapter
                 // Null tells the caller there is no record in this direction.
                 mr = null;
             }
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return mr;
         }
 
@@ -262,6 +266,8 @@ namespace GARVEREL.Finance.Adapter
             {
                 mr = null;
             }
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return mr;
         }
 
@@ -272,7 +278,7 @@ namespace GARVEREL.Finance.Adapter
         {
             int transNum = 0;
 
-            dbConfig = new DatabaseConfiguration();
+            DatabaseConfiguration dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
 
@@ -286,6 +292,7 @@ namespace GARVEREL.Finance.Adapter
                 }
             }
             dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return transNum;
         }
         //===========================CANCEL=========================================== 
@@ -294,6 +301,9 @@ namespace GARVEREL.Finance.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn, IsolationLevel.Serializable);
+
+            try
+            {
 
             // The header is marked cancelled and kept, not deleted, so it still shows in
             // navigation and search.
@@ -312,6 +322,13 @@ namespace GARVEREL.Finance.Adapter
                 // Each call reverses the document update made for the same reference when the
                 // reconciliation was saved.
                 CancelCIPaidToDate(dbConfig.conn,item.ReconReference,item.ReconAmount);
+            }
+            }
+            catch (Exception)
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
             }
 
             try
