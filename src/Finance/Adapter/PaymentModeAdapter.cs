@@ -259,6 +259,11 @@ namespace GARVEREL.Finance.Adapter
                     j++;
                 }
 
+                if (rows.Count == 0)
+                {
+                    return;
+                }
+
                 query.Append(string.Join(",", rows));
 
                 dbConfig.Execute_Tsql(query.ToString(), conn);
@@ -407,9 +412,9 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@transCode", transCode);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
 
-                // This detects an unset date by comparing culture-formatted text, so the match
-                // depends on the current culture's date format, unlike the POS version.
-                string dateCheck = m.checkDate.ToString() == "01/01/0001 12:00:00 AM" ? null : m.checkDate.ToString();
+                // This detects an unset date by comparing invariant-formatted text, so the match
+                // does not depend on the current culture's date format, as in the POS version.
+                string dateCheck = m.checkDate.ToString("yyyy-MM-dd") == "0001-01-01" ? null : m.checkDate.ToString();
                 if (dateCheck != null && dateCheck != "")
                 {
                     dbConfig.cmd.Parameters.AddWithValue("@checkDate", DateTime.Parse(string.Format("{0:d}", dateCheck)));
