@@ -808,9 +808,11 @@ namespace GARVEREL.Finance.Forms
                         jv = new JV();
                         if (row.Cells["accountCode"].Value != null)
                         {
-                            // Each line's TransNum is looked up from fjv00 by its cross-reference.
-                            // A null crossReference cell throws here before anything is cancelled.
-                            jv.TransNum = Convert.ToInt32(gf.getFieldValue("transNum", "fjv00", "reference='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(row.Cells["crossReference"].Value.ToString()) + "'"));
+                            // Each line's TransNum is looked up from fjv00 by its cross-reference;
+                            // a line with none, or one not found there, gets 0. A null
+                            // crossReference cell throws here before anything is cancelled.
+                            string refTransNum = gf.getFieldValue("transNum", "fjv00", "reference='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(row.Cells["crossReference"].Value.ToString()) + "'");
+                            jv.TransNum = (refTransNum == string.Empty ? 0 : Convert.ToInt32(refTransNum));
                             jv.MemberId = row.Cells["memberId"].Value.ToString();
                             jv.CrossReference = row.Cells["crossReference"].Value.ToString();
                             jv.AccountCode = row.Cells["accountCode"].Value.ToString();
@@ -1040,8 +1042,7 @@ namespace GARVEREL.Finance.Forms
                 DataTable dt = new DataTable();
                 // Reading through the ACE OLE DB provider requires it to be installed. The sheet
                 // must be named Sheet1 and must have memberId, accountCode, Debit, Credit and
-                // AccountNo columns. An empty Debit or Credit cell is DBNull, on which
-                // Convert.ToDecimal throws.
+                // AccountNo columns. An empty Debit or Credit cell is DBNull and is read as 0.
                 oledbConn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + openFileDialog.FileName + ";Extended Properties=Excel 12.0;");
                 OleDbDataAdapter oleda = new OleDbDataAdapter("select * from [Sheet1$]", oledbConn);
                 oleda.Fill(dt);
@@ -1054,8 +1055,8 @@ namespace GARVEREL.Finance.Forms
                         memberName = gf.getCustomerName(row["memberId"].ToString()),
                         accountCode = row["accountCode"].ToString(),
                         accountName = gf.getAccountName(row["accountCode"].ToString()),
-                        debit = Convert.ToDecimal(row["Debit"]),
-                        credit = Convert.ToDecimal(row["Credit"]),
+                        debit = (row["Debit"] == DBNull.Value ? 0 : Convert.ToDecimal(row["Debit"])),
+                        credit = (row["Credit"] == DBNull.Value ? 0 : Convert.ToDecimal(row["Credit"])),
                         refTransType = "",
                         AccountNo = row["AccountNo"].ToString()
                     });
