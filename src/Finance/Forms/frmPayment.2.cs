@@ -672,7 +672,7 @@ namespace GARVEREL.Finance.Forms
         {
             // Empty or null cells count as zero through Convert.ToDecimal. Formatted values such
             // as "1,234.50" still parse under a culture that uses a comma for grouping.
-            return dgv.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDecimal(t.Cells[field].Value)).ToString("0.00");
+            return dgv.Rows.Cast<DataGridViewRow>().Sum(t => string.IsNullOrWhiteSpace(Convert.ToString(t.Cells[field].Value)) ? 0m : Convert.ToDecimal(t.Cells[field].Value)).ToString("0.00");
         }
         #endregion PAYMENT NO HISTORY
         #endregion Computation of Amounts
