@@ -721,15 +721,14 @@ namespace GARVEREL.Finance.Forms
         {
             try
             {
-                // Rows whose check cell is null throw here, and the empty catch then leaves the
-                // totals unchanged without any message.
-                var CheckTrue = dgvPayment.Rows.Cast<DataGridViewRow>().Where(t => t.Cells["check"].Value.ToString() == "True");
+                // Rows whose check cell is null count as unchecked.
+                var CheckTrue = dgvPayment.Rows.Cast<DataGridViewRow>().Where(t => Convert.ToString(t.Cells["check"].Value) == "True");
                 decimal PrincipalAmt = CheckTrue.Sum(t => Convert.ToDecimal(t.Cells["appliedAmount"].Value));
 
                 txtPrincipalPayment.Text = PrincipalAmt.ToString("0.00");
-                // The total is the interest payment plus the sum of applied principal, so
-                // txtInterestPayment must already hold a parseable number.
-                txtTotal.Text = (decimal.Parse(txtInterestPayment.Text) + decimal.Parse(PrincipalAmt.ToString("0.00"))).ToString();
+                // The total is the interest payment plus the sum of applied principal; a blank
+                // interest payment counts as zero.
+                txtTotal.Text = (decimal.Parse(string.IsNullOrWhiteSpace(txtInterestPayment.Text) ? "0" : txtInterestPayment.Text) + decimal.Parse(PrincipalAmt.ToString("0.00"))).ToString();
 
                 changeToAccountingFormat();
             }
