@@ -291,7 +291,7 @@ namespace GARVEREL.Finance.Forms
         {
             bool status = true;
             // A missing date is null, blank, or the text of the default DateTime.
-            if (checkDate == null || string.IsNullOrWhiteSpace(checkDate) || checkDate == "01/01/0001 12:00:00 AM")
+            if (checkDate == null || string.IsNullOrWhiteSpace(checkDate) || checkDate == default(DateTime).ToString())
             {
                 if (paymentName == "CHECK" || paymentName == "GC")
                 {
@@ -530,25 +530,25 @@ namespace GARVEREL.Finance.Forms
         private void dgvPaymentMeans_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             dgvPaymentMeans.EndEdit();
-            // Looks up the chosen method by a LIKE match on its code and takes the first hit's
+            // Looks up the chosen method by a LIKE match on its display name and takes the first hit's
             // hierarchy. A method with no match makes pRow empty, and indexing it throws.
-            DataRow[] pRow = dtPaymentMode.Select("paymentCode LIKE '%" + dgvPaymentMeans.CurrentRow.Cells["paymentName"].EditedFormattedValue.ToString() + "%'");
+            DataRow[] pRow = dtPaymentMode.Select("paymentName LIKE '%" + dgvPaymentMeans.CurrentRow.Cells["paymentName"].EditedFormattedValue.ToString() + "%'");
             dgvPaymentMeans.CurrentRow.Cells["hierarchy"].Value = pRow[0]["hierarchy"];
 
             // Column indexes follow the designer order: 0 payment method, 1 amount, 4 check date.
             if (dgvPaymentMeans.CurrentCell.ColumnIndex == 1)
             {
-                // Totals are recomputed before the edited amount is reformatted. The reformatted
-                // text still parses to the same value, so the totals do not change.
-                txtTotal.Text = computeTotal("amount");
-                txtBalance.Text = (decimal.Parse(txtTotal.Text.ToString()) - paymentHeader.Total).ToString();
-                changeToAccountingFormat();
-
                 // A cleared amount is set to 0 so that the parse below does not fail.
                 if (dgvPaymentMeans.CurrentRow.Cells["amount"].EditedFormattedValue.ToString() == string.Empty)
                 {
                     dgvPaymentMeans.CurrentRow.Cells["amount"].Value = 0;
                 }
+
+                // Totals are recomputed before the edited amount is reformatted. The reformatted
+                // text still parses to the same value, so the totals do not change.
+                txtTotal.Text = computeTotal("amount");
+                txtBalance.Text = (decimal.Parse(txtTotal.Text.ToString()) - paymentHeader.Total).ToString();
+                changeToAccountingFormat();
 
                 dgvPaymentMeans.CurrentRow.Cells["amount"].Value = (string.Format("{0:C}", decimal.Parse(dgvPaymentMeans.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()).ToString("N", CultureInfo.InvariantCulture)));
             }
