@@ -20,6 +20,7 @@ namespace GARVEREL.Finance.Reports
         public void callReport(string transNum, bool printMode)
         {
             ReportDocument rptDoc = new ReportDocument();
+            this.FormClosed += (s, e) => { rptDoc.Close(); rptDoc.Dispose(); };
 
 
             string executableLocation = Path.GetDirectoryName(Application.ExecutablePath);
@@ -55,6 +56,7 @@ namespace GARVEREL.Finance.Reports
         public void callReport(string reportName)
         {
             ReportDocument rptDoc = new ReportDocument();
+            this.FormClosed += (s, e) => { rptDoc.Close(); rptDoc.Dispose(); };
 
 
             string executableLocation = Path.GetDirectoryName(Application.ExecutablePath);
