@@ -362,7 +362,7 @@ namespace GARVEREL
 
                 case "frmTransactionStockAdjustment":
                     {
-                        GARVEREL.Inventory.Forms.frmTransactionStockAdjustment f = new GARVEREL.Inventory.Forms.frmTransactionStockAdjustment();
+                        GARVEREL.Inventory.Forms.frmTransactionStockAdjustment f = (GARVEREL.Inventory.Forms.frmTransactionStockAdjustment)base.ActiveMdiChild;
                         f.showSelectedTransaction();
                         return;
                     }
