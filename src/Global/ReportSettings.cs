@@ -60,14 +60,14 @@ namespace GARVEREL.Global
             expOpts.ExportFormatType = CrystalDecisions.Shared.ExportFormatType.Excel;
             expOpts.DestinationOptions = diskOpts;
             expOpts.FormatOptions = xlsFormatOpts;
-            // Export errors are swallowed, so the caller gets no sign of failure.
+            // Export errors are passed on to the caller.
             try
             {
                 cryRpt.Export();
             }
             catch
             {
-
+                throw;
             }
         }
     }
