@@ -195,8 +195,9 @@ namespace GARVEREL.HumanResource.Adapter
         /// employeeNum. A positive search returns the first row whose employeeNum satisfies
         /// "employeeNum &lt;command&gt; search" in the given order. For example, search 5, "&gt;"
         /// and "asc" give the next record after 5, while "&lt;" and "desc" give the previous one.
-        /// If nothing matches or reading fails, the defaults set below come back, with ID 0 and
-        /// every date set to now.
+        /// If nothing matches, the defaults set below come back, with ID 0 and every date set to
+        /// now; a NULL date also stays at now. If reading fails, the exception is passed on to
+        /// the caller.
         /// </summary>
         public Employees Find(int search, string command, string order)
         {
@@ -268,10 +269,9 @@ namespace GARVEREL.HumanResource.Adapter
                     employee.EmployeeName.FirstName = row["firstName"].ToString();
                     employee.EmployeeName.MiddleName = row["middleName"].ToString();
                     employee.EmployeeName.SuffixName = row["suffixName"].ToString();
-                    // DateTime.Parse follows the current culture. An empty or NULL date turns into
-                    // "" and throws, so the catch below returns the employee with only the fields
-                    // set before that point.
-                    employee.EmployeeName.Birthday = DateTime.Parse(row["birthdate"].ToString());
+                    // DateTime.Parse follows the current culture. A NULL date keeps the default set
+                    // above; any other failure is passed on to the caller by the catch below.
+                    if (row["birthdate"] != DBNull.Value) employee.EmployeeName.Birthday = DateTime.Parse(row["birthdate"].ToString());
                     employee.HomeAddress.HouseNo = row["houseNo"].ToString();
                     employee.HomeAddress.Street = row["streetNo"].ToString();
                     employee.HomeAddress.Barangay = row["barangay"].ToString();
@@ -283,9 +283,9 @@ namespace GARVEREL.HumanResource.Adapter
                     employee.Gender = row["gender"].ToString();
                     employee.MaritalStatus = row["maritalStatus"].ToString();
                     employee.Spouse.FirstName = row["spouseName"].ToString();
-                    employee.Spouse.Birthday = DateTime.Parse(row["spouseBirthdate"].ToString());
-                    employee.ProbationaryDate = DateTime.Parse(row["dateProbationary"].ToString());
-                    employee.RegularizationDate = DateTime.Parse(row["dateRegularized"].ToString());
+                    if (row["spouseBirthdate"] != DBNull.Value) employee.Spouse.Birthday = DateTime.Parse(row["spouseBirthdate"].ToString());
+                    if (row["dateProbationary"] != DBNull.Value) employee.ProbationaryDate = DateTime.Parse(row["dateProbationary"].ToString());
+                    if (row["dateRegularized"] != DBNull.Value) employee.RegularizationDate = DateTime.Parse(row["dateRegularized"].ToString());
                     employee.EmploymentStatus = row["employeeStatus"].ToString();
                     employee.GovernmentInformation.TIN = row["tinNo"].ToString();
                     employee.GovernmentInformation.SSS = row["sssNo"].ToString();
@@ -312,6 +312,7 @@ namespace GARVEREL.HumanResource.Adapter
             catch (Exception ex)
             {
                 string exception = ex.Message;
+                throw;
             }
             finally
             {
