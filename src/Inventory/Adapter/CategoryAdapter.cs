@@ -116,7 +116,14 @@ namespace GARVEREL.Inventory.Adapter
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             MySqlDataAdapter adapter = new MySqlDataAdapter("select icNum,prefix,category from ic000 order by category", dbconfig.conn);
-            adapter.Fill(table);
+            try
+            {
+                adapter.Fill(table);
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
             return table;
         }
         /// <summary>
@@ -140,7 +147,14 @@ namespace GARVEREL.Inventory.Adapter
             // Wildcards wrap the key on both sides, so "fee" matches "Feeds"; % or _ in the key
             // act as wildcards too.
             adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-            adapter.Fill(table);
+            try
+            {
+                adapter.Fill(table);
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
 
             adapter.Dispose();
 
