@@ -138,13 +138,13 @@ namespace GARVEREL.Inventory.Adapter
 
         
         /// <summary>
-        /// Inserts only the UOM rows whose item/UOM pair and barcode are both unused. The error
-        /// text is cleared as soon as any row is inserted, so it survives only when every row was a
-        /// duplicate; an empty list also returns the error text.
+        /// Inserts the UOM rows whose item/UOM pair and barcode are both unused. The error text is
+        /// returned as soon as any row is a duplicate; an empty list also returns the error text.
         /// </summary>
         private string insertIUOM( MySqlConnection conn, List<Item> itemList, string itemCode)
         {
            string message="\nItemCode with Uom or Barcode already exist in ItemUOM.";
+            string duplicateMessage = message;
             foreach (Item item in itemList)
             {
                 // Uses dbconfig.conn rather than the conn argument, so the command shares the
@@ -164,13 +164,17 @@ namespace GARVEREL.Inventory.Adapter
                     dbconfig.cmd.ExecuteNonQuery();
                     message = "";
                 }
+                else
+                {
+                    return duplicateMessage;
+                }
             }
 
             return message;
         }
 
         /// <summary>
-        /// Always returns an empty string. Each row is inserted when neither its item/UOM pair nor
+        /// Returns an empty string unless an update matches no row. Each row is inserted when neither its item/UOM pair nor
         /// its barcode exists, otherwise it is updated by Num.
         /// </summary>
         private string updateIUOM(MySqlConnection conn, List<Item> itemList, string itemCode)
@@ -209,7 +213,10 @@ namespace GARVEREL.Inventory.Adapter
                     dbconfig.cmd.Parameters.AddWithValue("@markUp", item.iuom.markUp);
                     dbconfig.cmd.Parameters.AddWithValue("@active", item.iuom.active);
                     dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
-                    dbconfig.cmd.ExecuteNonQuery();
+                    if (dbconfig.cmd.ExecuteNonQuery() == 0)
+                    {
+                        return "\nItemCode with Uom or Barcode already exist in ItemUOM.";
+                    }
                     message = "";
                 }
             }
@@ -273,6 +280,8 @@ namespace GARVEREL.Inventory.Adapter
                 success = false;
             }
             reader.Close();
+            dbconfig.trans.Commit();
+            dbconfig.Close_Connection(dbconfig.conn);
             return success;
         }
 
