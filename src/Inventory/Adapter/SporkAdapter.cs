@@ -39,20 +39,19 @@ namespace GARVEREL.Inventory.Adapter
                 {
                     foreach (string pre in prefix)
                     {
-                        // The prefix list is looped, but only the key's length is tested, so any
-                        // nine-character key counts as an item code whatever the prefixes are.
-                        // With an empty prefix list the loop never runs and the key is always sent
-                        // as a name.
-                        if (searchKey.Length == 9) { is_barcode = true; break; }
+                        // A nine-character key that starts with one of the known prefixes counts
+                        // as an item code. With an empty prefix list the loop never runs and the
+                        // key is always sent as a name.
+                        if (searchKey.Length == 9 && searchKey.StartsWith(pre)) { is_barcode = true; break; }
                     }
 
                     // An item code goes in the itemcode parameter with name left empty, and any
                     // other key goes the other way round. The service is given only one of the two
                     // filters.
                     if (is_barcode)
-                        url = $"{SporkInventoryUrl}?itemcode={searchKey}&name=&security_code=1&branch_code=1&page={page}";
+                        url = $"{SporkInventoryUrl}?itemcode={Uri.EscapeDataString(searchKey)}&name=&security_code=1&branch_code=1&page={page}";
                     else
-                        url = $"{SporkInventoryUrl}?itemcode=&name={searchKey}&security_code=1&branch_code=1&page={page}";
+                        url = $"{SporkInventoryUrl}?itemcode=&name={Uri.EscapeDataString(searchKey)}&security_code=1&branch_code=1&page={page}";
 
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                     request.Method = "GET";
@@ -146,10 +145,11 @@ namespace GARVEREL.Inventory.Adapter
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Open_Connection(dbconfig.conn);
                 dbconfig.Execute_Tsql("SELECT DISTINCT LEFT(ItemCode, 3) as prefix FROM ii000 ORDER BY ItemCode ASC;", dbconfig.conn);
-                MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
-
-                while (reader.Read()) {
-                    prefixes.Add(reader["prefix"].ToString());
+                using (MySqlDataReader reader = dbconfig.cmd.ExecuteReader())
+                {
+                    while (reader.Read()) {
+                        prefixes.Add(reader["prefix"].ToString());
+                    }
                 }
 
                 return prefixes;
@@ -157,6 +157,10 @@ namespace GARVEREL.Inventory.Adapter
             catch
             {
                 throw;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
 
@@ -184,10 +188,11 @@ namespace GARVEREL.Inventory.Adapter
                 // into the SQL text.
                 for (int a = 0; a < item.Count; a++)
                     dbconfig.cmd.Parameters.AddWithValue($"@item{a}", item[a]);
-                MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
-
-                while (reader.Read()) {
-                    itemProcessed.Add(reader["itemcode"].ToString());
+                using (MySqlDataReader reader = dbconfig.cmd.ExecuteReader())
+                {
+                    while (reader.Read()) {
+                        itemProcessed.Add(reader["itemcode"].ToString());
+                    }
                 }
 
                 return itemProcessed;
@@ -195,6 +200,10 @@ namespace GARVEREL.Inventory.Adapter
             catch
             {
                 throw;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
 
@@ -297,11 +306,11 @@ namespace GARVEREL.Inventory.Adapter
                         affected += dbconfig.cmd.ExecuteNonQuery();
 
                         // A subcategory row is first inserted with icNum 0 and then pointed at its
-                        // category, found by name. The category must already be in ic000, which
+                        // category, found by prefix. The category must already be in ic000, which
                         // the step above makes sure of for this prefix.
-                        dbconfig.Execute_Tsql($"UPDATE isc00 SET  icNum = (SELECT icNum FROM ic000 WHERE category = @cat{a}) WHERE subcategory = @subcat{a}", dbconfig.conn);
+                        dbconfig.Execute_Tsql($"UPDATE isc00 SET  icNum = (SELECT icNum FROM ic000 WHERE prefix = @prefix{a} LIMIT 1) WHERE subcategory = @subcat{a}", dbconfig.conn);
                         dbconfig.cmd.Parameters.AddWithValue($"@subcat{a}", items[a].SubCategory);
-                        dbconfig.cmd.Parameters.AddWithValue($"@cat{a}", items[a].Category);
+                        dbconfig.cmd.Parameters.AddWithValue($"@prefix{a}", items[a].IdStock.Substring(0, 3));
                         affected += dbconfig.cmd.ExecuteNonQuery();
                     }
 
