@@ -180,7 +180,11 @@ namespace GARVEREL.Inventory.Adapter
                 }
                 if (quatityOperator != "0")
                 {
-                    detailMessage = transAdapter.updateRunningQuantity(dbconfig.conn, det.item.description, det.item.itemCode, quatityOperator, det.item.variance * det.iuom.conversion, det.item.runningValue);
+                    string itemMessage = transAdapter.updateRunningQuantity(dbconfig.conn, det.item.description, det.item.itemCode, quatityOperator, det.item.variance * det.iuom.conversion, det.item.runningValue);
+                    if (string.IsNullOrEmpty(detailMessage))
+                    {
+                        detailMessage = itemMessage;
+                    }
 
                 }
             }
