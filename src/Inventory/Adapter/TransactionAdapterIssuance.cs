@@ -294,6 +294,7 @@ namespace GARVEREL.Inventory.Adapter
                 }
                 finally
                 {
+                    if (hc != null) hc.Close_Connection(hc.conn);
                     dbconfig.Close_Connection(dbconfig.conn);
                 }
             }
@@ -345,6 +346,7 @@ namespace GARVEREL.Inventory.Adapter
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
+                if (hc != null) hc.Rollback_transaction(hc.conn);
                 throw;
             }
 
