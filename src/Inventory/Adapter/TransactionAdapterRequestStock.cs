@@ -497,11 +497,13 @@ namespace GARVEREL.Inventory.Adapter {
                 {
                     MessageBox.Show(err.ToString());
                     dbconfig.Rollback_transaction(dbconfig.conn);
+                    if (hc != null) hc.Rollback_transaction(hc.conn);
                     syncingStatus = false;
                 }
                 finally
                 {
                     dbconfig.Close_Connection(dbconfig.conn);
+                    if (hc != null) hc.Close_Connection(hc.conn);
                 }
             }
 
