@@ -135,6 +135,7 @@ namespace GARVEREL.Inventory.Adapter
            mySqlData.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
            mySqlData.Fill(dt);
            mySqlData.Dispose();
+           dbconfig.Close_Connection(dbconfig.conn);
            return dt;
        }
 
@@ -159,6 +160,7 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
            mySqlData.SelectCommand.Parameters.AddWithValue("@searchKey", searchKey);
            mySqlData.Fill(dt);
            mySqlData.Dispose();
+           dbconfig.Close_Connection(dbconfig.conn);
            return dt;
        }
 
@@ -335,13 +337,13 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
                // place. Zero or less means a new line, which is inserted.
                if (item.detailNum > 0)
                {
-                   dbconfig.Execute_Tsql("UPDATE irt10 set barcode =@barcode,itemCode=@itemCode,itemDescription=@itemDescription,uomCode=@uomCode,uomDescription=@uomDescription,quantity=@quantity,conversion=@conversion,accountCode=@accountCode WHERE transNum=@transNum and detailNum=@detailNum", dbconfig.conn);
+                   dbconfig.Execute_Tsql("UPDATE irt10 set barcode =@barcode,itemCode=@itemCode,itemDescription=@itemDescription,uomCode=@uomCode,uomDescription=@uomDescription,quantity=@quantity,price=@price,Total=@Total,conversion=@conversion,accountCode=@accountCode WHERE transNum=@transNum and detailNum=@detailNum", dbconfig.conn);
                    dbconfig.cmd.Parameters.AddWithValue("@detailNum", item.detailNum);
 
                }
                else
                {
-                   dbconfig.Execute_Tsql("INSERT INTO irt10 (barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,conversion,accountCode,transDate,idUser) VALUES (@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@conversion,@accountCode,@transDate,@idUser)", dbconfig.conn);
+                   dbconfig.Execute_Tsql("INSERT INTO irt10 (price,Total,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,conversion,accountCode,transDate,idUser) VALUES (@price,@Total,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@conversion,@accountCode,@transDate,@idUser)", dbconfig.conn);
 
 
                }
@@ -356,6 +358,8 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
                dbconfig.cmd.Parameters.AddWithValue("@uomCode", item.uom.uomCode);
                dbconfig.cmd.Parameters.AddWithValue("@uomDescription", item.uom.uomdescription);
                dbconfig.cmd.Parameters.AddWithValue("@quantity", item.quantity);
+               dbconfig.cmd.Parameters.AddWithValue("@price", item.price);
+               dbconfig.cmd.Parameters.AddWithValue("@Total", item.quantity * item.price);
                dbconfig.cmd.Parameters.AddWithValue("@conversion", item.iuom.conversion);
                dbconfig.cmd.Parameters.AddWithValue("@accountCode", item.coa.accountCode);
                dbconfig.cmd.Parameters.AddWithValue("@transDate", trans.transDate);
