@@ -123,9 +123,16 @@ namespace GARVEREL.Inventory.Adapter
             DataTable dtUom = new DataTable();
             this.dbconfig = new DatabaseConfiguration();
             this.dbconfig.Set_Connection(this.dbconfig.ConnectionString);
-            MySqlDataAdapter da = new MySqlDataAdapter("SELECT upper(uomCode) as uomCode FROM iuom0", this.dbconfig.conn);
-            da.Fill(dtUom);            
-            da.Dispose();
+            try
+            {
+                MySqlDataAdapter da = new MySqlDataAdapter("SELECT upper(uomCode) as uomCode FROM iuom0", this.dbconfig.conn);
+                da.Fill(dtUom);            
+                da.Dispose();
+            }
+            finally
+            {
+                this.dbconfig.Close_Connection(this.dbconfig.conn);
+            }
 
             return dtUom;
         }                
@@ -143,10 +150,17 @@ namespace GARVEREL.Inventory.Adapter
                 query = "SELECT uomNum as Num,uomCode,description, posted  FROM iuom0 WHERE (uomCode like @searchKey or description like @searchKey)  limit 1000";
             }
 
-            MySqlDataAdapter da = new MySqlDataAdapter(query, this.dbconfig.conn);
-            da.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-            da.Fill(dtUom);
-            da.Dispose();
+            try
+            {
+                MySqlDataAdapter da = new MySqlDataAdapter(query, this.dbconfig.conn);
+                da.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
+                da.Fill(dtUom);
+                da.Dispose();
+            }
+            finally
+            {
+                this.dbconfig.Close_Connection(this.dbconfig.conn);
+            }
 
             return dtUom;
         }
