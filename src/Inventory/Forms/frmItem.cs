@@ -1126,9 +1126,8 @@ namespace Garverel.Inventory.Forms
 
         private void addEditItemUOM()
         {
-            // A loaded item is required. An empty item number still passes this check, since only
-            // "0" is excluded.
-            if (txtINum.Text != "0")
+            // A loaded item is required, so an empty item number and "0" are both excluded.
+            if (txtINum.Text != "0" && txtINum.Text != "")
             {
                 enableDatagridView(true, true, false);
                 btnSave.Enabled = true;
@@ -1285,8 +1284,9 @@ namespace Garverel.Inventory.Forms
             try
             {
                 // The count includes the row being edited, so only more than one match is a
-                // duplicate. A null cell throws, and the catch reports no duplicate.
-                int exist = dgvUom.Rows.Cast<DataGridViewRow>().Where(n => n.Cells[cellName].Value.ToString().Equals(barcode)).Count();
+                // duplicate. EditedFormattedValue reads the uncommitted edit, and an empty cell
+                // reads as an empty string.
+                int exist = dgvUom.Rows.Cast<DataGridViewRow>().Where(n => n.Cells[cellName].EditedFormattedValue.ToString().Equals(barcode)).Count();
 
                 if (exist > 1)
                 {
