@@ -207,7 +207,8 @@ namespace GARVEREL.Inventory.Forms
 							RunningQty = Convert.ToDecimal(runningQty),
 							MinQty = Convert.ToDecimal(minQty),
 							MaxQty = Convert.ToDecimal(maxQty),
-							RecommendedQty = ((!(recommendedQty == "")) ? Convert.ToDecimal(qtyConverted) : decimal.Zero),
+							// The purchase request takes this as the quantity in BIGGEST_UOM, at PRICE.
+							RecommendedQty = ((!(qtyConverted == "")) ? Convert.ToDecimal(qtyConverted) : decimal.Zero),
 							UomCode = uomCode,
 							Barcode = barcode,
 							QtyConverted = ((!(qtyConverted == "")) ? Convert.ToDecimal(qtyConverted) : decimal.Zero),
