@@ -75,8 +75,8 @@ namespace GARVEREL.Inventory.Forms
         {
             InitializeComponent();
 
-            // MaxDate is fixed when the form is built. A form left open past midnight cannot pick
-            // the new day.
+            // MaxDate is set when the form is built and moved to now only when a back-dated entry
+            // is reset. A form left open past midnight cannot pick the new day.
             dtpDate.MaxDate = DateTime.Now;
             dgvReceiving.KeyUp += new System.Windows.Forms.KeyEventHandler(this.barcodeNextCell);
             this.KeyPreview = true;
@@ -114,7 +114,10 @@ namespace GARVEREL.Inventory.Forms
         }
         void SelectedTemplate(int transNum)
         {
-            getTemplateDetail(transNum);
+            if (activeForm)
+                getTemplateDetail(transNum);
+
+            activeForm = false;
         }
 
         void getTemplateDetail(int transNum)
@@ -329,7 +332,9 @@ namespace GARVEREL.Inventory.Forms
         void menuImport_Click(object sender, EventArgs e)
         {
             selectRequestTemplate = new frmBrowserRequestTemplate("frmTransactionRequestStock");
+            activeForm = true;
             selectRequestTemplate.ShowDialog();
+            activeForm = false;
         }
 
         void menuPrint_Click(object sender, EventArgs e)
@@ -1156,8 +1161,8 @@ namespace GARVEREL.Inventory.Forms
                 lblTransNum.Text = requestStock.transNum.ToString();
                 txtFromWarehouse.Text = requestStock.fromWarehouse;
                 lblRef.Text = requestStock.reference;
-                // Only the date part is shown. dtpDate.MaxDate is set to the time the form was
-                // built, so a stored date after that day would be rejected by the picker.
+                // Only the date part is shown. dtpDate.MaxDate is set when the form is built or a
+                // date is reset, so a stored date after that day would be rejected by the picker.
                 dtpDate.Value = requestStock.transDate.Date;
                 string Total = string.Format("{0:C}", requestStock.total.ToString("N", CultureInfo.InvariantCulture));
                 txtTotal.Text = Total;
@@ -1361,7 +1366,7 @@ namespace GARVEREL.Inventory.Forms
 
         private void dgvReceiving_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            int rowindex = dgvReceiving.CurrentRow.Index;
+            int rowindex = e.Row.Index;
             int detailNum = 0;
             // The deleted row's detailNum is queued for removal on UPDATE. New rows read the
             // NullValue "0".
@@ -1427,6 +1432,8 @@ namespace GARVEREL.Inventory.Forms
             // postSR or the loaded transaction.
             foreach (DataGridViewRow row in dgvReceiving.Rows)
             {
+                if (row.IsNewRow)
+                    continue;
                 requestStock = new RequestStock();
                 requestStock.item = new Item();
                 requestStock.uom = new UnitOfMeasure();
@@ -1669,7 +1676,9 @@ namespace GARVEREL.Inventory.Forms
             // canAuthorize or passes the authorization dialog; otherwise it resets to now.
             if ((DateTime.Parse(dtpDate.Value.ToShortDateString()) < DateTime.Parse(DateTime.Now.ToShortDateString())) && !canAuthorizeForm())
             {
-                dtpDate.Value = DateTime.Now;
+                DateTime now = DateTime.Now;
+                dtpDate.MaxDate = now;
+                dtpDate.Value = now;
             }
         }
 

@@ -129,7 +129,11 @@ namespace GARVEREL.Purchasing.Forms
 
         private void SelectedTemplate(int transNum)
         {
-            getTemplateDetail(transNum);
+            if (activeForm == true)
+            {
+                getTemplateDetail(transNum);
+            }
+            activeForm = false;
         }
         private void getTemplateDetail(int transNum)
         {
@@ -300,7 +304,9 @@ namespace GARVEREL.Purchasing.Forms
         private void menuImport_Click(object sender, EventArgs e)
         {
             selectRequestTemplate = new frmBrowserRequestTemplate("frmTransactionRequestStock");
+            activeForm = true;
             selectRequestTemplate.ShowDialog();
+            activeForm = false;
         }
 
         private void menuPrint_Click(object sender, EventArgs e)
