@@ -584,6 +584,7 @@ namespace Garverel.Inventory.Forms
                 {
                     // The warehouse code must be a key in branchcodes, which is filled on Load. A
                     // code missing from that map throws KeyNotFoundException.
+                    bc = branchcodes[txtToWarehouse.Text];
                     lblCreditLimitValue.Text = transAdapterIssuance.GetFranchiseeCreditLimit(branchcodes[txtToWarehouse.Text]).ToString("N2");
                     ShowCreditLimit(true);
                 }
@@ -845,7 +846,7 @@ namespace Garverel.Inventory.Forms
 
                         foreach (interBranchItems sr in srList)
                         {
-                            if (_itemcode == sr.itemcode || _uomcode == sr.uomcode)
+                            if (_itemcode == sr.itemcode && _uomcode == sr.uomcode)
                             {
                                 // A quantity above the requested amount is reset to the requested
                                 // amount, for example 15 against a request of 10 becomes 10.
@@ -1555,6 +1556,8 @@ namespace Garverel.Inventory.Forms
             // copied.
             lblSTTransNum.Text = "0";
             this.copyToRRMode = false;
+            isSync = false;
+            srList = null;
         }
 
         public void btnPrev_Click(object sender, EventArgs e)
