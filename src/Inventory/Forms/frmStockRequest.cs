@@ -408,7 +408,7 @@ namespace GARVEREL.Inventory.Forms
         }
         void KeyEvent(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F1)
+            if (e.KeyCode == Keys.F1 && int.Parse(currentRow.ToString()) < dgvReceiving.Rows.Count)
             {
                 // currentRow starts as the boxed int 0 and is later set from CellLeave. F1 reopens
                 // the barcode cell on the last row left.

@@ -139,7 +139,11 @@ namespace GARVEREL.Inventory.Forms
 
         private void SelectedTemplate(int transNum)
         {
-            getTemplateDetail(transNum);
+            if (this.activeForm)
+            {
+                getTemplateDetail(transNum);
+            }
+            this.activeForm = false;
 
         }
 
@@ -373,7 +377,9 @@ namespace GARVEREL.Inventory.Forms
         private void menuImport_Click(object sender, EventArgs e)
         {
             selectRequestTemplate = new frmBrowserRequestTemplate("frmTransactionRequestStock");
+            activeForm = true;
             selectRequestTemplate.ShowDialog();
+            activeForm = false;
         }
 
         private void menuPrint_Click(object sender, EventArgs e)
@@ -461,7 +467,7 @@ namespace GARVEREL.Inventory.Forms
         private void KeyEvent(object sender, KeyEventArgs e)
         {
 
-            if (e.KeyCode == Keys.F1)
+            if (e.KeyCode == Keys.F1 && int.Parse(currentRow.ToString()) < dgvReceiving.Rows.Count)
             {
                 dgvReceiving.CurrentCell = dgvReceiving.Rows[int.Parse(currentRow.ToString())].Cells["Barcode"];
                 dgvReceiving.BeginEdit(true);
@@ -1661,6 +1667,11 @@ namespace GARVEREL.Inventory.Forms
         /// </summary>
         private void postRequestStock()
         {
+            int postTransNum;
+            if (!int.TryParse(lblTransNum.Text, out postTransNum))
+            {
+                return;
+            }
             // A new Form2 becomes the owner for the confirmation message; mainForm is replaced
             // each time this runs.
             mainForm = new Form2();
@@ -1670,7 +1681,7 @@ namespace GARVEREL.Inventory.Forms
                 transAdapterRequestStock = new TransactionAdapterRequestStock();
                 requestStock = new RequestStock();
 
-                requestStock.transNum = int.Parse(lblTransNum.Text);
+                requestStock.transNum = postTransNum;
                 requestStock.reference = lblRef.Text;
                 string message = "";
                 requestStock.printed = "DRAFT";
@@ -1779,7 +1790,7 @@ namespace GARVEREL.Inventory.Forms
 
         /// <summary>
         /// Back-dating requires authorization; without it, the date returns to now. Future dates
-        /// are already blocked by MaxDate set in init.
+        /// are blocked by MaxDate, set in init and moved forward to now here.
         /// </summary>
         private void dtpDate_Leave(object sender, EventArgs e)
         {
@@ -1787,7 +1798,8 @@ namespace GARVEREL.Inventory.Forms
             {
                 if (!canAuthorizeForm())
                 {
-                    dtpDate.Value = DateTime.Now;
+                    dtpDate.MaxDate = DateTime.Now;
+                    dtpDate.Value = dtpDate.MaxDate;
                     return;
                 }
 
