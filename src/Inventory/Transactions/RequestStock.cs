@@ -45,14 +45,14 @@ namespace GARVEREL.Inventory.Transactions
                  
 
                     // Price is checked before quantity, so a row with both wrong reports only
-                    // "Price". A value of zero or less is rejected. Text that is not a number
-                    // throws instead of setting error.
-                    if (priceText == string.Empty || decimal.Parse(priceText) <= 0)
+                    // "Price". A value of zero or less is rejected, as is text that is not a number.
+                    decimal parsedPrice, parsedQuantity;
+                    if (priceText == string.Empty || !decimal.TryParse(priceText, out parsedPrice) || parsedPrice <= 0)
                     {
                         error = "Price";
                         return null;
                     }
-                    else if (quantityText == string.Empty || decimal.Parse(quantityText) <= 0)
+                    else if (quantityText == string.Empty || !decimal.TryParse(quantityText, out parsedQuantity) || parsedQuantity <= 0)
                     {
                         error = "Quantity";
                         return null;
