@@ -35,6 +35,8 @@ namespace GARVEREL.Investment.Adapter
             // Serializable isolation keeps the next-number reads below and the inserts that use
             // them in one isolated unit, so two sessions are less likely to pick the same numbers.
             dbConfig.Begin_transaction(dbConfig.conn, IsolationLevel.Serializable);
+            try
+            {
 
             // The next inaNum is the highest existing value plus one, or 1 when INAI0 is empty.
             // For example, a highest value of 41 gives 42.
@@ -96,6 +98,13 @@ namespace GARVEREL.Investment.Adapter
             // throws, the method leaves before this point without committing.
             dbConfig.trans.Commit();
             dbConfig.Close_Connection(dbConfig.conn);
+            }
+            catch (Exception)
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
+            }
         }
 
         /// <summary>
@@ -376,6 +385,8 @@ namespace GARVEREL.Investment.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn,IsolationLevel.Serializable);
+            try
+            {
 
             // The delete matches on inaNum, while the inserts store both inaNum and
             // investmentNumber. Callers must pass both values for the same account.
@@ -403,6 +414,13 @@ namespace GARVEREL.Investment.Adapter
             catch(Exception)
             {
                 dbConfig.trans.Rollback();
+            }
+            }
+            catch (Exception)
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
             }
             
             dbConfig.Close_Connection(dbConfig.conn);
@@ -566,7 +584,6 @@ namespace GARVEREL.Investment.Adapter
                         Withdrawable = false;
                     }
                 }
-                Withdrawable= false;
             }
             dr.Close();
             dbConfig.Close_Connection(dbConfig.conn);
