@@ -101,6 +101,8 @@ namespace GARVEREL.Investment.Adapter
             }
             else
                 ip = null;
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return ip;
         }
 
@@ -142,9 +144,8 @@ namespace GARVEREL.Investment.Adapter
             ip = new InvestmentProject();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
-            dbConfig.Begin_transaction(dbConfig.conn);
             // getLastPNum replaces dbConfig with a new connection, so the query below runs on that
-            // connection and not on the one opened above.
+            // connection and not on the one set up above, which is never opened.
             if (getLastPNum() == pNum)
                 pNum = 0;
             dbConfig.Execute_Tsql(@"select pNum, projectName, projectDesc, maxInvestment, totalInvestment, status from inp00 where pNum>@pNum order by pNum limit 1", dbConfig.conn);
@@ -164,6 +165,8 @@ namespace GARVEREL.Investment.Adapter
             }
             else
                 ip = null;
+            dr.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return ip;
         }
 
