@@ -74,9 +74,9 @@ namespace GARVEREL.Investment.Adapter
                     {
                         Withdraw(it2.Amount, it2.ia.InvestmentNumber, it2.ia.ip.PNum, it2.PortfolioNumber, dbConfig.conn);
 
-                        // When the balance read before the withdrawal equals the AccountBalance
-                        // carried on the item, the account is marked CLOSED.
-                        if (balance == it2.ia.AccountBalance)
+                        // When the withdrawal takes the whole balance read before it, the account
+                        // is marked CLOSED.
+                        if (balance == it2.Amount)
                         {
                             iaAdapter.changeStatus(it2.ia.InvestmentNumber, "CLOSED", dbConfig.conn);
                         }
@@ -84,6 +84,7 @@ namespace GARVEREL.Investment.Adapter
                     else if (iaAdapter.getBalance(it2.ia.InvestmentNumber) < it2.Amount)
                     {
                         dbConfig.trans.Rollback();
+                        dbConfig.Close_Connection(dbConfig.conn);
                         return "4";
                     }
                 }
@@ -103,6 +104,7 @@ namespace GARVEREL.Investment.Adapter
                         if (maxInvestment < totalInvestment + it2.Amount)
                         {
                             dbConfig.trans.Rollback();
+                            dbConfig.Close_Connection(dbConfig.conn);
                             return "5";
                         }
                         // A first deposit must be at least 50000. Later deposits have no minimum
@@ -110,6 +112,7 @@ namespace GARVEREL.Investment.Adapter
                         if (CheckIfFirstDeposit(it2.ia.InvestmentNumber) && it2.Amount < 50000)
                         {
                             dbConfig.trans.Rollback();
+                            dbConfig.Close_Connection(dbConfig.conn);
                             return "6";
                         }
                         else
@@ -279,14 +282,19 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@amount", amount);
             dbConfig.cmd.ExecuteNonQuery();
 
+            dbConfig.Execute_Tsql("update inai0 set interestBalance = 0 where inaNum =@inaNum", conn);
+            dbConfig.cmd.Parameters.AddWithValue("@inaNum", inaNum);
+            dbConfig.cmd.ExecuteNonQuery();
+
             dbConfig.Execute_Tsql("update int00 set status = 'C' where investmentNumber =@investmentNumber and transType='IN' and status='O'", conn);
             dbConfig.cmd.Parameters.AddWithValue("@investmentNumber", investmentNumber);
             dbConfig.cmd.ExecuteNonQuery();
         }
         /// <summary>
         /// Moves each listed unwithdrawn interest row into capital. The method closes the interest
-        /// row, posts a WI, reduces the portfolio interest balance, then deposits the same amount
-        /// as an ID. All rows share one transaction number and commit together at the end.
+        /// row, posts a WI, reduces the portfolio and account interest balances, then deposits the
+        /// same amount as an ID. All rows share one transaction number and commit together at the
+        /// end.
         /// </summary>
         internal void TransferInterestToCapital(List<InvestmentTransaction> ilt, DateTime transDate)
         {
@@ -304,6 +312,7 @@ namespace GARVEREL.Investment.Adapter
             // row in the batch.
             reference = r.getLastSeries("Withdraw Interest", out wdrefs, out value, dbConfig.conn,
                 "Investment", out series, 10);
+            int wiValue = value;
 
             transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
 
@@ -334,11 +343,15 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
 
                 WithdrawInterest(it.Amount, it.PortfolioNumber, it.DetailNum, dbConfig.conn);
+                dbConfig.Execute_Tsql("update inai0 set interestBalance = interestBalance - @amount where inaNum =@inaNum", dbConfig.conn);
+                dbConfig.cmd.Parameters.AddWithValue("@amount", it.Amount);
+                dbConfig.cmd.Parameters.AddWithValue("@inaNum", it.ia.InaNum);
+                dbConfig.cmd.ExecuteNonQuery();
 
-                // "WI" and "ID" are passed as fixed series codes here, with the counter value from
-                // the latest lookup.
+                // "WI" and "ID" are passed as fixed series codes here. WI uses the counter from its
+                // lookup before the loop, ID the counter from the latest deposit lookup.
                 s = new Series();
-                s.updateSeries(dbConfig.conn, "WI", value, "Investment");
+                s.updateSeries(dbConfig.conn, "WI", wiValue, "Investment");
 
                 string portfolioNumber = string.Empty;
                 decimal accountBalance = decimal.Zero;
@@ -379,7 +392,7 @@ namespace GARVEREL.Investment.Adapter
                 // new control number and a 5-year maturity.
                 if(accountBalance >= 50000)
                 {
-                    withcert(dbConfig.conn, it.TransDate, it.ia.PortfolioNumber);
+                    withcert(dbConfig.conn, transDate, portfolioNumber);
                 }
                 else
                 {
@@ -417,6 +430,7 @@ namespace GARVEREL.Investment.Adapter
             {
                 dbConfig.trans.Rollback();
             }
+            dbConfig.Close_Connection(dbConfig.conn);
         }
 
         /// <summary>
@@ -436,10 +450,14 @@ namespace GARVEREL.Investment.Adapter
             MySqlDataReader dr = dbConfig.cmd.ExecuteReader();
             if (dr.HasRows)
             {
-                // Rows are read in query order and each one overwrites the outputs, so the last
-                // row returned wins.
+                // Rows are read in query order and each one overwrites the outputs, except that
+                // the header row does not replace a portfolio row already read.
                 while (dr.Read())
                 {
+                    if (has_row && dr["portfolioNumber"].ToString() == "")
+                    {
+                        continue;
+                    }
                     portfolioNumber = dr["portfolioNumber"].ToString();
                     accountBalance = decimal.Parse(dr["accountBalance"].ToString()) + amount;
                     has_row = true;
@@ -568,6 +586,8 @@ namespace GARVEREL.Investment.Adapter
                 // allowed.
                 if (checkAccountStatus(it2.ia.InvestmentNumber)=='C')
                 {
+                    dbConfig.trans.Rollback();
+                    dbConfig.Close_Connection(dbConfig.conn);
                     return "Cannot cancel transaction with close account!";
                 }
                 transNum2 = it2.TransNum;
@@ -590,11 +610,13 @@ namespace GARVEREL.Investment.Adapter
                         if (iaAdapter.getBalance(it2.ia.InvestmentNumber) == it2.Amount)
                         {
                             dbConfig.trans.Rollback();
+                            dbConfig.Close_Connection(dbConfig.conn);
                             return "Cancelling will close ";
                         }
                         if (iaAdapter.getBalance(it2.ia.InvestmentNumber) < it2.Amount)
                         {
                             dbConfig.trans.Rollback();
+                            dbConfig.Close_Connection(dbConfig.conn);
                             return "2";
                         }
                     }
@@ -604,6 +626,7 @@ namespace GARVEREL.Investment.Adapter
                     if (!iaAdapter.isWithdrawable(it2.ia.InvestmentNumber))
                     {
                         dbConfig.trans.Rollback();
+                        dbConfig.Close_Connection(dbConfig.conn);
                         return "3";
                     }
                 }
@@ -652,7 +675,7 @@ namespace GARVEREL.Investment.Adapter
             {
                 dbConfig.trans.Rollback();
                 dbConfig.Close_Connection(dbConfig.conn);
-                return "Trasaction committed.";
+                return "Transaction was not committed.";
             }
         }
 
@@ -1224,8 +1247,11 @@ namespace GARVEREL.Investment.Adapter
                 }
             }
 
-            s = new Series();
-            s.updateSeries(dbConfig.conn, "IN", int.Parse(series), "Investment");
+            if (series != "")
+            {
+                s = new Series();
+                s.updateSeries(dbConfig.conn, "IN", int.Parse(series), "Investment");
+            }
             
             
             try
@@ -1235,6 +1261,7 @@ namespace GARVEREL.Investment.Adapter
             {
                 dbConfig.trans.Rollback();
             }
+            dbConfig.Close_Connection(dbConfig.conn);
         }
 
         /// <summary>
@@ -1433,6 +1460,8 @@ namespace GARVEREL.Investment.Adapter
                 // InsertLedger. A batch that exceeds the cap returns "2".
                 if (maxInvestment < totalInvestment + it2.Amount)
                 {
+                    dbConfig.trans.Rollback();
+                    dbConfig.Close_Connection(dbConfig.conn);
                     return "2";
                 }
 
@@ -1506,7 +1535,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                     "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
-                dbConfig.cmd.Parameters.AddWithValue("@inaNum", it2.ia.InaNum);
+                dbConfig.cmd.Parameters.AddWithValue("@inaNum", inaNum);
                 dbConfig.cmd.Parameters.AddWithValue("@memberId", it2.ci.member.MemberId);
                 dbConfig.cmd.Parameters.AddWithValue("@reference", reference);
                 dbConfig.cmd.Parameters.AddWithValue("@transactionType", "ID");
@@ -1616,7 +1645,8 @@ namespace GARVEREL.Investment.Adapter
 
                     }
                 }
-
+                dr.Close();
+                dbConfig2.Close_Connection(dbConfig2.conn);
 
                 // The old account is emptied by a withdrawal of its whole balance. The transaction
                 // type written is the series code returned for "Investment Withdrawal".
@@ -1639,6 +1669,8 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@remarks", it2.Remarks);
                 dbConfig.cmd.Parameters.AddWithValue("@memberName", it2.ci.PersonName.LastName);
                 dbConfig.cmd.ExecuteNonQuery();
+                s = new Series();
+                s.updateSeries(dbConfig.conn, series, value, "Investment");
 
                 // Interest still held on the old account is posted as withdrawn, and all its IN
                 // rows are closed so they are not paid again.
@@ -1664,6 +1696,8 @@ namespace GARVEREL.Investment.Adapter
                     dbConfig.cmd.Parameters.AddWithValue("@remarks", it2.Remarks);
                     dbConfig.cmd.Parameters.AddWithValue("@memberName", it2.ci.PersonName.LastName);
                     dbConfig.cmd.ExecuteNonQuery();
+                    s = new Series();
+                    s.updateSeries(dbConfig.conn, series, value, "Investment");
 
                     dbConfig.Execute_Tsql("update int00 set status='C' where investmentNumber = @investmentNumber and transType='IN'", dbConfig.conn);
 
@@ -1689,6 +1723,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.trans.Rollback();
                 response = "3";
             }
+            dbConfig.Close_Connection(dbConfig.conn);
             return response;
         }
 
