@@ -84,6 +84,8 @@ namespace GARVEREL.Investment.Adapter
             {
                 roi = null;
             }
+            myreader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return roi;
         }
 
@@ -118,13 +120,13 @@ namespace GARVEREL.Investment.Adapter
         internal ReturnOnInvestment GetNextROI(int roiNum)
         {
             roi = new ReturnOnInvestment();
+            int lastRoiNum = getLastRoiNum();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
 
-            // getLastRoiNum replaces dbConfig with a new connection, so the query below runs on
-            // that one.
-            if (getLastRoiNum() == roiNum)
+            // getLastRoiNum opens and closes its own connection before this one is opened.
+            if (lastRoiNum == roiNum)
             {
                 roiNum = 0;
             }
@@ -149,6 +151,8 @@ namespace GARVEREL.Investment.Adapter
             {
                 roi = null;
             }
+            myreader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return roi;
         }
 
@@ -171,6 +175,7 @@ namespace GARVEREL.Investment.Adapter
                 }
             }
             myreader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return roiNum;
         }
 
@@ -187,7 +192,10 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@pNum", roi.PNum);
             dbConfig.cmd.Parameters.AddWithValue("@year", roi.Year);
             var myreader = dbConfig.cmd.ExecuteReader();
-            if (myreader.HasRows)
+            bool exists = myreader.HasRows;
+            myreader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
+            if (exists)
             {
                 return true;
             } else
