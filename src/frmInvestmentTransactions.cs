@@ -385,6 +385,7 @@ namespace GARVEREL
                 frmCustomerBrowser.PassValue += new Customer.Forms.frmCustomerBrowser.ValueHandler(frm_PassValue);
                 cb.getName(fieldName, searchKey);
                 cb.ShowDialog();
+                frmCustomerBrowser.PassValue -= new Customer.Forms.frmCustomerBrowser.ValueHandler(frm_PassValue);
             }
         }
 
@@ -761,6 +762,7 @@ namespace GARVEREL
                 Investment.Forms.frmInvestmentBrowser.PassValue += new Investment.Forms.frmInvestmentBrowser.ValueHandler(frm_PassValue);
                 frm.getInvestmentNumber(dgvTransactions.CurrentRow.Cells[1].EditedFormattedValue.ToString());	
                 frm.ShowDialog();
+                Investment.Forms.frmInvestmentBrowser.PassValue -= new Investment.Forms.frmInvestmentBrowser.ValueHandler(frm_PassValue);
             }
             else if (rows == 0)
             {
@@ -1072,6 +1074,7 @@ namespace GARVEREL
                 Investment.Forms.frmInvestmentBrowser.PassValue += new Investment.Forms.frmInvestmentBrowser.ValueHandler(frm_PassValue);
                 frm.getInvestmentNumber(txtMemberId.Text);
                 frm.ShowDialog();
+                Investment.Forms.frmInvestmentBrowser.PassValue -= new Investment.Forms.frmInvestmentBrowser.ValueHandler(frm_PassValue);
             }
             else if (rows == 0)
             {

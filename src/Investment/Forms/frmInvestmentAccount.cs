@@ -142,10 +142,9 @@ namespace GARVEREL.Investment.Forms
             var options = cmbOptions.Text;
             var projects = cmbProjects.Text;
             string errMessage = string.Empty;
-            // SelectedValue must be non-null here and in CheckExistingAccount. This check runs
-            // before the required-field checks, so an empty project list throws instead of
-            // reporting "Project is required".
-            if (iaa.CheckIfMaximumInvestment(cmbProjects.SelectedValue.ToString()))
+            // This check and CheckExistingAccount are skipped when SelectedValue is null; a
+            // missing or unmatched project or option is reported as required below.
+            if (cmbProjects.SelectedValue != null && iaa.CheckIfMaximumInvestment(cmbProjects.SelectedValue.ToString()))
             {
                 errMessage += "This project has reached maximum investment. Please choose another project.\n";
             }
@@ -158,15 +157,15 @@ namespace GARVEREL.Investment.Forms
             {
                 errMessage += "Name is required\n";
             }
-            if (string.IsNullOrWhiteSpace(options))
+            if (string.IsNullOrWhiteSpace(options) || cmbOptions.SelectedValue == null)
             {
                 errMessage += "Option is required\n";
             }
-            if (string.IsNullOrWhiteSpace(projects))
+            if (string.IsNullOrWhiteSpace(projects) || cmbProjects.SelectedValue == null)
             {
                 errMessage += "Project is required\n";
             }
-            if (iaa.CheckExistingAccount(cmbOptions.SelectedValue.ToString(), cmbProjects.SelectedValue.ToString(), txtMemberId.Text))
+            if (cmbOptions.SelectedValue != null && cmbProjects.SelectedValue != null && iaa.CheckExistingAccount(cmbOptions.SelectedValue.ToString(), cmbProjects.SelectedValue.ToString(), txtMemberId.Text))
             {
                 errMessage += "You have an existing account on this project.\n";
             }
@@ -217,24 +216,28 @@ namespace GARVEREL.Investment.Forms
             {
                 errMessage += "Only three beneficiaries can be added.\n";
             }
-            // Count - 2 is the last real row when the new-entry row is at the bottom. Only that
-            // row is checked field by field; earlier rows are checked as they are left, in
-            // RowValidating.
-            if (dgvBeneficiaries.Rows.Count > 1 && dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[1].EditedFormattedValue.ToString().Trim() != string.Empty)
+            // Every entered row except the new-entry row is checked field by field, the same rows
+            // the save loops read.
+            foreach (DataGridViewRow row in dgvBeneficiaries.Rows)
             {
-                if (dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[1].Value == null || dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[1].Value.ToString() == string.Empty)
+                if (row.IsNewRow || row.Cells[1].Value == null)
+                {
+                    continue;
+                }
+                if (row.Cells[1].Value.ToString() == string.Empty)
                 {
                     errMessage += "Beneficiary last name is Required.\n";
                 }
-                if (dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[2].Value == null || dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[2].Value.ToString() == string.Empty)
+                if (row.Cells[2].Value == null || row.Cells[2].Value.ToString() == string.Empty)
                 {
                     errMessage += "Beneficiary first name is Required.\n";
                 }
-                if (dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[4].Value == null || dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[4].Value.ToString() == string.Empty)
+                DateTime birthday;
+                if (row.Cells[4].Value == null || !DateTime.TryParse(row.Cells[4].Value.ToString(), out birthday))
                 {
                     errMessage += "Beneficiary birthday is Required.\n";
                 }
-                if (dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[5].Value == null || dgvBeneficiaries.Rows[(dgvBeneficiaries.Rows.Count - 2)].Cells[5].Value.ToString() == string.Empty)
+                if (row.Cells[5].Value == null || row.Cells[5].Value.ToString() == string.Empty)
                 {
                     errMessage += "Beneficiary relationship is Required.\n";
                 }
@@ -340,6 +343,8 @@ namespace GARVEREL.Investment.Forms
             // than to this instance of f.
             frmInvestmentBrowser.PassValue += new frmInvestmentBrowser.ValueHandler(frm_PassValue);
             f.ShowDialog();
+            frmInvestmentBrowser.PassValue -= new frmInvestmentBrowser.ValueHandler(frm_PassValue);
+            f.Dispose();
         }
         //Prints the report of the selected account.
         internal void printSOA()
@@ -419,6 +424,8 @@ namespace GARVEREL.Investment.Forms
                 frmCustomerBrowser.PassValue += new frmCustomerBrowser.ValueHandler(frm_PassValue);
                 f.getName(fieldName, searchKey);
                 f.ShowDialog();
+                frmCustomerBrowser.PassValue -= new frmCustomerBrowser.ValueHandler(frm_PassValue);
+                f.Dispose();
             }
         }
 
@@ -853,6 +860,8 @@ namespace GARVEREL.Investment.Forms
                 frmRelationshipBrowser.PassValue += new frmRelationshipBrowser.ValueHandler(frm_PassValue);
                 f.getRelationship(dgvBeneficiaries.CurrentRow.Cells[5].EditedFormattedValue.ToString());
                 f.ShowDialog();
+                frmRelationshipBrowser.PassValue -= new frmRelationshipBrowser.ValueHandler(frm_PassValue);
+                f.Dispose();
             }
         }
 
