@@ -204,11 +204,15 @@ namespace GARVEREL.Investment.Forms
 
         /// <summary>
         /// Round-trips an amount through decimal into "N" format with the invariant culture, so
-        /// 1500.5 becomes "1,500.50". The input must parse as a decimal, or this throws.
+        /// 1500.5 becomes "1,500.50". Input that does not parse as a decimal is treated as 0.
         /// </summary>
         private string changeToAccountingFormat(string amount)
         {
-            decimal temp_amount = decimal.Parse(amount);
+            decimal temp_amount;
+            if (!decimal.TryParse(amount, out temp_amount))
+            {
+                temp_amount = 0;
+            }
             string var = temp_amount.ToString("N", System.Globalization.CultureInfo.InvariantCulture);
 
             // The value is already a string here, so "{0:C}" leaves it as produced above.
