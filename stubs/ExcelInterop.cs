@@ -11,6 +11,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Application
     {
         public Workbooks Workbooks { get; } = new Workbooks();
+        public void Quit() { }
     }
 
     public class Workbooks
@@ -23,7 +24,7 @@ namespace Microsoft.Office.Interop.Excel
         object ActiveSheet { get; }
         Sheets Worksheets { get; }
         void SaveAs(object fileName);
-        void Close();
+        void Close(object saveChanges = null);
     }
 
     public class Workbook : _Workbook
@@ -36,7 +37,7 @@ namespace Microsoft.Office.Interop.Excel
             File.WriteAllLines(fileName.ToString(), Worksheets.All.SelectMany(s => s.Cells.Values.Select(c => s.Name + "!" + c.Key + "\t" + c.Value)));
         }
 
-        public void Close() { }
+        public void Close(object saveChanges = null) { }
     }
 
     public class Sheets

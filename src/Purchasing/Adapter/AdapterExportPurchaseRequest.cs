@@ -17,15 +17,16 @@ namespace GARVEREL.Purchasing.Adapter
         {
             dbconfig = new DatabaseConfiguration();
 
+            Excel.Application excelApp = null;
+            Excel._Workbook excelWorkBook = null;
             try
             {
-                Excel._Workbook excelWorkBook = null;
                 Excel._Worksheet headerSheet = null;
                 Excel._Worksheet detailSheet = null;
 
                 string excelPath = Application.StartupPath;
 
-                var excelApp = new Excel.Application();
+                excelApp = new Excel.Application();
                 excelWorkBook = excelApp.Workbooks.Open(excelPath + "\\ExcelFormat\\Purchasing\\PO.xlsx");
                 headerSheet = (Excel._Worksheet)((string.IsNullOrEmpty("H")) ? excelWorkBook.ActiveSheet : excelWorkBook.Worksheets["H"]);
                 detailSheet = (Excel._Worksheet)((string.IsNullOrEmpty("D")) ? excelWorkBook.ActiveSheet : excelWorkBook.Worksheets["D"]);
@@ -39,18 +40,23 @@ namespace GARVEREL.Purchasing.Adapter
                 // not overwritten.
                 excelWorkBook.SaveAs(path);
                 excelWorkBook.Close();
+                excelWorkBook = null;
                 return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                return true;
+                return false;
             }
             finally
             {
                 // Runs on success and on failure, closing the connection last opened by setHeader
                 // or setDetail.
                 dbconfig.Close_Connection(dbconfig.conn);
+                if (excelWorkBook != null)
+                    excelWorkBook.Close(false);
+                if (excelApp != null)
+                    excelApp.Quit();
             }
         }
 
@@ -89,7 +95,7 @@ namespace GARVEREL.Purchasing.Adapter
                                                     itemCode,quantity, uomCode, price, Total, warehouseCode, conversion  FROM sofos2pila.ppr10, (SELECT @prev_value:= '') y,  
                                                     (SELECT @num:= 0) c,(SELECT @line:= -1) b,  (SELECT @rnum:= 2) rw  where transnum in  
                                                     (SELECT  transnum  from ppr00 where approved = true and cancelled = false and status = 'OPEN' and extractedToDTW = false  
-                                                    and reference in ({0}) order by transnum);", buildReferenceList(references));
+                                                    and reference in ({0}) order by transnum) order by transnum;", buildReferenceList(references));
 
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
