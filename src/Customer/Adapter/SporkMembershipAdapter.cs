@@ -35,7 +35,7 @@ namespace GARVEREL.Customer.Adapter
 
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format("{0}?search={1}&page={2}", SporkMembershipUrl, searchKey, page));
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format("{0}?search={1}&page={2}", SporkMembershipUrl, Uri.EscapeDataString(searchKey ?? string.Empty), page));
                 string sctatus = string.Empty;
                 request.Method = "GET";
 

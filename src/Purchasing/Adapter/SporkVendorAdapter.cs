@@ -37,8 +37,8 @@ namespace GARVEREL.Purchasing.Adapter
             
             try
             {
-                // searchKey is placed in the query string without being escaped.
-                WebRequest request = WebRequest.Create($"{SporkVendorUrl}?search={searchKey}&page={page}");
+                // searchKey is escaped before it is placed in the query string.
+                WebRequest request = WebRequest.Create($"{SporkVendorUrl}?search={Uri.EscapeDataString(searchKey ?? string.Empty)}&page={page}");
                 request.Method = "GET";
 
                 using (Stream stream = request.GetResponse().GetResponseStream())
