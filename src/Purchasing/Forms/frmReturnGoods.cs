@@ -644,10 +644,10 @@ namespace GARVEREL.Purchasing.Forms
 
             try
             {
-                // The sum runs over every grid row, including the new-row placeholder, whose null
-                // total converts to 0. A "1,234.50" string converts under the current culture. A
+                // The sum runs over every grid row, including the new-row placeholder. A null or
+                // blank total counts as 0. A "1,234.50" string converts under the invariant culture. A
                 // failed conversion leaves the previous total displayed.
-                total = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDecimal(t.Cells["total"].Value));
+                total = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => string.IsNullOrEmpty(Convert.ToString(t.Cells["total"].Value)) ? 0 : Convert.ToDecimal(t.Cells["total"].Value, CultureInfo.InvariantCulture));
                 txtTotal.Text = string.Format("{0:C}", total.ToString("N", CultureInfo.InvariantCulture));
             }
             catch
@@ -689,8 +689,8 @@ namespace GARVEREL.Purchasing.Forms
                 {
                     MetroMessageBox.Show(mainForm, "- required atleast 1 items in worksheet", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                // The placeholder is restored only when the button reads "FREEZE". For "SAVE" and
-                // "UPDATE" the grid stays without it.
+                // The placeholder is restored here only when the button reads "FREEZE". For "SAVE"
+                // btnSave_Click restores it after the save attempt, and for "UPDATE" the grid stays without it.
                 if (btnSave.Text == "FREEZE")
                 {
                     dgvReceiving.AllowUserToAddRows = true;
@@ -754,6 +754,10 @@ namespace GARVEREL.Purchasing.Forms
             catch (Exception ex)
             {
                 MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            if (btnSave.Text == "SAVE" && !dgvReceiving.Columns["Barcode"].ReadOnly)
+            {
+                dgvReceiving.AllowUserToAddRows = true;
             }
         }
 
@@ -840,8 +844,8 @@ namespace GARVEREL.Purchasing.Forms
                 transaction.reference = lblReference.Text;
                 transaction.transDate = dtpDate.Value;
                 // The total is parsed from its displayed text, so its format must stay parseable
-                // in the current culture.
-                transaction.total = decimal.Parse(txtTotal.Text);
+                // in the invariant culture.
+                transaction.total = decimal.Parse(txtTotal.Text, CultureInfo.InvariantCulture);
                 transaction.remarks = txtRemarks.Text;
                 transaction.vendor.vendorCode = txtVendorCode.Text;
                 transaction.vendor.name = lblVendorName.Text;
