@@ -468,7 +468,7 @@ namespace GARVEREL
                             // Price is rounded to two decimals through the invariant N2 format, so
                             // 12.345 is stored as 12.35 (midpoint rounds away from zero) before
                             // average cost is computed.
-                            receiving.iuom.lastPurchasePrice = decimal.Parse(String.Format("{0:C}", Convert.ToDecimal(row.Cells["price"].Value).ToString("N2", CultureInfo.InvariantCulture)));
+                            receiving.iuom.lastPurchasePrice = decimal.Parse(String.Format("{0:C}", Convert.ToDecimal(row.Cells["price"].Value).ToString("N2", CultureInfo.InvariantCulture)), CultureInfo.InvariantCulture);
                             receiving.detailTotal = decimal.Parse(row.Cells["total"].Value.ToString());
                             receiving.coa.accountCode = row.Cells["accountCode"].Value == null ? "0" : row.Cells["accountCode"].Value.ToString();
                             receiving.iuom.conversion = decimal.Parse(row.Cells["conversion"].Value.ToString());

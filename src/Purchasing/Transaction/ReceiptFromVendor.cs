@@ -94,13 +94,13 @@ namespace GARVEREL.Purchasing.Transaction
                         toRecomputeValue = rrItem.detailTotal *-1;
                         // Stock moves in base units: for example, 2 cases at a conversion of 12
                         // become -24.000 when cancelled. The quantity is rounded to 3 decimals.
-                        toRecomputeQty = Convert.ToDecimal(String.Format("{0:C}", (rrItem.quantity * rrItem.iuom.conversion*-1).ToString("N3", System.Globalization.CultureInfo.InvariantCulture)));
+                        toRecomputeQty = Convert.ToDecimal(String.Format("{0:C}", (rrItem.quantity * rrItem.iuom.conversion*-1).ToString("N3", System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture);
                      
                     }
                     else
                     {
                         toRecomputeValue = rrItem.detailTotal;
-                        toRecomputeQty = Convert.ToDecimal(String.Format("{0:C}", (rrItem.quantity * rrItem.iuom.conversion).ToString("N3", System.Globalization.CultureInfo.InvariantCulture)));
+                        toRecomputeQty = Convert.ToDecimal(String.Format("{0:C}", (rrItem.quantity * rrItem.iuom.conversion).ToString("N3", System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture);
 
                     }                    
 
@@ -112,7 +112,7 @@ namespace GARVEREL.Purchasing.Transaction
                     rrItem.item.runningQuantity = runningQuantity;
                     // The running value is rounded to 2 decimals, which is not done in
                     // ReturnGoods.
-                    rrItem.item.runningValue = Convert.ToDecimal(String.Format("{0:C}", runningValue.ToString("N2", System.Globalization.CultureInfo.InvariantCulture)));
+                    rrItem.item.runningValue = Convert.ToDecimal(String.Format("{0:C}", runningValue.ToString("N2", System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture);
 
 
 
