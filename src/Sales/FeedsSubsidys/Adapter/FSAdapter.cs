@@ -39,6 +39,8 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             // Serializable isolation keeps two concurrent saves from reading the same next fsNum
             // or reference before either commits.
             dbConfig.Begin_transaction(dbConfig.conn, IsolationLevel.Serializable);
+            try
+            {
 
             //FSNum
             int TransNo = tn.selectTransNum(dbConfig.conn, "sapfs", "fsNum");
@@ -71,6 +73,13 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             // The confirmation box below appears only after the commit has returned.
             dbConfig.trans.Commit();
             dbConfig.Close_Connection(dbConfig.conn);
+            }
+            catch
+            {
+                dbConfig.trans.Rollback();
+                dbConfig.Close_Connection(dbConfig.conn);
+                throw;
+            }
 
             MetroFramework.MetroMessageBox.Show(new Form2(), "Feeds Subsidy Account Saved!", "Feeds Subsidy", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
@@ -130,6 +139,9 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
                 fs = null;
             }
 
+            cmdReader.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return fs;
         }
 
@@ -171,12 +183,14 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
         public FS GetNextFsAccount(int fsNum)
         {
             fs = new FS();
+            int lastFsNum = getLastFsNum();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
+            dbConfig.Open_Connection(dbConfig.conn);
 
-            // getLastFsNum replaces dbConfig with its own connection, so this query runs on that
-            // connection and not on the one opened just above.
-            if(getLastFsNum() == fsNum)
+            // getLastFsNum runs on its own connection before this one is opened, so this query
+            // runs on the connection opened just above.
+            if(lastFsNum == fsNum)
             {
                 // Searching above 0 returns the lowest fsNum, which gives the wrap-around.
                 fsNum = 0;
@@ -213,6 +227,8 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
                 fs = null;
             }
 
+            cmdReader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
             return fs;
         }
 
@@ -239,6 +255,8 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
                 }
             }
             cmdReader.Close();
+            this.dbConfig.trans.Commit();
+            this.dbConfig.Close_Connection(this.dbConfig.conn);
             return fsNum;
         }
 
@@ -259,6 +277,7 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT reference, fsNum FROM sapfs WHERE status = 'OPEN' AND memberId = @memberId ORDER BY CASE WHEN reference IS NULL THEN 1 ELSE 0 END", dbConfig.conn);
             adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
             adapter.Fill(data);
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return data;
 
@@ -304,6 +323,8 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             }
 
             cmdReader.Close();
+            dbConfig.trans.Commit();
+            dbConfig.Close_Connection(dbConfig.conn);
             return fs;
         }
 
@@ -327,6 +348,7 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
                 MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT reference, fsNum FROM sapfs WHERE status = 'OPEN' AND memberId = @memberId ORDER BY CASE WHEN reference IS NULL THEN 1 ELSE 0 END", dbConfig.conn);
                 adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
                 adapter.Fill(data);
+                dbConfig.Close_Connection(dbConfig.conn);
             }
 
             return data;
