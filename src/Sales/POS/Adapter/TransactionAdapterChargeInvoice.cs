@@ -474,7 +474,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 select transdate, reference, total as 'amount',paidtodate, total - paidtodate as 'balance', 
                 accountcode,accountname,if(datediff(date(@transDate), 
                  date(transdate))-@payTerms > 0, 1 ,0)  as 'intcomputed', if(datediff(date(@transDate), 
-                 date(transdate))-@payTerms > 0, total - 0 ,0) 'pastDueamt'
+                 date(transdate))-@payTerms > 0, total - paidtodate ,0) 'pastDueamt'
                  from sapp0 where HaulerID = @memberId and transType = @transType and accountCode=@accountCode and cancelled = 0 and status = 'OPEN' and AccountNo=@accountNo
                 
                 union all
@@ -483,7 +483,7 @@ namespace GARVEREL.Sales.POS.Adapter
                   select transDate, reference,debit 'amount', b.paidtodate 'paidtodate', debit-b.paidtodate 'balance', 
                   accountCode, accountName, if(datediff(date(@transDate), 
                  date(transdate))-@payTerms > 0, 1 ,intcomputed)  as 'intcomputed',  if(datediff(date(@transDate), 
-                  date(transdate))-@payTerms > 0, total - paidtodate ,0) 'pastDueamt'
+                  date(transdate))-@payTerms > 0, debit - b.paidtodate ,0) 'pastDueamt'
                  from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and b.status='OPEN' and AccountNo=@accountNo
                     and accountCode=@accountCode and a.cancelled=0 and debit>0) as x order by transdate";
 
@@ -695,6 +695,8 @@ namespace GARVEREL.Sales.POS.Adapter
                     dbConfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
                     dbConfig.cmd.Parameters.AddWithValue("@quantity", p.quantity);
                     dbConfig.cmd.Parameters.AddWithValue("@discount", p.discount);
+                    totalRunningValue = 0;
+                    totalRunningQty = 0;
                     if (!trans.NoEffectOnInventory)
                     {
                         if (quatityOperator == "-")
@@ -720,20 +722,19 @@ namespace GARVEREL.Sales.POS.Adapter
                             {
                                 totalRunningQty = tempRunningQty + (p.quantity * p.iuom.conversion * -1);
                                 // On a merged line with a repeated item, the value change here
-                                // uses quantity × conversion × cost, whereas the insert path uses
-                                // quantity × cost.
-                                totalRunningValue = tempRunningValue + (p.quantity * p.iuom.conversion * p.iuom.cost * -1);
+                                // uses quantity × cost, as the insert path does.
+                                totalRunningValue = tempRunningValue + (p.quantity * p.iuom.cost * -1);
                             }
                             else
                             {
                                 totalRunningQty = tempRunningQty + (p.quantity * p.iuom.conversion );
-                                totalRunningValue = tempRunningValue + (p.quantity * p.iuom.conversion * p.iuom.cost);
+                                totalRunningValue = tempRunningValue + (p.quantity * p.iuom.cost);
                             }
                            
-                            // The carried figures are cleared here, so a third adjacent line of
-                            // the same item starts from zero.
-                            tempRunningQty = 0;
-                            tempRunningValue = 0;
+                            // The carried figures are kept here, so a third adjacent line of
+                            // the same item builds on this one.
+                            tempRunningQty = totalRunningQty;
+                            tempRunningValue = totalRunningValue;
                         }
                     }
                     else
