@@ -229,7 +229,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     dbconfig.cmd.Parameters.AddWithValue("@quantity", r2.quantity);
                     dbconfig.cmd.Parameters.AddWithValue("@cost", r2.iuom.cost);
                     dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", r2.iuom.sellingPrice);
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", r2.iuom.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", r2.discount);
                     dbconfig.cmd.Parameters.AddWithValue("@Total", r2.detailTotal);
                     dbconfig.cmd.Parameters.AddWithValue("@conversion", r2.iuom.conversion);
                     dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
@@ -242,8 +242,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     dbconfig.cmd.Parameters.AddWithValue("@barcode", r2.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
                     dbconfig.cmd.Parameters.AddWithValue("@quantity", r2.quantity);
-                    // The merge path adds the line's own discount, while the insert path stores
-                    // the unit's discount from iuom.
+                    // The merge path adds the line's own discount, as the insert path stores it.
                     dbconfig.cmd.Parameters.AddWithValue("@discount", r2.discount);
                     dbconfig.cmd.Parameters.AddWithValue("@Total", r2.detailTotal);
                     dbconfig.cmd.ExecuteNonQuery();

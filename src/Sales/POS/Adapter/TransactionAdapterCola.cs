@@ -223,7 +223,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     dbconfig.cmd.Parameters.AddWithValue("@quantity", item.quantity);
                     dbconfig.cmd.Parameters.AddWithValue("@cost", item.iuom.cost);
                     dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", item.iuom.sellingPrice);
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", item.iuom.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", item.discount);
                     dbconfig.cmd.Parameters.AddWithValue("@Total", item.detailTotal);
                     dbconfig.cmd.Parameters.AddWithValue("@conversion", item.iuom.conversion);
                     dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
@@ -232,7 +232,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 else
                 {
                     // A merged line adds to the total, quantity, running quantity and discount.
-                    // The discount here comes from item.discount, not iuom.discount.
                     dbconfig.Execute_Tsql("UPDATE sapt1  set Total=Total +@Total, runningQuantity=runningQuantity+@quantity,quantity=quantity+@quantity, feedsdiscount=feedsdiscount + @discount where transNum=@transNum and barcode=@barcode;", dbconfig.conn);
                     dbconfig.cmd.Parameters.AddWithValue("@barcode", item.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
