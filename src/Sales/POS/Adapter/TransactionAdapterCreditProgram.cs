@@ -24,9 +24,9 @@ namespace GARVEREL.Sales.POS.Adapter
         public DataTable getOpenInvoice(string memberId, string accountCode, string transType)
         {
 
-            // Passes null, not string.Empty, so an OR lookup through this overload takes the
-            // lrReference branch below.
-            return getOpenInvoice(memberId, accountCode, transType , null);
+            // Passes string.Empty, so an OR lookup through this overload takes the CI/OP plus
+            // journal branch below.
+            return getOpenInvoice(memberId, accountCode, transType , string.Empty);
         }
         public DataTable getOpenInvoice(string memberId, string accountCode, string transType, string fsReference)
         {
@@ -44,9 +44,9 @@ namespace GARVEREL.Sales.POS.Adapter
             // A transType other than OR, LR or JV leaves the query empty.
             if (transType == "OR")
             {
-                // Only an empty string picks the CI/OP plus journal query. A null fsReference,
-                // including the one the three-argument overload passes, picks the FS query
-                // filtered on lrReference.
+                // Only an empty string, such as the one the three-argument overload passes, picks
+                // the CI/OP plus journal query. Any other fsReference picks the FS query filtered
+                // on lrReference.
                 if (fsReference == string.Empty)
                 {
                     query = " select transDate 'transDate', reference 'reference',  total  'amount', paidtodate ,total - paidtodate 'balance',  accountCode, accountName from sapt0 a where memberId = @memberId and status = 'OPEN' and accountCode = @accountCode and transType in ('CI','OP') and a.cancelled=0 union all select str_to_date(date_format(transDate,'%m-%d-%Y'),'%m-%d-%Y') 'Date', reference 'Reference',debit 'Amount', paidtodate 'Paid to Date', debit-paidtodate 'Balance',  accountCode 'Account Code', accountName 'Account Name' from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and status='OPEN' and accountCode=@accountCode and a.cancelled=0";
