@@ -706,6 +706,8 @@ namespace GARVEREL.Sales.POS.Adapter
 
             }
 
+            try
+            {
             MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(sqlQuery, dbconfig.conn);
 
             // The key is wrapped in % for a contains match. Any % or _ typed in the key acts as a
@@ -714,6 +716,11 @@ namespace GARVEREL.Sales.POS.Adapter
             adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
             adapter.Fill(cbList);
             adapter.Dispose();
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
+            }
 
             return cbList;
 
