@@ -382,15 +382,15 @@ namespace GARVEREL.Sales.POS.Adapter
                     {
                         if (quatityOperator == "-")
                         {
-                            // Here the change is added to whatever the locals hold from the
-                            // previous line, rather than starting from the item's stored balance.
-                            itemRunningQuantity += (s.quantity * s.iuom.conversion * -1);
-                            itemRunningValue += (s.quantity * s.iuom.cost * -1);
+                            // Here the change starts from the item's stored balance, as on the
+                            // insert path.
+                            itemRunningQuantity = s.item.runningQuantity + (s.quantity * s.iuom.conversion * -1);
+                            itemRunningValue = s.item.runningValue + (s.quantity * s.iuom.cost * -1);
                         }
                         else
                         {
-                            itemRunningQuantity += (s.quantity * s.iuom.conversion);
-                            itemRunningValue += (s.quantity * s.iuom.cost);
+                            itemRunningQuantity = s.item.runningQuantity + (s.quantity * s.iuom.conversion);
+                            itemRunningValue = s.item.runningValue + (s.quantity * s.iuom.cost);
                         }
 
                         if (s.item.itemCode != currItemCode)
@@ -404,18 +404,17 @@ namespace GARVEREL.Sales.POS.Adapter
                             if (quatityOperator == "-")
                             {
                                 itemRunningQuantity = itemRunningQuantitySubtotal + (s.quantity * s.iuom.conversion * -1);
-                                // On this path the value change includes conversion (conversion ×
-                                // quantity × cost), unlike the insert path. After it the subtotals
-                                // are reset to zero.
-                                itemRunningValue = itemRunningValueSubtotal + ((s.iuom.conversion * s.quantity * s.iuom.cost) * -1);
+                                // On this path the value change uses quantity × cost, as on the
+                                // insert path. After it the subtotals carry the new figures.
+                                itemRunningValue = itemRunningValueSubtotal + (s.quantity * s.iuom.cost * -1);
                             }
                             else
                             {
                                 itemRunningQuantity = itemRunningQuantitySubtotal + (s.quantity * s.iuom.conversion);
-                                itemRunningValue = itemRunningValueSubtotal + (s.iuom.conversion * s.quantity * s.iuom.cost);
+                                itemRunningValue = itemRunningValueSubtotal + (s.quantity * s.iuom.cost);
                             }
-                            itemRunningQuantitySubtotal = 0;
-                            itemRunningValueSubtotal = 0;
+                            itemRunningQuantitySubtotal = itemRunningQuantity;
+                            itemRunningValueSubtotal = itemRunningValue;
 
                         }
                     }
