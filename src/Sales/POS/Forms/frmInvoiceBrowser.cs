@@ -98,6 +98,7 @@ namespace GARVEREL.Sales.POS.Forms
             checkColumn.FillWeight = 10;
             this.dgvPayment.Columns.Add(checkColumn);
 
+            this.dgvPayment.AutoGenerateColumns = true;
             this.dgvPayment.DataSource = tac.getOpenInvoice(memberId, accountCode, transType);
         }
 
@@ -144,7 +145,7 @@ namespace GARVEREL.Sales.POS.Forms
 
 
             // No items to proceed
-            if (this.openInvoice.Count == 0)
+            if (this.dgvPayment.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["Check"].EditedFormattedValue.ToString() == "True") == 0)
             {
                 displayMessageBox("Choose at least one item on the list", "Journal Voucher", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
@@ -240,7 +241,7 @@ namespace GARVEREL.Sales.POS.Forms
                 {
                     ci.transDate = DateTime.Parse(row.Cells["transDate"].Value.ToString());
                     ci.reference = row.Cells["reference"].Value.ToString();
-                    ci.total = (row.Cells["appliedAmount"].Value.ToString() == null ? 0 : decimal.Parse(row.Cells["appliedAmount"].Value.ToString()));
+                    ci.total = (string.IsNullOrWhiteSpace(Convert.ToString(row.Cells["appliedAmount"].Value)) ? 0 : decimal.Parse(row.Cells["appliedAmount"].Value.ToString()));
                     ci.accountCode = row.Cells["accountCode"].Value.ToString();
                     ci.accountName = row.Cells["accountname"].Value.ToString();
 
