@@ -363,9 +363,10 @@ namespace GARVEREL.Sales.POS.Forms
                     transaction.payment.paymentCode = (string)dr.Cells["paymentName"].Value;
                     transaction.payment.bankCode = dr.Cells["bankCode"].Value == null ? string.Empty : dr.Cells["bankCode"].Value.ToString();
                     // EditedFormattedValue reads what is typed in a cell still being edited; an
-                    // empty or non-numeric amount makes decimal.Parse throw before validateAmount
-                    // can report it.
-                    transaction.payment.amount = decimal.Parse(dr.Cells["amount"].EditedFormattedValue.ToString());
+                    // empty or non-numeric amount is read as zero, which validateAmount reports.
+                    decimal parsedAmount;
+                    decimal.TryParse(dr.Cells["amount"].EditedFormattedValue.ToString(), out parsedAmount);
+                    transaction.payment.amount = parsedAmount;
                     transaction.payment.checkNumber = (dr.Cells["checkNumber"].EditedFormattedValue.ToString());
                     transaction.payment.accountCode = (dr.Cells["accountCode"].EditedFormattedValue.ToString());
                     transaction.payment.accountName = (dr.Cells["accountName"].EditedFormattedValue.ToString());
@@ -388,9 +389,8 @@ namespace GARVEREL.Sales.POS.Forms
                     {
                         return false;
                     }
-                    // An unset checkDate is DateTime.MinValue, and its string form under the
-                    // current culture is what validateCheckDate compares with "01/01/0001 12:00:00
-                    // AM".
+                    // An unset checkDate is DateTime.MinValue, which validateCheckDate reads as no
+                    // date under any culture.
                     if (validateCheckDate(transaction.payment.checkDate.ToString(),
                         transaction.payment.paymentCode) == false)
                     {
@@ -411,9 +411,8 @@ namespace GARVEREL.Sales.POS.Forms
         {
             bool areCorrect = true;
 
-            // The literal matches DateTime.MinValue only under a culture whose format yields
-            // exactly that text.
-            if (checkDate == null || String.IsNullOrWhiteSpace(checkDate) || checkDate == "01/01/0001 12:00:00 AM")
+            // The literal and DateTime.MinValue under the current culture both mean no date.
+            if (checkDate == null || String.IsNullOrWhiteSpace(checkDate) || checkDate == "01/01/0001 12:00:00 AM" || checkDate == DateTime.MinValue.ToString())
             {
                 // Check date, bank code and check number are required only for "CHECK" and "GC";
                 // other payment codes pass with them blank.
