@@ -142,7 +142,7 @@ namespace GARVEREL.Sales.POS.Forms
                 // are looked up by member id.
                 List<MemberAccount> memberAccount = this.transAdapterChargeInvoice.GetAccounts(this.chkEmployeeOnly.Checked ? this.customerInfo.employee.employeeId : this.customerInfo.member.MemberId, lblTransCode.Text);
                 // With several accounts, the cashier chooses one. If the dialog is cancelled, the
-                // account labels keep their previous text.
+                // account labels are cleared.
                 if (memberAccount.Count > 1)
                 {
                     this.selectAccount = new frmCIAccountSelection(memberAccount);
@@ -155,6 +155,15 @@ namespace GARVEREL.Sales.POS.Forms
                         this.lblAmountReceivable.Text = this.selectAccount.AccountsReceivable.ToString("N2");
                         this.lblTerms.Text = this.selectAccount.Terms.ToString("N0");
                         this.lblInterestRate.Text = this.selectAccount.InterestRate.ToString("N2");
+                    }
+                    else
+                    {
+                        this.lblAccountNumber.Text = "";
+                        this.lblCreditLimit.Text = "0.00";
+                        this.lbl6.Text = "Account Receivable";
+                        this.lblTerms.Text = "0";
+                        this.lblInterestRate.Text = "0.00";
+                        this.lblAmountReceivable.Text = "0.00";
                     }
                 }
                 else if (memberAccount.Count == 1)
