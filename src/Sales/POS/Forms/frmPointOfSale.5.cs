@@ -165,7 +165,7 @@ namespace GARVEREL.Sales.POS.Forms
                     // The per-bag discount is looked up from the total bag count across every
                     // eligible line in the grid. Example: two lines of 2 and 3 packs use the rate
                     // for 5 bags, and each line then multiplies that rate by its own pack count.
-                    discountPerBag = getDiscountPerBag(getRiceQuantity());
+                    discountPerBag = isKanego > 0 ? getDiscountPerBag(getRiceQuantity()) : 0;
                     row.Cells["total"].Value = (itemTotal - (discountPerBag * decimal.Parse(row.Cells["ricePack"].Value.ToString())));
                     row.Cells["kanegoDiscount"].Value = (discountPerBag * decimal.Parse(row.Cells["ricePack"].Value.ToString()));
                     row.Cells["srDiscount"].Value = 0.00;
