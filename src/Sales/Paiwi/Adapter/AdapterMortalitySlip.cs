@@ -170,9 +170,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             {
                 string result = null;
                 // Adds back old minus new heads; for example 5 recorded and edited to 3 restores
-                // 2, while edited to 7 adds -2 and lowers the count by 2.
-                result = paiwi.updateHeadQuantity(dbconfig.conn,
-                trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads - trans.numberOfHeads, "+");
+                // 2, while edited to 7 adds -2 and lowers the count by 2. A slip moved to another
+                // batch or type gives its old heads back to the saved one.
+                result = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum,
+                trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "-");
 
                 if (string.IsNullOrWhiteSpace(result))
                 {

@@ -217,6 +217,30 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         }
 
         /// <summary>
+        /// Corrects the running heads when a slip is edited; quatityOperator is the one its save
+        /// used. With the saved batch and type kept, only the change in heads is applied; when
+        /// either changed, the old heads are backed out of the saved batch and the new heads
+        /// applied to the new one, the adding step first. Returns null or the error message.
+        /// </summary>
+        internal string updateHeadQuantityOnEdit(MySqlConnection conn, int transNum, string batch, string type, string MemberId, decimal oldHeads, decimal newHeads, string quatityOperator)
+        {
+            dbconfig = new DatabaseConfiguration();
+            dbconfig.Execute_Tsql("SELECT lrBatch, lrType FROM sapp0 WHERE transNum = @transNum", conn);
+            dbconfig.cmd.Parameters.AddWithValue("@transNum", transNum);
+            DataTable saved = new DataTable();
+            MySqlDataReader rd = dbconfig.cmd.ExecuteReader();
+            saved.Load(rd);
+            rd.Close();
+            if (saved.Rows.Count == 0 || (saved.Rows[0]["lrBatch"].ToString() == batch && saved.Rows[0]["lrType"].ToString() == type))
+                return updateHeadQuantity(conn, batch, type, MemberId, quatityOperator == "-" ? oldHeads - newHeads : newHeads - oldHeads, "+");
+            string savedBatch = saved.Rows[0]["lrBatch"].ToString(), savedType = saved.Rows[0]["lrType"].ToString();
+            string error = quatityOperator == "-" ? updateHeadQuantity(conn, savedBatch, savedType, MemberId, oldHeads, "+") : updateHeadQuantity(conn, batch, type, MemberId, newHeads, "+");
+            if (string.IsNullOrWhiteSpace(error))
+                error = quatityOperator == "-" ? updateHeadQuantity(conn, batch, type, MemberId, newHeads, "-") : updateHeadQuantity(conn, savedBatch, savedType, MemberId, oldHeads, "-");
+            return error;
+        }
+
+        /// <summary>
         /// The same as the decimal overload, but the quantity arrives as a string and is sent as a
         /// string parameter. Its argument order is member, batch, type, which differs from the
         /// other overload.

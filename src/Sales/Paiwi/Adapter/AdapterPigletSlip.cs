@@ -165,7 +165,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             try
             {
                 string errorv = null;
-                errorv = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.numberOfHeads - trans.oldnumberofheads, "+");
+                errorv = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "+");
                 if (string.IsNullOrWhiteSpace(errorv))
                 {
                     // Only runs when the head change reports no error; otherwise the transaction

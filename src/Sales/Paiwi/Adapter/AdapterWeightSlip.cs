@@ -374,7 +374,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 // The change in heads is given back with "+". For example, old 10 and new 7 return
                 // 3 heads. If the count rises, say old 7 and new 10, the amount is -3, so 3 more
                 // heads are taken.
-                h = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads - trans.numberOfHeads, "+");
+                h = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "-");
                 if (string.IsNullOrWhiteSpace(h))
                 {
                     updateHeaderWeightSlip(trans, dbconfig.conn);
