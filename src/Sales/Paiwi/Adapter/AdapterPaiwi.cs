@@ -69,7 +69,8 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             catch (Exception ex)
             {
                 result1 = ex.Message;
-                dbconfig.trans.Rollback();
+                if (dbconfig.trans != null)
+                    dbconfig.trans.Rollback();
                 result = false;
             }
             finally
@@ -323,7 +324,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
-                MySqlDataAdapter da = new MySqlDataAdapter("select distinct lrBatch from sapb0 where memberId=@memberId and cancelled=false and active=true order by lrType;", dbconfig.conn);
+                MySqlDataAdapter da = new MySqlDataAdapter("select lrBatch from sapb0 where memberId=@memberId and cancelled=false and active=true group by lrBatch order by min(lrType);", dbconfig.conn);
                 da.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
                 da.Fill(dt);
                 da.Dispose();
