@@ -266,7 +266,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // throws and falls to the empty result.
                 if (transNum != "" && operand == ">")
                 {
-                    load_script = string.Format("SELECT b.description,a.* FROM sapp0 a inner join sst00 b on b.transType = a.transType where a.transNum {0} {1} and b.description='Piglet Slip' and b.module = 'Paiwi' limit 1", operand, int.Parse(transNum));
+                    load_script = string.Format("SELECT b.description,a.* FROM sapp0 a inner join sst00 b on b.transType = a.transType where a.transNum {0} {1} and b.description='Piglet Slip' and b.module = 'Paiwi' order by a.transNum asc limit 1", operand, int.Parse(transNum));
                 }
                 else if (transNum != "" && transNum != "1" && operand == "<")
                 {
