@@ -72,6 +72,24 @@ namespace GARVEREL.Tests
         }
     
         [Fact]
+        public void CustomerInformationShowsAFemaleMemberWithHerDates()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, gender) VALUES ('T-C3', 'Pedro', 'MALE')");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, gender, maritalStatus, birthdate, dateMembership) VALUES ('T-C4', 'Maria', 'FEMALE', 'S', '1990-05-17', '2020-01-02')");
+            using (var f = new frmCustomerInformation())
+            {
+                f.Show();
+                Ctl<RadioButton>(f, "rdoMale").Checked = true;
+                Ctl<Control>(f, "dispMemberNum").Text = Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C4'").ToString();
+                Call(f, "navigate", "0");
+                Assert.Equal("Maria", Ctl<TextBox>(f, "txtFirstName").Text);
+                Assert.True(Ctl<RadioButton>(f, "rdoFemale").Checked);
+                Assert.Equal(new DateTime(1990, 5, 17), Ctl<DateTimePicker>(f, "dtpBirthDate").Value.Date);
+                Assert.Equal(new DateTime(2020, 1, 2), Ctl<DateTimePicker>(f, "dtpMembershipDate").Value.Date);
+            }
+        }
+
+        [Fact]
         public void CustomerProfileOpensTheReportForTheShownMember()
         {
             using (var f = new frmCustomerInformation())
@@ -113,6 +131,19 @@ namespace GARVEREL.Tests
                 Assert.Equal("FEMALE", row["gender"]);
                 Assert.Equal("Santos", row["fatherSurName"]);
                 Assert.Equal(1, row["memberStatus"]);
+            }
+        }
+
+        [Fact]
+        public void YoungCoopRefusesADuplicateMemberId()
+        {
+            Db.Exec("INSERT INTO cli00 (memberId, lastName, firstName) VALUES ('T-Y3', 'Cruz', 'Ben')");
+            using (var f = YoungCoop("T-Y3", 12))
+            {
+                Ctl<TextBox>(f, "txtFatherLastName").Text = "Santos";
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member ID already exist!", boxes);
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM cli00 WHERE memberId='T-Y3'"));
             }
         }
 
