@@ -198,6 +198,8 @@ namespace GARVEREL.Tests
             Assert.Equal(new[] { "P:14,000.00", "I:5.67" }, pay.Select(r => r.Cells[4].Value + ":" + r.Cells[2].Value));
 
             // A part payment, handed to the payment means screen and posted as it posts it.
+            Ui.Set(f, "txtTotal", ""); Ui.Call(f, "txtTotal_Leave", null, EventArgs.Empty);   // a cleared total reads as zero
+            Assert.Equal("0.00", Ui.Get<Control>(f, "txtTotal").Text);
             Ui.Set(f, "txtPaidBy", "Ana B Cruz"); Ui.Set(f, "txtTotal", "6000"); Ui.Call(f, "txtTotal_Leave", null, EventArgs.Empty);
             GARVEREL.Finance.Forms.frmPaymentMeans means = null;
             var timer = new Timer { Interval = 100 };
@@ -240,6 +242,10 @@ namespace GARVEREL.Tests
             Ui.Set(c, "txtCollateralDesc", "Farm Tractor");
             Ui.Modal(() => Ui.Click(c, "cmdSave_Click"));
             Assert.Equal("Farm Tractor", Db.Scalar("SELECT collateralDesc FROM slcl0 WHERE collateralNum = @0", num));
+            Db.Exec("INSERT INTO slcl0 (collateralNum, collateralDesc) VALUES (@0, 'Harrow')", num + 2);   // previous steps over a missing number
+            Ui.Set(c, "txtCollateralNum", (num + 2).ToString());
+            c.mnuPrevious_Click(null, EventArgs.Empty);
+            Assert.Equal(num.ToString(), Ui.Get<Control>(c, "txtCollateralNum").Text);
 
             var b = new frmBatch();
             Ui.Set(b, "txtBatchNo", "x7");
