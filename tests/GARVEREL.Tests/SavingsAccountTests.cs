@@ -76,6 +76,15 @@ namespace GARVEREL.Tests
                 Assert.Equal("CRUZ", Ctl<TextBox>(f, "txtLastName").Text);
                 Assert.Equal("PEDRO", Ctl<DataGridView>(f, "dgvBenefiaciary").Rows[0].Cells["firstName"].Value);
             }
+
+            // Past series 9999 the account number keeps every digit, and the saved series follows it.
+            Db.Exec("UPDATE slsdt SET series = 9999 WHERE code='RSD'");
+            using (var f = Application("T-M1"))
+            {
+                Assert.Equal("RSD-01-10000", Ctl<TextBox>(f, "txtdepositorId").Text);
+                Assert.Null(Run(f, "Save"));
+            }
+            Assert.Equal(10000, Db.Scalar("SELECT series FROM slsdt WHERE code='RSD'"));
         }
 
         [Fact]
