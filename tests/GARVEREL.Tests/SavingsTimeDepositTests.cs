@@ -56,6 +56,17 @@ namespace GARVEREL.Tests
             Assert.Equal(20000m, Db.Scalar("SELECT withdraw FROM slsl0 WHERE depositorID='T-TD-1' AND transType='TW'"));
             Assert.Equal(0m, Db.Scalar("SELECT runningNetDeposit FROM slsa0 WHERE depositorID='T-TD-1'"));
             Assert.Equal(0, Matured(DateTime.Today.AddDays(181)));
+
+            // Once matured, the withdrawn contract is not offered for renewal.
+            Db.Exec("UPDATE slsl2 d JOIN slsl0 h ON d.transNum=h.transNum SET d.dateOfMaturity = CURDATE() - INTERVAL 1 DAY WHERE h.depositorID='T-TD-1'");
+            using (var owner = new frmTimeDeposit())
+            {
+                Ctl<TextBox>(owner, "txtdepositorId").Text = "T-TD-1";
+                owner.gettransactions();
+                foreach (DataGridViewRow r in Ctl<DataGridView>(owner, "dgvItems").Rows)
+                    if ((string)r.Cells["transType"].Value == "SJ") Call(owner, "dgvItems_CellMouseEnter", owner, new DataGridViewCellEventArgs(0, r.Index));
+                Assert.DoesNotContain("frmNewContractForTimeDeposit", Boxes(() => Call(owner, "tsiRenew_Click", owner, EventArgs.Empty)));
+            }
         }
 
         [Fact]
