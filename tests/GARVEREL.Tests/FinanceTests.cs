@@ -478,5 +478,22 @@ namespace GARVEREL.Tests
                 Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT transNum FROM fjv00 WHERE reference=@0", (object)reference)), frm.transNum);
             }
         }
+
+        [Fact]
+        public void CancelledJournalVoucherReopensOnlyTheLineItPaid()
+        {
+            Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate) VALUES (1, 'JV-C1', 100, NOW()), (2, 'JV-C2', 50, NOW()), (3, 'JV-C3', 100, NOW())");
+            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, debit, credit, paidtodate, status, crossReference) VALUES (1, '1100', 100, 0, 100, 'CLOSED', ''), (2, '1100', 50, 0, 50, 'CLOSED', ''), (3, '1100', 0, 100, 0, 'OPEN', 'JV-C1'), (3, '1010', 100, 0, 0, 'OPEN', '')");
+            var lines = new List<JV>
+            {
+                new JV { TransNum = 1, AccountCode = "1100", CrossReference = "JV-C1", Credit = 100, MemberId = "" },
+                new JV { AccountCode = "1010", CrossReference = "", Debit = 100, MemberId = "" }
+            };
+            Assert.Empty(Fin.Boxes(() => new GARVEREL.Finance.Adapter.JVAdapter().CancelJV(lines, 3, "wrong voucher")));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT cancelled FROM fjv00 WHERE transNum=3")));
+            Assert.Equal(new object[] { 0m, "OPEN" }, Db.Table("SELECT paidtodate, status FROM fjv10 WHERE transNum=1").Rows[0].ItemArray);
+            // The other voucher's line is left as it was.
+            Assert.Equal(new object[] { 50m, "CLOSED" }, Db.Table("SELECT paidtodate, status FROM fjv10 WHERE transNum=2").Rows[0].ItemArray);
+        }
     }
 }
