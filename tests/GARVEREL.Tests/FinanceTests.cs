@@ -197,6 +197,21 @@ namespace GARVEREL.Tests
             }
             Assert.True(new GARVEREL.Finance.Adapter.DCPRAdapter().isSalesDcprExtracted());
         }
+
+        [Fact]
+        public void DcprCountsAGiftCheckJournalEntryUnderTheGiftCheckCode()
+        {
+            Db.Exec("DELETE FROM fjv00 WHERE transNum=9921");
+            Db.Exec("DELETE FROM fjv10 WHERE transNum=9921");
+            Db.Exec("INSERT INTO fjv00 (transNum, reference, total, transDate) VALUES (9921, 'JV-D1', 100, NOW())");
+            Db.Exec("INSERT INTO fjv10 (transNum, accountCode, debit, credit) VALUES (9921, '1040', 100, 0), (9921, '1010', 0, 100)");
+            using (var frm = new GARVEREL.Finance.Forms.frmRunDCPR())
+            {
+                Fin.Get<DateTimePicker>(frm, "dtpDate").Value = DateTime.Today;
+                Assert.Contains("Ending balance saved.", Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click")));
+            }
+            Assert.Equal(100m, Db.Scalar("SELECT amount FROM fdcpr WHERE DATE(opDate)=CURDATE() AND paymentCode='Gift Check'"));
+        }
     }
 }
 
