@@ -45,6 +45,17 @@ namespace GARVEREL.Tests
             Assert.Equal("ZTPL1", lines.Rows[0]["itemCode"]);
             Assert.Equal(3m, Convert.ToDecimal(lines.Rows[0]["quantity"]));
             Assert.Equal("Z Weekly", lines.Rows[0]["title"]);
+
+            // The loaded template's line is changed and saved again; its total follows.
+            using (var form = new frmRequestTemplate(new Form2()))
+            {
+                form.btnPrev_Click(null, null);
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvItems");
+                grid.Rows[0].Cells["quantity"].Value = "4";
+                var shown = InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Transaction saved." }, shown);
+            }
+            Assert.Equal(100m, Convert.ToDecimal(Db.Scalar("SELECT Total FROM irt10")));
         }
 
         [Fact]

@@ -57,6 +57,11 @@ namespace GARVEREL.Tests
             new ItemUomAdapter().registerItemWithUOM(NewItem("ZIT01"), new List<Item> { Unit("ZB99", "PCS", 1) }, out message);
             Assert.StartsWith("Item Code already exist in Item master data.", message);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM iiuom WHERE barcode='ZB99'"));
+
+            // A unit whose barcode another item holds stops the whole save; no unit is left out.
+            new ItemUomAdapter().registerItemWithUOM(NewItem("ZIT02"), new List<Item> { Unit("ZB02", "PCS", 1), Unit("ZB12", "BOX", 12) }, out message);
+            Assert.EndsWith("already exist in ItemUOM.", message);
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM ii000 WHERE itemCode='ZIT02'"));
         }
 
         [Fact]
