@@ -91,6 +91,24 @@ namespace GARVEREL.Tests
                 Assert.DoesNotContain("ZIT03", codes);
             }
         }
+
+        [Fact]
+        public void SavedCriticalStockReordersWholeBoxes()
+        {
+            // 48 pieces short is 4 boxes of 12; 7 short is no whole box.
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (993,'ZIT06','Z Nails',3,10,51),(994,'ZIT07','Z Screws',3,5,10)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT06','PCS','ZB06',1,5),('ZIT06','BOX','ZB06B',12,50),('ZIT07','PCS','ZB07',1,5),('ZIT07','BOX','ZB07B',12,50)");
+            using (var form = new frmItemStockCritical())
+            {
+                InventoryUi.Call(form, "InitializeData");
+                foreach (DataGridViewRow r in InventoryUi.Get<DataGridView>(form, "dgvView").Rows)
+                    r.Cells["SAVE"].Value = r.Cells["ITEM_CODE"].Value.ToString().StartsWith("ZIT");
+                InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "btnSave_Click", null, System.EventArgs.Empty));
+            }
+            var saved = ItemReplenishment.forStockReplenish.ToDictionary(i => i.ItemCode, i => i.RecommendedQty);
+            Assert.Equal(4m, saved["ZIT06"]);
+            Assert.Equal(0m, saved["ZIT07"]);
+        }
     
 
         [Fact]
