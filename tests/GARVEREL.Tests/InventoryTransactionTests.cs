@@ -216,7 +216,8 @@ namespace GARVEREL.Tests
             frmLogin.dtRoles = new System.Data.DataTable();
             Db.Exec("DELETE FROM isrt0"); Db.Exec("DELETE FROM isrt1");
             Db.Exec("INSERT INTO isrt0 (transNum, reference, transType, toWarehouseCode, toBranchCode, status) VALUES (1, 'SR0000000007', 'ST', 'W02', 'B01', 'OPEN')");
-            Db.Exec("INSERT INTO isrt1 (transNum, itemCode, uomCode, quantity) VALUES (1, 'ZITEM1', 'PCS', 5)");
+            Db.Exec("INSERT INTO isrt1 (transNum, itemCode, uomCode, quantity) VALUES (1, 'ZITEM1', 'PCS', 5), (1, 'ZITEM1', 'BOX', 10)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, lastPurchasePrice) VALUES ('ZITEM1', 'BOX', 'Z0002', 10, 100, 100)");
             using (var form = new Garverel.Inventory.Forms.frmTransactionIssuance())
             {
                 form.Show();
@@ -232,6 +233,13 @@ namespace GARVEREL.Tests
                 Assert.Equal(new[] { "Quantity is greater than the requested stock. 5.00" }, shown);
                 Assert.Equal(5m, Convert.ToDecimal(grid.Rows[0].Cells["quantity"].Value));
                 Assert.Equal("50.00", grid.Rows[0].Cells["total"].Value);
+                // The same item in another unit is held to its own request only.
+                grid.Rows[1].Cells["quantity"].Value = "8";
+                grid.CurrentCell = grid.Rows[1].Cells["quantity"];
+                left = new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 1);
+                InventoryUi.Call(form, "dgvReceiving_CellEndEdit", null, left);
+                Assert.Empty(InventoryUi.Answering(DialogResult.OK, () => InventoryUi.Call(form, "dgvReceiving_CellLeave", null, left)));
+                Assert.Equal(8m, Convert.ToDecimal(grid.Rows[1].Cells["quantity"].Value));
             }
         }
     }
