@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GARVEREL.Investment.Adapter;
+using GARVEREL.Investment.Classes;
 using GARVEREL.Investment.Forms;
 using Xunit;
 
@@ -80,6 +82,11 @@ namespace GARVEREL.Tests
         public void DepositAndWithdrawalMoveTheBalances()
         {
             Account(0);
+            // A transfer to full refused by the project cap leaves no locks behind for the postings below.
+            Db.Exec("UPDATE inp00 SET maxInvestment = 0");
+            var full = new InvestmentTransaction { Amount = 60000, ia = new InvestmentAccount { ip = new InvestmentProject { PNum = 1 } } };
+            Assert.Equal("2", new InvestmentTransactionAdapter().transferToFull(new List<InvestmentTransaction> { full }));
+            Db.Exec("UPDATE inp00 SET maxInvestment = 1000000");
             var texts = Ui.Modal(() => Ui.Click(Transaction("Deposit", "40000"), "cmdSave_Click"), DialogResult.Yes);
             Assert.Contains("Deposit amount must be 50,000 and above for first investment deposit!", texts);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM int00"));
@@ -101,6 +108,10 @@ namespace GARVEREL.Tests
             var rows = ((DataTable)Ui.Get<DataGridView>(ledger, "dgvLedger").DataSource).Rows;
             Assert.Equal(new[] { 60000m, 0m }, rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["Deposit"])));
             Assert.Equal(10000m, Convert.ToDecimal(rows[1]["Withdraw"]));
+
+            Db.Exec("UPDATE inai0 SET interestBalance = 500");
+            Ui.Modal(() => Ui.Click(Transaction("Withdraw Interest", "500"), "cmdSave_Click"), DialogResult.Yes);
+            Assert.Equal(0m, Db.Scalar("SELECT interestBalance FROM inai0"));
         }
 
         [Fact]
