@@ -84,6 +84,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void MortalitySlipEditedOntoAnotherBatchGivesItsHeadsBackToTheFirst()
+        {
+            string err; int ps, ms;
+            Db.Exec("INSERT INTO sapb0 (memberId, lrBatch, lrType, runningHeads) VALUES ('M001', '0002', 'FATTENER', 10)");
+            Assert.True(new AdapterPigletSlip().registerPigletSlip(Slip<PigletSlip>("Piglet Slip", 10), out err, out ps), err);
+            var slip = Slip<MortalitySlip>("Mortality Slip", 2);
+            Assert.True(new AdapterMortalitySlip().registerMortalitySlip(slip, out err, out ms), err);
+            slip.oldnumberofheads = 2;
+            slip.numberOfHeads = 3;
+            slip.paiwi.batch = "0002";
+            Assert.True(new AdapterMortalitySlip().updateMortalitySlip(slip, out err, out ms), err);
+            Assert.Equal("10.00/7.00", Db.Scalar("SELECT GROUP_CONCAT(runningHeads ORDER BY lrBatch SEPARATOR '/') FROM sapb0 WHERE memberId='M001'"));
+        }
+
+        [Fact]
         public void PigletSlipEnteredOnItsScreenIsSavedAfterTheMissingFieldsAreFilled()
         {
             using (var boxes = new PaiwiBoxes())
