@@ -71,26 +71,31 @@ namespace GARVEREL.Tests
 
         private static bool Answer(Form f)
         {
-            if (!answered.Add(f)) return true;
             if (f is GARVEREL.ModalPopUp.frmOtherPayment)
-            {
-                var grid = ((GARVEREL.ModalPopUp.frmOtherPayment)f).dgvOtherPayment;
-                foreach (var entry in new[] { "0|paymentName|Cash", "0|amount|100", "1|paymentName|Check", "1|bankCode|Bank One", "1|amount|150", "1|checkNumber|CHK-7", "1|checkDate|" + DateTime.Today.ToShortDateString() })
-                {
-                    var part = entry.Split('|');
-                    grid.CurrentCell = grid.Rows[int.Parse(part[0])].Cells[part[1]];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = part[2];
-                    grid.EndEdit();
-                }
-                PosTests.Press(f, "btnPay_Click");
-                return true;
-            }
+                return Pay(f, "0|paymentName|Cash", "0|amount|100", "1|paymentName|Check", "1|bankCode|Bank One", "1|amount|150", "1|checkNumber|CHK-7", "1|checkDate|" + DateTime.Today.ToShortDateString());
+            if (!answered.Add(f)) return true;
             if (f is frmExpressPayment) { f.Controls["txtAmountTendered"].Text = "500"; PosTests.Press(f, "btnPay_Click"); return true; }
             if (f is frmSignatory) { f.Controls.Find("txtManualSignatory", true)[0].Text = "Maria Cruz"; f.BeginInvoke((MethodInvoker)(() => PosTests.Press(f, "btnSubmit_Click"))); return true; }
             var yes = f.Controls.Cast<Control>().FirstOrDefault(c => c is Button && c.Text.Replace("&", "") == "Yes");
             if (yes != null) { ((Button)yes).PerformClick(); return true; }
             return false;
+        }
+
+        /// <summary>Fills the other-payment grid with "row|column|text" entries and pays.</summary>
+        private static bool Pay(Form f, params string[] entries)
+        {
+            if (!answered.Add(f)) return true;
+            var grid = ((GARVEREL.ModalPopUp.frmOtherPayment)f).dgvOtherPayment;
+            foreach (var entry in entries)
+            {
+                var part = entry.Split('|');
+                grid.CurrentCell = grid.Rows[int.Parse(part[0])].Cells[part[1]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = part[2];
+                grid.EndEdit();
+            }
+            PosTests.Press(f, "btnPay_Click");
+            return true;
         }
 
         [Fact]
@@ -125,6 +130,21 @@ namespace GARVEREL.Tests
             Assert.Equal("BK1", Db.Scalar("SELECT bankCode FROM ftp00 WHERE transNum=@0 AND paymentCode='CHECK'", transNum));
             // 250 tendered on 200: the cash row and the 50 change given back in cash.
             Assert.Equal(50m, Db.Scalar("SELECT SUM(amount) FROM ftp00 WHERE transNum=@0 AND paymentCode='CASH'", transNum));
+            Close(till);
+        }
+
+        [Fact]
+        public void OtherPaymentByCheckWithoutADateIsRefused()
+        {
+            Db.Exec("INSERT IGNORE INTO fb000 (bankCode, bankName) VALUES ('BK1', 'Bank One')");
+            var till = OpenTill();
+            Call(till, "tsbNew_Click", null, EventArgs.Empty);
+            Customer(till, "M-001");
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            var seen = PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F10)),
+                f => f is GARVEREL.ModalPopUp.frmOtherPayment ? Pay(f, "0|paymentName|Check", "0|bankCode|Bank One", "0|amount|200", "0|checkNumber|CHK-7") : Answer(f), till);
+            Assert.Contains(seen, m => m.Contains("Check Date is required."));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapt0 WHERE memberId='M-001'"));
             Close(till);
         }
 
