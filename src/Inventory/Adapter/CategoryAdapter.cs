@@ -116,14 +116,7 @@ namespace GARVEREL.Inventory.Adapter
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             MySqlDataAdapter adapter = new MySqlDataAdapter("select icNum,prefix,category from ic000 order by category", dbconfig.conn);
-            try
-            {
-                adapter.Fill(table);
-            }
-            finally
-            {
-                dbconfig.Close_Connection(dbconfig.conn);
-            }
+            adapter.Fill(table);
             return table;
         }
         /// <summary>
@@ -147,14 +140,7 @@ namespace GARVEREL.Inventory.Adapter
             // Wildcards wrap the key on both sides, so "fee" matches "Feeds"; % or _ in the key
             // act as wildcards too.
             adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-            try
-            {
-                adapter.Fill(table);
-            }
-            finally
-            {
-                dbconfig.Close_Connection(dbconfig.conn);
-            }
+            adapter.Fill(table);
 
             adapter.Dispose();
 

@@ -73,26 +73,19 @@ namespace GARVEREL.Inventory.Adapter
         {
             DataTable dt = new DataTable();
             dbconfig = new DatabaseConfiguration();
-            try
+            dbconfig.Set_Connection(dbconfig.ConnectionString);
+            string cmd = "SELECT iipNum as Num,packaging FROM iip00  WHERE (packaging like @searchKey) limit 0";
+            if (searchKey != "")
             {
-                dbconfig.Set_Connection(dbconfig.ConnectionString);
-                string cmd = "SELECT iipNum as Num,packaging FROM iip00  WHERE (packaging like @searchKey) limit 0";
-                if (searchKey != "")
-                {
-                    cmd = "SELECT iipNum as Num,packaging FROM iip00 WHERE (packaging like @searchKey)  limit 1000";
-                }
+                cmd = "SELECT iipNum as Num,packaging FROM iip00 WHERE (packaging like @searchKey)  limit 1000";
+            }
 
-                MySqlDataAdapter adap = new MySqlDataAdapter(cmd, dbconfig.conn);
-                // The key is bound as a parameter, but % and _ typed by the user still act as LIKE
-                // wildcards.
-                adap.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-                adap.Fill(dt);
-                adap.Dispose();
-            }
-            finally
-            {
-                dbconfig.Close_Connection(dbconfig.conn);
-            }
+            MySqlDataAdapter adap = new MySqlDataAdapter(cmd, dbconfig.conn);
+            // The key is bound as a parameter, but % and _ typed by the user still act as LIKE
+            // wildcards.
+            adap.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
+            adap.Fill(dt);
+            adap.Dispose();
 
             return dt;
         }

@@ -85,8 +85,6 @@ namespace GARVEREL.Inventory.Adapter
         {
             DataTable dt = new DataTable();
             dbconfig = new DatabaseConfiguration();
-            try
-            {
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             // An empty key uses limit 0, so it returns the columns with no rows instead of the
             // whole table.
@@ -103,11 +101,6 @@ namespace GARVEREL.Inventory.Adapter
             ada.Fill(dt);
             ada.Dispose();
             return dt;
-            }
-            finally
-            {
-                dbconfig.Close_Connection(dbconfig.conn);
-            }
 
 
         }

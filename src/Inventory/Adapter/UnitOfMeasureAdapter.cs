@@ -123,16 +123,9 @@ namespace GARVEREL.Inventory.Adapter
             DataTable dtUom = new DataTable();
             this.dbconfig = new DatabaseConfiguration();
             this.dbconfig.Set_Connection(this.dbconfig.ConnectionString);
-            try
-            {
-                MySqlDataAdapter da = new MySqlDataAdapter("SELECT upper(uomCode) as uomCode FROM iuom0", this.dbconfig.conn);
-                da.Fill(dtUom);            
-                da.Dispose();
-            }
-            finally
-            {
-                this.dbconfig.Close_Connection(this.dbconfig.conn);
-            }
+            MySqlDataAdapter da = new MySqlDataAdapter("SELECT upper(uomCode) as uomCode FROM iuom0", this.dbconfig.conn);
+            da.Fill(dtUom);            
+            da.Dispose();
 
             return dtUom;
         }                
@@ -150,17 +143,10 @@ namespace GARVEREL.Inventory.Adapter
                 query = "SELECT uomNum as Num,uomCode,description, posted  FROM iuom0 WHERE (uomCode like @searchKey or description like @searchKey)  limit 1000";
             }
 
-            try
-            {
-                MySqlDataAdapter da = new MySqlDataAdapter(query, this.dbconfig.conn);
-                da.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-                da.Fill(dtUom);
-                da.Dispose();
-            }
-            finally
-            {
-                this.dbconfig.Close_Connection(this.dbconfig.conn);
-            }
+            MySqlDataAdapter da = new MySqlDataAdapter(query, this.dbconfig.conn);
+            da.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
+            da.Fill(dtUom);
+            da.Dispose();
 
             return dtUom;
         }
