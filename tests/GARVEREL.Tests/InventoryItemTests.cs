@@ -81,26 +81,15 @@ namespace GARVEREL.Tests
         [Fact]
         public void CriticalStockListsOnlyItemsBelowTheirMinimum()
         {
-            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (991,'ZIT02','Z Low',3,10,50),(992,'ZIT03','Z Enough',30,10,50)");
-            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT02','PCS','ZB02',1,5),('ZIT03','PCS','ZB03',1,5)");
+            // ZIT06 is 48 pieces short, 4 boxes of 12; ZIT07 is 7 short, no whole box.
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (991,'ZIT02','Z Low',3,10,50),(992,'ZIT03','Z Enough',30,10,50),(993,'ZIT06','Z Nails',3,10,51),(994,'ZIT07','Z Screws',3,5,10)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT02','PCS','ZB02',1,5),('ZIT03','PCS','ZB03',1,5),('ZIT06','PCS','ZB06',1,5),('ZIT06','BOX','ZB06B',12,50),('ZIT07','PCS','ZB07',1,5),('ZIT07','BOX','ZB07B',12,50)");
             using (var form = new frmItemStockCritical())
             {
                 InventoryUi.Call(form, "InitializeData");
                 var codes = InventoryUi.Get<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ITEM_CODE"].Value.ToString()).ToList();
                 Assert.Contains("ZIT02", codes);
                 Assert.DoesNotContain("ZIT03", codes);
-            }
-        }
-
-        [Fact]
-        public void SavedCriticalStockReordersWholeBoxes()
-        {
-            // 48 pieces short is 4 boxes of 12; 7 short is no whole box.
-            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, runningQuantity, MinQty, MaxQty) VALUES (993,'ZIT06','Z Nails',3,10,51),(994,'ZIT07','Z Screws',3,5,10)");
-            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, lastPurchasePrice) VALUES ('ZIT06','PCS','ZB06',1,5),('ZIT06','BOX','ZB06B',12,50),('ZIT07','PCS','ZB07',1,5),('ZIT07','BOX','ZB07B',12,50)");
-            using (var form = new frmItemStockCritical())
-            {
-                InventoryUi.Call(form, "InitializeData");
                 foreach (DataGridViewRow r in InventoryUi.Get<DataGridView>(form, "dgvView").Rows)
                     r.Cells["SAVE"].Value = r.Cells["ITEM_CODE"].Value.ToString().StartsWith("ZIT");
                 InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "btnSave_Click", null, System.EventArgs.Empty));

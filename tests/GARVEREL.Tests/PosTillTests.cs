@@ -123,6 +123,11 @@ namespace GARVEREL.Tests
             Call(till, "tsbNew_Click", null, EventArgs.Empty);
             Customer(till, "M-001");
             PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            // A check with no date is refused and nothing is saved.
+            var seen = PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F10)),
+                f => f is GARVEREL.ModalPopUp.frmOtherPayment ? Pay(f, "0|paymentName|Check", "0|bankCode|Bank One", "0|amount|200", "0|checkNumber|CHK-7") : Answer(f), till);
+            Assert.Contains(seen, m => m.Contains("Check Date is required."));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapt0 WHERE memberId='M-001'"));
             PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F10)), Answer, till);
             CloseOtherThreadsWindows();
             var transNum = Db.Scalar("SELECT transNum FROM sapt0 WHERE memberId='M-001' AND transType='SI'");
@@ -130,21 +135,6 @@ namespace GARVEREL.Tests
             Assert.Equal("BK1", Db.Scalar("SELECT bankCode FROM ftp00 WHERE transNum=@0 AND paymentCode='CHECK'", transNum));
             // 250 tendered on 200: the cash row and the 50 change given back in cash.
             Assert.Equal(50m, Db.Scalar("SELECT SUM(amount) FROM ftp00 WHERE transNum=@0 AND paymentCode='CASH'", transNum));
-            Close(till);
-        }
-
-        [Fact]
-        public void OtherPaymentByCheckWithoutADateIsRefused()
-        {
-            Db.Exec("INSERT IGNORE INTO fb000 (bankCode, bankName) VALUES ('BK1', 'Bank One')");
-            var till = OpenTill();
-            Call(till, "tsbNew_Click", null, EventArgs.Empty);
-            Customer(till, "M-001");
-            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
-            var seen = PosTests.Closing(() => Call(till, "KeyEvent", till, new KeyEventArgs(Keys.F10)),
-                f => f is GARVEREL.ModalPopUp.frmOtherPayment ? Pay(f, "0|paymentName|Check", "0|bankCode|Bank One", "0|amount|200", "0|checkNumber|CHK-7") : Answer(f), till);
-            Assert.Contains(seen, m => m.Contains("Check Date is required."));
-            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sapt0 WHERE memberId='M-001'"));
             Close(till);
         }
 
