@@ -1475,7 +1475,7 @@ namespace GARVEREL.Purchasing.Forms
 
         private void dgvReceiving_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            int rowIndex = dgvReceiving.CurrentRow.Index;
+            int rowIndex = e.Row.Index;
             int num = 0;
             // The row's detailNum is recorded before the grid removes it. A row never saved reads
             // the NullValue "0", so 0 can appear in the list.

@@ -438,14 +438,15 @@ namespace GARVEREL.Purchasing.Forms
             dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = _totalConversion;
         }
         /// <summary>
-        /// Sums the total column of every grid row and shows the result with two decimals. If any
-        /// cell cannot be converted, the exception is swallowed and txtTotal keeps its old text.
+        /// Sums the total column of every grid row, a blank total counting as 0, and shows the
+        /// result with two decimals. If any cell cannot be converted, the exception is swallowed
+        /// and txtTotal keeps its old text.
         /// </summary>
         private void computeTotal()
         {
             try
             {
-                decimal sumTotal = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDecimal(t.Cells["total"].Value));
+                decimal sumTotal = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => string.IsNullOrWhiteSpace(Convert.ToString(t.Cells["total"].Value)) ? 0 : Convert.ToDecimal(t.Cells["total"].Value));
                 string valueTotal = sumTotal.ToString("N2");
                 txtTotal.Text = valueTotal;
             }

@@ -425,7 +425,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         private void dgvRequirements_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             lr = new Classes.LoanRequirement();
-            int x = dgvRequirements.CurrentRow.Index;
+            int x = e.Row.Index;
 
             if (!String.IsNullOrEmpty(dgvRequirements.Rows[x].Cells["requirementNum"].EditedFormattedValue.ToString()))
             {

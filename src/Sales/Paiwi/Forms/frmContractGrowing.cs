@@ -86,9 +86,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
             catch (Exception ex)
             {
                 MetroMessageBox.Show(mainForm, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // Close is posted to run after the constructor returns, so a form that failed to
-                // initialise shuts itself once the message loop picks it up.
-                this.BeginInvoke(new MethodInvoker(Close));
+                // Close runs once the form is shown, so a form that failed to initialise shuts
+                // itself after the constructor returns.
+                this.Shown += (s, args) => Close();
             }
         }
 
@@ -314,10 +314,10 @@ namespace GARVEREL.Sales.Paiwi.Forms
         {
             try
             {
-                // The sum covers every row, including the placeholder, whose null total counts as
-                // 0. A blank or unconvertible total throws, the exception is swallowed, and
+                // The sum covers every row, including the placeholder, whose null or blank total
+                // counts as 0. An unconvertible total throws, the exception is swallowed, and
                 // txtTotal keeps its previous value.
-                decimal total = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDecimal(t.Cells["total"].Value));
+                decimal total = dgvReceiving.Rows.Cast<DataGridViewRow>().Sum(t => string.IsNullOrWhiteSpace(Convert.ToString(t.Cells["total"].Value)) ? 0 : Convert.ToDecimal(t.Cells["total"].Value));
                 txtTotal.Text = string.Format("{0:C}", total.ToString("N", CultureInfo.InvariantCulture));
             }
             catch
@@ -1513,9 +1513,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// </summary>
         private void dgvReceiving_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            int CurrentIndex = dgvReceiving.CurrentRow.Index;
+            int CurrentIndex = e.Row.Index;
             int detailNum = 0;
-            detailNum = int.Parse(dgvReceiving.Rows[CurrentIndex].Cells["detailNum"].EditedFormattedValue.ToString());
+            int.TryParse(dgvReceiving.Rows[CurrentIndex].Cells["detailNum"].EditedFormattedValue.ToString(), out detailNum);
             listDetailNum.Add(detailNum);
         }
 
