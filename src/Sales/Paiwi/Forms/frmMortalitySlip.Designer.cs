@@ -199,7 +199,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 return checkMemberIDIfEmpty() &
                     checkMemberNameIfEmpty() &
                     checkLrbatch() &
-                    checkLrType();
+                    checkLrType() &
+                    checkHeads() &
+                    checkWeight();
                     
 
         }
@@ -462,6 +464,11 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
             if (btnSave.Text == "SAVE")
             {
+                if (!canAdd)
+                {
+                    MetroFramework.MetroMessageBox.Show(mainForm, "No authorization to add.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (adapterMortalitySlip.registerMortalitySlip(transaction, out reference, out transnum))
                 {
                     MetroFramework.MetroMessageBox.Show(mainForm, "Transaction Saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -565,6 +572,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
             txtGrossWeight.Text = "0.00";
             btnSave.Text = "SAVE";
             txtAgeGroup.Clear();
+            dtpDate.Enabled = true;
+            dtpDate.MinDate = DateTime.Now.AddDays(-7);
+            dtpDate.Value = dtpDate.MaxDate;
         }
 
 
@@ -636,10 +646,12 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     txtUnit.Text = transaction.uom.uomCode;
                     txtHeads.Text = transaction.numberOfHeads.ToString();
                     txtHeads.Tag = transaction.numberOfHeads.ToString();
+                    _headcount = headcount = 0;
                     txtPigletSource.Text = transaction.pigletSource;
                     cboMortalityCause.Text = transaction.CauseOfMortality;
                     txtGrossWeight.Text = String.Format("{0:C}", transaction.grossWeight.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
                     txtRemarks.Text = transaction.remarks;
+                    if (transaction.transDate > dtpDate.MaxDate) dtpDate.MaxDate = transaction.transDate;
                     dtpDate.Value = transaction.transDate;
                     getPSDate();
                     cmbPSDate.Text = transaction.paiwi.PigletSlipDate.ToString();
@@ -701,7 +713,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
             if (lblTransNum.Text != "")
             {
-                getPSTransaction(int.Parse(lblTransNum.Text).ToString(), "DESC", ">");
+                getPSTransaction(int.Parse(lblTransNum.Text).ToString(), "ASC", ">");
             }
             else
             {
@@ -838,6 +850,13 @@ namespace GARVEREL.Sales.Paiwi.Forms
             {
                 var Slipdate = pigletDates.Select(n => n.transDate.ToString("yyyy-MM-dd")).ToList();
                 cmbPSDate.DataSource = Slipdate;
+            }
+            else
+            {
+                cmbPSDate.DataSource = null;
+                cmbPSDate.Text = "";
+                txtPigletSource.Text = "";
+                txtAgeGroup.Clear();
             }
            
         }
