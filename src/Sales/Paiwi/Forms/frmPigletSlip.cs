@@ -584,6 +584,11 @@ namespace GARVEREL.Sales.Paiwi.Forms
 			// getPSTransaction sets "UPDATE". Any other text saves nothing.
 			if (this.btnSave.Text == "SAVE")
 			{
+				if (!this.canAdd)
+				{
+					MetroFramework.MetroMessageBox.Show(mainForm, "No authorization to add.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
 				if (this.adapterPigletSlip.registerPigletSlip(this.transaction, out exceptionMessage, out lastKey))
 				{
 					MetroFramework.MetroMessageBox.Show(mainForm, "Transaction Saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -679,8 +684,9 @@ namespace GARVEREL.Sales.Paiwi.Forms
 			// Returning to SAVE makes the next save insert a new slip rather than update the last
 			// one loaded.
 			this.btnSave.Text = "SAVE";
-			// Today always falls inside the picker range only while the seven-day floor is in
-			// place. After browsing, the floor stays lowered.
+			// A browsed slip locked the date and lowered the floor; a new slip gets both back.
+			this.dtpDate.Enabled = true;
+			this.dtpDate.MinDate = DateTime.Now.AddDays(-7.0);
 			this.dtpDate.Value = DateTime.Today;
 			this.txtTrucking.Text = "0.00";
 			this.txtMeal.Text = "0.00";
@@ -793,6 +799,10 @@ namespace GARVEREL.Sales.Paiwi.Forms
 				this.txtOtherCost.Text = this.transaction.OtherCost.ToString("N2");
 				this.txtPigletAmount.Text = this.transaction.PigletAmount.ToString("N2");
 				this.txtRemarks.Text = this.transaction.remarks;
+				if (this.transaction.transDate > this.dtpDate.MaxDate)
+				{
+					this.dtpDate.MaxDate = this.transaction.transDate;
+				}
 				this.dtpDate.Value = this.transaction.transDate;
 				this.txtRemarks.Enabled = true;
 				// The date of a loaded slip is locked. The seven-day check at update time uses
@@ -811,7 +821,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
 			{
 				// Next searches for slips with a greater number. With no slip shown, it falls back
 				// to the previous-button path.
-				this.getPSTransaction(int.Parse(this.lblTransNum.Text).ToString(), "DESC", ">");
+				this.getPSTransaction(int.Parse(this.lblTransNum.Text).ToString(), "ASC", ">");
 				return;
 			}
 			this.btnPrev_Click(sender, e);
@@ -1169,7 +1179,13 @@ namespace GARVEREL.Sales.Paiwi.Forms
 		{
 			// The total is the piglet amount plus trucking, meal and other cost. It replaces any
 			// amount set from gross weight. Example: 5000 + 300 + 150 + 50 = 5,500.00.
-			this.txtAmount.Text = (System.Convert.ToDecimal(this.txtPigletAmount.Text) + System.Convert.ToDecimal(this.txtTrucking.Text) + System.Convert.ToDecimal(this.txtMeal.Text) + System.Convert.ToDecimal(this.txtOtherCost.Text)).ToString("N2");
+			this.txtAmount.Text = (this.parseOrZero(this.txtPigletAmount.Text) + this.parseOrZero(this.txtTrucking.Text) + this.parseOrZero(this.txtMeal.Text) + this.parseOrZero(this.txtOtherCost.Text)).ToString("N2");
+		}
+
+		private decimal parseOrZero(string text)
+		{
+			decimal value;
+			return decimal.TryParse(text, out value) ? value : 0m;
 		}
 
 		protected override void Dispose(bool disposing)
