@@ -199,15 +199,22 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 if (!File.Exists(source))
                 {
                     MessageBox.Show(source);
+                    reportDocument.Dispose();
                     return;
                 }
                 reportDocument.Load(source);
                 reportDocument.DataSourceConnections.Clear();
+                ReportDocument previousReport = crystalReportViewer1.ReportSource as ReportDocument;
 
                 reportDocument.SetParameterValue("memberID", memberID);
                 reportDocument.SetParameterValue("batch", lrbatch);
                 reportDocument.SetParameterValue("typeeee", lrtype);
                 crystalReportViewer1.ReportSource = reportDocument;
+                if (previousReport != null && previousReport != reportDocument)
+                {
+                    previousReport.Close();
+                    previousReport.Dispose();
+                }
            
             }
             catch (System.Runtime.InteropServices.COMException ex)
@@ -237,6 +244,7 @@ namespace GARVEREL.Sales.Paiwi.Reports
                     // A missing file shows its full path and returns. The viewer keeps whatever
                     // report it had before.
                     MessageBox.Show(source);
+                    reportDocument.Dispose();
                     return;
                 }
                 reportDocument.Load(source);
@@ -244,12 +252,18 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 // form. They are applied after Load so they override the logon stored in the
                 // report file.
                 GARVEREL.Database.DatabaseConfiguration.setDbInfo(reportDocument);
+                ReportDocument previousReport = crystalReportViewer1.ReportSource as ReportDocument;
                 // The parameter names must match those defined in the report file exactly, or
                 // SetParameterValue throws. The same three names are used by every load method.
                 reportDocument.SetParameterValue("memberID", memberID);
                 reportDocument.SetParameterValue("batch", lrbatch);
                 reportDocument.SetParameterValue("typeeee", lrtype);
                 crystalReportViewer1.ReportSource = reportDocument;
+                if (previousReport != null && previousReport != reportDocument)
+                {
+                    previousReport.Close();
+                    previousReport.Dispose();
+                }
            
             }
             catch (System.Runtime.InteropServices.COMException ex)
@@ -279,10 +293,12 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 if (!File.Exists(source))
                 {
                     MessageBox.Show(source);
+                    reportDocument.Dispose();
                     return;
                 }
                 reportDocument.Load(source);
                 GARVEREL.Database.DatabaseConfiguration.setDbInfo(reportDocument);
+                ReportDocument previousReport = crystalReportViewer1.ReportSource as ReportDocument;
 
                 reportDocument.SetParameterValue("memberID", memberID);
                 reportDocument.SetParameterValue("batch", lrbatch);
@@ -290,9 +306,14 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 // The report is also bound to the viewer, so the exported data is shown on screen
                 // as well.
                 crystalReportViewer1.ReportSource = reportDocument;
+                if (previousReport != null && previousReport != reportDocument)
+                {
+                    previousReport.Close();
+                    previousReport.Dispose();
+                }
                 SaveFileDialog saveFDiag = new SaveFileDialog();
                 saveFDiag.InitialDirectory = Convert.ToString(Environment.SpecialFolder.Personal);
-                saveFDiag.Filter = "Your extension here (*.CSV)|*.CSV|All Files (*.*)|*.*";
+                saveFDiag.Filter = "Excel Files (*.xls)|*.xls|All Files (*.*)|*.*";
                 // The dialog result is not checked. On cancel, FileName stays empty and Export
                 // still runs with that name.
                 saveFDiag.ShowDialog();
@@ -312,13 +333,13 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 }
                 try
                 {
-                    // Any exception from Export is caught here without a message, so a failed
-                    // write leaves the user with no file and no error.
+                    // Any exception from Export is caught here and its message is shown to the
+                    // user.
                     reportDocument.Export();
                 }
-                catch 
+                catch (Exception exportEx)
                 {
-
+                    MessageBox.Show(exportEx.Message);
                 }
            
             }
