@@ -46,14 +46,16 @@ namespace GARVEREL.Sales.Return.Transactions
                     string priceField = row.Cells["price"].EditedFormattedValue.ToString();
                     string quantity = row.Cells["quantity"].EditedFormattedValue.ToString();
 
-                    // The empty check comes first so decimal.Parse never sees an empty string; a
-                    // non-numeric entry still throws here.
-                    if (priceField == String.Empty || decimal.Parse(priceField) <= 0.00m)
+                    // An empty or non-numeric price or quantity is refused like a zero one, and
+                    // the quantity checked is the one stored.
+                    decimal parsedPrice;
+                    decimal parsedQuantity;
+                    if (priceField == String.Empty || !decimal.TryParse(priceField, out parsedPrice) || parsedPrice <= 0.00m)
                     {
                         MessageBox.Show("Zero price detected. It cannot proceed transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
                     }
-                    else if (quantity == String.Empty || decimal.Parse(quantity) <= 0.00m)
+                    else if (quantity == String.Empty || !decimal.TryParse(quantity, out parsedQuantity) || parsedQuantity <= 0.00m)
                     {
                         MessageBox.Show("Zero quantity detected. It cannot proceed transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
@@ -64,7 +66,7 @@ namespace GARVEREL.Sales.Return.Transactions
                         obj.item.itemCode = row.Cells["ItemCode"].Value.ToString();
                         obj.item.description = row.Cells["itemDescription"].Value.ToString();
                         obj.uom.uomCode = row.Cells["uomCode"].Value.ToString();
-                        obj.quantity = decimal.Parse(row.Cells["quantity"].Value.ToString());
+                        obj.quantity = parsedQuantity;
                         obj.discount = decimal.Parse(row.Cells["Discount"].Value.ToString());
                         obj.iuom.sellingPrice = decimal.Parse(row.Cells["price"].Value.ToString());
                         // Cost comes from the item's unit-of-measure record, not the grid; code
