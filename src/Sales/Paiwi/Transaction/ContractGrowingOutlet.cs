@@ -39,17 +39,17 @@ namespace GARVEREL.Sales.Paiwi.Transaction
                 if (row.Cells["total"].Value != null)
                 {
                     string sellingPrice = row.Cells["price"].Value.ToString();
-                    // Quantity is checked from the edited display value, but the stored value is
-                    // parsed from Value.
+                    // Quantity is checked and stored from the edited display value.
                     string quantity = row.Cells["quantity"].EditedFormattedValue.ToString();
-                    if (sellingPrice == string.Empty || decimal.Parse(sellingPrice) <= 0)
+                    decimal parsedPrice;
+                    decimal parsedQuantity;
+                    if (sellingPrice == string.Empty || !decimal.TryParse(sellingPrice, out parsedPrice) || parsedPrice <= 0)
                     {
                         error = "Price";
                         return null;
                     }
-                    // Zero or negative values are rejected. Text that is not a number throws
-                    // rather than setting error.
-                    if (quantity == string.Empty || decimal.Parse(quantity) <= 0)
+                    // Zero or negative values are rejected. Text that is not a number sets error.
+                    if (quantity == string.Empty || !decimal.TryParse(quantity, out parsedQuantity) || parsedQuantity <= 0)
                     {
                         error = "Quantity";
                         return null;
@@ -58,7 +58,7 @@ namespace GARVEREL.Sales.Paiwi.Transaction
                     paiwiItem.item.itemCode = row.Cells["ItemCode"].Value.ToString();
                     paiwiItem.item.description = row.Cells["itemDescription"].Value.ToString();
                     paiwiItem.uom.uomCode = row.Cells["uomCode"].Value.ToString();
-                    paiwiItem.quantity = decimal.Parse(row.Cells["quantity"].Value.ToString());
+                    paiwiItem.quantity = parsedQuantity;
                     paiwiItem.discount = 0;
                     paiwiItem.iuom.sellingPrice = decimal.Parse(row.Cells["price"].Value.ToString());
                     paiwiItem.iuom.cost = decimal.Parse(row.Cells["Cost"].Value.ToString());
