@@ -252,9 +252,10 @@ namespace GARVEREL.Sales.Return.Adapter
 
             dbconfig.cmd.ExecuteNonQuery();
                    
-              // The BIR series is only advanced for returns that affect inventory and are outside
-              // the SB series. A failure throws so the caller rolls back the header as well.
-              if (trans.NoEffectOnInventory == false && transCode != "SB")
+              // The BIR series is only advanced for returns that affect inventory and whose source
+              // reference is outside the SB series. A failure throws so the caller rolls back the
+              // header as well.
+              if (trans.NoEffectOnInventory == false && trans.crossReference.Length > 2 && trans.crossReference.Substring(0, 2) != "SB")
               {
                 if (!tnum.UpdateBIRSeries(dbconfig.conn, "Sales Invoice"))
                 {
@@ -338,6 +339,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 // several lines for one item accumulate together.
                 if (itemCode != iCG.item.itemCode)
                 {
+                    itemCode = iCG.item.itemCode;
                     totalQuantity = decimal.Zero;
                     runningQuantity = decimal.Zero;
                     runningValue = decimal.Zero;
@@ -360,6 +362,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@conversion", iCG.iuom.conversion);
                 dbconfig.cmd.Parameters.AddWithValue("@kanegodiscount", iCG.kanegoDiscount);
                 dbconfig.cmd.Parameters.AddWithValue("@srdiscount", iCG.srDiscount);
+                dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
 
                     if (trans.NoEffectOnInventory == false)
                     {
@@ -433,9 +436,9 @@ namespace GARVEREL.Sales.Return.Adapter
 
                     decimal newCost;
                     newCost = decimal.Zero;
-                    // A cost is only derived from a positive running value. A zero value leaves
-                    // newCost at zero.
-                    if (runningValue > decimal.Zero)
+                    // A cost is only derived from a positive running value and a non-zero running
+                    // quantity. Otherwise newCost stays at zero.
+                    if (runningValue > decimal.Zero && runningQuantity != decimal.Zero)
                     {
                         newCost = runningValue / runningQuantity;
                     }
@@ -453,12 +456,15 @@ namespace GARVEREL.Sales.Return.Adapter
 
                 // The source line's quantities use the line quantity as entered, without unit
                 // conversion, and are matched by barcode.
+                if (quatityOperator != "0")
+                {
                 dbconfig.Execute_Tsql
                     (String.Format("update sapt0 h INNER JOIN sapt1 d ON h.transNum=d.transNum set d.runningQuantity=d.runningQuantity {0} @quantity, d.cancelledQty = d.cancelledQty {1} @quantity  WHERE  h.reference=@crossreference and d.barcode=@barcode;", RefOperand, quatityOperator), dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@barcode", iCG.iuom.barcode);
                 dbconfig.cmd.Parameters.AddWithValue("@crossreference", getCrossReference);
                 dbconfig.cmd.Parameters.AddWithValue("@quantity", iCG.quantity);
                 dbconfig.cmd.ExecuteNonQuery();
+                }
 
 
 
@@ -474,12 +480,15 @@ namespace GARVEREL.Sales.Return.Adapter
                 }
             }
 
-            // Runs once after all lines, adjusting the source sale's paidtodate by the whole
-            // return total with the same operator used for stock.
+            // Unless the operator is "0", runs once after all lines, adjusting the source sale's
+            // paidtodate by the whole return total with the same operator used for stock.
+            if (quatityOperator != "0")
+            {
             dbconfig.Execute_Tsql(String.Format("UPDATE sapt0 SET paidtodate = paidtodate {0} @total  WHERE reference = @crossreference", quatityOperator ),conn);
             dbconfig.cmd.Parameters.AddWithValue("@crossreference", getCrossReference);
             dbconfig.cmd.Parameters.AddWithValue("@total", trans.total);
             dbconfig.cmd.ExecuteNonQuery();
+            }
 
             return retVal;
         }
@@ -527,20 +536,20 @@ namespace GARVEREL.Sales.Return.Adapter
                 // concatenated into the query.
                 string sortOrder = string.Equals((orderBy ?? string.Empty).Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
 
-                string CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM sapt0 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi'  order by transNum " + sortOrder + " limit 1");
+                string CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM sapt0 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi'  order by transNum " + sortOrder + " limit 1");
 
 
                 // transNum goes through int.Parse before it is placed in the SQL, so a non-numeric
                 // value throws and ends in the empty result.
                 if ((transNum != "") & ((transNum != "1")) & (operand == ">"))
                 {
-                    CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM sapt0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi' limit 1", operand, int.Parse(transNum));
+                    CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM sapt0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi' limit 1", operand, int.Parse(transNum));
                 }
                 else if ((transNum != "") & ((transNum != "1")) & (operand == "<"))
                 {
                     // Descending order with limit 1 gives the nearest lower transNum. The ">"
                     // query has no ORDER BY, so its row depends on server order.
-                    CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM sapt0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi' order by a.transNum desc limit 1", operand, int.Parse(transNum));
+                    CommandText = string.Format("SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM sapt0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi' order by a.transNum desc limit 1", operand, int.Parse(transNum));
                 }
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
