@@ -264,6 +264,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 // from id.
                 if (id != i.item.itemCode)
                 {
+                    id = i.item.itemCode;
                     quantity = 0;
                     itemRunningValue = 0;
                     itemRunningQty = 0;
@@ -348,7 +349,7 @@ namespace GARVEREL.Sales.Return.Adapter
                     itemRunningValue = 0;
                 }
                 decimal itemCost = 0;
-                if (itemRunningValue > 0)
+                if (itemRunningValue > 0 && itemRunningQty != 0)
                 {
                     itemCost = itemRunningValue / itemRunningQty;
                 }
@@ -365,11 +366,14 @@ namespace GARVEREL.Sales.Return.Adapter
                 // The sale lines are matched by barcode, so every line with that barcode on the
                 // sale is adjusted. The amount used is the entered quantity, not the converted
                 // one.
+                if (quatityOperator != "0")
+                {
                 dbconfig.Execute_Tsql(string.Format("update cgo00 h INNER JOIN cgo10 d ON h.transNum=d.transNum set d.runningQuantity=d.runningQuantity {0} @quantity, d.cancelledQty = d.cancelledQty {1} @quantity  WHERE  h.reference=@crossreference and d.barcode=@barcode;", operand2, quatityOperator), dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@barcode", i.iuom.barcode);
                 dbconfig.cmd.Parameters.AddWithValue("@crossreference", ref2);
                 dbconfig.cmd.Parameters.AddWithValue("@quantity", i.quantity);
                 dbconfig.cmd.ExecuteNonQuery();
+                }
 
                 // Each call overwrites retValue, so only the last line's message reaches the
                 // caller.
@@ -380,12 +384,15 @@ namespace GARVEREL.Sales.Return.Adapter
 
             }
             // Runs once after all lines. Under "+", paid-to-date on the original sale rises by the
-            // whole return total, and under any other operator it falls by that total. With "0" as
-            // the operator, the SQL has no valid sign.
+            // whole return total, and under "-" it falls by that total. With "0" as the operator,
+            // neither it nor the sale lines move.
+            if (quatityOperator != "0")
+            {
             dbconfig.Execute_Tsql(string.Format("UPDATE cgo00 SET paidtodate = paidtodate {0} @total  WHERE reference = @crossreference",quatityOperator), conn);
             dbconfig.cmd.Parameters.AddWithValue("@crossreference", ref2);
             dbconfig.cmd.Parameters.AddWithValue("@total", trans.total);
             dbconfig.cmd.ExecuteNonQuery();
+            }
             return retValue;
         }
         /// <summary>
@@ -405,17 +412,17 @@ namespace GARVEREL.Sales.Return.Adapter
             {
                 // Only "asc" or "desc" ever reaches the SQL text, whatever orderBy holds.
                 string sortOrder = string.Equals((orderBy ?? string.Empty).Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
-                string sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM cgo00 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi Outlet'  order by transNum " + sortOrder + " limit 1");
+                string sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi Outlet'  order by transNum " + sortOrder + " limit 1");
                 if (transNum != "" && transNum != "1" && operand == ">")
                 {
                     // int.Parse keeps non-numeric input out of the SQL text. A non-numeric value
                     // throws and lands in the empty catch.
-                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' limit 1", operand, int.Parse(transNum));
+                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' limit 1", operand, int.Parse(transNum));
 
                 }
                 else if (transNum != "" && transNum != "1" && operand == "<")
                 {
-                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' order by a.transNum desc limit 1", operand, int.Parse(transNum));
+                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' order by a.transNum desc limit 1", operand, int.Parse(transNum));
 
                 }
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
