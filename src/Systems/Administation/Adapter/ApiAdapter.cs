@@ -73,7 +73,12 @@ namespace GARVEREL.Systems.Administation.Adapter
             }
             catch
             {
+                if (dbconfig.trans != null) dbconfig.trans.Rollback();
                 throw;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
     }
