@@ -76,9 +76,10 @@ namespace GARVEREL.Systems.Administation.Adapter
             }
             catch (Exception ex)
             {
-                // The exception is swallowed after the message box, so the caller's transaction
-                // still goes on as if the insert succeeded.
+                // The exception is rethrown after the message box, so the caller can roll back
+                // its transaction.
                 MetroMessageBox.Show(new Form2(), ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
     }
