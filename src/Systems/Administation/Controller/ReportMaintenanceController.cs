@@ -37,7 +37,7 @@ namespace GARVEREL.Systems.Administation.Controller
             {
                 return "Report file is Required";
             }
-            else if (String.IsNullOrWhiteSpace(_view.Module.ID.ToString()))
+            else if (_view.Module.ID <= 0)
             {
                 return "Select Module is Required";
             }
