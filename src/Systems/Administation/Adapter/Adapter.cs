@@ -586,6 +586,8 @@ namespace GARVEREL.Systems.Administation.Adapter
                     });
                 }
             }
+            usrGrp.Close();
+            dbconfig.Close_Connection(dbconfig.conn);
             return ugList;
         }
     }

@@ -126,6 +126,8 @@ namespace Garverel.Systems.Setup.Adapter
                     });
                 }
             }
+            reader.Close();
+            dbconfig.Close_Connection(dbconfig.conn);
             return list;
         }
 
@@ -168,6 +170,8 @@ namespace Garverel.Systems.Setup.Adapter
                     });
                 }
             }
+            reader.Close();
+            dbconfig.Close_Connection(dbconfig.conn);
             return list;
         }
 
@@ -373,6 +377,7 @@ namespace Garverel.Systems.Setup.Adapter
                 }
             }
             reader.Close();
+            dbconfig.Close_Connection(dbconfig.conn);
         }
         /// <summary>
         /// Resolves a payment code from fpm00 to its ledger account code and name. Both outputs
@@ -398,6 +403,7 @@ namespace Garverel.Systems.Setup.Adapter
                 }
             }
             reader.Close();
+            dbconfig.Close_Connection(dbconfig.conn);
         }
         /// <summary>
         /// With an Id, returns the matching type. With a null or empty Id, returns the type with
