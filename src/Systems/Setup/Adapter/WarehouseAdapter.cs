@@ -60,11 +60,17 @@ namespace GARVEREL.Systems.Setup.Adapter
                 {
                     _list.Add(new Warehouse() { bCode=_warehouse["branchCode"].ToString(), warehouseCode = _warehouse["warehouseCode"].ToString(), description = _warehouse["description"].ToString() });
                 }
+                _warehouse.Close();
+                dbconfig.trans.Commit();
                 return _list;
             }
             catch
             {
                 throw;
+            }
+            finally
+            {
+                dbconfig.Close_Connection(dbconfig.conn);
             }
         }
         /// <summary>
