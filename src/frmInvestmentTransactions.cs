@@ -1066,6 +1066,7 @@ namespace GARVEREL
                     dgvTransactions.CurrentRow.Cells[7].Value = dr["pNum"].ToString();
                     dgvTransactions.CurrentRow.Cells[8].Value = dr["optNum"].ToString();
                     dgvTransactions.CurrentRow.Cells[9].Value = dr["interestBalance"].ToString();
+                    dgvTransactions.CurrentRow.Cells[10].Value = dr["mature"].ToString();
                 }
             }
             else if (rows > 1)
@@ -1121,18 +1122,17 @@ namespace GARVEREL
             {
                 message += "Please add at lease one transaction.\n";
             }
-            if (dgvTransactions.Rows.Count > 1)
+            for (int i = 0; i < dgvTransactions.Rows.Count - 1; i++)
             {
-                // Rows.Count - 2 is the last real row, the one just above the blank new-entry row.
-                // Only that row is checked for a type and for an amount above 0. Example: with 3
-                // rows, index 1 is checked.
-                if (dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[1].EditedFormattedValue.ToString().Trim() != String.Empty)
+                // Rows.Count - 1 leaves out the blank new-entry row. Every real row with an
+                // investment number is checked for a type and for an amount above 0.
+                if (dgvTransactions.Rows[i].Cells[1].EditedFormattedValue.ToString().Trim() != String.Empty)
                 {
-                    if (dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[3].Value == null || dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[3].Value.ToString() == String.Empty)
+                    if ((dgvTransactions.Rows[i].Cells[3].Value == null || dgvTransactions.Rows[i].Cells[3].Value.ToString() == String.Empty) && !message.Contains("Transaction is required."))
                     {
                         message += "Transaction is required.\n";
                     }
-                    if (dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[4].Value == null || dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[4].Value.ToString() == String.Empty || Decimal.Parse(dgvTransactions.Rows[dgvTransactions.Rows.Count - 2].Cells[4].Value.ToString()) <= 0)	
+                    if ((dgvTransactions.Rows[i].Cells[4].Value == null || dgvTransactions.Rows[i].Cells[4].Value.ToString() == String.Empty || Decimal.Parse(dgvTransactions.Rows[i].Cells[4].Value.ToString()) <= 0) && !message.Contains("Amount is required."))	
                     {
                         message += "Amount is required.\n";
                     }
