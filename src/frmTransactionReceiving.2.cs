@@ -61,9 +61,9 @@ namespace GARVEREL
                     //condition for stock out
                     if (!string.IsNullOrEmpty(txtCrossReference.Text))
                     {
-                        // The first two characters of the cross reference are read, so a reference
-                        // shorter than two characters throws here.
-                        if (txtCrossReference.Text.Substring(0, 2).ToUpper() == "SO" && cmbTranstype.Text == "Receiving Report")
+                        // The first two characters of the cross reference are read; a reference
+                        // shorter than two characters is not treated as a stock out.
+                        if (txtCrossReference.Text.Length >= 2 && txtCrossReference.Text.Substring(0, 2).ToUpper() == "SO" && cmbTranstype.Text == "Receiving Report")
                         {
                             //condition if item code is found in so transaction
                             if (checkIfExistInStockOut(txtCrossReference.Text, item.itemCode))
@@ -499,9 +499,6 @@ namespace GARVEREL
 
 
 
-                            // totalvalue is still zero at this point; it is only filled by
-                            // computeForAveragePrice just below.
-                            receiving.item.runningQuantity = totalvalue;
                             // Correction receipts ask computeForAveragePrice for its correction
                             // path and rebuild the running value from the row's stock price and
                             // running quantity.
@@ -531,6 +528,8 @@ namespace GARVEREL
                             }
 
 
+                            // totalvalue has been filled by computeForAveragePrice above.
+                            receiving.item.runningQuantity = totalvalue;
                             receivings.Add(receiving);
 
 

@@ -508,9 +508,8 @@ namespace GARVEREL
                     column = this.dgvReceiving.Columns[dgvReceiving.CurrentCell.ColumnIndex].Name;
                     if (!string.IsNullOrEmpty(txtCrossReference.Text) && cmbTranstype.Text == "Receiving Report")
                     {
-                        // Substring(0, 2) throws when the cross reference is a single character.
-                        // Here nothing catches it, and the event handler throws.
-                        if (txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU")
+                        // A cross reference shorter than two characters is not an admin use.
+                        if (txtCrossReference.Text.Length >= 2 && txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU")
                         {
                             setResultValueForAdminUse(rowIndex, itemcode);
                         }
@@ -567,7 +566,7 @@ namespace GARVEREL
                             {
                                 computeQuantityAndPrice(rowindex, totalPrice, totalQTY, totalConversion);
                             }
-                            else if (txtCrossReference.Text.Substring(0, 2).ToUpper() == "ST" && !chkManualRR.Checked)
+                            else if (txtCrossReference.Text.Length >= 2 && txtCrossReference.Text.Substring(0, 2).ToUpper() == "ST" && !chkManualRR.Checked)
                             {
                                 string warningMessage = "Max quantity is " + maxQTY;
                                 MetroMessageBox.Show(mainForm, warningMessage, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
