@@ -43,13 +43,13 @@ namespace GARVEREL
                 else if (txtTotal.Text != "0.00")
                 {
                     // Only receiving-report style transactions in New or Search mode go through
-                    // prefix checks. This branch needs at least two characters, since every prefix
-                    // test below calls Substring(0, 2) and a one-character reference would throw.
+                    // prefix checks. Every prefix test below calls Substring(0, 2), so a one-character
+                    // reference skips the prefix tests and goes on to the checks that follow them.
                     if ((commandMode == "New" || commandMode == "Search") && (cmbTranstype.Text == "Receiving Report" || cmbTranstype.Text == "Receiving") && txtCrossReference.Text != "")
                     {
                         // These six prefixes are compared case-insensitively and need an inventory
                         // reference. The later dummy and manual checks compare case-sensitively.
-                        if ((txtCrossReference.Text.Substring(0, 2).ToUpper() == "ST" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "DR" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SF" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SB" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "AR" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "GP") && !string.IsNullOrEmpty(txtInventoryReference.Text))
+                        if (txtCrossReference.Text.Length >= 2 && (txtCrossReference.Text.Substring(0, 2).ToUpper() == "ST" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "DR" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SF" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SB" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "AR" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "GP") && !string.IsNullOrEmpty(txtInventoryReference.Text))
                         {
                             // Warehouse codes shorter than three characters are rejected before
                             // Substring(0, 3) is used.
@@ -82,7 +82,7 @@ namespace GARVEREL
                                 txtFromWarehouse.Focus();
                             }
                         }
-                        else if (txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SO")
+                        else if (txtCrossReference.Text.Length >= 2 && (txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SO"))
                         {
                             flag = true;
                         }
