@@ -572,6 +572,7 @@ namespace GARVEREL
                                 MetroMessageBox.Show(mainForm, warningMessage, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 dgvReceiving.Rows[rowindex].Cells["quantity"].Value = maxQTY;
                                 dgvReceiving.EndEdit();
+                                computeQuantityAndPrice(rowindex, totalPrice, maxQTY, totalConversion);
                             }
                             else
                             {
