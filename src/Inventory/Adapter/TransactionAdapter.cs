@@ -513,10 +513,9 @@ namespace GARVEREL.Inventory.Adapter
             {
                 x = "+";
             }
-            // MySQL applies single-table UPDATE assignments left to right, so chargeAmount in the
-            // creditBalance expression is the value just set. For example, chargeamout 200, total
-            // 100 and "+" give chargeAmount 300 and creditBalance = creditbalance - 300.
-            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = @chargeamout " + operand + " @total,  creditBalance = @creditbalance " + x + " chargeAmount where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
+            // Both sides move by the slip's total from the figures given. For example, chargeamout
+            // 200, creditbalance 800, total 100 and "+" give chargeAmount 300 and creditBalance 700.
+            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = @chargeamout " + operand + " @total,  creditBalance = @creditbalance " + x + " @total where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
             dbconfig.cmd.Parameters.AddWithValue("@chargeamout", chargeamout);
             dbconfig.cmd.Parameters.AddWithValue("@creditbalance", creditbalance);
             dbconfig.cmd.Parameters.AddWithValue("@total", total);

@@ -29,10 +29,9 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 if (isHauler)
                 {
                     // The credit account is LEFT JOINed, so a hauler with no 'WS' account still
-                    // matches, and the account columns come back NULL. The hauler query wraps
-                    // middleName in ifnull, but the member query below does not. In MySQL, CONCAT
-                    // returns NULL if any part is NULL, so a member with no middle name gets an
-                    // empty FullName.
+                    // matches, and the account columns come back NULL. Both queries wrap
+                    // middleName in ifnull, since in MySQL CONCAT returns NULL if any part is
+                    // NULL.
                     dbconfig.Execute_Tsql(@"SELECT 
                             m.memberId,
                             CONCAT(m.firstName,' ', left(ifnull(m.middleName,''), 1),' ', m.lastName, ' ', ifnull(m.suffixName,'')) as FullName, 
@@ -51,7 +50,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 {
                     dbconfig.Execute_Tsql(@"SELECT
                             m.memberId,
-                            CONCAT(m.firstName,' ', left(m.middleName, 1),' ', m.lastName, ' ',ifnull(m.suffixName,'')) AS FullName
+                            CONCAT(m.firstName,' ', left(ifnull(m.middleName,''), 1),' ', m.lastName, ' ',ifnull(m.suffixName,'')) AS FullName
                         FROM cci00 m
                         INNER JOIN ccs00 s ON m.memberStatus = s.statusNum
                         WHERE m.memberId = @id", dbconfig.conn);
@@ -115,14 +114,13 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                     // a.total is this slip's own total for this hauler. The query backs it out:
                     // chargeAmount - total, creditbalance + total. For example, charge 5000,
                     // balance 2000 and slip total 1200 give 3800 and 3200. Without a matching
-                    // sapp0 row, a.total is NULL, both sums become NULL, and the reader below
-                    // turns them into 0, not the stored values.
+                    // sapp0 row, a.total counts as 0, so the stored values come back.
                     dbconfig.Execute_Tsql(@"SELECT 
                             m.memberId,
                             CONCAT(m.firstName,' ', left(ifnull(m.middleName,''), 1),' ', m.lastName, ' ', ifnull(m.suffixName,'')) as FullName, 
                             c.creditLimit,
-                            (c.chargeAmount - a.total) as chargeAmount,
-                            (c.creditbalance + a.total) as creditbalance,
+                            (c.chargeAmount - ifnull(a.total,0)) as chargeAmount,
+                            (c.creditbalance + ifnull(a.total,0)) as creditbalance,
                             c.accountNumber,
                             c.terms,
                             c.interestRate,
@@ -137,7 +135,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 {
                     dbconfig.Execute_Tsql(@"SELECT
                             m.memberId,
-                            CONCAT(m.firstName,' ', left(m.middleName, 1),' ', m.lastName, ' ',ifnull(m.suffixName,'')) as FullName
+                            CONCAT(m.firstName,' ', left(ifnull(m.middleName,''), 1),' ', m.lastName, ' ',ifnull(m.suffixName,'')) as FullName
                         FROM cci00 m
                         inner join ccs00 s on m.memberStatus = s.statusNum
                         where m.memberId = @id", dbconfig.conn);
@@ -516,11 +514,11 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                     // the if() in the query.
                     get.status = row["status"].ToString();
                     get.wsReference = row["wsReference"].ToString();
-                    // Segment, business segment and branch codes are all filled from pigletSource,
-                    // not from their own columns.
-                    get.segment.segmentCode = row["pigletSource"].ToString();
-                    get.bsegment.bussinessSegmentCode = row["pigletSource"].ToString();
-                    get.branch.branchCode = row["pigletSource"].ToString();
+                    // Segment, business segment and branch codes are filled from their own
+                    // columns.
+                    get.segment.segmentCode = row["segmentCode"].ToString();
+                    get.bsegment.bussinessSegmentCode = row["businessSegment"].ToString();
+                    get.branch.branchCode = row["branchCode"].ToString();
                     get.customer.member.MemberId = row["memberId"].ToString();
                     get.customer.member.PersonName.FirstName = row["memberName"].ToString();
                     get.customer.HaulerID = row["haulerid"].ToString();

@@ -75,8 +75,8 @@ namespace GARVEREL.Sales.Paiwi.Forms
         }
         #region function
         /// <summary>
-        /// Each flag is read once from the role table for this form name. Only canAuthorize is
-        /// consulted in the code shown.
+        /// Each flag is read once from the role table for this form name. canAdd is checked before
+        /// a new slip is saved, canAuthorize before an update.
         /// </summary>
         private void setFormAccess()
         {
@@ -607,6 +607,11 @@ namespace GARVEREL.Sales.Paiwi.Forms
             // transNum is returned but not used here.
             if (btnSave.Text == "SAVE")
             {
+                if (!canAdd)
+                {
+                    MetroMessageBox.Show(mainForm, "No authorization to add.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (adapterWeightSlip.registerWeightSlip(transaction, out result, out transNum))
                 {
                     MetroMessageBox.Show(mainForm, "Transaction Saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -807,6 +812,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     this.txtCommision.Text = string.Format("{0:C}", transaction.commission.ToString("N", CultureInfo.InvariantCulture));
                     this.txtNetWeight.Text = string.Format("{0:C}", transaction.weight.ToString("N", CultureInfo.InvariantCulture));
                     this.txtRemarks.Text = transaction.remarks;
+                    if (transaction.transDate > this.dtpDate.MaxDate) this.dtpDate.MaxDate = transaction.transDate;
                     this.dtpDate.Value = transaction.transDate;
                     if (transaction.edited == true) this.lblStatus.Text = string.Format("{0}-EDITED", transaction.status); else this.lblStatus.Text = transaction.status;
 
