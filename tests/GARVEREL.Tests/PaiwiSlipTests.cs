@@ -41,6 +41,8 @@ namespace GARVEREL.Tests
         public void PigletWeightAndMortalitySlipsMoveTheBatchHeadsAndAreFoundAgain()
         {
             string err; int ps, ms, ws;
+            // The screens are open before the slips are saved, as when another user saves them.
+            var screens = new Form[] { new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip(), new GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip(), new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip() };
             Assert.True(new AdapterPigletSlip().registerPigletSlip(Slip<PigletSlip>("Piglet Slip", 10), out err, out ps), err);
             Assert.Equal(10m, Heads());
             Assert.True(new AdapterMortalitySlip().registerMortalitySlip(Slip<MortalitySlip>("Mortality Slip", 2), out err, out ms), err);
@@ -67,9 +69,10 @@ namespace GARVEREL.Tests
             Assert.Equal("H01", w.customer.HaulerID);
             Assert.Equal(3m, new AdapterWeightSlip().getHeads("M001", "FATTENER", "0001"));
 
-            Assert.Equal("PS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip()));
-            Assert.Equal("MS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip()));
-            Assert.Equal("WS0000000001", Browse(new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip()));
+            Db.Exec("UPDATE sapp0 SET transDate = NOW() + INTERVAL 1 MINUTE");
+            Assert.Equal("PS0000000001", Browse(screens[0]));
+            Assert.Equal("MS0000000001", Browse(screens[1]));
+            Assert.Equal("WS0000000001", Browse(screens[2]));
         }
 
         [Fact]
@@ -101,6 +104,8 @@ namespace GARVEREL.Tests
         [Fact]
         public void PigletSlipEnteredOnItsScreenIsSavedAfterTheMissingFieldsAreFilled()
         {
+            var roles = frmLogin.dtRoles;
+            frmLogin.dtRoles = Db.Table("SELECT formName, canAdd FROM ssur0 WHERE idUser='ADMINISTRATOR'");
             using (var boxes = new PaiwiBoxes())
             using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip())
             {
@@ -123,6 +128,7 @@ namespace GARVEREL.Tests
                 call("btnSave_Click");
                 Assert.Equal("Fill up all required fields. /Transaction Saved.", string.Join("/", boxes.Texts));
             }
+            frmLogin.dtRoles = roles;
             Assert.Equal(10m, Heads());
             Assert.Equal("Farm A", Db.Scalar("SELECT pigletSource FROM sapp0 WHERE transType='PS'"));
         }
