@@ -142,6 +142,38 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LineDeletedFromAnEditedVeterinarySlipIsTheOneRemoved()
+        {
+            Db.Exec("INSERT INTO ii000 (itemCode, itemDescription, runningQuantity, runningValue) VALUES ('FD2', 'Pig Feed', 50, 1500)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, sellingPrice) VALUES ('FD2', 'BAG', 'B-FD2', 1, 30, 35)");
+            var dgv = PaiwiData.Grid(3);
+            dgv.Rows.Add("B-FD2", "FD2", "Pig Feed", "BAG", 2m, 35m, 30m, 70m, 1m, 0m, "");
+            var slip = NewContract("");
+            slip.transType = "Veterinary Slip";
+            slip.signatory = "Vet";
+            string err; int transNum;
+            Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(slip, ContractGrowing.transferItemsToList(dgv, out err), out err, out transNum), err);
+
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing())
+            {
+                frm.Show();
+                frm.btnPrev_Click(null, null);
+                var f = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Action<string, object> call = (name, args) => frm.GetType().GetMethod(name, f).Invoke(frm, new object[] { null, args });
+                call("menuEdit_Click", EventArgs.Empty);
+                // With the first line current the user deletes the second, raised as Windows raises it.
+                var grid = frm.dgvReceiving;
+                grid.CurrentCell = grid.Rows[0].Cells["Barcode"];
+                call("dgvReceiving_UserDeletingRow", new DataGridViewRowCancelEventArgs(grid.Rows[1]));
+                ((CurrencyManager)grid.BindingContext[grid.DataSource]).RemoveAt(1);
+                call("btnSave_Click", EventArgs.Empty);
+                Assert.Equal("Update transaction as Veterinary Slip./Transaction saved.", string.Join("/", boxes.Texts));
+            }
+            Assert.Equal("FD1", Db.Scalar("SELECT GROUP_CONCAT(itemCode) FROM sapt1 WHERE transNum=" + transNum));
+        }
+
+        [Fact]
         public void ZeroQuantityLineIsRejectedBeforeSaving()
         {
             string err;

@@ -55,8 +55,12 @@ namespace GARVEREL.Tests
                 var endEdit = frm.GetType().GetMethod("dgvItems_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance);
                 endEdit.Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(4, 0) });
                 Assert.Equal("48.00", ((Control)Field(frm, "lblTotal")).Text);
+                // A quantity mistyped on the priced line is refused with a message, then saved once put right.
+                grid.Rows[0].Cells["quantity"].Value = "4x";
                 leave("btnSave_Click");
-                Assert.Equal("Saved.", string.Join("/", boxes.Texts));
+                grid.Rows[0].Cells["quantity"].Value = "4";
+                leave("btnSave_Click");
+                Assert.Equal("Invalid Quantity./Saved.", string.Join("/", boxes.Texts));
                 Assert.NotEqual("", ((Control)Field(frm, "lblTransNum")).Text);
             }
             Assert.Equal(96m, PaiwiData.Stock());
