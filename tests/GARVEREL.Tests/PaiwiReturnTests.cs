@@ -84,6 +84,18 @@ namespace GARVEREL.Tests
             Assert.Equal(99m, PaiwiData.Stock());
             Assert.Equal(2m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM sapt1")));
             Assert.Equal(24m, Convert.ToDecimal(Db.Scalar("SELECT Total FROM sapr0")));
+
+            // A return series left without an operand ("0") saves the return and moves no stock.
+            Db.Exec("UPDATE sst00 SET operand = '0' WHERE transType = 'RC'");
+            try
+            {
+                int transNum; string transType;
+                var ret = Return<ReturnFromCustomer>("Return From Customer", "CG0000000001", 12);
+                ret.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
+                Assert.True(new AdapterReturnFromCustomer().registerReturnFromCustomer(ret, ReturnFromCustomer.transferItemsToList(ReturnGrid(1)), out err, out transNum, out transType), err);
+                Assert.Equal(99m, PaiwiData.Stock());
+            }
+            finally { Db.Exec("UPDATE sst00 SET operand = '+' WHERE transType = 'RC'"); }
         }
 
         [Fact]
@@ -107,6 +119,17 @@ namespace GARVEREL.Tests
             SaveOnScreen(new GARVEREL.Sales.Return.Forms.frmReturnFromOutlet(), "CG-1001", 1, "RO0000000001");
             Assert.Equal(97m, PaiwiData.Stock());
             Assert.Equal(1m, Convert.ToDecimal(Db.Scalar("SELECT cancelledQty FROM cgo10")));
+
+            // Two lines of the same item: the stock value rises by both lines at cost 10.
+            decimal value = Convert.ToDecimal(Db.Scalar("SELECT runningValue FROM ii000 WHERE itemCode='FD1'"));
+            var grid = ReturnGrid(1);
+            grid.Rows.Add("B-FD1", "FD1", "Hog Feed", "BAG", 1m, 12m, 10m, 12m, 1m, 0m, "", 0m, 0m);
+            int transNum; string transType;
+            var ret = Return<ReturnFromOutlet>("Return From Outlet", "CG-1001", 24);
+            ret.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
+            Assert.True(new AdapterReturnFromOutlet().registerReturnFromOutlet(ret, ReturnFromOutlet.transferItemsToList(grid), out err, out transNum, out transType), err);
+            Assert.Equal(99m, PaiwiData.Stock());
+            Assert.Equal(value + 20, Convert.ToDecimal(Db.Scalar("SELECT runningValue FROM ii000 WHERE itemCode='FD1'")));
         }
     }
 }
