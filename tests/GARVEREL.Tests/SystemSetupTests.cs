@@ -96,6 +96,9 @@ namespace GARVEREL.Tests
                 Assert.Equal("ZB", list(f).Rows[0]["branchCode"]);
             }
             Assert.Equal("ZBS", Db.Scalar("SELECT businessSegment FROM ssb00 WHERE branchCode='ZB'"));
+            // The franchisee picker, opened before, leaves no lock on the warehouses.
+            using (var f = new Garverel.Inventory.Forms.frmBranchFranchiseeBrowser())
+                f.Show();
             using (var f = new Garverel.Systems.Setup.Forms.frmWarehouse())
             {
                 f.Show();
