@@ -89,6 +89,13 @@ namespace GARVEREL.Tests
             Db.Exec("UPDATE inp00 SET maxInvestment = 1000000");
             var texts = Ui.Modal(() => Ui.Click(Transaction("Deposit", "40000"), "cmdSave_Click"), DialogResult.Yes);
             Assert.Contains("Deposit amount must be 50,000 and above for first investment deposit!", texts);
+            // An earlier row with an account but no type or amount stops the save with its message.
+            var twoRows = Transaction("Deposit", "60000");
+            var rows0 = Ui.Get<DataGridView>(twoRows, "dgvTransactions").Rows;
+            rows0.Insert(0, 1);
+            rows0[0].Cells["investmentNumber"].Value = "01-01-00001";
+            texts = Ui.Modal(() => Ui.Click(twoRows, "cmdSave_Click"), DialogResult.Yes);
+            Assert.Contains("Transaction is required.\nAmount is required.\n", texts);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM int00"));
 
             texts = Ui.Modal(() => Ui.Click(Transaction("Deposit", "60000"), "cmdSave_Click"), DialogResult.Yes);
@@ -96,6 +103,15 @@ namespace GARVEREL.Tests
             Assert.Equal(60000m, Db.Scalar("SELECT accountBalance FROM inai1 WHERE portfolioNumber = 'P-1'"));
             Assert.Equal(60000m, Db.Scalar("SELECT totalInvestment FROM inp00 WHERE pNum = 1"));
             Assert.Equal("ID", Db.Scalar("SELECT transType FROM int00"));
+
+            // The account picked by its number matures in five years: a withdrawal asks for authorization.
+            var early = Transaction("Withdraw", "");
+            var grid = Ui.Get<DataGridView>(early, "dgvTransactions");
+            grid.CurrentCell = grid.Rows[0].Cells["investmentNumber"];
+            Ui.Call(early, "dgvTransactions_CellEndEdit", null, new DataGridViewCellEventArgs(1, 0));
+            grid.CurrentCell = grid.Rows[0].Cells["transType"];
+            texts = Ui.Modal(() => Ui.Call(early, "dgvTransactions_CellEndEdit", null, new DataGridViewCellEventArgs(3, 0)), DialogResult.No);
+            Assert.Contains("Withdraw is not allowed for not matured account! Authorization is required. Do you want to continue?", texts);
 
             texts = Ui.Modal(() => Ui.Click(Transaction("Withdraw", "70000"), "cmdSave_Click"), DialogResult.Yes);
             Assert.Contains("Account balance is less than the amount to withdraw!", texts);
