@@ -189,6 +189,7 @@ namespace GARVEREL.Tests
                 Assert.Equal(new[] { "Do you want to save this transaction?", "Transaction saved." }, shown);
             }
             Assert.Equal(6m, OnHand());
+            Assert.Equal(6m, Convert.ToDecimal(Db.Scalar("SELECT runningQty FROM iir10")));
         }
 
         [Fact]
