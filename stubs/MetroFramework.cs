@@ -269,6 +269,32 @@ namespace MetroFramework.Controls
             base.OnRowsRemoved(e);
         }
 
+        // Windows raises UserDeletingRow (which can cancel it) and then UserDeletedRow for each
+        // selected row that the Delete key takes out, and leaves the key to an open cell editor;
+        // Mono takes the selected rows out as here, but without either event (the screens record
+        // a deleted line's number in UserDeletingRow).
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") == null || e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
+            if (EditingControl != null) return false;
+            var hover = typeof(DataGridView).GetField("hover_cell", Private);
+            var selected = new System.Collections.ArrayList(SelectedRows);
+            // A row header clicked on Windows makes its row current, which leaves the new row and
+            // drops its pending line; Mono's header click leaves the current cell where it was.
+            if (CurrentRow != null && CurrentRow.IsNewRow) CurrentCell = this[CurrentCell.ColumnIndex, ((DataGridViewRow)selected[0]).Index];
+            foreach (DataGridViewRow row in selected)
+            {
+                if (row.IsNewRow) continue;
+                var deleting = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(deleting);
+                if (deleting.Cancel) continue;
+                if ((hover.GetValue(this) as DataGridViewCell)?.OwningRow == row) hover.SetValue(this, null);
+                if (BoundList != null) BoundList.RemoveAt(row.Index); else Rows.Remove(row);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
+        }
+
         private object valueBeforeEdit;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
