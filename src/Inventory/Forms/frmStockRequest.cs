@@ -1370,7 +1370,7 @@ namespace GARVEREL.Inventory.Forms
             int detailNum = 0;
             // The deleted row's detailNum is queued for removal on UPDATE. New rows read the
             // NullValue "0".
-            detailNum = int.Parse(dgvReceiving.Rows[rowindex].Cells["detailNum"].EditedFormattedValue.ToString());
+            int.TryParse(dgvReceiving.Rows[rowindex].Cells["detailNum"].EditedFormattedValue.ToString(), out detailNum);
             listDetailNum.Add(detailNum);
         }
 

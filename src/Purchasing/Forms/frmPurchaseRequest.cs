@@ -1479,7 +1479,7 @@ namespace GARVEREL.Purchasing.Forms
             int num = 0;
             // The row's detailNum is recorded before the grid removes it. A row never saved reads
             // the NullValue "0", so 0 can appear in the list.
-            num = Int32.Parse(dgvReceiving.Rows[rowIndex].Cells["detailNum"].EditedFormattedValue.ToString());
+            Int32.TryParse(dgvReceiving.Rows[rowIndex].Cells["detailNum"].EditedFormattedValue.ToString(), out num);
             listDetailNum.Add(num);
         }
 
