@@ -397,7 +397,7 @@ namespace GARVEREL
                 {
                     transAdapterReceiving = new TransactionAdapterReceiving();
                     List<Receiving> receivings = new List<Receiving>();
-                    ItemAdapter item = new ItemAdapter();
+                    ItemAdapter itemAdapter = new ItemAdapter();
 
                     // The transaction date is reset to the current time at save, whatever the
                     // picker showed.
@@ -409,14 +409,14 @@ namespace GARVEREL
                     // on that row's fresh object.
                     foreach (DataGridViewRow row in dgvReceiving.Rows)
                     {
-                        decimal totalvalue;
-                        totalvalue = 0;
-                        decimal totalvalue2;
-                        totalvalue2 = 0;
-                        decimal totalvalue3;
-                        totalvalue3 = 0;
-                        decimal unitTotal;
-                        unitTotal = 0;
+                        decimal newRunningQuantity;
+                        newRunningQuantity = 0;
+                        decimal newRunningValue;
+                        newRunningValue = 0;
+                        decimal signedDetailTotal;
+                        signedDetailTotal = 0;
+                        decimal runningQtyBeforeDummy;
+                        runningQtyBeforeDummy = 0;
 
                         receiving = new Receiving();
                         receiving.item = new Item();
@@ -438,22 +438,22 @@ namespace GARVEREL
 
                             // The price text is parsed as it stands; a non-numeric value throws
                             // here rather than showing the zero-cost message.
-                            string record1 = row.Cells["price"].Value.ToString();
+                            string priceText = row.Cells["price"].Value.ToString();
                             // Quantity is formatted with three decimals in the invariant culture,
                             // so a quantity of 1234.5 becomes "1,234.500" before it is parsed
                             // back.
-                            string record2 = String.Format("{0:C}", Convert.ToDecimal(row.Cells["quantity"].Value).ToString("N3", CultureInfo.InvariantCulture));
+                            string quantityText = String.Format("{0:C}", Convert.ToDecimal(row.Cells["quantity"].Value).ToString("N3", CultureInfo.InvariantCulture));
 
                             // An empty or non-positive price stops the whole save, and no row
                             // before it is saved either.
-                            if (record1 == string.Empty || decimal.Parse(record1) <= 0)
+                            if (priceText == string.Empty || decimal.Parse(priceText) <= 0)
                             {
                                 MetroMessageBox.Show(mainForm, "Zero cost detected. It cannot proceed with the transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
                             // Same rule for quantity: one zero or negative row cancels the entire
                             // save.
-                            if (record2 == string.Empty || decimal.Parse(record2) <= 0)
+                            if (quantityText == string.Empty || decimal.Parse(quantityText) <= 0)
                             {
                                 MetroMessageBox.Show(mainForm, "Zero quantity detected. It cannot proceed with the transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -486,14 +486,14 @@ namespace GARVEREL
                             // of 500 and 4 units at conversion 12 become -500 and -48 base units.
                             if (cmbTranstype.Text == "Cancelled Document")
                             {
-                                totalvalue3 = receiving.detailTotal * -1;
+                                signedDetailTotal = receiving.detailTotal * -1;
                                 // TotalQty is in base units: quantity times conversion, so 3 boxes
                                 // of 24 give 72.
                                 TotalQty = receiving.quantity * receiving.iuom.conversion * -1;
                             }
                             else
                             {
-                                totalvalue3 = receiving.detailTotal;
+                                signedDetailTotal = receiving.detailTotal;
                                 TotalQty = receiving.quantity * receiving.iuom.conversion;
                             }
 
@@ -504,32 +504,32 @@ namespace GARVEREL
                             // running quantity.
                             if (forCorrection)
                             {
-                                receiving.iuom.cost = item.computeForAveragePrice(receiving.item.itemCode, TotalQty, receiving.iuom.lastPurchasePrice,
-                                receiving.uom.uomCode, receiving.iuom.conversion, totalvalue3, true, out totalvalue, out totalvalue2, out unitTotal);
+                                receiving.iuom.cost = itemAdapter.computeForAveragePrice(receiving.item.itemCode, TotalQty, receiving.iuom.lastPurchasePrice,
+                                receiving.uom.uomCode, receiving.iuom.conversion, signedDetailTotal, true, out newRunningQuantity, out newRunningValue, out runningQtyBeforeDummy);
 
 
                                 // Running value is prior value plus running stock at its stock
                                 // price, minus the whole resulting quantity valued at the new
-                                // cost. Example: totalvalue2 100, runningQTY 10 at stPrice 5,
-                                // TotalQty 20, unitTotal 0, totalvalue 0, cost 4 gives 150 - 120 =
-                                // 30.
-                                receiving.item.runningValue = (totalvalue2 + (runningQTY * stPrice)) - ((TotalQty + runningQTY + unitTotal - totalvalue) * receiving.iuom.cost);
+                                // cost. Example: newRunningValue 100, runningQTY 10 at stPrice 5,
+                                // TotalQty 20, runningQtyBeforeDummy 0, newRunningQuantity 0,
+                                // cost 4 gives 150 - 120 = 30.
+                                receiving.item.runningValue = (newRunningValue + (runningQTY * stPrice)) - ((TotalQty + runningQTY + runningQtyBeforeDummy - newRunningQuantity) * receiving.iuom.cost);
 
                             }
                             else
                             {
-                                receiving.iuom.cost = item.computeForAveragePrice(receiving.item.itemCode, TotalQty , receiving.iuom.lastPurchasePrice,
-                               receiving.uom.uomCode, receiving.iuom.conversion, totalvalue3, false, out totalvalue, out totalvalue2, out unitTotal);
+                                receiving.iuom.cost = itemAdapter.computeForAveragePrice(receiving.item.itemCode, TotalQty , receiving.iuom.lastPurchasePrice,
+                               receiving.uom.uomCode, receiving.iuom.conversion, signedDetailTotal, false, out newRunningQuantity, out newRunningValue, out runningQtyBeforeDummy);
                                 // For a normal receipt the running value is taken directly from
                                 // the value returned by the average-cost computation.
-                                receiving.item.runningValue = totalvalue2;
+                                receiving.item.runningValue = newRunningValue;
 
 
                             }
 
 
-                            // totalvalue has been filled by computeForAveragePrice above.
-                            receiving.item.runningQuantity = totalvalue;
+                            // newRunningQuantity has been filled by computeForAveragePrice above.
+                            receiving.item.runningQuantity = newRunningQuantity;
                             receivings.Add(receiving);
 
 
