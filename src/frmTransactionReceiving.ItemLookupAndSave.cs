@@ -188,8 +188,7 @@ namespace GARVEREL
                 }
                 else
                 {
-                    string str1 = "Barcode already exist.";
-                    MetroMessageBox.Show(mainForm, str1, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MetroMessageBox.Show(mainForm, "Barcode already exist.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
