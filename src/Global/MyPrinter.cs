@@ -23,7 +23,7 @@ namespace GARVEREL.Global
             for (int i = 0; i < pd.PrinterSettings.PaperSizes.Count; i++)
             {
                 int rawKind;                
-                rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
+                rawKind = pd.PrinterSettings.PaperSizes[i].RawKind;
                 
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == sPaperSizeName){ return rawKind; }
             }
