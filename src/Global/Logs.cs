@@ -22,7 +22,7 @@ namespace GARVEREL.Global
         public void screenShotError()
         {
             //Gets the path where the APP is running
-            string a = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            string appDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
 
             //create a blank bitmap the size of the screen
@@ -38,7 +38,7 @@ namespace GARVEREL.Global
             gfx.CopyFromScreen(0, 0, 0, 0, bmp.Size);
 
             ////save the screenShot
-            bmp.Save(a + "\\screenshots\\" + DateTime.Now.ToString("MM-dd-yyyy-HH-mm-ss tt") + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            bmp.Save(appDirectory + "\\screenshots\\" + DateTime.Now.ToString("MM-dd-yyyy-HH-mm-ss tt") + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         /// <summary>
