@@ -18,19 +18,19 @@ namespace GARVEREL.Global
             // Splitting the invariant-less ToString on '.' assumes a period decimal separator; a
             // culture using a comma yields one part.
             string[] strArray = number.ToString().Split(new char[]{ '.' });              
-            long num1 = long.Parse(strArray[0]);             
-            string text = NumberToWord.NumberToText(num1);             
+            long pesos = long.Parse(strArray[0]);             
+            string text = NumberToWord.NumberToText(pesos);             
             // Zero pesos reads "No Pesos and", and exactly one reads "One Peso and".
-            curText = (num1 == 0L ? "No" : text) + (num1 == 1L ? " Peso and " : " Pesos and ");              
+            curText = (pesos == 0L ? "No" : text) + (pesos == 1L ? " Peso and " : " Pesos and ");              
             if (strArray.Length > 1)
             {                
                 // A single digit after the point is tenths, so "5" becomes "50" cents; e.g. 12.5
                 // gives "Twelve Pesos and Fifty Cents".
-                long num2 = long.Parse(strArray[1].Length == 1 ? strArray[1] + "0" : strArray[1]);                 
-                string str = NumberToText(num2);                 
+                long cents = long.Parse(strArray[1].Length == 1 ? strArray[1] + "0" : strArray[1]);                 
+                string str = NumberToText(cents);                 
                 // The leading space on " Zero" matters because the peso text already ends with
                 // "and ".
-                curText = curText + (num2 == 0L ? " Zero" : str) + (num2 == 1L ? " Cent" : " Cents");             
+                curText = curText + (cents == 0L ? " Zero" : str) + (cents == 1L ? " Cent" : " Cents");             
             }
             else
             {                
