@@ -24,7 +24,7 @@ namespace Garverel.Global
                 string append = "";
                 //get the 2 first digit
                 string prefix = crossRef.Substring(0, 2).ToUpper();
-                int crossRefLength = crossRef.ToString().Length;
+                int crossRefLength = crossRef.Length;
                 string refno = crossRef.Substring(2, crossRefLength - 2).ToUpper();
                 int n = digit - refno.Length;
                 while (n > 0) { append += "0"; n -= 1; }

@@ -100,7 +100,7 @@ namespace Garverel.Global
                     }
                         
 
-                    result = string.Format("{0}-{1}", nextPrefix.ToString().PadLeft(3, '0'), nextSeries.ToString().PadLeft(10, '0'));
+                    result = string.Format("{0}-{1}", nextPrefix.PadLeft(3, '0'), nextSeries.ToString().PadLeft(10, '0'));
                 }
 
                 return result;
