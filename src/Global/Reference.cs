@@ -57,9 +57,8 @@ namespace Garverel.Global
                 while (reader.Read())
                 {
                     quatityOperatorHolder = reader["operand"].ToString();
-                    string lastSeri = reader["series"].ToString();
                     transCode2 = reader["transtype"].ToString();
-                    lastSeries = int.Parse(lastSeri);
+                    lastSeries = int.Parse(reader["series"].ToString());
                 }
             }
             reader.Close();
@@ -92,9 +91,8 @@ namespace Garverel.Global
                 while (reader.Read())
                 {
                     quatityOperatorHolder = reader["operand"].ToString();
-                    string lastSeri = reader["series"].ToString();
                     transCode2 = reader["transtype"].ToString();
-                    lastSeries = int.Parse(lastSeri);
+                    lastSeries = int.Parse(reader["series"].ToString());
                 }
             }
             reader.Close();
@@ -131,9 +129,8 @@ namespace Garverel.Global
                 while (reader.Read())
                 {
                     quatityOperatorHolder = reader["operand"].ToString();
-                    string lastSeri = reader["series"].ToString();
                     transCode2 = reader["transtype"].ToString();
-                    lastSeries = int.Parse(lastSeri);
+                    lastSeries = int.Parse(reader["series"].ToString());
                     accountCode2 = reader["accountCode"].ToString();
                     accountName2 = reader["accountName"].ToString();
                 }
@@ -143,11 +140,10 @@ namespace Garverel.Global
             transCode = transCode2;
             series = lastSeries + 1;
             quatityOperator = quatityOperatorHolder;
-            string tempCode = setReferences(series, transCode2, digit);
             accountCode = accountCode2;
             accountName = accountName2;
             //set reference identification
-            return tempCode;
+            return setReferences(series, transCode2, digit);
 
         }
 
