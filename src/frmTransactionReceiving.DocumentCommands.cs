@@ -15,8 +15,8 @@ using GARVEREL.Systems.Setup.Class;
 namespace GARVEREL
 {
     /// <summary>
-    /// The members the other parts call that no part held: reset, cancel, stock request lookup,
-    /// print and export, and Copy to ST (the receiving side of the issuance form's Copy to RR).
+    /// Reset, cancel, stock request lookup, print and export, and Copy to ST (the receiving side
+    /// of the issuance form's Copy to RR).
     /// </summary>
     public partial class frmTransactionReceiving : MetroForm
     {
