@@ -285,22 +285,22 @@ namespace GARVEREL.Sales.POS.Forms
                     // Input "qty*code" sets the quantity. For example, "3*4800012" adds 3 of code
                     // 4800012. A "*" in the first position, or no "*", means quantity 1 and uses
                     // the whole text as the code.
-                    int num1 = this.txtBarcode.Text.IndexOf("*");
-                    string str = "";
-                    Decimal num2 = new Decimal(1);
-                    if (num1 <= 0)
+                    int starIndex = this.txtBarcode.Text.IndexOf("*");
+                    string scannedCode = "";
+                    Decimal enteredQuantity = new Decimal(1);
+                    if (starIndex <= 0)
                     {
-                        str = this.txtBarcode.Text;
+                        scannedCode = this.txtBarcode.Text;
                     }
                     else
                     {
                         // A quantity part that is not a number throws. The catch reports it as an
                         // invalid barcode entry.
-                        num2 = Decimal.Parse(this.txtBarcode.Text.Substring(0, num1));
-                        int num3 = this.txtBarcode.Text.ToString().Length - num1;
-                        str = this.txtBarcode.Text.Substring(num1 + 1, num3 - 1);
+                        enteredQuantity = Decimal.Parse(this.txtBarcode.Text.Substring(0, starIndex));
+                        int lengthFromStar = this.txtBarcode.Text.ToString().Length - starIndex;
+                        scannedCode = this.txtBarcode.Text.Substring(starIndex + 1, lengthFromStar - 1);
                     }
-                    this.getItem(str, "barcode", num2);
+                    this.getItem(scannedCode, "barcode", enteredQuantity);
                 }
                 catch (Exception )
                 {
@@ -358,153 +358,154 @@ namespace GARVEREL.Sales.POS.Forms
 
         private void setGetItemResult(Item item, Decimal quantity)
         {
-            Decimal num1 = new Decimal(0);
-            Decimal num2 = new Decimal(0);
-            Decimal num3 = new Decimal(0);
-            Decimal num4 = new Decimal(0);
-            Decimal num5 = new Decimal(0);
-            Decimal num6 = new Decimal(0);
+            Decimal lineDiscount = new Decimal(0);
+            Decimal lineTotal = new Decimal(0);
+            Decimal lineSeniorDiscount = new Decimal(0);
+            Decimal lineVatable = new Decimal(0);
+            Decimal lineVatExempt = new Decimal(0);
+            Decimal lineTax = new Decimal(0);
             
-            string str1 = string.Empty;
-            Decimal num7 = new Decimal(0);
-            Decimal num8 = new Decimal(0);
-            Decimal num9 = new Decimal(0);
-            Decimal num10 = new Decimal(0);
-            string str2 = string.Empty;
-            string str3 = string.Empty;
-            Decimal num12 = new Decimal(0);
-            Decimal num13 = new Decimal(0);
-            Decimal num14 = new Decimal(0);
-            Decimal num15 = new Decimal(0);
-            Decimal num16 = new Decimal(0);
-            Decimal num17 = new Decimal(0);
-            Decimal num18 = new Decimal(0);
-            string str4 = string.Empty;
-            string str5 = string.Empty;
-            string str6 = string.Empty;
-            string str7 = string.Empty;
-            string str8 = string.Empty;
-            string str9 = string.Empty;
-            string str10 = string.Empty;
-            string str11 = string.Empty;
-            string str12 = string.Empty;
-            string str13 = string.Empty;
-            bool flag = false;
+            string gridItemCode = string.Empty;
+            Decimal gridQuantity = new Decimal(0);
+            Decimal gridConversion = new Decimal(0);
+            Decimal baseUnitsInGrid = new Decimal(0);
+            Decimal rowQuantity = new Decimal(0);
+            string rowItemCode = string.Empty;
+            string rowUomCode = string.Empty;
+            Decimal rowRicePack = new Decimal(0);
+            Decimal rowTotal = new Decimal(0);
+            Decimal rowDiscount = new Decimal(0);
+            Decimal rowTax = new Decimal(0);
+            Decimal lineRicePacks = new Decimal(0);
+            Decimal rowVatExempt = new Decimal(0);
+            Decimal rowVatable = new Decimal(0);
+            string priceText = string.Empty;
+            string kanegoCategoryDiscountText = string.Empty;
+            string ricePacksText = string.Empty;
+            string totalText = string.Empty;
+            string discountText = string.Empty;
+            string vatExemptText = string.Empty;
+            string vatableText = string.Empty;
+            string srPercentageText = string.Empty;
+            string dedDiscountText = string.Empty;
+            string seniorDiscountText = string.Empty;
+            bool mergedIntoRow = false;
             if (this.isCustomerSet)
             {
                 // This totals the base units of this item already in the grid: quantity times
                 // conversion per row. Null cells count as zero.
                 foreach (DataGridViewRow row in this.dgvItems.Rows)
                 {
-                    str1 = row.Cells["itemCode"].Value == null ? string.Empty : row.Cells["itemCode"].Value.ToString();
-                    num7 = row.Cells["quantity"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["quantity"].Value);
-                    num8 = row.Cells["conversion"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["conversion"].Value);
-                    if (item.itemCode == str1)
+                    gridItemCode = row.Cells["itemCode"].Value == null ? string.Empty : row.Cells["itemCode"].Value.ToString();
+                    gridQuantity = row.Cells["quantity"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["quantity"].Value);
+                    gridConversion = row.Cells["conversion"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["conversion"].Value);
+                    if (item.itemCode == gridItemCode)
                     {
-                        num9 += (num7 * num8);
+                        baseUnitsInGrid += (gridQuantity * gridConversion);
                     }
                 }
                 // Stock is compared in base units. The request (quantity * conversion) plus every
                 // base unit of the same item already in the grid must fit within runningQuantity,
                 // whatever unit of measure each row uses.
-                if (item.runningQuantity >= quantity * item.iuom.conversion + num9)
+                if (item.runningQuantity >= quantity * item.iuom.conversion + baseUnitsInGrid)
                 {
                     // CI lines use tracking rebate plus outright discount, and SI lines use
                     // tracking rebate plus cash discount. Both are per unit times quantity. Any
                     // other transaction code gets no discount.
                     if (this.lblTransCode.Text == "CI")
-                        num1 = quantity * (item.trackingRebate + item.outrightDiscount);
+                        lineDiscount = quantity * (item.trackingRebate + item.outrightDiscount);
                     else if (this.lblTransCode.Text == "SI")
-                        num1 = quantity * (item.trackingRebate + item.cashDiscount);
+                        lineDiscount = quantity * (item.trackingRebate + item.cashDiscount);
                     else
-                        num1 = new Decimal(0);
+                        lineDiscount = new Decimal(0);
                     Decimal dedDiscount;
-                    num3 = this.computeSRPerItem(item.allowSrCitizenDiscount, this.isSeniorCitizen, quantity, item.iuom.sellingPrice, item.srPercentage, item.isTaxable, out dedDiscount);
+                    lineSeniorDiscount = this.computeSRPerItem(item.allowSrCitizenDiscount, this.isSeniorCitizen, quantity, item.iuom.sellingPrice, item.srPercentage, item.isTaxable, out dedDiscount);
                     // The line amount is quantity * price, less the rebate/discount from above,
                     // plus the unit-of-measure discount as stored.
-                    num2 = quantity * item.iuom.sellingPrice - num1 + item.iuom.discount;
+                    lineTotal = quantity * item.iuom.sellingPrice - lineDiscount + item.iuom.discount;
                     // Rice packs are the item's packaging count times the quantity.
-                    num16 = Convert.ToDecimal(item.packaging) * quantity;
+                    lineRicePacks = Convert.ToDecimal(item.packaging) * quantity;
                     if (item.isTaxable && this.lblCodeNumber.Text == "NM00000")
                     {
                         // new Decimal(112, 0, 0, false, 2) is 1.12, so this strips a 12% tax from
                         // the line amount and then takes off the senior discount. For example,
                         // 112.00 / 1.12 = 100.00 vatable, and 100.00 less a senior discount of
                         // 20.00 leaves 80.00.
-                        num4 = num2 / new Decimal(112, 0, 0, false, (byte)2) - num3;
+                        lineVatable = lineTotal / new Decimal(112, 0, 0, false, (byte)2) - lineSeniorDiscount;
                         // new Decimal(12, 0, 0, false, 2) is 0.12, so the tax is 12% of the
                         // vatable amount left after the senior discount. For example, 80.00 * 0.12
                         // = 9.60.
-                        num6 = num4 * new Decimal(12, 0, 0, false, (byte)2);
+                        lineTax = lineVatable * new Decimal(12, 0, 0, false, (byte)2);
                     }
                     else
-                        num5 += quantity * item.iuom.sellingPrice;
+                        lineVatExempt += quantity * item.iuom.sellingPrice;
                     // When a credit limit applies, the check sums quantity * price over the
                     // existing rows plus the new line amount. This needs the credit limit label to
                     // hold a value Convert.ToDecimal can parse. Signatory-only and exceed-allowed
                     // sales skip the check.
-                    if (this.chkWithCreditLimit.Checked && !this.signatoryOnly && (Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable)this.dgvItems.Rows), (Func<DataGridViewRow, Decimal>)(t => Convert.ToDecimal(t.Cells["quantity"].Value) * Convert.ToDecimal(t.Cells["price"].Value))) + num2 > Convert.ToDecimal(this.lblCreditLimit.Text) && this.chkWithCreditLimit.Checked && !this.withExceedCreditLimit))
+                    if (this.chkWithCreditLimit.Checked && !this.signatoryOnly && (Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable)this.dgvItems.Rows), (Func<DataGridViewRow, Decimal>)(t => Convert.ToDecimal(t.Cells["quantity"].Value) * Convert.ToDecimal(t.Cells["price"].Value))) + lineTotal > Convert.ToDecimal(this.lblCreditLimit.Text) && this.chkWithCreditLimit.Checked && !this.withExceedCreditLimit))
                     {
                         MetroMessageBox.Show((IWin32Window)this, "Credit limit exceed. Unable to add item.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                     else
                     {
-                        str4 = string.Format("{0:C}", (object)item.iuom.sellingPrice.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str5 = item.kanegoCategoryDiscount.ToString() == null ? "0" : item.kanegoCategoryDiscount.ToString();
-                        str6 = num16.ToString();
-                        str7 = string.Format("{0:C}", (object)num2.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str8 = string.Format("{0:C}", (object)num1.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str9 = string.Format("{0:C}", (object)num5.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str10 = string.Format("{0:C}", (object)num4.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str11 = string.Format("{0:C}", (object)item.srPercentage.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str12 = string.Format("{0:C}", (object)dedDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        str13 = string.Format("{0:C}", (object)num3.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        priceText = string.Format("{0:C}", (object)item.iuom.sellingPrice.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        kanegoCategoryDiscountText = item.kanegoCategoryDiscount.ToString() == null ? "0" : item.kanegoCategoryDiscount.ToString();
+                        ricePacksText = lineRicePacks.ToString();
+                        totalText = string.Format("{0:C}", (object)lineTotal.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        discountText = string.Format("{0:C}", (object)lineDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        vatExemptText = string.Format("{0:C}", (object)lineVatExempt.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        vatableText = string.Format("{0:C}", (object)lineVatable.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        srPercentageText = string.Format("{0:C}", (object)item.srPercentage.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        dedDiscountText = string.Format("{0:C}", (object)dedDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        seniorDiscountText = string.Format("{0:C}", (object)lineSeniorDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
                         foreach (DataGridViewRow row in this.dgvItems.Rows)
                         {
-                            str2 = row.Cells["itemcode"].Value == null ? string.Empty : row.Cells["itemcode"].Value.ToString();
-                            str3 = row.Cells["uomCode"].Value == null ? string.Empty : row.Cells["uomCode"].Value.ToString();
-                            num10 = row.Cells["quantity"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["quantity"].Value);
+                            rowItemCode = row.Cells["itemcode"].Value == null ? string.Empty : row.Cells["itemcode"].Value.ToString();
+                            rowUomCode = row.Cells["uomCode"].Value == null ? string.Empty : row.Cells["uomCode"].Value.ToString();
+                            rowQuantity = row.Cells["quantity"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["quantity"].Value);
                             if (row.Cells["kanegoDiscount"].Value != null)
                                 Convert.ToDecimal(row.Cells["kanegoDiscount"].Value);
-                            num12 = row.Cells["ricePack"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["ricePack"].Value);
-                            num13 = row.Cells["total"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["total"].Value);
-                            num14 = row.Cells["discount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["discount"].Value);
-                            num15 = row.Cells["tax"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["tax"].Value);
-                            num17 = row.Cells["vatExempt"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["vatExempt"].Value);
-                            num18 = row.Cells["vatable"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["vatable"].Value);
+                            rowRicePack = row.Cells["ricePack"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["ricePack"].Value);
+                            rowTotal = row.Cells["total"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["total"].Value);
+                            rowDiscount = row.Cells["discount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["discount"].Value);
+                            rowTax = row.Cells["tax"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["tax"].Value);
+                            rowVatExempt = row.Cells["vatExempt"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["vatExempt"].Value);
+                            rowVatable = row.Cells["vatable"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["vatable"].Value);
                             if (row.Cells["srPercentage"].Value != null)
                                 Convert.ToDecimal(row.Cells["srPercentage"].Value);
-                            Decimal num20 = row.Cells["dedDiscount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["dedDiscount"].Value);
+                            Decimal rowDedDiscount = row.Cells["dedDiscount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["dedDiscount"].Value);
                             if (row.Cells["srDiscount"].Value != null)
                                 Convert.ToDecimal(row.Cells["srDiscount"].Value);
-                            Decimal num21 = row.Cells["grossAmount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["grossAmount"].Value);
+                            Decimal rowGrossAmount = row.Cells["grossAmount"].Value == null ? 0.0M : Convert.ToDecimal(row.Cells["grossAmount"].Value);
                             // A row is merged only when both the item code and the unit code
                             // match. Any other unit of the same item gets its own new row.
-                            if (item.itemCode == str2 && item.uom.uomCode == str3)
+                            if (item.itemCode == rowItemCode && item.uom.uomCode == rowUomCode)
                             {
                                 // Every merged cell is written back as "N"-formatted text, for
                                 // example "1,234.50". Later reads go through Convert.ToDecimal on
                                 // that text.
-                                this.dgvItems.Rows[row.Index].Cells["quantity"].Value = (object)string.Format("{0:C}", (object)(num10 + quantity).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["total"].Value = (object)string.Format("{0:C}", (object)(num13 + (num2)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["ricePack"].Value = (object)string.Format("{0:C}", (object)(num12 + num16).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["discount"].Value = (object)string.Format("{0:C}", (object)(num14 + (num1)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["tax"].Value = (object)string.Format("{0:C}", (object)(num15 + num6).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["vatExempt"].Value = (object)string.Format("{0:C}", (object)(num17 + num5).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["vatable"].Value = (object)string.Format("{0:C}", (object)(num18 + (num4)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["dedDiscount"].Value = (object)string.Format("{0:C}", (object)(num20 + (dedDiscount)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["grossAmount"].Value = (object)string.Format("{0:C}", (object)Convert.ToDecimal((num21 + num2)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["quantity"].Value = (object)string.Format("{0:C}", (object)(rowQuantity + quantity).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["total"].Value = (object)string.Format("{0:C}", (object)(rowTotal + (lineTotal)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["ricePack"].Value = (object)string.Format("{0:C}", (object)(rowRicePack + lineRicePacks).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["discount"].Value = (object)string.Format("{0:C}", (object)(rowDiscount + (lineDiscount)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["tax"].Value = (object)string.Format("{0:C}", (object)(rowTax + lineTax).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["vatExempt"].Value = (object)string.Format("{0:C}", (object)(rowVatExempt + lineVatExempt).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["vatable"].Value = (object)string.Format("{0:C}", (object)(rowVatable + (lineVatable)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["dedDiscount"].Value = (object)string.Format("{0:C}", (object)(rowDedDiscount + (dedDiscount)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["grossAmount"].Value = (object)string.Format("{0:C}", (object)Convert.ToDecimal((rowGrossAmount + lineTotal)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
 
                                 row.Selected = true;
-                                flag = true;
+                                mergedIntoRow = true;
                             }
                         }
-                        if (!flag)
+                        if (!mergedIntoRow)
                         {
                             // The new row goes at the top, and its 22 values must follow the
-                            // grid's column order. The discount column is taken from str8, and the
-                            // final grossAmount repeats the line total str7.
+                            // grid's column order. The discount column is taken from
+                            // discountText, and the final grossAmount repeats the line total
+                            // totalText.
                             this.dgvItems.Rows.Insert(0, new object[22]
                             {
                           (object) item.description,
@@ -513,22 +514,22 @@ namespace GARVEREL.Sales.POS.Forms
                           (object) item.iuom.conversion,
                           (object) item.uom.uomCode,
                           (object) quantity,
-                          (object) str4,
+                          (object) priceText,
                           (object) item.iuom.cost,
-                          (object) str8,
+                          (object) discountText,
                           (object) 0,
-                          (object) str13,
-                          (object) str7,
-                          (object) num6,
-                          (object) str9,
-                          (object) str10,
-                          (object) str5,
-                          (object) str6,
-                          (object) str11,
-                          (object) str12,
+                          (object) seniorDiscountText,
+                          (object) totalText,
+                          (object) lineTax,
+                          (object) vatExemptText,
+                          (object) vatableText,
+                          (object) kanegoCategoryDiscountText,
+                          (object) ricePacksText,
+                          (object) srPercentageText,
+                          (object) dedDiscountText,
                           (object) item.allowSrCitizenDiscount.ToString(),
                           (object) item.isTaxable.ToString(),
-                          (object) str7
+                          (object) totalText
                             });
                             this.dgvItems.Rows[0].Selected = true;
                         }
@@ -538,7 +539,7 @@ namespace GARVEREL.Sales.POS.Forms
                         // which rewrites row totals. The remaining totals are taken after that, so
                         // they see the adjusted rows.
                         this.computeGross();
-                        this.callKanegoDiscounting(str5);
+                        this.callKanegoDiscounting(kanegoCategoryDiscountText);
                         this.computeTotalDiscount();
                         this.computeTotalTax();
                         this.computeDedDiscount();
@@ -582,7 +583,7 @@ namespace GARVEREL.Sales.POS.Forms
         /// </summary>
         private Decimal computeSRPerItem(bool allowSrCitizenDiscount, bool isSeniorCitizen, Decimal quantity, Decimal sellingPrice, Decimal srPercentage, bool isTaxable, out Decimal dedDiscount)
         {
-            Decimal num = new Decimal(0);
+            Decimal srDiscountAmount = new Decimal(0);
             dedDiscount = new Decimal(0);
             if (allowSrCitizenDiscount & isSeniorCitizen)
             {
@@ -590,16 +591,16 @@ namespace GARVEREL.Sales.POS.Forms
                 {
                     // The base is the price without tax (amount / 1.12), and the senior percentage
                     // applies to that base. For example, 2 * 56.00 / 1.12 * 20 / 100 = 20.00.
-                    num = quantity * sellingPrice / new Decimal(112, 0, 0, false, (byte)2) * srPercentage / new Decimal(100);
-                    dedDiscount = num * new Decimal(12, 0, 0, false, (byte)2);
+                    srDiscountAmount = quantity * sellingPrice / new Decimal(112, 0, 0, false, (byte)2) * srPercentage / new Decimal(100);
+                    dedDiscount = srDiscountAmount * new Decimal(12, 0, 0, false, (byte)2);
                     // Subtracting the remainder modulo 0.01 truncates toward zero to whole cents
                     // instead of rounding. For example, 2.4567 becomes 2.45.
                     dedDiscount = dedDiscount - dedDiscount % new Decimal(1, 0, 0, false, (byte)2);
                 }
                 else
-                    num = Math.Round(quantity * sellingPrice * (srPercentage / new Decimal(100)), 2, MidpointRounding.AwayFromZero);
+                    srDiscountAmount = Math.Round(quantity * sellingPrice * (srPercentage / new Decimal(100)), 2, MidpointRounding.AwayFromZero);
             }
-            return num;
+            return srDiscountAmount;
         }
 
         private void txtBarcode_KeyPress(object sender, KeyPressEventArgs e)
