@@ -63,14 +63,14 @@ namespace GARVEREL.Sales.POS.Forms
                 if (this.customerInfo.member.isKanegoSosyo)
                 {
                     this.lblCardNumber.Text = this.customerInfo.member.kanegoCardNumber;
-                    this.lblPoints.Text = string.Format("{0:C}", (object)this.customerInfo.member.kanegoPoints.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                    this.lblPoints.Text = string.Format("{0:C}", this.customerInfo.member.kanegoPoints.ToString("N", CultureInfo.InvariantCulture));
                 }
                 else
                 {
                     this.customerInfo.member.isKanegoSosyo = false;
                     this.lblPoints.Text = "0.00";
                 }
-                this.lblCreditLimit.Text = string.Format("{0:C}", (object)this.customerInfo.member.ChargeLimit.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                this.lblCreditLimit.Text = string.Format("{0:C}", this.customerInfo.member.ChargeLimit.ToString("N", CultureInfo.InvariantCulture));
                 if (!string.IsNullOrEmpty(this.customerInfo.youngCoop.MemberId))
                     this.lblCustomerType.Text = "Member";
                 else if (this.customerInfo.member.MemberType == "Non-Member")
@@ -93,7 +93,7 @@ namespace GARVEREL.Sales.POS.Forms
                 if (this.chkWithOrdeSlip.Checked && !this.lblColaReference.Visible)
                 {
                     this.colaReference = new frmColaReference();
-                    int num = (int)this.colaReference.ShowDialog();
+                    this.colaReference.ShowDialog();
                 }
                 this.lblCodeNumber.Text = this.customerInfo.member.MemberId;
                 this.lblName.Text = this.customerInfo.member.PersonName.FirstName + " " + this.customerInfo.member.PersonName.MiddleName + ". " + this.customerInfo.member.PersonName.LastName + " " + this.customerInfo.member.PersonName.SuffixName;
@@ -146,7 +146,7 @@ namespace GARVEREL.Sales.POS.Forms
                 if (memberAccount.Count > 1)
                 {
                     this.selectAccount = new frmCIAccountSelection(memberAccount);
-                    int num = (int)this.selectAccount.ShowDialog();
+                    this.selectAccount.ShowDialog();
                     if (this.selectAccount.DialogResult == DialogResult.OK)
                     {
                         this.lblAccountNumber.Text = this.selectAccount.AccountNumber;
@@ -195,7 +195,7 @@ namespace GARVEREL.Sales.POS.Forms
                 // form.
                 if (pastDue != new Decimal(0))
                 {
-                    int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Member :" + this.lblCodeNumber.Text + " - " + this.lblName.Text + " has six months and over past due (" + string.Format("{0:C}", (object)pastDue.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture)) + ").", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroMessageBox.Show(this.mainForm, "Member :" + this.lblCodeNumber.Text + " - " + this.lblName.Text + " has six months and over past due (" + string.Format("{0:C}", pastDue.ToString("N", CultureInfo.InvariantCulture)) + ").", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.resetAndClearForm();
                 }
             }
@@ -212,7 +212,7 @@ namespace GARVEREL.Sales.POS.Forms
                 this.resetAndClearForm();
                 this.lbl6.Text = "";
                 this.frm = new frmBrowserForCustomerInSales("frmPointOfSale", this.lblTransactionType.Text, codeNumber, false);
-                int num = (int)this.frm.ShowDialog();
+                this.frm.ShowDialog();
                 try
                 {
                     // If the browser leaves no customer id, or reading it throws, the form is
@@ -252,7 +252,7 @@ namespace GARVEREL.Sales.POS.Forms
             }
             else
             {
-                int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Memberstatus is " + memberDescription + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroMessageBox.Show(this.mainForm, "Memberstatus is " + memberDescription + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -270,7 +270,7 @@ namespace GARVEREL.Sales.POS.Forms
             }
             else
             {
-                int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Member status is " + memberDescription + ". It cannot proceed transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroMessageBox.Show(this.mainForm, "Member status is " + memberDescription + ". It cannot proceed transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 flag = false;
             }
             return flag;
@@ -336,7 +336,7 @@ namespace GARVEREL.Sales.POS.Forms
                 bool flag = quantity % new Decimal(1) == Convert.ToDecimal(0);
                 if (!this.item.allowDecQty && !flag)
                 {
-                    int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Item does not allow decimal quantity.", "Error in " + this.item.description, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroMessageBox.Show(this.mainForm, "Item does not allow decimal quantity.", "Error in " + this.item.description, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 else if (this.item.iuom.sellingPrice > Convert.ToDecimal(0))
@@ -345,12 +345,12 @@ namespace GARVEREL.Sales.POS.Forms
                 }
                 else
                 {
-                    int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Unable to add item. Item has no selling price. Check your selling price in  Item master data", "Error in " + this.item.description, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroMessageBox.Show(this.mainForm, "Unable to add item. Item has no selling price. Check your selling price in  Item master data", "Error in " + this.item.description, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             else if (isBarcodeScanned)
             {
-                int num = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Item does not exist.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroMessageBox.Show(this.mainForm, "Item does not exist.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.txtBarcode.SelectAll();
             this.txtBarcode.Focus();
@@ -431,11 +431,11 @@ namespace GARVEREL.Sales.POS.Forms
                         // the line amount and then takes off the senior discount. For example,
                         // 112.00 / 1.12 = 100.00 vatable, and 100.00 less a senior discount of
                         // 20.00 leaves 80.00.
-                        lineVatable = lineTotal / new Decimal(112, 0, 0, false, (byte)2) - lineSeniorDiscount;
+                        lineVatable = lineTotal / new Decimal(112, 0, 0, false, 2) - lineSeniorDiscount;
                         // new Decimal(12, 0, 0, false, 2) is 0.12, so the tax is 12% of the
                         // vatable amount left after the senior discount. For example, 80.00 * 0.12
                         // = 9.60.
-                        lineTax = lineVatable * new Decimal(12, 0, 0, false, (byte)2);
+                        lineTax = lineVatable * new Decimal(12, 0, 0, false, 2);
                     }
                     else
                         lineVatExempt += quantity * item.iuom.sellingPrice;
@@ -443,23 +443,23 @@ namespace GARVEREL.Sales.POS.Forms
                     // existing rows plus the new line amount. This needs the credit limit label to
                     // hold a value Convert.ToDecimal can parse. Signatory-only and exceed-allowed
                     // sales skip the check.
-                    if (this.chkWithCreditLimit.Checked && !this.signatoryOnly && (Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable)this.dgvItems.Rows), (Func<DataGridViewRow, Decimal>)(t => Convert.ToDecimal(t.Cells["quantity"].Value) * Convert.ToDecimal(t.Cells["price"].Value))) + lineTotal > Convert.ToDecimal(this.lblCreditLimit.Text) && this.chkWithCreditLimit.Checked && !this.withExceedCreditLimit))
+                    if (this.chkWithCreditLimit.Checked && !this.signatoryOnly && (Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvItems.Rows), (t => Convert.ToDecimal(t.Cells["quantity"].Value) * Convert.ToDecimal(t.Cells["price"].Value))) + lineTotal > Convert.ToDecimal(this.lblCreditLimit.Text) && this.chkWithCreditLimit.Checked && !this.withExceedCreditLimit))
                     {
-                        MetroMessageBox.Show((IWin32Window)this, "Credit limit exceed. Unable to add item.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MetroMessageBox.Show(this, "Credit limit exceed. Unable to add item.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                     else
                     {
-                        priceText = string.Format("{0:C}", (object)item.iuom.sellingPrice.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        priceText = string.Format("{0:C}", item.iuom.sellingPrice.ToString("N", CultureInfo.InvariantCulture));
                         kanegoCategoryDiscountText = item.kanegoCategoryDiscount.ToString() == null ? "0" : item.kanegoCategoryDiscount.ToString();
                         ricePacksText = lineRicePacks.ToString();
-                        totalText = string.Format("{0:C}", (object)lineTotal.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        discountText = string.Format("{0:C}", (object)lineDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        vatExemptText = string.Format("{0:C}", (object)lineVatExempt.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        vatableText = string.Format("{0:C}", (object)lineVatable.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        srPercentageText = string.Format("{0:C}", (object)item.srPercentage.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        dedDiscountText = string.Format("{0:C}", (object)dedDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                        seniorDiscountText = string.Format("{0:C}", (object)lineSeniorDiscount.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                        totalText = string.Format("{0:C}", lineTotal.ToString("N", CultureInfo.InvariantCulture));
+                        discountText = string.Format("{0:C}", lineDiscount.ToString("N", CultureInfo.InvariantCulture));
+                        vatExemptText = string.Format("{0:C}", lineVatExempt.ToString("N", CultureInfo.InvariantCulture));
+                        vatableText = string.Format("{0:C}", lineVatable.ToString("N", CultureInfo.InvariantCulture));
+                        srPercentageText = string.Format("{0:C}", item.srPercentage.ToString("N", CultureInfo.InvariantCulture));
+                        dedDiscountText = string.Format("{0:C}", dedDiscount.ToString("N", CultureInfo.InvariantCulture));
+                        seniorDiscountText = string.Format("{0:C}", lineSeniorDiscount.ToString("N", CultureInfo.InvariantCulture));
                         foreach (DataGridViewRow row in this.dgvItems.Rows)
                         {
                             rowItemCode = row.Cells["itemcode"].Value == null ? string.Empty : row.Cells["itemcode"].Value.ToString();
@@ -486,15 +486,15 @@ namespace GARVEREL.Sales.POS.Forms
                                 // Every merged cell is written back as "N"-formatted text, for
                                 // example "1,234.50". Later reads go through Convert.ToDecimal on
                                 // that text.
-                                this.dgvItems.Rows[row.Index].Cells["quantity"].Value = (object)string.Format("{0:C}", (object)(rowQuantity + quantity).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["total"].Value = (object)string.Format("{0:C}", (object)(rowTotal + (lineTotal)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["ricePack"].Value = (object)string.Format("{0:C}", (object)(rowRicePack + lineRicePacks).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["discount"].Value = (object)string.Format("{0:C}", (object)(rowDiscount + (lineDiscount)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["tax"].Value = (object)string.Format("{0:C}", (object)(rowTax + lineTax).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["vatExempt"].Value = (object)string.Format("{0:C}", (object)(rowVatExempt + lineVatExempt).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["vatable"].Value = (object)string.Format("{0:C}", (object)(rowVatable + (lineVatable)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["dedDiscount"].Value = (object)string.Format("{0:C}", (object)(rowDedDiscount + (dedDiscount)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
-                                this.dgvItems.Rows[row.Index].Cells["grossAmount"].Value = (object)string.Format("{0:C}", (object)Convert.ToDecimal((rowGrossAmount + lineTotal)).ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["quantity"].Value = string.Format("{0:C}", (rowQuantity + quantity).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["total"].Value = string.Format("{0:C}", (rowTotal + (lineTotal)).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["ricePack"].Value = string.Format("{0:C}", (rowRicePack + lineRicePacks).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["discount"].Value = string.Format("{0:C}", (rowDiscount + (lineDiscount)).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["tax"].Value = string.Format("{0:C}", (rowTax + lineTax).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["vatExempt"].Value = string.Format("{0:C}", (rowVatExempt + lineVatExempt).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["vatable"].Value = string.Format("{0:C}", (rowVatable + (lineVatable)).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["dedDiscount"].Value = string.Format("{0:C}", (rowDedDiscount + (dedDiscount)).ToString("N", CultureInfo.InvariantCulture));
+                                this.dgvItems.Rows[row.Index].Cells["grossAmount"].Value = string.Format("{0:C}", (rowGrossAmount + lineTotal).ToString("N", CultureInfo.InvariantCulture));
 
                                 row.Selected = true;
                                 mergedIntoRow = true;
@@ -508,28 +508,28 @@ namespace GARVEREL.Sales.POS.Forms
                             // totalText.
                             this.dgvItems.Rows.Insert(0, new object[22]
                             {
-                          (object) item.description,
-                          (object) item.iuom.barcode,
-                          (object) item.itemCode,
-                          (object) item.iuom.conversion,
-                          (object) item.uom.uomCode,
-                          (object) quantity,
-                          (object) priceText,
-                          (object) item.iuom.cost,
-                          (object) discountText,
-                          (object) 0,
-                          (object) seniorDiscountText,
-                          (object) totalText,
-                          (object) lineTax,
-                          (object) vatExemptText,
-                          (object) vatableText,
-                          (object) kanegoCategoryDiscountText,
-                          (object) ricePacksText,
-                          (object) srPercentageText,
-                          (object) dedDiscountText,
-                          (object) item.allowSrCitizenDiscount.ToString(),
-                          (object) item.isTaxable.ToString(),
-                          (object) totalText
+                          item.description,
+                          item.iuom.barcode,
+                          item.itemCode,
+                          item.iuom.conversion,
+                          item.uom.uomCode,
+                          quantity,
+                          priceText,
+                          item.iuom.cost,
+                          discountText,
+                          0,
+                          seniorDiscountText,
+                          totalText,
+                          lineTax,
+                          vatExemptText,
+                          vatableText,
+                          kanegoCategoryDiscountText,
+                          ricePacksText,
+                          srPercentageText,
+                          dedDiscountText,
+                          item.allowSrCitizenDiscount.ToString(),
+                          item.isTaxable.ToString(),
+                          totalText
                             });
                             this.dgvItems.Rows[0].Selected = true;
                         }
@@ -551,12 +551,12 @@ namespace GARVEREL.Sales.POS.Forms
                 }
                 else
                 {
-                    int num22 = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, string.Format("Insufficient stock for {0}.{1}Base unit remaining quantity is {2}.", (object)item.description, (object)Environment.NewLine, (object)item.runningQuantity), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroMessageBox.Show(this.mainForm, string.Format("Insufficient stock for {0}.{1}Base unit remaining quantity is {2}.", item.description, Environment.NewLine, item.runningQuantity), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             else
             {
-                int num22 = (int)MetroMessageBox.Show((IWin32Window)this.mainForm, "Customer information is required.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroMessageBox.Show(this.mainForm, "Customer information is required.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.txtBarcode.SelectAll();
             this.txtBarcode.Focus();
@@ -568,8 +568,8 @@ namespace GARVEREL.Sales.POS.Forms
             {
                 // Any cell that does not convert makes the whole sum fail. The catch then leaves
                 // the label unchanged.
-                Decimal num = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable)this.dgvItems.Rows), (Func<DataGridViewRow, Decimal>)(t => Convert.ToDecimal(t.Cells["dedDiscount"].Value)));
-                this.lblDedDiscount.Text = string.Format("{0:C}", (object)num.ToString("N", (IFormatProvider)CultureInfo.InvariantCulture));
+                Decimal num = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvItems.Rows), (t => Convert.ToDecimal(t.Cells["dedDiscount"].Value)));
+                this.lblDedDiscount.Text = string.Format("{0:C}", num.ToString("N", CultureInfo.InvariantCulture));
             }
             catch
             {
@@ -591,11 +591,11 @@ namespace GARVEREL.Sales.POS.Forms
                 {
                     // The base is the price without tax (amount / 1.12), and the senior percentage
                     // applies to that base. For example, 2 * 56.00 / 1.12 * 20 / 100 = 20.00.
-                    srDiscountAmount = quantity * sellingPrice / new Decimal(112, 0, 0, false, (byte)2) * srPercentage / new Decimal(100);
-                    dedDiscount = srDiscountAmount * new Decimal(12, 0, 0, false, (byte)2);
+                    srDiscountAmount = quantity * sellingPrice / new Decimal(112, 0, 0, false, 2) * srPercentage / new Decimal(100);
+                    dedDiscount = srDiscountAmount * new Decimal(12, 0, 0, false, 2);
                     // Subtracting the remainder modulo 0.01 truncates toward zero to whole cents
                     // instead of rounding. For example, 2.4567 becomes 2.45.
-                    dedDiscount = dedDiscount - dedDiscount % new Decimal(1, 0, 0, false, (byte)2);
+                    dedDiscount = dedDiscount - dedDiscount % new Decimal(1, 0, 0, false, 2);
                 }
                 else
                     srDiscountAmount = Math.Round(quantity * sellingPrice * (srPercentage / new Decimal(100)), 2, MidpointRounding.AwayFromZero);
@@ -648,8 +648,8 @@ namespace GARVEREL.Sales.POS.Forms
                 {
                     // The per-bag discount times the bag count is taken off the row total. The
                     // same amount is recorded as the kanego discount.
-                    row.Cells["total"].Value = (object)(Decimal.Parse(row.Cells["total"].Value.ToString()) - bags * Decimal.Parse(row.Cells["ricePack"].Value.ToString()));
-                    row.Cells["kanegoDiscount"].Value = (object)(bags * Decimal.Parse(row.Cells["ricePack"].Value.ToString()));
+                    row.Cells["total"].Value = (Decimal.Parse(row.Cells["total"].Value.ToString()) - bags * Decimal.Parse(row.Cells["ricePack"].Value.ToString()));
+                    row.Cells["kanegoDiscount"].Value = (bags * Decimal.Parse(row.Cells["ricePack"].Value.ToString()));
                 }
             }
         }
