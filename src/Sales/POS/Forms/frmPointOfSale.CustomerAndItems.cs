@@ -568,8 +568,8 @@ namespace GARVEREL.Sales.POS.Forms
             {
                 // Any cell that does not convert makes the whole sum fail. The catch then leaves
                 // the label unchanged.
-                Decimal num = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvItems.Rows), (t => Convert.ToDecimal(t.Cells["dedDiscount"].Value)));
-                this.lblDedDiscount.Text = string.Format("{0:C}", num.ToString("N", CultureInfo.InvariantCulture));
+                Decimal totalDedDiscount = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvItems.Rows), (t => Convert.ToDecimal(t.Cells["dedDiscount"].Value)));
+                this.lblDedDiscount.Text = string.Format("{0:C}", totalDedDiscount.ToString("N", CultureInfo.InvariantCulture));
             }
             catch
             {
