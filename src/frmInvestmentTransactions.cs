@@ -546,7 +546,7 @@ namespace GARVEREL
                 it.ci = new Customers();
                 it.ia = new InvestmentAccount();
                 ita = new InvestmentTransactionAdapter();
-                it= ita.getInvestmentTransaction(txtTransNum.Text.ToString());
+                it= ita.getInvestmentTransaction(txtTransNum.Text);
                 // Writing the number back raises this handler again when the stored form differs
                 // from the typed text (for example "07" becomes "7"). When the text is the same,
                 // nothing is raised again.
@@ -686,7 +686,7 @@ namespace GARVEREL
                     if (dr.Cells[0].Value != null)
                     {
                         it.TransNum = Int32.Parse(txtTransNum.Text);
-                        it.ci.member.MemberId = txtMemberId.Text.ToString();
+                        it.ci.member.MemberId = txtMemberId.Text;
                         it.ia.InvestmentNumber = dr.Cells[1].Value.ToString();
                         it.TransType = dr.Cells[3].Value.ToString();
                         it.Amount = Decimal.Parse(dr.Cells[4].Value.ToString());

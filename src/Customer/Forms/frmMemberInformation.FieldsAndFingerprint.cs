@@ -664,7 +664,7 @@ namespace GARVEREL.Customer.Forms
         /// </summary>
         private void DatePicker_TextChange(object sender, EventArgs e)
         {
-            dgvView.CurrentCell.Value = DatePicker.Text.ToString();
+            dgvView.CurrentCell.Value = DatePicker.Text;
         }
 
         private void DatePicker_TextChange(object sender, ScrollEventArgs e)

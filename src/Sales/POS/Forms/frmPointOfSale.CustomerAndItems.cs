@@ -297,7 +297,7 @@ namespace GARVEREL.Sales.POS.Forms
                         // A quantity part that is not a number throws. The catch reports it as an
                         // invalid barcode entry.
                         enteredQuantity = Decimal.Parse(this.txtBarcode.Text.Substring(0, starIndex));
-                        int lengthFromStar = this.txtBarcode.Text.ToString().Length - starIndex;
+                        int lengthFromStar = this.txtBarcode.Text.Length - starIndex;
                         scannedCode = this.txtBarcode.Text.Substring(starIndex + 1, lengthFromStar - 1);
                     }
                     this.getItem(scannedCode, "barcode", enteredQuantity);
@@ -608,7 +608,7 @@ namespace GARVEREL.Sales.POS.Forms
             // A second "." is swallowed.
             if (e.KeyChar == '.' && this.txtBarcode.Text.IndexOf('.') > -1)
                 e.Handled = true;
-            if (this.txtBarcode.Text.ToString().Length >= 1)
+            if (this.txtBarcode.Text.Length >= 1)
             {
                 // Only one "*" is allowed once the box has text.
                 if (e.KeyChar != '*' || this.txtBarcode.Text.IndexOf('*') <= -1)
