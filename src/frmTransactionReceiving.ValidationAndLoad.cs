@@ -109,7 +109,7 @@ namespace GARVEREL
                                     // The flag is set true per row and reset on the first
                                     // mismatch. With zero rows the flag stays false, but
                                     // Rows.Count > 0 was already required.
-                                    foreach (object current in (IEnumerable)dgvReceiving.Rows)
+                                    foreach (object current in dgvReceiving.Rows)
                                     {
                                         DataGridViewRow dataGridViewRow = (DataGridViewRow)current;
                                         if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
@@ -139,7 +139,7 @@ namespace GARVEREL
                                 }
                                 else
                                 {
-                                    foreach (object current2 in (IEnumerable)dgvReceiving.Rows)
+                                    foreach (object current2 in dgvReceiving.Rows)
                                     {
                                         DataGridViewRow dataGridViewRow2 = (DataGridViewRow)current2;
                                         if (dataGridViewRow2.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
@@ -224,7 +224,7 @@ namespace GARVEREL
                         }
                         else
                         {
-                            foreach (object current3 in (IEnumerable)dgvReceiving.Rows)
+                            foreach (object current3 in dgvReceiving.Rows)
                             {
                                 DataGridViewRow dataGridViewRow3 = (DataGridViewRow)current3;
                                 if (dataGridViewRow3.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
@@ -251,7 +251,7 @@ namespace GARVEREL
                         }
                         else
                         {
-                            foreach (object current4 in (IEnumerable)dgvReceiving.Rows)
+                            foreach (object current4 in dgvReceiving.Rows)
                             {
                                 DataGridViewRow dataGridViewRow4 = (DataGridViewRow)current4;
                                 if (dataGridViewRow4.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
