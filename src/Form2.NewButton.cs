@@ -215,9 +215,9 @@ namespace GARVEREL
                         frm_trans_is.Dispose();
                         // The replacement must be given MdiParent before Show, as in the menu
                         // handlers, or it would appear as a separate top-level window.
-                        Garverel.Inventory.Forms.frmTransactionIssuance frm5 = new Garverel.Inventory.Forms.frmTransactionIssuance();
-                        frm5.MdiParent = this;
-                        frm5.Show();
+                        Garverel.Inventory.Forms.frmTransactionIssuance newIssuance = new Garverel.Inventory.Forms.frmTransactionIssuance();
+                        newIssuance.MdiParent = this;
+                        newIssuance.Show();
                         break;
                     case "frmStockRequest":
                         var frm = (GARVEREL.Inventory.Forms.frmStockRequest)this.ActiveMdiChild;
@@ -226,17 +226,17 @@ namespace GARVEREL
                         // frmTransactionReceiving, frmRequestTemplate, frmApplication and
                         // frmEmployeeInformation, need this reference and cannot be rebuilt with
                         // the parameterless form used elsewhere.
-                        GARVEREL.Inventory.Forms.frmStockRequest frm1 = new GARVEREL.Inventory.Forms.frmStockRequest(this);
-                        frm1.MdiParent = this;
-                        frm1.Show();
+                        GARVEREL.Inventory.Forms.frmStockRequest newStockRequest = new GARVEREL.Inventory.Forms.frmStockRequest(this);
+                        newStockRequest.MdiParent = this;
+                        newStockRequest.Show();
                         break;
                     case "frmTransactionReceiving":
                         
                         frmTransactionReceiving frm_receive = (frmTransactionReceiving)this.ActiveMdiChild;
                         frm_receive.Dispose();
-                        frmTransactionReceiving frm2 = new frmTransactionReceiving(this);
-                        frm2.MdiParent = this;
-                        frm2.Show();
+                        frmTransactionReceiving newReceiving = new frmTransactionReceiving(this);
+                        newReceiving.MdiParent = this;
+                        newReceiving.Show();
                         break;
                     case "frmItem":
                         Garverel.Inventory.Forms.frmItem frm_item = (Garverel.Inventory.Forms.frmItem)this.ActiveMdiChild;
@@ -250,9 +250,9 @@ namespace GARVEREL
                         // frmPaiwiMortality and frmPaiwiPigletSlip follow the same
                         // Close-then-reopen order.
                         template.Close();
-                        GARVEREL.Inventory.Forms.frmRequestTemplate frm3 = new GARVEREL.Inventory.Forms.frmRequestTemplate(this);
-                        frm3.MdiParent = this;
-                        frm3.Show();
+                        GARVEREL.Inventory.Forms.frmRequestTemplate newRequestTemplate = new GARVEREL.Inventory.Forms.frmRequestTemplate(this);
+                        newRequestTemplate.MdiParent = this;
+                        newRequestTemplate.Show();
                         break;
                     case "frmStockCount":
                         var frmsc = (GARVEREL.Inventory.Forms.frmStockCount)this.ActiveMdiChild;
@@ -260,94 +260,94 @@ namespace GARVEREL
                         // child or becomes null. The new instance becomes the active child once
                         // Show is called.
                         frmsc.Dispose();
-                        GARVEREL.Inventory.Forms.frmStockCount frm4 = new GARVEREL.Inventory.Forms.frmStockCount();
-                        frm4.MdiParent = this;
-                        frm4.Show();
+                        GARVEREL.Inventory.Forms.frmStockCount newStockCount = new GARVEREL.Inventory.Forms.frmStockCount();
+                        newStockCount.MdiParent = this;
+                        newStockCount.Show();
                         break;
                     case "frmTransactionStockAdjustment":
 
                         GARVEREL.Inventory.Forms.frmTransactionStockAdjustment frm_stock = (GARVEREL.Inventory.Forms.frmTransactionStockAdjustment)this.ActiveMdiChild;
                         frm_stock.Dispose();
-                        GARVEREL.Inventory.Forms.frmTransactionStockAdjustment frm6 = new GARVEREL.Inventory.Forms.frmTransactionStockAdjustment();
-                        frm6.MdiParent = this;
-                        frm6.Show();
+                        GARVEREL.Inventory.Forms.frmTransactionStockAdjustment newAdjustment = new GARVEREL.Inventory.Forms.frmTransactionStockAdjustment();
+                        newAdjustment.MdiParent = this;
+                        newAdjustment.Show();
                         break;
                     case "frmWarehouse":
                         Garverel.Systems.Setup.Forms.frmWarehouse frm_wh = (Garverel.Systems.Setup.Forms.frmWarehouse)this.ActiveMdiChild;
                         frm_wh.Dispose();
-                        Garverel.Systems.Setup.Forms.frmWarehouse frm7 = new Garverel.Systems.Setup.Forms.frmWarehouse();
-                        frm7.MdiParent = this;
-                        frm7.Show();
+                        Garverel.Systems.Setup.Forms.frmWarehouse newWarehouse = new Garverel.Systems.Setup.Forms.frmWarehouse();
+                        newWarehouse.MdiParent = this;
+                        newWarehouse.Show();
                         break;
                     case "frmReturnGoods":
                         GARVEREL.Purchasing.Forms.frmReturnGoods frm_goods = (GARVEREL.Purchasing.Forms.frmReturnGoods)this.ActiveMdiChild;
                         frm_goods.Dispose();
-                        GARVEREL.Purchasing.Forms.frmReturnGoods frm8 = new GARVEREL.Purchasing.Forms.frmReturnGoods();
-                        frm8.MdiParent = this;
-                        frm8.Show();
+                        GARVEREL.Purchasing.Forms.frmReturnGoods newReturnGoods = new GARVEREL.Purchasing.Forms.frmReturnGoods();
+                        newReturnGoods.MdiParent = this;
+                        newReturnGoods.Show();
                         break;
                     case "frmReceiptFromVendor":
                         GARVEREL.Purchasing.Forms.frmReceiptFromVendor receiving = (GARVEREL.Purchasing.Forms.frmReceiptFromVendor)this.ActiveMdiChild;
                         receiving.Dispose();
-                        GARVEREL.Purchasing.Forms.frmReceiptFromVendor frm9 = new GARVEREL.Purchasing.Forms.frmReceiptFromVendor();
-                        frm9.MdiParent = this;
-                        frm9.Show();
+                        GARVEREL.Purchasing.Forms.frmReceiptFromVendor newReceiptFromVendor = new GARVEREL.Purchasing.Forms.frmReceiptFromVendor();
+                        newReceiptFromVendor.MdiParent = this;
+                        newReceiptFromVendor.Show();
                         break;
                     case "frmPurchaseRequest":
                         GARVEREL.Purchasing.Forms.frmPurchaseRequest frm_purchase_requests = (GARVEREL.Purchasing.Forms.frmPurchaseRequest)this.ActiveMdiChild;
                         frm_purchase_requests.Dispose();
-                        GARVEREL.Purchasing.Forms.frmPurchaseRequest frm10 = new GARVEREL.Purchasing.Forms.frmPurchaseRequest();
-                        frm10.MdiParent = this;
-                        frm10.Show();
+                        GARVEREL.Purchasing.Forms.frmPurchaseRequest newPurchaseRequest = new GARVEREL.Purchasing.Forms.frmPurchaseRequest();
+                        newPurchaseRequest.MdiParent = this;
+                        newPurchaseRequest.Show();
                         break;
                     case "frmPOSOffice":
                         GARVEREL.Sales.POS.Forms.frmPOSOffice frm_pos = (GARVEREL.Sales.POS.Forms.frmPOSOffice)this.ActiveMdiChild;
                         frm_pos.Dispose();
-                        GARVEREL.Sales.POS.Forms.frmPOSOffice frm11 = new GARVEREL.Sales.POS.Forms.frmPOSOffice();
-                        frm11.MdiParent = this;
-                        frm11.Show();
+                        GARVEREL.Sales.POS.Forms.frmPOSOffice newPosOffice = new GARVEREL.Sales.POS.Forms.frmPOSOffice();
+                        newPosOffice.MdiParent = this;
+                        newPosOffice.Show();
                         break;
                     case "frmLR":
                         GARVEREL.Sales.Paiwi.Forms.frmLR frm_lr = (GARVEREL.Sales.Paiwi.Forms.frmLR)this.ActiveMdiChild;
                         frm_lr.Dispose();
-                        GARVEREL.Sales.Paiwi.Forms.frmLR frm12 = new GARVEREL.Sales.Paiwi.Forms.frmLR();
-                        frm12.MdiParent = this;
-                        frm12.Show();
+                        GARVEREL.Sales.Paiwi.Forms.frmLR newLrBatch = new GARVEREL.Sales.Paiwi.Forms.frmLR();
+                        newLrBatch.MdiParent = this;
+                        newLrBatch.Show();
                         break;
                     case "frmPigletSlip":
                         GARVEREL.Sales.Paiwi.Forms.frmPigletSlip frm_paiwi = (GARVEREL.Sales.Paiwi.Forms.frmPigletSlip)this.ActiveMdiChild;
                         frm_paiwi.Dispose();
-                        GARVEREL.Sales.Paiwi.Forms.frmPigletSlip frm13 = new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip();
-                        frm13.MdiParent = this;
-                        frm13.Show();
+                        GARVEREL.Sales.Paiwi.Forms.frmPigletSlip newPigletSlip = new GARVEREL.Sales.Paiwi.Forms.frmPigletSlip();
+                        newPigletSlip.MdiParent = this;
+                        newPigletSlip.Show();
                         break;
                     case "frmWeightSlip":
                         GARVEREL.Sales.Paiwi.Forms.frmWeightSlip frm_ws = (GARVEREL.Sales.Paiwi.Forms.frmWeightSlip)this.ActiveMdiChild;
                         frm_ws.Dispose();
-                        GARVEREL.Sales.Paiwi.Forms.frmWeightSlip frm14 = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip();
-                        frm14.MdiParent = this;
-                        frm14.Show();
+                        GARVEREL.Sales.Paiwi.Forms.frmWeightSlip newWeightSlip = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip();
+                        newWeightSlip.MdiParent = this;
+                        newWeightSlip.Show();
                         break;
                     case "frmMortalitySlip":
                         GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip frm_ms = (GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip)this.ActiveMdiChild;
                         frm_ms.Dispose();
-                        GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip frm15 = new GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip();
-                        frm15.MdiParent = this;
-                        frm15.Show();
+                        GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip newMortalitySlip = new GARVEREL.Sales.Paiwi.Forms.frmMortalitySlip();
+                        newMortalitySlip.MdiParent = this;
+                        newMortalitySlip.Show();
                         break;
                     case "frmVendor":
                         GARVEREL.Purchasing.Forms.frmVendor frm_vendor = (GARVEREL.Purchasing.Forms.frmVendor)this.ActiveMdiChild;
                         frm_vendor.Dispose();
-                        GARVEREL.Purchasing.Forms.frmVendor frm16 = new GARVEREL.Purchasing.Forms.frmVendor();
-                        frm16.MdiParent = this;
-                        frm16.Show();
+                        GARVEREL.Purchasing.Forms.frmVendor newVendor = new GARVEREL.Purchasing.Forms.frmVendor();
+                        newVendor.MdiParent = this;
+                        newVendor.Show();
                         break;
                     case "frmContractGrowing":
                         GARVEREL.Sales.Paiwi.Forms.frmContractGrowing frm_cg = (GARVEREL.Sales.Paiwi.Forms.frmContractGrowing)this.ActiveMdiChild;
                         frm_cg.Dispose();
-                        GARVEREL.Sales.Paiwi.Forms.frmContractGrowing frm17 = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing();
-                        frm17.MdiParent = this;
-                        frm17.Show();
+                        GARVEREL.Sales.Paiwi.Forms.frmContractGrowing newContractGrowing = new GARVEREL.Sales.Paiwi.Forms.frmContractGrowing();
+                        newContractGrowing.MdiParent = this;
+                        newContractGrowing.Show();
                         break;
                     case "frmReturnFromCustomer":
                         GARVEREL.Sales.Paiwi.Forms.frmReturnFromCustomer frm_rc = (GARVEREL.Sales.Paiwi.Forms.frmReturnFromCustomer)this.ActiveMdiChild;
@@ -387,9 +387,9 @@ namespace GARVEREL
                     case "frmTransactionTypes":
                         GARVEREL.Systems.Setup.Forms.frmTransactionTypes frm_tt = (GARVEREL.Systems.Setup.Forms.frmTransactionTypes)this.ActiveMdiChild;
                         frm_tt.Close();
-                        GARVEREL.Systems.Setup.Forms.frmTransactionTypes frm18 = new GARVEREL.Systems.Setup.Forms.frmTransactionTypes();
-                        frm18.MdiParent = this;
-                        frm18.Show();
+                        GARVEREL.Systems.Setup.Forms.frmTransactionTypes newTransactionTypes = new GARVEREL.Systems.Setup.Forms.frmTransactionTypes();
+                        newTransactionTypes.MdiParent = this;
+                        newTransactionTypes.Show();
                         break;
                     case "frmRevalue":
                         GARVEREL.Accounting.Forms.frmRevalue rev = (GARVEREL.Accounting.Forms.frmRevalue)this.ActiveMdiChild;
