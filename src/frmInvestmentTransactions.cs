@@ -711,13 +711,13 @@ namespace GARVEREL
         private void ShowContextMenu()
         {
             ContextMenuStrip cms = new ContextMenuStrip();
-            ToolStripMenuItem md1 = new ToolStripMenuItem("Previous");
-            ToolStripMenuItem md2 = new ToolStripMenuItem("Next");
-            ToolStripMenuItem md3 = new ToolStripMenuItem("Cancel");
-            md1.Click += new EventHandler(mnuPrevious_Click);
-            md2.Click += new EventHandler(mnuNext_Click);
-            md3.Click += new EventHandler(mnuCancel_Click);
-            cms.Items.AddRange(new ToolStripItem[] { md1, md2, md3 });
+            ToolStripMenuItem previousMenu = new ToolStripMenuItem("Previous");
+            ToolStripMenuItem nextMenu = new ToolStripMenuItem("Next");
+            ToolStripMenuItem cancelMenu = new ToolStripMenuItem("Cancel");
+            previousMenu.Click += new EventHandler(mnuPrevious_Click);
+            nextMenu.Click += new EventHandler(mnuNext_Click);
+            cancelMenu.Click += new EventHandler(mnuCancel_Click);
+            cms.Items.AddRange(new ToolStripItem[] { previousMenu, nextMenu, cancelMenu });
             this.ContextMenuStrip = cms;
         }
 
