@@ -68,8 +68,8 @@ namespace GARVEREL.Finance.Forms
             {
                 foreach (TransactionType tt in transTypeList)
                 {
-                    GARVEREL.Global.GlobalFunctions etch = new GlobalFunctions();
-                    cmbTransType.Text = etch.getFieldValue("description", "sst00", "transtype='" + tt.transtype + "'");
+                    GARVEREL.Global.GlobalFunctions globalFunctions = new GlobalFunctions();
+                    cmbTransType.Text = globalFunctions.getFieldValue("description", "sst00", "transtype='" + tt.transtype + "'");
                 }
             }
 

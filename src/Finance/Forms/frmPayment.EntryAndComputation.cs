@@ -480,10 +480,10 @@ namespace GARVEREL.Finance.Forms
                 clearForm1();
                 // Encashment always posts against the account linked to the CASH payment mode.
                 PaymentModeAdapter pMode = new PaymentModeAdapter();
-                ChartOfAccount cc = new ChartOfAccount();
-                cc = pMode.GetPaymentModeAccount("CASH");
-                lblCashAccountName.Text = cc.accountName;
-                lblCashAccountCode.Text = cc.accountCode;
+                ChartOfAccount cashAccount = new ChartOfAccount();
+                cashAccount = pMode.GetPaymentModeAccount("CASH");
+                lblCashAccountName.Text = cashAccount.accountName;
+                lblCashAccountCode.Text = cashAccount.accountCode;
 
             }
             else if (cmbPaymentType.Text == "Payment on Account")
