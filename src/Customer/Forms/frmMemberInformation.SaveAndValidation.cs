@@ -348,8 +348,7 @@ namespace GARVEREL.Customer.Forms
                 string executablePath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                 // The database stores the full absolute path. getPicture later combines it with
                 // the folder again, and Path.Combine keeps an absolute last argument as it is.
-                string a = System.IO.Path.Combine(executablePath, memberPicturePath, newFileName);
-                ci.Picture = a;
+                ci.Picture = System.IO.Path.Combine(executablePath, memberPicturePath, newFileName);
             }
 
             ci.IsOFW = chkisOfw.Checked;
