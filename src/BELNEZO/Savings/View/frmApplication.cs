@@ -296,12 +296,12 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void lnkPrevious_Click(object sender, EventArgs e)
         {
-            // SelectedIndex is always below TabCount, so this yields index − 1. The x >= 0 check
-            // keeps the first tab from wrapping to −1.
-            int x = tabControl.SelectedIndex < tabControl.TabCount ? tabControl.SelectedIndex - 1 : tabControl.SelectedIndex;
-            if (x >= 0)
+            // SelectedIndex is always below TabCount, so this yields index − 1. The
+            // previousIndex >= 0 check keeps the first tab from wrapping to −1.
+            int previousIndex = tabControl.SelectedIndex < tabControl.TabCount ? tabControl.SelectedIndex - 1 : tabControl.SelectedIndex;
+            if (previousIndex >= 0)
             {
-                tabControl.SelectedIndex = x;
+                tabControl.SelectedIndex = previousIndex;
             }
         }
 
@@ -358,7 +358,7 @@ namespace GARVEREL.BELNEZO.Savings.View
         {
             try
             {
-                string lns = "";
+                string coHolderNames = "";
                 string name;
                 foreach (DataGridViewRow row in dgvJC.Rows)
                 {
@@ -368,12 +368,12 @@ namespace GARVEREL.BELNEZO.Savings.View
                         // row. A null cell throws, and the catch below blanks the whole signing
                         // label.
                         name = row.Cells[0].Value.ToString() + " " + row.Cells[3].Value.ToString() + " " + row.Cells[2].Value.ToString() + " ";
-                        lns += name;
+                        coHolderNames += name;
                     }
                 }
                 // The signing name is the primary holder's first, last and suffix names followed
                 // by each co-holder's name.
-                lblSSigning.Text = txtFirstName.Text + " " + txtLastName.Text + " " + txtSuffixName.Text + " " + lns;
+                lblSSigning.Text = txtFirstName.Text + " " + txtLastName.Text + " " + txtSuffixName.Text + " " + coHolderNames;
             }
             catch
             {
