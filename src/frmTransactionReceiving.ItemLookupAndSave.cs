@@ -123,8 +123,7 @@ namespace GARVEREL
                 setGetItemResult(rowindex);
                 dgvReceiving.EndEdit();
                 dgvReceiving.Rows[rowindex].Cells["Barcode"].Value = "";
-                string str = "Barcode already exist.";
-                MetroMessageBox.Show(mainForm, str, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MetroMessageBox.Show(mainForm, "Barcode already exist.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
