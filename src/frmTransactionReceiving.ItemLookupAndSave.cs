@@ -145,14 +145,14 @@ namespace GARVEREL
             transAdapter = new TransactionAdapter();
             receiving = new Receiving();
 
-            string str = "";
-            int value = 0;
+            string requestReference = "";
+            int requestTransNum = 0;
 
             transAdapterReceiving = new TransactionAdapterReceiving();
-            value = transAdapterReceiving.validateReference(txtInventoryReference.Text, out str);
+            requestTransNum = transAdapterReceiving.validateReference(txtInventoryReference.Text, out requestReference);
             // The result of reference validation is stored as the inventory request number that
             // the save later parses from this box.
-            txtInvReqTransNum.Text = value.ToString();
+            txtInvReqTransNum.Text = requestTransNum.ToString();
 
 
             dt = transAdapter.getItemsInAdminUse("6", barcode, out result);
@@ -578,8 +578,8 @@ namespace GARVEREL
 
                     }
 
-                    string str = "";
-                    int value = 0;
+                    string errorMessage = "";
+                    int transNum = 0;
 
                     // When the reference reads "ST", the data goes through CopyToST and
                     // registerReceiving is not called.
@@ -596,15 +596,15 @@ namespace GARVEREL
                     else
 
                     if (transAdapterReceiving.registerReceiving(receiving, receivings, reverse, forCorrection, false,
-                        out str, out value))
+                        out errorMessage, out transNum))
                     {
                         MetroMessageBox.Show(mainForm, "Transaction saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         clearForm();
                     }
                     else
                     {
-                        str = str.ToString();
-                        MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + str, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        errorMessage = errorMessage.ToString();
+                        MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     }
 
