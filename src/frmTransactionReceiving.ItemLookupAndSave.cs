@@ -368,7 +368,6 @@ namespace GARVEREL
             }
             else
             {
-                message = message.ToString();
                 MetroMessageBox.Show(mainForm, "Failed to  update.\n" + message, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -603,7 +602,6 @@ namespace GARVEREL
                     }
                     else
                     {
-                        errorMessage = errorMessage.ToString();
                         MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     }
