@@ -139,10 +139,10 @@ namespace GARVEREL
                                 }
                                 else
                                 {
-                                    foreach (object current2 in dgvReceiving.Rows)
+                                    foreach (object current in dgvReceiving.Rows)
                                     {
-                                        DataGridViewRow dataGridViewRow2 = (DataGridViewRow)current2;
-                                        if (dataGridViewRow2.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
+                                        DataGridViewRow dataGridViewRow = (DataGridViewRow)current;
+                                        if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
                                         {
                                             MetroMessageBox.Show(mainForm, "Manuall RR is for fruits and vegetables only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                             flag = false;
@@ -224,10 +224,10 @@ namespace GARVEREL
                         }
                         else
                         {
-                            foreach (object current3 in dgvReceiving.Rows)
+                            foreach (object current in dgvReceiving.Rows)
                             {
-                                DataGridViewRow dataGridViewRow3 = (DataGridViewRow)current3;
-                                if (dataGridViewRow3.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
+                                DataGridViewRow dataGridViewRow = (DataGridViewRow)current;
+                                if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
                                 {
                                     MetroMessageBox.Show(mainForm, "Dummy RR is for meat products only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     flag = false;
@@ -251,10 +251,10 @@ namespace GARVEREL
                         }
                         else
                         {
-                            foreach (object current4 in dgvReceiving.Rows)
+                            foreach (object current in dgvReceiving.Rows)
                             {
-                                DataGridViewRow dataGridViewRow4 = (DataGridViewRow)current4;
-                                if (dataGridViewRow4.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
+                                DataGridViewRow dataGridViewRow = (DataGridViewRow)current;
+                                if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
                                 {
                                     MetroMessageBox.Show(mainForm, "Manuall RR is for fruits and vegetables only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     flag = false;
