@@ -23,7 +23,7 @@ namespace GARVEREL.Sales.POS.Forms
                 decimal ricepack = Convert.ToDecimal(row.Cells["ricepack"].Value);
                 decimal price = Convert.ToDecimal(row.Cells["price"].Value);
                 decimal quantity = Convert.ToDecimal(row.Cells["quantity"].Value);
-                decimal iskanego = (decimal)Convert.ToInt32(row.Cells["isKanego"].Value);
+                decimal iskanego = Convert.ToInt32(row.Cells["isKanego"].Value);
                 decimal discount = Convert.ToDecimal(row.Cells["discount"].Value);
                 decimal itemTotal = (price * quantity) - discount;
                 decimal kanegoDiscounted = 0;
