@@ -99,13 +99,13 @@ namespace GARVEREL.Sales.POS.Forms
             if (trans.customer.employee.chitLimit >= decimal.Parse(trans.total.ToString()))//if within balance
             {
                 string msg = "";
-                int retValue = 0;
-                string retval = string.Empty;
+                int transNum = 0;
+                string reference = string.Empty;
                 // registerChit returns the transaction number and a reference string through its
                 // out parameters, and both are passed on for printing.
-                if (this.transAdapterChit.registerChit(trans, list, out msg, out retValue, out retval) == true)
+                if (this.transAdapterChit.registerChit(trans, list, out msg, out transNum, out reference) == true)
                 {
-                    this.printInvoice(retValue, retval);
+                    this.printInvoice(transNum, reference);
                 }
                 else
                 {
@@ -202,14 +202,14 @@ namespace GARVEREL.Sales.POS.Forms
                 trans.SurveyResult = surveyResult;
                 trans.SeniorID = txtSeniorID.Text;
                 string msg = "";
-                int retValue = 0;
-                string retval = string.Empty;
+                int transNum = 0;
+                string reference = string.Empty;
 
                 // The final true argument goes to registerSalesInvoice; its meaning depends on
                 // that adapter.
-                if (this.transAdapterSalesInvoice.registerSalesInvoice(trans, list, listOfPayment, out msg, out retValue, out retval, true) == true)
+                if (this.transAdapterSalesInvoice.registerSalesInvoice(trans, list, listOfPayment, out msg, out transNum, out reference, true) == true)
                 {
-                    this.printInvoice(retValue, retval);
+                    this.printInvoice(transNum, reference);
                 }
                 else
                 {
