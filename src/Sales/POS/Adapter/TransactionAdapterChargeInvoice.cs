@@ -143,14 +143,14 @@ namespace GARVEREL.Sales.POS.Adapter
 
             // The connection is not opened here. MySqlDataAdapter.Fill opens a closed connection
             // and closes it again afterwards.
-            MySql.Data.MySqlClient.MySqlDataAdapter asd = new MySql.Data.MySqlClient.MySqlDataAdapter(query, dbConfig.conn);
+            MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(query, dbConfig.conn);
             // @fsReference is always bound, even when the chosen query does not use it, so one
             // parameter set serves every branch.
-            asd.SelectCommand.Parameters.AddWithValue("@fsReference", fsReference);
-            asd.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
-            asd.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
-            asd.SelectCommand.Parameters.AddWithValue("@accountName", accountName);
-            asd.Fill(data);
+            adapter.SelectCommand.Parameters.AddWithValue("@fsReference", fsReference);
+            adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
+            adapter.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
+            adapter.SelectCommand.Parameters.AddWithValue("@accountName", accountName);
+            adapter.Fill(data);
             return data;
         }
 
@@ -418,14 +418,14 @@ namespace GARVEREL.Sales.POS.Adapter
                       IF(paidtodate > 0, ROUND((total * @intRate)/(360),2), IF(datediff(date(now()), date(transdate)) > 30, ABS(ROUND(((total * @intRate)/360) * (datediff(date(now()), date(transdate))-30),2)), 0)) as interest
                       from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and b.status='OPEN' and accountCode=@accountCode and a.cancelled=0 and debit>0";
 
-                MySql.Data.MySqlClient.MySqlDataAdapter asd = new MySql.Data.MySqlClient.MySqlDataAdapter(query, hc.conn);
-                asd.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
-                asd.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
+                MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(query, hc.conn);
+                adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
+                adapter.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
                 // Binding @transType makes the IN list a single value, so only one transaction
                 // type is matched.
-                asd.SelectCommand.Parameters.AddWithValue("@transType", transType);
-                asd.SelectCommand.Parameters.AddWithValue("@intRate", intRate/100);
-                asd.Fill(data);
+                adapter.SelectCommand.Parameters.AddWithValue("@transType", transType);
+                adapter.SelectCommand.Parameters.AddWithValue("@intRate", intRate/100);
+                adapter.Fill(data);
                 return data;
             }
             catch
@@ -487,15 +487,15 @@ namespace GARVEREL.Sales.POS.Adapter
                  from fjv00 a, fjv10 b where a.transNum = b.transNum and memberId=@memberId and b.status='OPEN' and AccountNo=@accountNo
                     and accountCode=@accountCode and a.cancelled=0 and debit>0) as x order by transdate";
 
-            MySql.Data.MySqlClient.MySqlDataAdapter asd = new MySql.Data.MySqlClient.MySqlDataAdapter(query, dbConfig.conn);
-            asd.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
-            asd.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
-            asd.SelectCommand.Parameters.AddWithValue("@transType", transType);
-            asd.SelectCommand.Parameters.AddWithValue("@accountNo", accountNo);
-            asd.SelectCommand.Parameters.AddWithValue("@transDate", transDate);
-            asd.SelectCommand.Parameters.AddWithValue("@intRate", intRate/100);
-            asd.SelectCommand.Parameters.AddWithValue("@payTerms", payTerms);
-            asd.Fill(data);
+            MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(query, dbConfig.conn);
+            adapter.SelectCommand.Parameters.AddWithValue("@memberId", memberId);
+            adapter.SelectCommand.Parameters.AddWithValue("@accountCode", accountCode);
+            adapter.SelectCommand.Parameters.AddWithValue("@transType", transType);
+            adapter.SelectCommand.Parameters.AddWithValue("@accountNo", accountNo);
+            adapter.SelectCommand.Parameters.AddWithValue("@transDate", transDate);
+            adapter.SelectCommand.Parameters.AddWithValue("@intRate", intRate/100);
+            adapter.SelectCommand.Parameters.AddWithValue("@payTerms", payTerms);
+            adapter.Fill(data);
             return data;
         }
         /// <summary>
