@@ -227,10 +227,10 @@ namespace GARVEREL.Sales.POS.Adapter
                 string transCode;
                 int seriesNumber;
                 string quatityOperator;
-                string segmentCode;
+                string accountCode;
                 string accountName;
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out seriesNumber, dbConfig.conn, "POS", out quatityOperator, 10,
-                    out segmentCode, out accountName);
+                    out accountCode, out accountName);
 
                 refNo = trans.reference;
 
@@ -241,7 +241,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 transCode = trans.reference.Substring(0, 2).ToUpper();
                 seriesNumber = int.Parse(seriesNumber.ToString());
                 quatityOperator = quatityOperator.ToString();
-                trans.coa.accountCode = segmentCode;
+                trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 
                 // Only inventory-affecting, non-SB documents draw a sales invoice series. The
