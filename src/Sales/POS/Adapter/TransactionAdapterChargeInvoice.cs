@@ -562,8 +562,8 @@ namespace GARVEREL.Sales.POS.Adapter
             // must be present before either is kept.
             if (!string.IsNullOrEmpty(trans.YoungCoopID) && !string.IsNullOrEmpty(trans.YoungCoopName))
             {
-                dbConfig.cmd.Parameters.AddWithValue("@youngID", (trans.YoungCoopID.Length <= 5) ? DBNull.Value : ((object)trans.YoungCoopID.ToString()));
-                dbConfig.cmd.Parameters.AddWithValue("@youngName", (trans.YoungCoopName.Length <= 5) ? DBNull.Value : ((object)trans.YoungCoopName.ToString()));
+                dbConfig.cmd.Parameters.AddWithValue("@youngID", (trans.YoungCoopID.Length <= 5) ? DBNull.Value : ((object)trans.YoungCoopID));
+                dbConfig.cmd.Parameters.AddWithValue("@youngName", (trans.YoungCoopName.Length <= 5) ? DBNull.Value : ((object)trans.YoungCoopName));
             }
             else
             {
