@@ -759,7 +759,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 {
                     // The unit quantity sent is quantity × conversion. For example, 2 boxes of 12
                     // move 24 units.
-                    itemCodeRef = transAdapter.updateRunningQuantity(dbConfig.conn, p.item.description, p.item.itemCode, quatityOperator, (p.quantity * Convert.ToDecimal(p.iuom.conversion)), totalRunningValue);
+                    itemCodeRef = transAdapter.updateRunningQuantity(dbConfig.conn, p.item.description, p.item.itemCode, quatityOperator, (p.quantity * p.iuom.conversion), totalRunningValue);
                 }
             }
             return itemCodeRef;
