@@ -39,20 +39,20 @@ namespace GARVEREL.Sales.POS.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPT0", "transNum");
                 trans.TransSeries = tnum.GetSeries(dbconfig.conn, "Sales Invoice");
 
-                String transType; int seriesNumber; String seriesFormat;
+                String transType; int seriesNumber; String quantityOperator;
                 String accountCode, accountName; 
 
-                trans.reference = reference.getLastSeries(trans.transType, out transType, out seriesNumber,  dbconfig.conn, "POS", out seriesFormat , 10, out accountCode, out accountName);
+                trans.reference = reference.getLastSeries(trans.transType, out transType, out seriesNumber,  dbconfig.conn, "POS", out quantityOperator , 10, out accountCode, out accountName);
                 refNo = trans.reference;
 
                 transType = transType.ToString();  
                 seriesNumber = int.Parse(seriesNumber.ToString());
-                seriesFormat = seriesFormat.ToString();
+                quantityOperator = quantityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 
                 insertHeaderSalesInvoice(trans, dbconfig.conn, transType);                
-                itemCode = insertDetailSalesInvoice(trans, dbconfig.conn, iChargeInvoice, seriesFormat);
+                itemCode = insertDetailSalesInvoice(trans, dbconfig.conn, iChargeInvoice, quantityOperator);
 
                 // This check runs after the header and lines are written, so its rollback also
                 // discards those rows, the stock changes already made and the ssbir series bump.
@@ -274,7 +274,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
                     this.dbconfig.cmd.ExecuteNonQuery();
                 }
-                // Stock moves only when seriesFormat is not "0" and the invoice affects inventory.
+                // Stock moves only when quatityOperator is not "0" and the invoice affects inventory.
                 // Once one line fails, code is set and no later lines touch stock, but their sapt1
                 // rows are still written.
                 if (quatityOperator != "0" && string.IsNullOrEmpty(code) && trans.NoEffectOnInventory == false) {

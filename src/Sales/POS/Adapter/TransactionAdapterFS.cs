@@ -38,20 +38,20 @@ namespace GARVEREL.Sales.POS.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPT0", "transNum");
                 trans.TransSeries = tnum.GetSeries(dbconfig.conn, "Sales Invoice");
 
-                String transType; int seriesNumber; String seriesFormat;
+                String transType; int seriesNumber; String quantityOperator;
                 String accountCode, accountName;
                 
-                trans.reference = reference.getLastSeries(trans.transType, out transType, out seriesNumber, dbconfig.conn, "POS", out seriesFormat, 10, out accountCode, out accountName);
+                trans.reference = reference.getLastSeries(trans.transType, out transType, out seriesNumber, dbconfig.conn, "POS", out quantityOperator, 10, out accountCode, out accountName);
                 refNo = trans.reference;
                 transType = transType.ToString();
                 seriesNumber = int.Parse(seriesNumber.ToString());
-                seriesFormat = seriesFormat.ToString();
+                quantityOperator = quantityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 
                 insertHeaderSalesInvoice(trans, dbconfig.conn, transType);                
 
-                itemCode = insertDetailSalesInvoice(trans, dbconfig.conn, iChargeInvoice, seriesFormat);
+                itemCode = insertDetailSalesInvoice(trans, dbconfig.conn, iChargeInvoice, quantityOperator);
 
                 // This check runs after the header and lines are written, so its rollback also
                 // discards those rows, the stock changes and the ssbir series bump.
@@ -259,7 +259,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     
                     this.dbconfig.cmd.ExecuteNonQuery();
                 }
-                // Stock moves only when seriesFormat is not "0" and the invoice affects inventory.
+                // Stock moves only when quatityOperator is not "0" and the invoice affects inventory.
                 // After the first failure, no later line changes stock.
                 if (quatityOperator != "0" && string.IsNullOrEmpty(code) && trans.NoEffectOnInventory == false) {
                     // The amount moved is conversion times quantity. For example, 2 bags at
