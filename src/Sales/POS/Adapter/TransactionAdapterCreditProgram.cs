@@ -127,13 +127,13 @@ namespace GARVEREL.Sales.POS.Adapter
                 // header is written, because the header and lines both key on them.
                 trans.transNum = tnum.selectTransNum(dbConfig.conn, "SAPT0", "transNum");
                 trans.TransSeries = tnum.GetSeries(dbConfig.conn, "Sales Invoice");
-                string transCode; int sereisCode; string quatityOperator; string accountCode; string accountName;
-                trans.reference = reference.getLastSeries(trans.transType, out transCode, out sereisCode, dbConfig.conn, "POS", out quatityOperator, 10, out accountCode, out accountName);
+                string transCode; int seriesNumber; string quatityOperator; string accountCode; string accountName;
+                trans.reference = reference.getLastSeries(trans.transType, out transCode, out seriesNumber, dbConfig.conn, "POS", out quatityOperator, 10, out accountCode, out accountName);
                 // refNo is set before any work. The early false returns keep this reference, and
                 // only the catch block clears it.
                 refNo = trans.reference;
                 transCode = transCode.ToString();
-                sereisCode = int.Parse(sereisCode.ToString());
+                seriesNumber = int.Parse(seriesNumber.ToString());
                 quatityOperator = quatityOperator.ToString();
                 trans.coa.accountCode = accountCode; trans.coa.accountName = accountName;
 
@@ -165,7 +165,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 {
                     // The POS series advances only on the success path. Every failure rolls it
                     // back with the rest of the transaction.
-                    transAdapter.updateSeries(dbConfig.conn, transCode, sereisCode, "POS");
+                    transAdapter.updateSeries(dbConfig.conn, transCode, seriesNumber, "POS");
                     if(transCode !="CD")
                     {
                         // A sale uses up the member's credit limit by the invoice total, and a
