@@ -61,9 +61,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // refNo is set as soon as the reference is known, so the failure returns before
                 // the catch still pass it out; only the exception path clears it.
                 refNo = trans.reference;
-                conSeries = conSeries.ToString();
-                series = int.Parse(series.ToString());
-                quantityOperator = quantityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 

@@ -239,8 +239,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // direction) keys off this value, so the reference must be at least two characters
                 // long; a shorter one throws here and is rolled back in the catch.
                 transCode = trans.reference.Substring(0, 2).ToUpper();
-                seriesNumber = int.Parse(seriesNumber.ToString());
-                quatityOperator = quatityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 

@@ -55,9 +55,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // refNo is set as soon as the reference is known, so the failure returns after
                 // this point still hand the reference back. Only the exception path clears it.
                 refNo = trans.reference;
-                transCode = transCode.ToString();
-                seriesNumber = int.Parse(seriesNumber.ToString());
-                prePop = prePop.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 

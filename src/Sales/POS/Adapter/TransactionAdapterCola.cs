@@ -57,9 +57,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // header.
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out series, dbconfig.conn, "POS", out quantityOperator, 10, out coaCode, out coaName);
                 refNo = trans.reference;
-                transCode = transCode.ToString();
-                series = int.Parse(series.ToString());
-                quantityOperator = quantityOperator.ToString();
                 trans.coa.accountCode = coaCode;
                 trans.coa.accountName = coaName;
 

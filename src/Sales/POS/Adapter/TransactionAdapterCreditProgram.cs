@@ -132,9 +132,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // refNo is set before any work. The early false returns keep this reference, and
                 // only the catch block clears it.
                 refNo = trans.reference;
-                transCode = transCode.ToString();
-                seriesNumber = int.Parse(seriesNumber.ToString());
-                quatityOperator = quatityOperator.ToString();
                 trans.coa.accountCode = accountCode; trans.coa.accountName = accountName;
 
                 insertHeaderSalesInvoice(trans, dbConfig.conn, transCode);

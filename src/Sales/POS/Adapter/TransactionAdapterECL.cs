@@ -45,9 +45,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 trans.reference = reference.getLastSeries(trans.transType, out transType, out seriesNumber,  dbconfig.conn, "POS", out quantityOperator , 10, out accountCode, out accountName);
                 refNo = trans.reference;
 
-                transType = transType.ToString();  
-                seriesNumber = int.Parse(seriesNumber.ToString());
-                quantityOperator = quantityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 

@@ -65,8 +65,6 @@ namespace GARVEREL.Sales.POS.Adapter
                 // transCode is the first two characters of the drawn reference. It drives the "SB"
                 // and "CD" checks and is saved as the header's transType.
                 transCode = trans.reference.Substring(0, 2);
-                referenceNo = int.Parse(referenceNo.ToString());
-                transOperator = transOperator.ToString();
                 trans.coa.accountCode = COA_Receivable;
                 trans.coa.accountName = COA_Name;
                 // A duplicated invoice reuses its earlier reference in the saved rows. The drawn
