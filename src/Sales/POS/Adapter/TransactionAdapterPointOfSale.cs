@@ -213,15 +213,15 @@ namespace GARVEREL.Sales.POS.Adapter
                 dbconfig.Execute_Tsql(sql, dbconfig.conn);
 
                 MySqlDataReader rec = dbconfig.cmd.ExecuteReader();
-                DataTable a = new DataTable();
+                DataTable data = new DataTable();
 
                 // Loading into a DataTable lets the reader be closed before the fields are parsed.
-                a.Load(rec);
+                data.Load(rec);
 
                 // The query returns at most one row. When none matches, the loop never runs, and
                 // trans keeps its defaults with null segment, customer, warehouse and coa. Callers
                 // must allow for those nulls.
-                foreach (DataRow row in a.Rows)
+                foreach (DataRow row in data.Rows)
                 {
                     trans.transNum = int.Parse(row["transNum"].ToString());
                     trans.transType = row["description"].ToString();
@@ -342,11 +342,11 @@ namespace GARVEREL.Sales.POS.Adapter
                 dbconfig.Execute_Tsql(sql, dbconfig.conn);
 
                 MySqlDataReader rec = dbconfig.cmd.ExecuteReader();
-                DataTable a = new DataTable();
+                DataTable data = new DataTable();
 
-                a.Load(rec);
+                data.Load(rec);
 
-                foreach (DataRow row in a.Rows)
+                foreach (DataRow row in data.Rows)
                 {
                     trans.transNum = int.Parse(row["transNum"].ToString());
                     trans.transType = row["description"].ToString();
@@ -457,11 +457,11 @@ namespace GARVEREL.Sales.POS.Adapter
                 dbconfig.Execute_Tsql(sql, dbconfig.conn);
 
                 MySqlDataReader rec = dbconfig.cmd.ExecuteReader();
-                DataTable a = new DataTable();
+                DataTable data = new DataTable();
 
-                a.Load(rec);
+                data.Load(rec);
 
-                foreach (DataRow row in a.Rows)
+                foreach (DataRow row in data.Rows)
                 {
                     trans.transNum = int.Parse(row["transNum"].ToString());
                     trans.transType = row["description"].ToString();
@@ -554,11 +554,11 @@ namespace GARVEREL.Sales.POS.Adapter
                 dbconfig.Execute_Tsql(sql, dbconfig.conn);
 
                 MySqlDataReader rec = dbconfig.cmd.ExecuteReader();
-                DataTable a = new DataTable();
+                DataTable data = new DataTable();
 
-                a.Load(rec);
+                data.Load(rec);
 
-                foreach (DataRow row in a.Rows)
+                foreach (DataRow row in data.Rows)
                 {
                     trans.transNum = int.Parse(row["transNum"].ToString());
                     trans.transType = row["description"].ToString();
