@@ -141,16 +141,16 @@ namespace GARVEREL.Sales.POS.Adapter
         /// </summary>
         private void insertDetailPayment(int transNum, MySqlConnection conn, List<PaymentMode> iPayment)
         {
-            foreach (var r in iPayment)
+            foreach (var payment in iPayment)
             {
                 dbconfig.Execute_Tsql("INSERT INTO ftp00 (transNum,paymentName,amount,checkNumber,bankName,idUser) " +
                           "VALUES (@transNum,@paymentName,@amount,@checkNumber,@bankName,@idUser)", dbconfig.conn);
 
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", transNum);
-                dbconfig.cmd.Parameters.AddWithValue("@paymentName", r.paymentCode);
-                dbconfig.cmd.Parameters.AddWithValue("@amount", r.amount);
-                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", r.checkNumber);
-                dbconfig.cmd.Parameters.AddWithValue("@bankName", r.bankCode);
+                dbconfig.cmd.Parameters.AddWithValue("@paymentName", payment.paymentCode);
+                dbconfig.cmd.Parameters.AddWithValue("@amount", payment.amount);
+                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", payment.checkNumber);
+                dbconfig.cmd.Parameters.AddWithValue("@bankName", payment.bankCode);
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbconfig.cmd.ExecuteNonQuery();
             }
@@ -205,30 +205,30 @@ namespace GARVEREL.Sales.POS.Adapter
         {
             string itemDescription = null;
 
-            foreach (var r2 in iIssuance)
+            foreach (var line in iIssuance)
             {
                 // The same barcode scanned twice on one invoice is merged into a single line whose
                 // quantity, running quantity, total and discount are summed, rather than inserted
                 // as a second row.
-                if (!checkItemIfExist(conn, r2.iuom.barcode, trans.transNum))
+                if (!checkItemIfExist(conn, line.iuom.barcode, trans.transNum))
                 {
                     // runningQuantity starts equal to quantity because both take the @quantity
                     // parameter.
                     dbconfig.Execute_Tsql("INSERT INTO sapt1 (runningQuantity,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,cost,sellingPrice,feedsdiscount,Total,conversion,idUser) " +
                                                             "VALUES (@quantity,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@cost,@sellingPrice,@discount,@Total,@conversion,@idUser)", dbconfig.conn);
 
-                    dbconfig.cmd.Parameters.AddWithValue("@barcode", r2.iuom.barcode);
+                    dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                    dbconfig.cmd.Parameters.AddWithValue("@itemCode", r2.item.itemCode);
-                    dbconfig.cmd.Parameters.AddWithValue("@itemDescription", r2.item.description);
-                    dbconfig.cmd.Parameters.AddWithValue("@uomCode", r2.uom.uomCode);
-                    dbconfig.cmd.Parameters.AddWithValue("@uomDescription", r2.uom.uomdescription);
-                    dbconfig.cmd.Parameters.AddWithValue("@quantity", r2.quantity);
-                    dbconfig.cmd.Parameters.AddWithValue("@cost", r2.iuom.cost);
-                    dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", r2.iuom.sellingPrice);
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", r2.discount);
-                    dbconfig.cmd.Parameters.AddWithValue("@Total", r2.detailTotal);
-                    dbconfig.cmd.Parameters.AddWithValue("@conversion", r2.iuom.conversion);
+                    dbconfig.cmd.Parameters.AddWithValue("@itemCode", line.item.itemCode);
+                    dbconfig.cmd.Parameters.AddWithValue("@itemDescription", line.item.description);
+                    dbconfig.cmd.Parameters.AddWithValue("@uomCode", line.uom.uomCode);
+                    dbconfig.cmd.Parameters.AddWithValue("@uomDescription", line.uom.uomdescription);
+                    dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
+                    dbconfig.cmd.Parameters.AddWithValue("@cost", line.iuom.cost);
+                    dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", line.iuom.sellingPrice);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", line.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
+                    dbconfig.cmd.Parameters.AddWithValue("@conversion", line.iuom.conversion);
                     dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                     dbconfig.cmd.ExecuteNonQuery();
                 }
@@ -236,12 +236,12 @@ namespace GARVEREL.Sales.POS.Adapter
                 {
                     //ADD QUANTITY ON THE SAME ITEM AND SAME BARCODE//
                     dbconfig.Execute_Tsql("UPDATE sapt1  set Total=Total +@Total, runningQuantity=runningQuantity+@quantity,quantity=quantity+@quantity, feedsdiscount=feedsdiscount + @discount where transNum=@transNum and barcode=@barcode;", dbconfig.conn);
-                    dbconfig.cmd.Parameters.AddWithValue("@barcode", r2.iuom.barcode);
+                    dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                    dbconfig.cmd.Parameters.AddWithValue("@quantity", r2.quantity);
+                    dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
                     // The merge path adds the line's own discount, as the insert path stores it.
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", r2.discount);
-                    dbconfig.cmd.Parameters.AddWithValue("@Total", r2.detailTotal);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", line.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
                     dbconfig.cmd.ExecuteNonQuery();
                 }
 
@@ -254,11 +254,11 @@ namespace GARVEREL.Sales.POS.Adapter
                     if (String.IsNullOrEmpty(itemDescription))
                     {
                         itemDescription = transAdapter.updateRunningQuantity(dbconfig.conn,
-                                                                                     r2.item.description,
-                                                                                     r2.item.itemCode,
+                                                                                     line.item.description,
+                                                                                     line.item.itemCode,
                                                                                      quatityOperator,
-                                                                                     r2.iuom.conversion * r2.quantity,
-                                                                                     r2.item.runningValue);
+                                                                                     line.iuom.conversion * line.quantity,
+                                                                                     line.item.runningValue);
                     }
                 }
             }
