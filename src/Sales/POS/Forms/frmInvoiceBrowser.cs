@@ -163,14 +163,11 @@ namespace GARVEREL.Sales.POS.Forms
         {
             Global.Class.DueToIntercompany d = new Global.Class.DueToIntercompany();
 
-            string accountCode = gc.configValue;
-            string accountName = gc.accountName;
-
             d.memberId = this.txtMemberId.Text;
             d.memberName = this.txtName.Text;
             d.amount = Convert.ToDecimal(txtTotal.Text);
-            d.accountCode = accountCode;
-            d.accountName = accountName;
+            d.accountCode = gc.configValue;
+            d.accountName = gc.accountName;
             d.transDate = this.dtTransDate.Value;
 
             d.refTransType = this.cmbTransaction.SelectedValue.ToString();
@@ -273,14 +270,12 @@ namespace GARVEREL.Sales.POS.Forms
             if (this.txtTotal.Text != string.Empty)
             {
                 ci = new ChargeInvoice();
-                string accountCode = gc.configValue;
-                string accountName = gc.accountName;
 
                 ci.transDate = this.dtTransDate.Value;
                 ci.reference = string.Empty;
                 ci.total = decimal.Parse(txtTotal.Text);
-                ci.accountCode = accountCode;
-                ci.accountName = accountName;
+                ci.accountCode = gc.configValue;
+                ci.accountName = gc.accountName;
                 ci.accountNo = this.cmbAccountNumber.Text;
                 this.openInvoice.Add(ci);
             }
