@@ -258,7 +258,7 @@ namespace GARVEREL.Sales.POS.Forms
         /// </summary>
         private void Process(DPFP.Sample sample)
         {
-            foreach (var x in fingerPrintRegistered)
+            foreach (var signatory in fingerPrintRegistered)
             {
                 // Features are extracted again for every signatory even though the sample does not
                 // change.
@@ -267,12 +267,12 @@ namespace GARVEREL.Sales.POS.Forms
                 result = new DPFP.Verification.Verification.Result();
                 if (features != null)
                 {
-                    if (x.ThumbFP != null)
+                    if (signatory.ThumbFP != null)
                     {
-                        result = CheckResult(features, x.ThumbFP);
+                        result = CheckResult(features, signatory.ThumbFP);
                         if (result.Verified)
                         {
-                            SignatoryDisplay(x.SignatoryName);
+                            SignatoryDisplay(signatory.SignatoryName);
                             DisplayColorText(Color.Black);
                             Stop();
                             ExitForm();
@@ -286,12 +286,12 @@ namespace GARVEREL.Sales.POS.Forms
                             DisplayColorText(Color.Red);
                         }
                     }
-                    if (x.IndexFP != null)
+                    if (signatory.IndexFP != null)
                     {
-                        result = CheckResult(features, x.IndexFP);
+                        result = CheckResult(features, signatory.IndexFP);
                         if (result.Verified)
                         {
-                            SignatoryDisplay(x.SignatoryName);
+                            SignatoryDisplay(signatory.SignatoryName);
                             DisplayColorText(Color.Black);
                             Stop();
                             ExitForm();
@@ -382,9 +382,9 @@ namespace GARVEREL.Sales.POS.Forms
                     lblSignatory.Text = "";
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                MetroFramework.MetroMessageBox.Show(this, a.Message,"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MetroFramework.MetroMessageBox.Show(this, ex.Message,"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -405,9 +405,9 @@ namespace GARVEREL.Sales.POS.Forms
                     pbThumb.Image = null;
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                MetroFramework.MetroMessageBox.Show(this, a.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MetroFramework.MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
