@@ -35,8 +35,8 @@ namespace GARVEREL.Sales.POS.Adapter
         /// </summary>
         public bool registerSalesInvoice(SalesInvoice trans, List<SalesInvoice> iSalesInvoice, List<Finance.Classes.PaymentMode> iPayment, out string errorMessage, out int transNum,out string refNo, bool posMode = false)
         {
-            string SMSRR = "";
-            string lessReferenceNo = null;
+            string message = "";
+            string itemWithInsufficientStocks = null;
 
             this.reference = new Reference();
             this.tnum = new TransactionNumber();
@@ -53,12 +53,12 @@ namespace GARVEREL.Sales.POS.Adapter
                 // lines, payments and series update all share it.
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPT0", "transNum");
                 string transCode;
-                int referenceNo;
+                int seriesNumber;
                 string transOperator;
                 string COA_Receivable;
                 string COA_Name;
 
-                trans.reference = this.reference.getLastSeries(trans.transType, out transCode, out referenceNo, dbconfig.conn, "POS", out transOperator,10,out COA_Receivable, out COA_Name);
+                trans.reference = this.reference.getLastSeries(trans.transType, out transCode, out seriesNumber, dbconfig.conn, "POS", out transOperator,10,out COA_Receivable, out COA_Name);
                 // refNo gets the newly drawn series reference, even when a duplicated reference
                 // replaces trans.reference just below.
                 refNo = trans.reference;
@@ -95,7 +95,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 }
                 else
                 {
-                    lessReferenceNo = this.insertDetailSalesInvoice(trans, dbconfig.conn, iSalesInvoice, transOperator);
+                    itemWithInsufficientStocks = this.insertDetailSalesInvoice(trans, dbconfig.conn, iSalesInvoice, transOperator);
 
                     // The check runs after the lines are written, but the rollback discards them
                     // together with the header.
@@ -120,7 +120,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     // insertDetailSalesInvoice returns the description of the first item whose
                     // running quantity could not be updated. Payments are recorded only when that
                     // value is empty.
-                    if (String.IsNullOrEmpty(lessReferenceNo))
+                    if (String.IsNullOrEmpty(itemWithInsufficientStocks))
                     {
                         insertDetailPayment(trans.change, transCode, trans.transNum, dbconfig.conn, iPayment, trans.amountReceived);
                     }
@@ -128,7 +128,7 @@ namespace GARVEREL.Sales.POS.Adapter
                     {
                         dbconfig.Rollback_transaction(dbconfig.conn);
 
-                        errorMessage = "Insufficient stocks for " + lessReferenceNo;
+                        errorMessage = "Insufficient stocks for " + itemWithInsufficientStocks;
                         transNum = 0;
                         return false;
                     }
@@ -136,7 +136,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 // The series is advanced only on paths that reach the commit, so a rolled-back
                 // sale does not use up a reference number.
-                this.transAdapter.updateSeries(dbconfig.conn, transCode, referenceNo, "POS");
+                this.transAdapter.updateSeries(dbconfig.conn, transCode, seriesNumber, "POS");
 
                 // The survey is saved under trans.reference, which is the duplicated reference
                 // when duplicatedSI is set.
@@ -149,7 +149,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 dbconfig.trans.Commit();
 
                 transNum = trans.transNum;
-                errorMessage = SMSRR;
+                errorMessage = message;
                 return true;
             }
             catch (Exception ex)
@@ -158,16 +158,16 @@ namespace GARVEREL.Sales.POS.Adapter
                 // insufficient stock. Any other message is passed through unchanged.
                 if (ex.Message != null && ex.Message.StartsWith("Out of range"))
                 {
-                    SMSRR = "Insufficient stocks.";
+                    message = "Insufficient stocks.";
                 }
                 else
                 {
-                    SMSRR = ex.Message;
+                    message = ex.Message;
                 }
 
                 dbconfig.Rollback_transaction(dbconfig.conn);
 
-                errorMessage = SMSRR;
+                errorMessage = message;
                 transNum = 0;
                 refNo = string.Empty;
                 return false;
