@@ -258,7 +258,7 @@ namespace GARVEREL.Sales.POS.Adapter
         //INSERT DETAIL SALES INVOICE
         private string insertDetailSalesInvoice(SalesInvoice trans, MySqlConnection conn, List<SalesInvoice> iIssuance, string quatityOperator)
         {
-            string SMSRR = null;
+            string itemWithInsufficientStocks = null;
             string currItemCode = string.Empty;
             ItemAdapter itemAdapter = new ItemAdapter();
 
@@ -434,11 +434,11 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 // An operator of "0" skips stock updates. Once one item has failed, no later item
                 // is updated, so the first failure is what gets returned.
-                if (!quatityOperator.ToString().Equals("0") && string.IsNullOrEmpty(SMSRR) && !trans.NoEffectOnInventory)
+                if (!quatityOperator.ToString().Equals("0") && string.IsNullOrEmpty(itemWithInsufficientStocks) && !trans.NoEffectOnInventory)
                 {
                     // Moves the stock by quantity × conversion and sets the running value just
                     // computed.
-                    SMSRR = transAdapter.updateRunningQuantity(conn, s.item.description, s.item.itemCode, quatityOperator, s.quantity * s.iuom.conversion, itemRunningValue);
+                    itemWithInsufficientStocks = transAdapter.updateRunningQuantity(conn, s.item.description, s.item.itemCode, quatityOperator, s.quantity * s.iuom.conversion, itemRunningValue);
                 }
 
             }
@@ -446,7 +446,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
 
 
-            return SMSRR;
+            return itemWithInsufficientStocks;
         }
 
         //INSERT DETAIL SALES INVOICE
