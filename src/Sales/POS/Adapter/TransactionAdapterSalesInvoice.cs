@@ -434,7 +434,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 // An operator of "0" skips stock updates. Once one item has failed, no later item
                 // is updated, so the first failure is what gets returned.
-                if (!quatityOperator.ToString().Equals("0") && string.IsNullOrEmpty(itemWithInsufficientStocks) && !trans.NoEffectOnInventory)
+                if (!quatityOperator.Equals("0") && string.IsNullOrEmpty(itemWithInsufficientStocks) && !trans.NoEffectOnInventory)
                 {
                     // Moves the stock by quantity × conversion and sets the running value just
                     // computed.
