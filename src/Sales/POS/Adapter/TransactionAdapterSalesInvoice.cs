@@ -181,12 +181,12 @@ namespace GARVEREL.Sales.POS.Adapter
         //INSERT DETAIL PAYMENT
         private void insertDetailPayment(decimal change, string transCode, int transNum, MySqlConnection conn, List<Finance.Classes.PaymentMode> iPayment, decimal tendered)
         {
-            Finance.Adapter.PaymentModeAdapter dt = new Finance.Adapter.PaymentModeAdapter();
+            Finance.Adapter.PaymentModeAdapter paymentModeAdapter = new Finance.Adapter.PaymentModeAdapter();
             // With an empty payment list no payment rows are written, and the header still records
             // amountTendered.
             if (iPayment.Count > 0)
             {
-                dt.addPaymentModePOS(transNum, iPayment, conn, tendered, change, transCode);
+                paymentModeAdapter.addPaymentModePOS(transNum, iPayment, conn, tendered, change, transCode);
             }
         }
 
