@@ -458,7 +458,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 List<MySqlParameter> detailParameter = new List<MySqlParameter>();
                 List<MySqlParameter> itemParameter = new List<MySqlParameter>();
                 StringBuilder insertDetailString = new StringBuilder();
-                StringBuilder itemUpdateAdapter = new StringBuilder();
+                StringBuilder itemUpdateString = new StringBuilder();
 
                 List<string> rowCommand = new List<string>();
 
@@ -479,11 +479,11 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 // This index is the suffix of every parameter name for a row, e.g. @barcode0,
                 // @barcode1. Each row's placeholders must use the same number as its parameters.
-                int primeryKey = 0;
+                int rowIndex = 0;
                 foreach (SalesInvoice s in detail)
                 {
-                    rowCommand.Add(string.Format("(@quantity{0},@barcode{1},@transNum{2},@itemCode{3},@itemDescription{4},@uomCode{5},@uomDescription{6},@quantity{7},@cost{8},@sellingPrice{9},@discount{10},@Total{11},@conversion{12},@idUser{13}, @runningQty{14}, @runningValue{15},@kanegoDiscount{16},@lineTotal{17}, @dedDiscount{18}, @vat{19}, @vatable{20}, @vatExempt{21}, @srDiscount{22})", primeryKey, primeryKey,
-                                                                primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey, primeryKey));
+                    rowCommand.Add(string.Format("(@quantity{0},@barcode{1},@transNum{2},@itemCode{3},@itemDescription{4},@uomCode{5},@uomDescription{6},@quantity{7},@cost{8},@sellingPrice{9},@discount{10},@Total{11},@conversion{12},@idUser{13}, @runningQty{14}, @runningValue{15},@kanegoDiscount{16},@lineTotal{17}, @dedDiscount{18}, @vat{19}, @vatable{20}, @vatExempt{21}, @srDiscount{22})", rowIndex, rowIndex,
+                                                                rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex, rowIndex));
                     // The running figures start again from the item's stored balance on each line.
                     // The same-item branch below then replaces them with the carried subtotal.
                     itemRunningValue = 0;
@@ -532,28 +532,28 @@ namespace GARVEREL.Sales.POS.Adapter
                         itemRunningValue = 0;
                     }
 
-                    detailParameter.Add(new MySqlParameter(string.Format("@barcode{0}", primeryKey), s.iuom.barcode));
-                    detailParameter.Add(new MySqlParameter(string.Format("@transNum{0}", primeryKey), trans.transNum));
-                    detailParameter.Add(new MySqlParameter(string.Format("@itemCode{0}", primeryKey), s.item.itemCode));
-                    detailParameter.Add(new MySqlParameter(string.Format("@itemDescription{0}", primeryKey), s.item.description));
-                    detailParameter.Add(new MySqlParameter(string.Format("@uomCode{0}", primeryKey), s.uom.uomCode));
-                    detailParameter.Add(new MySqlParameter(string.Format("@uomDescription{0}", primeryKey), s.uom.uomdescription));
-                    detailParameter.Add(new MySqlParameter(string.Format("@quantity{0}", primeryKey), s.quantity));
-                    detailParameter.Add(new MySqlParameter(string.Format("@cost{0}", primeryKey), s.iuom.cost));
-                    detailParameter.Add(new MySqlParameter(string.Format("@sellingPrice{0}", primeryKey), s.iuom.sellingPrice));
-                    detailParameter.Add(new MySqlParameter(string.Format("@discount{0}", primeryKey), s.discount));
-                    detailParameter.Add(new MySqlParameter(string.Format("@kanegoDiscount{0}", primeryKey), s.kanegoDiscount));
-                    detailParameter.Add(new MySqlParameter(string.Format("@Total{0}", primeryKey), s.detailTotal));
-                    detailParameter.Add(new MySqlParameter(string.Format("@lineTotal{0}", primeryKey), s.lineTotal));
-                    detailParameter.Add(new MySqlParameter(string.Format("@vat{0}", primeryKey), trans.vat));
-                    detailParameter.Add(new MySqlParameter(string.Format("@vatExempt{0}", primeryKey), trans.vatExempt));
-                    detailParameter.Add(new MySqlParameter(string.Format("@vatable{0}", primeryKey), trans.vatableAmount));
-                    detailParameter.Add(new MySqlParameter(string.Format("@dedDiscount{0}", primeryKey), trans.dedDiscount));
-                    detailParameter.Add(new MySqlParameter(string.Format("@conversion{0}", primeryKey), s.iuom.conversion));
-                    detailParameter.Add(new MySqlParameter(string.Format("@runningQty{0}", primeryKey), itemRunningQuantity));
-                    detailParameter.Add(new MySqlParameter(string.Format("@runningValue{0}", primeryKey), itemRunningValue));
-                    detailParameter.Add(new MySqlParameter(string.Format("@idUser{0}", primeryKey), idUser));
-                    detailParameter.Add(new MySqlParameter(string.Format("@srDiscount{0}", primeryKey), s.srDiscount));
+                    detailParameter.Add(new MySqlParameter(string.Format("@barcode{0}", rowIndex), s.iuom.barcode));
+                    detailParameter.Add(new MySqlParameter(string.Format("@transNum{0}", rowIndex), trans.transNum));
+                    detailParameter.Add(new MySqlParameter(string.Format("@itemCode{0}", rowIndex), s.item.itemCode));
+                    detailParameter.Add(new MySqlParameter(string.Format("@itemDescription{0}", rowIndex), s.item.description));
+                    detailParameter.Add(new MySqlParameter(string.Format("@uomCode{0}", rowIndex), s.uom.uomCode));
+                    detailParameter.Add(new MySqlParameter(string.Format("@uomDescription{0}", rowIndex), s.uom.uomdescription));
+                    detailParameter.Add(new MySqlParameter(string.Format("@quantity{0}", rowIndex), s.quantity));
+                    detailParameter.Add(new MySqlParameter(string.Format("@cost{0}", rowIndex), s.iuom.cost));
+                    detailParameter.Add(new MySqlParameter(string.Format("@sellingPrice{0}", rowIndex), s.iuom.sellingPrice));
+                    detailParameter.Add(new MySqlParameter(string.Format("@discount{0}", rowIndex), s.discount));
+                    detailParameter.Add(new MySqlParameter(string.Format("@kanegoDiscount{0}", rowIndex), s.kanegoDiscount));
+                    detailParameter.Add(new MySqlParameter(string.Format("@Total{0}", rowIndex), s.detailTotal));
+                    detailParameter.Add(new MySqlParameter(string.Format("@lineTotal{0}", rowIndex), s.lineTotal));
+                    detailParameter.Add(new MySqlParameter(string.Format("@vat{0}", rowIndex), trans.vat));
+                    detailParameter.Add(new MySqlParameter(string.Format("@vatExempt{0}", rowIndex), trans.vatExempt));
+                    detailParameter.Add(new MySqlParameter(string.Format("@vatable{0}", rowIndex), trans.vatableAmount));
+                    detailParameter.Add(new MySqlParameter(string.Format("@dedDiscount{0}", rowIndex), trans.dedDiscount));
+                    detailParameter.Add(new MySqlParameter(string.Format("@conversion{0}", rowIndex), s.iuom.conversion));
+                    detailParameter.Add(new MySqlParameter(string.Format("@runningQty{0}", rowIndex), itemRunningQuantity));
+                    detailParameter.Add(new MySqlParameter(string.Format("@runningValue{0}", rowIndex), itemRunningValue));
+                    detailParameter.Add(new MySqlParameter(string.Format("@idUser{0}", rowIndex), idUser));
+                    detailParameter.Add(new MySqlParameter(string.Format("@srDiscount{0}", rowIndex), s.srDiscount));
 
 
                     if (!trans.NoEffectOnInventory)
@@ -561,12 +561,12 @@ namespace GARVEREL.Sales.POS.Adapter
                         // quatityOperator is placed into the SQL text, not bound as a parameter.
                         // The stored runningValue is overwritten with the computed value, not
                         // incremented.
-                        itemUpdateAdapter.Append(string.Format(@"UPDATE II000 set runningQuantity = runningQuantity {0} @totalConversion{1}, runningValue=@runningValue{2} where itemCode=@itemCode{3};{4}", quatityOperator, primeryKey, primeryKey, primeryKey, Environment.NewLine));
-                        itemParameter.Add(new MySqlParameter(string.Format("@itemCode{0}", primeryKey), s.item.itemCode));
-                        itemParameter.Add(new MySqlParameter(string.Format("@totalConversion{0}", primeryKey), s.quantity * s.iuom.conversion));
-                        itemParameter.Add(new MySqlParameter(string.Format("@runningValue{0}", primeryKey), itemRunningValue));
+                        itemUpdateString.Append(string.Format(@"UPDATE II000 set runningQuantity = runningQuantity {0} @totalConversion{1}, runningValue=@runningValue{2} where itemCode=@itemCode{3};{4}", quatityOperator, rowIndex, rowIndex, rowIndex, Environment.NewLine));
+                        itemParameter.Add(new MySqlParameter(string.Format("@itemCode{0}", rowIndex), s.item.itemCode));
+                        itemParameter.Add(new MySqlParameter(string.Format("@totalConversion{0}", rowIndex), s.quantity * s.iuom.conversion));
+                        itemParameter.Add(new MySqlParameter(string.Format("@runningValue{0}", rowIndex), itemRunningValue));
                     }
-                    primeryKey++;
+                    rowIndex++;
                 }
 
                 insertDetailString.Append(string.Join(",", rowCommand));
@@ -583,7 +583,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 if (!trans.NoEffectOnInventory)
                 {
-                    dbconfig.Execute_Tsql(itemUpdateAdapter.ToString(), conn);
+                    dbconfig.Execute_Tsql(itemUpdateString.ToString(), conn);
                     dbconfig.cmd.Parameters.AddRange(itemParameter.ToArray());
 
                     // The count is the total over all the UPDATE statements, so it reaches
