@@ -42,7 +42,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 // open transaction, so they come from inside it.
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPT0", "transNum");
                 trans.TransSeries = tnum.GetSeries(dbconfig.conn, "Sales Invoice");
-                string conSeries;
+                string transCode;
                 int series;
                 string quantityOperator;
                 string accountCode;
@@ -50,7 +50,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 // getLastSeries also returns, through its out parameters, the series code, series
                 // id, quantity operator and GL account used for the rest of the save.
                 trans.reference = reference.getLastSeries(trans.transType,
-                                                       out conSeries,
+                                                       out transCode,
                                                        out series,
                                                        dbconfig.conn,
                                                        "POS",
@@ -64,7 +64,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;
 
-                insertHeaderSalesInvoice(trans, dbconfig.conn, conSeries);
+                insertHeaderSalesInvoice(trans, dbconfig.conn, transCode);
                 itemWithInsufficientStocks = insertDetailSalesInvoice(trans, dbconfig.conn, iChargeInvoice, quantityOperator);
               
                 // This check runs after the header and detail rows are written, so if the
@@ -80,7 +80,7 @@ namespace GARVEREL.Sales.POS.Adapter
 
                 // A "CD" series is a cancellation, and the cancellation is applied inside the same
                 // transaction, so a later rollback undoes it too.
-                if(conSeries == "CD")
+                if(transCode == "CD")
                 {
                     transAdapterPOS.cancelDocument(trans, dbconfig.conn, "SAPT0");
                 }
@@ -89,11 +89,11 @@ namespace GARVEREL.Sales.POS.Adapter
                 {
                     // The reference series is only advanced once stock is known to be sufficient,
                     // so a short-stock rollback leaves the number free for reuse.
-                    transAdapter.updateSeries(dbconfig.conn, conSeries, series, "POS");
+                    transAdapter.updateSeries(dbconfig.conn, transCode, series, "POS");
 
                     // A normal sale adds the total to the loan balance, and only the first
                     // transaction on the loan sets its start and maturity dates.
-                    if (conSeries != "CD")
+                    if (transCode != "CD")
                     {
                         transAdapter.updateAplposBalance(dbconfig.conn, trans.customer.member.lrReference, trans.total);
                         if (transAdapter.checkIfFirstTransaction(dbconfig.conn, trans.customer.member.lrReference))
