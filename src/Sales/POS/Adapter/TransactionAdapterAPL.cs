@@ -217,25 +217,25 @@ namespace GARVEREL.Sales.POS.Adapter
         private string insertDetailSalesInvoice(AgriProductionLoan trans, MySqlConnection conn, List<AgriProductionLoan> iIssuance, string quatityOperator)
         {
             string itemWithInsufficientStocks = null;
-            foreach (AgriProductionLoan fee in iIssuance)
+            foreach (AgriProductionLoan line in iIssuance)
             {
-                if(checkItemIfExist(conn, fee.iuom.barcode, trans.transNum) == false)
+                if(checkItemIfExist(conn, line.iuom.barcode, trans.transNum) == false)
                 {
                     // The same @quantity value feeds both runningQuantity and quantity, so a new
                     // line starts with its running quantity equal to what was sold.
                     dbconfig.Execute_Tsql("INSERT INTO sapt1 (runningQuantity,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,cost,sellingPrice,feedsdiscount,Total,conversion,idUser) VALUES (@quantity,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@cost,@sellingPrice,@discount,@Total,@conversion,@idUser)", dbconfig.conn);
-                    dbconfig.cmd.Parameters.AddWithValue("@barcode", fee.iuom.barcode);
+                    dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                    dbconfig.cmd.Parameters.AddWithValue("@itemCode", fee.item.itemCode);
-                    dbconfig.cmd.Parameters.AddWithValue("@itemDescription", fee.item.description);
-                    dbconfig.cmd.Parameters.AddWithValue("@uomCode", fee.uom.uomCode);
-                    dbconfig.cmd.Parameters.AddWithValue("@uomDescription", fee.uom.uomdescription);
-                    dbconfig.cmd.Parameters.AddWithValue("@quantity", fee.quantity);
-                    dbconfig.cmd.Parameters.AddWithValue("@cost", fee.iuom.cost);
-                    dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", fee.iuom.sellingPrice);
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", fee.discount);
-                    dbconfig.cmd.Parameters.AddWithValue("@Total", fee.detailTotal);
-                    dbconfig.cmd.Parameters.AddWithValue("@conversion", fee.iuom.conversion);
+                    dbconfig.cmd.Parameters.AddWithValue("@itemCode", line.item.itemCode);
+                    dbconfig.cmd.Parameters.AddWithValue("@itemDescription", line.item.description);
+                    dbconfig.cmd.Parameters.AddWithValue("@uomCode", line.uom.uomCode);
+                    dbconfig.cmd.Parameters.AddWithValue("@uomDescription", line.uom.uomdescription);
+                    dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
+                    dbconfig.cmd.Parameters.AddWithValue("@cost", line.iuom.cost);
+                    dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", line.iuom.sellingPrice);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", line.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
+                    dbconfig.cmd.Parameters.AddWithValue("@conversion", line.iuom.conversion);
                     dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                     dbconfig.cmd.ExecuteNonQuery();
                 }
@@ -245,11 +245,11 @@ namespace GARVEREL.Sales.POS.Adapter
                     // repeated scans of one item add to quantity, running quantity, discount and
                     // total instead of creating a second row.
                     dbconfig.Execute_Tsql("UPDATE sapt1  set Total=Total + @Total,runningQuantity=runningQuantity+@quantity, quantity=quantity+@quantity, feedsdiscount=feedsdiscount + @discount where transNum=@transNum and barcode=@barcode;", dbconfig.conn);
-                    dbconfig.cmd.Parameters.AddWithValue("@barcode", fee.iuom.barcode);
+                    dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                    dbconfig.cmd.Parameters.AddWithValue("@quantity", fee.quantity);
-                    dbconfig.cmd.Parameters.AddWithValue("@discount", fee.discount);
-                    dbconfig.cmd.Parameters.AddWithValue("@Total", fee.detailTotal);
+                    dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
+                    dbconfig.cmd.Parameters.AddWithValue("@discount", line.discount);
+                    dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
                     dbconfig.cmd.ExecuteNonQuery();
                 }
                 // Stock is deducted only when the series defines a quantity operator other than
@@ -260,7 +260,7 @@ namespace GARVEREL.Sales.POS.Adapter
                 {
                         // Stock moves in base units: conversion times quantity, so 3 units of a
                         // UOM with conversion 12 move 36.
-                        itemWithInsufficientStocks = transAdapter.updateRunningQuantity(dbconfig.conn, fee.item.description, fee.item.itemCode, quatityOperator, fee.iuom.conversion * fee.quantity, fee.item.runningValue);
+                        itemWithInsufficientStocks = transAdapter.updateRunningQuantity(dbconfig.conn, line.item.description, line.item.itemCode, quatityOperator, line.iuom.conversion * line.quantity, line.item.runningValue);
                 }
             }
             return itemWithInsufficientStocks;
