@@ -140,14 +140,14 @@ namespace GARVEREL.Sales.POS.Adapter
 
         private void insertDetailPayment(int transNum, MySqlConnection conn, List <PaymentMode> iPayment)
         {
-            foreach (PaymentMode iPayments in iPayment)
+            foreach (PaymentMode payment in iPayment)
             {
                 this.dbconfig.Execute_Tsql("INSERT INTO ftp00 (transNum,paymentName,amount,checkNumber,bankName,idUser)" + " VALUES (@transNum,@paymentName,@amount,@checkNumber,@bankName,@idUser)", dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", transNum);
-                dbconfig.cmd.Parameters.AddWithValue("@paymentName", iPayments.paymentCode);
-                dbconfig.cmd.Parameters.AddWithValue("@amount", iPayments.amount);
-                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", iPayments.checkNumber);
-                dbconfig.cmd.Parameters.AddWithValue("@bankName", iPayments.bankCode);
+                dbconfig.cmd.Parameters.AddWithValue("@paymentName", payment.paymentCode);
+                dbconfig.cmd.Parameters.AddWithValue("@amount", payment.amount);
+                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", payment.checkNumber);
+                dbconfig.cmd.Parameters.AddWithValue("@bankName", payment.bankCode);
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbconfig.cmd.ExecuteNonQuery();
             }
