@@ -133,14 +133,14 @@ namespace GARVEREL.Sales.POS.Adapter
         /// </summary>
         private void insertDetailPayment(int transNum, MySqlConnection conn, List<PaymentMode> iPayment)
         {
-            foreach (var item in iPayment)
+            foreach (var payment in iPayment)
             {
                 dbconfig.Execute_Tsql("INSERT INTO ftp00 (transNum,paymentName,amount,checkNumber,bankName,idUser) VALUES (@transNum,@paymentName,@amount,@checkNumber,@bankName,@idUser)", dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", transNum);
-                dbconfig.cmd.Parameters.AddWithValue("@paymentName", item.paymentCode);
-                dbconfig.cmd.Parameters.AddWithValue("@amount", item.amount);
-                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", item.checkNumber);
-                dbconfig.cmd.Parameters.AddWithValue("@bankName", item.bankCode);
+                dbconfig.cmd.Parameters.AddWithValue("@paymentName", payment.paymentCode);
+                dbconfig.cmd.Parameters.AddWithValue("@amount", payment.amount);
+                dbconfig.cmd.Parameters.AddWithValue("@checkNumber", payment.checkNumber);
+                dbconfig.cmd.Parameters.AddWithValue("@bankName", payment.bankCode);
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbconfig.cmd.ExecuteNonQuery();
             }
