@@ -267,17 +267,17 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         {
             // On any failure or no match an empty slip with its nested objects set is returned, so
             // callers can read fields without null checks.
-            MortalitySlip ps = null;
-            ps = new MortalitySlip();
-            ps.segment = new Segment();
-            ps.bsegment = new BusinessSegments();
-            ps.branch = new Branch();
-            ps.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
-            ps.uom = new UnitOfMeasure();
-            ps.customer = new Customers();
-            ps.customer.member = new Member();
-            ps.customer.member.PersonName = new Name();
-            ps.customer.member.PersonAddress = new Address();
+            MortalitySlip mortalitySlip = null;
+            mortalitySlip = new MortalitySlip();
+            mortalitySlip.segment = new Segment();
+            mortalitySlip.bsegment = new BusinessSegments();
+            mortalitySlip.branch = new Branch();
+            mortalitySlip.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
+            mortalitySlip.uom = new UnitOfMeasure();
+            mortalitySlip.customer = new Customers();
+            mortalitySlip.customer.member = new Member();
+            mortalitySlip.customer.member.PersonName = new Name();
+            mortalitySlip.customer.member.PersonAddress = new Address();
 
             dbconfig = new DatabaseConfiguration();
 
@@ -312,35 +312,35 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
                 foreach (DataRow row in table.Rows)
                 {
-                    ps.transNum = int.Parse(row["transNum"].ToString());
-                    ps.reference = row["reference"].ToString();
-                    ps.transType = row["description"].ToString();
-                    ps.paiwi.batch = row["lrBatch"].ToString();
-                    ps.paiwi.type = row["lrType"].ToString();
-                    ps.numberOfHeads = decimal.Parse(row["heads"].ToString());
-                    ps.weight = decimal.Parse(row["weight"].ToString());
-                    ps.uom.uomCode = row["uomCode"].ToString();
-                    ps.terms = row["terms"].ToString();
-                    ps.cost = decimal.Parse(row["cost"].ToString());
-                    ps.total = decimal.Parse(row["total"].ToString());
-                    ps.commission = decimal.Parse(row["commission"].ToString());
-                    ps.pigletSource = row["pigletSource"].ToString();
-                    ps.grossWeight = decimal.Parse(row["grossWeight"].ToString());
+                    mortalitySlip.transNum = int.Parse(row["transNum"].ToString());
+                    mortalitySlip.reference = row["reference"].ToString();
+                    mortalitySlip.transType = row["description"].ToString();
+                    mortalitySlip.paiwi.batch = row["lrBatch"].ToString();
+                    mortalitySlip.paiwi.type = row["lrType"].ToString();
+                    mortalitySlip.numberOfHeads = decimal.Parse(row["heads"].ToString());
+                    mortalitySlip.weight = decimal.Parse(row["weight"].ToString());
+                    mortalitySlip.uom.uomCode = row["uomCode"].ToString();
+                    mortalitySlip.terms = row["terms"].ToString();
+                    mortalitySlip.cost = decimal.Parse(row["cost"].ToString());
+                    mortalitySlip.total = decimal.Parse(row["total"].ToString());
+                    mortalitySlip.commission = decimal.Parse(row["commission"].ToString());
+                    mortalitySlip.pigletSource = row["pigletSource"].ToString();
+                    mortalitySlip.grossWeight = decimal.Parse(row["grossWeight"].ToString());
                     // Segment, business segment and branch codes are filled from the pigletSource
                     // column.
-                    ps.segment.segmentCode = row["pigletSource"].ToString();
-                    ps.bsegment.bussinessSegmentCode = row["pigletSource"].ToString();
-                    ps.branch.branchCode = row["pigletSource"].ToString();
-                    ps.customer.member.MemberId = row["memberId"].ToString();
-                    ps.customer.member.PersonName.FirstName = row["memberName"].ToString();
-                    ps.transDate = DateTime.Parse(row["transDate"].ToString());
-                    ps.remarks = row["remarks"].ToString();
-                    ps.paiwi.Age = row["age"].ToString();
+                    mortalitySlip.segment.segmentCode = row["pigletSource"].ToString();
+                    mortalitySlip.bsegment.bussinessSegmentCode = row["pigletSource"].ToString();
+                    mortalitySlip.branch.branchCode = row["pigletSource"].ToString();
+                    mortalitySlip.customer.member.MemberId = row["memberId"].ToString();
+                    mortalitySlip.customer.member.PersonName.FirstName = row["memberName"].ToString();
+                    mortalitySlip.transDate = DateTime.Parse(row["transDate"].ToString());
+                    mortalitySlip.remarks = row["remarks"].ToString();
+                    mortalitySlip.paiwi.Age = row["age"].ToString();
                     // A null pigletSlipDate makes Convert.ToDateTime give DateTime.MinValue rather
                     // than failing.
-                    ps.paiwi.PigletSlipDate = Convert.ToDateTime(row["pigletSlipDate"]).ToString("yyyy-MM-dd");
-                    ps.remarks = row["remarks"].ToString();
-                    ps.paiwi.CauseOfMortality = row["causeofmortality"].ToString();
+                    mortalitySlip.paiwi.PigletSlipDate = Convert.ToDateTime(row["pigletSlipDate"]).ToString("yyyy-MM-dd");
+                    mortalitySlip.remarks = row["remarks"].ToString();
+                    mortalitySlip.paiwi.CauseOfMortality = row["causeofmortality"].ToString();
 
 
                 }
@@ -355,7 +355,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.Close_Connection(dbconfig.conn);
             }
 
-            return ps;
+            return mortalitySlip;
         }
 
         /// <summary>

@@ -243,17 +243,17 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// </summary>
         public PigletSlip getPS(string transNum, string orderBy, string operand)
         {
-            PigletSlip reservation = new PigletSlip();
-            reservation = new PigletSlip();
-            reservation.segment = new Systems.Setup.Class.Segment();
-            reservation.bsegment = new Systems.Setup.Class.BusinessSegments();
-            reservation.branch = new Systems.Setup.Class.Branch();
-            reservation.paiwi = new Paiwi.Class.Paiwi();
-            reservation.uom = new UnitOfMeasure();
-            reservation.customer = new Customer.Class.Customers();
-            reservation.customer.member = new Customer.Class.Member();
-            reservation.customer.member.PersonName = new General_Information.Class.Name();
-            reservation.customer.member.PersonAddress = new General_Information.Class.Address();
+            PigletSlip pigletSlip = new PigletSlip();
+            pigletSlip = new PigletSlip();
+            pigletSlip.segment = new Systems.Setup.Class.Segment();
+            pigletSlip.bsegment = new Systems.Setup.Class.BusinessSegments();
+            pigletSlip.branch = new Systems.Setup.Class.Branch();
+            pigletSlip.paiwi = new Paiwi.Class.Paiwi();
+            pigletSlip.uom = new UnitOfMeasure();
+            pigletSlip.customer = new Customer.Class.Customers();
+            pigletSlip.customer.member = new Customer.Class.Member();
+            pigletSlip.customer.member.PersonName = new General_Information.Class.Name();
+            pigletSlip.customer.member.PersonAddress = new General_Information.Class.Address();
             dbconfig = new DatabaseConfiguration();
 
             try
@@ -282,45 +282,45 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // The queries are limited to one row, so the loop fills the slip at most once.
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    reservation.transNum = int.Parse(row["transNum"].ToString());
-                    reservation.reference = row["reference"].ToString();
-                    reservation.transType = row["description"].ToString();
-                    reservation.paiwi.batch = row["lrBatch"].ToString();
-                    reservation.paiwi.type = row["lrType"].ToString();
-                    reservation.numberOfHeads = decimal.Parse(row["heads"].ToString());
-                    reservation.age = decimal.Parse(row["age"].ToString());
-                    reservation.weight = decimal.Parse(row["weight"].ToString());
-                    reservation.uom.uomCode = row["uomCode"].ToString();
-                    reservation.terms = row["terms"].ToString();
-                    reservation.cost = decimal.Parse(row["cost"].ToString());
-                    reservation.total = decimal.Parse(row["total"].ToString());
-                    reservation.commission = decimal.Parse(row["commission"].ToString());
-                    reservation.pigletSource = row["pigletSource"].ToString();
-                    reservation.grossWeight = decimal.Parse(row["grossWeight"].ToString());
+                    pigletSlip.transNum = int.Parse(row["transNum"].ToString());
+                    pigletSlip.reference = row["reference"].ToString();
+                    pigletSlip.transType = row["description"].ToString();
+                    pigletSlip.paiwi.batch = row["lrBatch"].ToString();
+                    pigletSlip.paiwi.type = row["lrType"].ToString();
+                    pigletSlip.numberOfHeads = decimal.Parse(row["heads"].ToString());
+                    pigletSlip.age = decimal.Parse(row["age"].ToString());
+                    pigletSlip.weight = decimal.Parse(row["weight"].ToString());
+                    pigletSlip.uom.uomCode = row["uomCode"].ToString();
+                    pigletSlip.terms = row["terms"].ToString();
+                    pigletSlip.cost = decimal.Parse(row["cost"].ToString());
+                    pigletSlip.total = decimal.Parse(row["total"].ToString());
+                    pigletSlip.commission = decimal.Parse(row["commission"].ToString());
+                    pigletSlip.pigletSource = row["pigletSource"].ToString();
+                    pigletSlip.grossWeight = decimal.Parse(row["grossWeight"].ToString());
                     // Segment, business segment and branch codes are all filled from pigletSource
                     // here, not from their own columns.
-                    reservation.segment.segmentCode = row["pigletSource"].ToString();
-                    reservation.bsegment.bussinessSegmentCode = row["pigletSource"].ToString();
-                    reservation.branch.branchCode = row["pigletSource"].ToString();
-                    reservation.customer.member.MemberId = row["memberId"].ToString();
-                    reservation.customer.member.PersonName.FirstName = row["memberName"].ToString();
-                    reservation.transDate = DateTime.Parse(row["transDate"].ToString());
-                    reservation.remarks = row["remarks"].ToString();
+                    pigletSlip.segment.segmentCode = row["pigletSource"].ToString();
+                    pigletSlip.bsegment.bussinessSegmentCode = row["pigletSource"].ToString();
+                    pigletSlip.branch.branchCode = row["pigletSource"].ToString();
+                    pigletSlip.customer.member.MemberId = row["memberId"].ToString();
+                    pigletSlip.customer.member.PersonName.FirstName = row["memberName"].ToString();
+                    pigletSlip.transDate = DateTime.Parse(row["transDate"].ToString());
+                    pigletSlip.remarks = row["remarks"].ToString();
                     // These four columns can be NULL and read as 0; the other numeric columns must
                     // hold a value or decimal.Parse throws.
-                    reservation.Trucking = row["trucking"] == DBNull.Value ? 0 : Convert.ToDecimal(row["trucking"]);
-                    reservation.Meal = row["mealallowance"] == DBNull.Value ? 0 : Convert.ToDecimal(row["mealallowance"]);
-                    reservation.OtherCost = row["othercost"] == DBNull.Value ? 0 : Convert.ToDecimal(row["othercost"]);
-                    reservation.PigletAmount = row["pigletamount"] == DBNull.Value ? 0 : Convert.ToDecimal(row["pigletamount"]);
+                    pigletSlip.Trucking = row["trucking"] == DBNull.Value ? 0 : Convert.ToDecimal(row["trucking"]);
+                    pigletSlip.Meal = row["mealallowance"] == DBNull.Value ? 0 : Convert.ToDecimal(row["mealallowance"]);
+                    pigletSlip.OtherCost = row["othercost"] == DBNull.Value ? 0 : Convert.ToDecimal(row["othercost"]);
+                    pigletSlip.PigletAmount = row["pigletamount"] == DBNull.Value ? 0 : Convert.ToDecimal(row["pigletamount"]);
 
                 }
                 reader.Close();
 
-                return reservation;
+                return pigletSlip;
             }
             catch (Exception)
             {
-                return reservation;
+                return pigletSlip;
             }
             finally
             {

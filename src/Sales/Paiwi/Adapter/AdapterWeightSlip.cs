@@ -454,17 +454,17 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
 		 /// and empty child objects is returned.
 		 /// </summary>
 		 public GARVEREL.Sales.Paiwi.Transaction.WeightSlip getWS(string transNum, string orderBy, string operand) {
-            GARVEREL.Sales.Paiwi.Transaction.WeightSlip get = null;
-            get = new GARVEREL.Sales.Paiwi.Transaction.WeightSlip();
-            get.segment = new GARVEREL.Systems.Setup.Class.Segment();
-            get.bsegment = new GARVEREL.Systems.Setup.Class.BusinessSegments();
-            get.branch = new GARVEREL.Systems.Setup.Class.Branch();
-            get.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
-            get.uom = new GARVEREL.Inventory.Class.UnitOfMeasure();
-            get.customer = new GARVEREL.Customer.Class.Customers();
-            get.customer.member = new GARVEREL.Customer.Class.Member();
-            get.customer.member.PersonName = new GARVEREL.General_Information.Class.Name();
-            get.customer.member.PersonAddress = new GARVEREL.General_Information.Class.Address();
+            GARVEREL.Sales.Paiwi.Transaction.WeightSlip weightSlip = null;
+            weightSlip = new GARVEREL.Sales.Paiwi.Transaction.WeightSlip();
+            weightSlip.segment = new GARVEREL.Systems.Setup.Class.Segment();
+            weightSlip.bsegment = new GARVEREL.Systems.Setup.Class.BusinessSegments();
+            weightSlip.branch = new GARVEREL.Systems.Setup.Class.Branch();
+            weightSlip.paiwi = new GARVEREL.Sales.Paiwi.Class.Paiwi();
+            weightSlip.uom = new GARVEREL.Inventory.Class.UnitOfMeasure();
+            weightSlip.customer = new GARVEREL.Customer.Class.Customers();
+            weightSlip.customer.member = new GARVEREL.Customer.Class.Member();
+            weightSlip.customer.member.PersonName = new GARVEREL.General_Information.Class.Name();
+            weightSlip.customer.member.PersonAddress = new GARVEREL.General_Information.Class.Address();
 
             dbconfig = new GARVEREL.Database.DatabaseConfiguration();
             try {
@@ -493,46 +493,46 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 dataTable.Load(MYSQLDataReader);
 
                 foreach (System.Data.DataRow row in dataTable.Rows) {
-                    get.transNum = int.Parse(row["transNum"].ToString());
-                    get.reference = row["reference"].ToString();
-                    get.transCode = row["transType"].ToString();
-                    get.transType = row["description"].ToString();
-                    get.paiwi.batch = row["lrBatch"].ToString();
-                    get.paiwi.type = row["lrType"].ToString();
-                    get.numberOfHeads = decimal.Parse(row["heads"].ToString());
-                    get.weekNumber = row["weekNumber"].ToString();
-                    get.weight = decimal.Parse(row["weight"].ToString());
-                    get.uom.uomCode = row["uomCode"].ToString();
-                    get.terms = row["terms"].ToString();
-                    get.cost = decimal.Parse(row["cost"].ToString());
-                    get.sellingPenFee = decimal.Parse(row["sellingPenFee"].ToString());
-                    get.total = decimal.Parse(row["total"].ToString());
-                    get.commission = decimal.Parse(row["commission"].ToString());
-                    get.pigletSource = row["pigletSource"].ToString();
-                    get.grossWeight = decimal.Parse(row["grossWeight"].ToString());
+                    weightSlip.transNum = int.Parse(row["transNum"].ToString());
+                    weightSlip.reference = row["reference"].ToString();
+                    weightSlip.transCode = row["transType"].ToString();
+                    weightSlip.transType = row["description"].ToString();
+                    weightSlip.paiwi.batch = row["lrBatch"].ToString();
+                    weightSlip.paiwi.type = row["lrType"].ToString();
+                    weightSlip.numberOfHeads = decimal.Parse(row["heads"].ToString());
+                    weightSlip.weekNumber = row["weekNumber"].ToString();
+                    weightSlip.weight = decimal.Parse(row["weight"].ToString());
+                    weightSlip.uom.uomCode = row["uomCode"].ToString();
+                    weightSlip.terms = row["terms"].ToString();
+                    weightSlip.cost = decimal.Parse(row["cost"].ToString());
+                    weightSlip.sellingPenFee = decimal.Parse(row["sellingPenFee"].ToString());
+                    weightSlip.total = decimal.Parse(row["total"].ToString());
+                    weightSlip.commission = decimal.Parse(row["commission"].ToString());
+                    weightSlip.pigletSource = row["pigletSource"].ToString();
+                    weightSlip.grossWeight = decimal.Parse(row["grossWeight"].ToString());
                     // Cancelled slips read as 'Cancelled' whatever their stored status is, through
                     // the if() in the query.
-                    get.status = row["status"].ToString();
-                    get.wsReference = row["wsReference"].ToString();
+                    weightSlip.status = row["status"].ToString();
+                    weightSlip.wsReference = row["wsReference"].ToString();
                     // Segment, business segment and branch codes are filled from their own
                     // columns.
-                    get.segment.segmentCode = row["segmentCode"].ToString();
-                    get.bsegment.bussinessSegmentCode = row["businessSegment"].ToString();
-                    get.branch.branchCode = row["branchCode"].ToString();
-                    get.customer.member.MemberId = row["memberId"].ToString();
-                    get.customer.member.PersonName.FirstName = row["memberName"].ToString();
-                    get.customer.HaulerID = row["haulerid"].ToString();
-                    get.customer.HaulerName = row["haulername"].ToString();
-                    get.InsideTISISI = Convert.ToBoolean(row["insidetisisi"]);
-                    get.NetSales = Convert.ToDecimal(row["NetSales"]);
-                    get.Discount = Convert.ToDecimal(row["Discount"]);
-                    get.DevelopmentFund =Convert.ToDecimal(row["developmentfund"]);
-                    get.transDate = DateTime.Parse(row["transDate"].ToString());
-                    get.remarks = row["remarks"].ToString();
-                    get.customer.CustomerName = row["customername"].ToString();
-                    get.OtherCharges = Convert.ToDecimal(row["othercharges"]);
-                    get.edited = Convert.ToBoolean(row["edited"]);
-                    get.IsBulk = Convert.ToBoolean(row["isbulk"]);
+                    weightSlip.segment.segmentCode = row["segmentCode"].ToString();
+                    weightSlip.bsegment.bussinessSegmentCode = row["businessSegment"].ToString();
+                    weightSlip.branch.branchCode = row["branchCode"].ToString();
+                    weightSlip.customer.member.MemberId = row["memberId"].ToString();
+                    weightSlip.customer.member.PersonName.FirstName = row["memberName"].ToString();
+                    weightSlip.customer.HaulerID = row["haulerid"].ToString();
+                    weightSlip.customer.HaulerName = row["haulername"].ToString();
+                    weightSlip.InsideTISISI = Convert.ToBoolean(row["insidetisisi"]);
+                    weightSlip.NetSales = Convert.ToDecimal(row["NetSales"]);
+                    weightSlip.Discount = Convert.ToDecimal(row["Discount"]);
+                    weightSlip.DevelopmentFund =Convert.ToDecimal(row["developmentfund"]);
+                    weightSlip.transDate = DateTime.Parse(row["transDate"].ToString());
+                    weightSlip.remarks = row["remarks"].ToString();
+                    weightSlip.customer.CustomerName = row["customername"].ToString();
+                    weightSlip.OtherCharges = Convert.ToDecimal(row["othercharges"]);
+                    weightSlip.edited = Convert.ToBoolean(row["edited"]);
+                    weightSlip.IsBulk = Convert.ToBoolean(row["isbulk"]);
                 }
                 MYSQLDataReader.Close();
             } catch {
@@ -540,7 +540,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
             } finally {
                 this.dbconfig.Close_Connection(dbconfig.conn);
             }
-            return get;
+            return weightSlip;
         }
         /// <summary>
         /// Heads a member still holds for a batch and type: PS heads minus MS heads minus WS heads.
