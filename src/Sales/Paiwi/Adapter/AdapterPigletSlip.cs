@@ -65,11 +65,11 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 seriesnum = int.Parse(seriesnum.ToString());
                 newref = newref.ToString();
             
-                string errorv = null;
+                string headError = null;
                 // Heads are adjusted before the header is written, and a non-empty error text
                 // rolls back everything, so no slip is saved without its head change.
-                errorv = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.numberOfHeads, "+");
-                if (string.IsNullOrWhiteSpace(errorv))
+                headError = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.numberOfHeads, "+");
+                if (string.IsNullOrWhiteSpace(headError))
                 {
                     // The series code, not trans.transType, is what gets stored in transType, and
                     // getPS joins on that value.
@@ -84,7 +84,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 }
                 else
                 {
-                    errMesg = errorv;
+                    errMesg = headError;
                     dbconfig.Rollback_transaction(dbconfig.conn);
                     errorMessage = errMesg;
                     transNum = 0;
@@ -164,9 +164,9 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
             try
             {
-                string errorv = null;
-                errorv = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "+");
-                if (string.IsNullOrWhiteSpace(errorv))
+                string headError = null;
+                headError = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "+");
+                if (string.IsNullOrWhiteSpace(headError))
                 {
                     // Only runs when the head change reports no error; otherwise the transaction
                     // is rolled back and the row stays as it was.
@@ -178,7 +178,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 }
                 else
                 {
-                    errMesg = errorv;
+                    errMesg = headError;
                     dbconfig.Rollback_transaction(dbconfig.conn);
                     errorMessage = errMesg;
                     transNum = 0;

@@ -217,12 +217,12 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
 				// by insertHeaderWeightSlip.
 				trans.coa.accountCode = accountcode;
 				trans.coa.accountName = accountname;
-                string h = null;
+                string headError = null;
                 // The quantity is reduced before the insert. A non-empty return value is a refusal
                 // message, and it stops the save before any row is written.
-                h = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.numberOfHeads, "-");
+                headError = paiwi.updateHeadQuantity(dbconfig.conn, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.numberOfHeads, "-");
 
-                if (string.IsNullOrWhiteSpace(h)) {
+                if (string.IsNullOrWhiteSpace(headError)) {
                     // series is passed as transCode, so the slip's transType column holds the
                     // series value returned by getLastSeries, not trans.transType.
                     insertHeaderWeightSlip(trans, dbconfig.conn, series);
@@ -240,7 +240,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                     errorMessage = errMsg;
                     return true;
                 } else {
-                    errMsg = h;
+                    errMsg = headError;
                     dbconfig.Rollback_transaction(dbconfig.conn);
                     errorMessage = errMsg;
                     transNum = 0;
@@ -368,12 +368,12 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
             dbconfig.Begin_transaction(dbconfig.conn);
             try
             {
-                string h = null;
+                string headError = null;
                 // The change in heads is given back with "+". For example, old 10 and new 7 return
                 // 3 heads. If the count rises, say old 7 and new 10, the amount is -3, so 3 more
                 // heads are taken.
-                h = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "-");
-                if (string.IsNullOrWhiteSpace(h))
+                headError = paiwi.updateHeadQuantityOnEdit(dbconfig.conn, trans.transNum, trans.paiwi.batch, trans.paiwi.type, trans.customer.member.MemberId, trans.oldnumberofheads, trans.numberOfHeads, "-");
+                if (string.IsNullOrWhiteSpace(headError))
                 {
                     updateHeaderWeightSlip(trans, dbconfig.conn);
                     // trans.transCode is the slip's stored transType, which getWS reads back into
@@ -387,7 +387,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 }
                 else
                 {
-                    errMsg = h;
+                    errMsg = headError;
                     dbconfig.Rollback_transaction(dbconfig.conn);
                     errorMessage = errMsg;
                     transNum = 0;
@@ -471,22 +471,22 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 // Only "asc" or "desc" ever reach the SQL text, since orderBy is never spliced in
                 // directly.
                 string sortOrder = string.Equals((orderBy ?? string.Empty).Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
-                string getWs = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi' and b.description='Weight Slip'   order by transNum " + sortOrder + " limit 1");
+                string query = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi' and b.description='Weight Slip'   order by transNum " + sortOrder + " limit 1");
                 // The operand is put into the SQL only after matching exactly ">" or "<". transNum
                 // is parsed as int first, so non-numeric input throws FormatException instead of
                 // reaching the SQL.
                 if (transNum != "" && operand == ">") {
-                    getWs = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType where a.transNum {0} {1} and b.description='Weight Slip' and b.module = 'Paiwi' order by a.transNum asc limit 1", operand, int.Parse(transNum));
+                    query = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType where a.transNum {0} {1} and b.description='Weight Slip' and b.module = 'Paiwi' order by a.transNum asc limit 1", operand, int.Parse(transNum));
                 } else if (transNum != "" && transNum != "1" && operand == "<") {
                     // "<" sorts descending with limit 1 to get the nearest earlier slip.
-                    getWs = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.description='Weight Slip' and b.module = 'Paiwi' order by a.transNum desc limit 1", operand, int.Parse(transNum));
+                    query = string.Format("SELECT b.description,a.transNum, a.transDate, a.transType, a.reference, a.memberId, a.memberName, a.lrBatch, a.lrType, a.heads, a.age, a.weight, a.uomCode, a.terms, a.cost, a.total, a.commission, a.pigletSource, a.grossWeight, a.segmentCode, a.businessSegment, a.branchCode, a.remarks, a.systemDate, a.idUser, a.weekNumber, if(a.cancelled = 0,a.status,'Cancelled') as status, a.editedBy, a.wsReference, a.sellingPenFee, a.cancelled, a.InsideTisisi, a.NetSales, a.Discount, a.haulerid, a.haulername, a.developmentfund, a.customername, a.othercharges, a.edited, a.isbulk FROM sapp0 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.description='Weight Slip' and b.module = 'Paiwi' order by a.transNum desc limit 1", operand, int.Parse(transNum));
                 }
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 // A transaction is begun here only to open the connection for this read. Nothing
                 // is committed, and closing the connection ends it.
                 dbconfig.Begin_transaction(dbconfig.conn);
-                dbconfig.Execute_Tsql(getWs, dbconfig.conn);
+                dbconfig.Execute_Tsql(query, dbconfig.conn);
 
                 MySql.Data.MySqlClient.MySqlDataReader MYSQLDataReader = dbconfig.cmd.ExecuteReader();
                 System.Data.DataTable dataTable = new System.Data.DataTable();
