@@ -52,10 +52,6 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // as the slip's transType and series is written back after the insert.
                 trans.reference = reference.getLastSeries(trans.transType, out code, out series, dbconfig.conn, "Paiwi", out ti, 10);
 
-                code = code.ToString();
-                series = int.Parse(series.ToString());
-                ti = ti.ToString();
-
                 string result = null;
 
                 // Lowers the head count by the dead heads first, so an overdrawn count stops the

@@ -61,9 +61,6 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // The series and number read here are what updateSeries writes back after the
                 // insert; both must come from this same call.
                 trans.reference = reference.getLastSeries(trans.transType, out series, out seriesnum, dbconfig.conn, "Paiwi", out newref, 10);
-                series = series.ToString();
-                seriesnum = int.Parse(seriesnum.ToString());
-                newref = newref.ToString();
             
                 string headError = null;
                 // Heads are adjusted before the header is written, and a non-empty error text

@@ -209,9 +209,6 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
 				string accountcode, accountname;
 
                 trans.reference = reference.getLastSeries(trans.transType, out series, out lastNum, dbconfig.conn, "Paiwi", out prefix ,10 ,out accountcode , out accountname);
-                series = series.ToString();
-                lastNum = int.Parse(lastNum.ToString());
-                prefix = prefix.ToString();
 
 				// The account code and name come from the series lookup and are stored on the slip
 				// by insertHeaderWeightSlip.

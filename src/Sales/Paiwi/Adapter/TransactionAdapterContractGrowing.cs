@@ -76,9 +76,6 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 // leave it untouched ("0"). It is passed on to insertDetailSalesInvoice.
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out number, dbconfig.conn, module, out operand, 10, out  acctCode, out acctName);
 
-                transCode = transCode.ToString();
-                number = Int32.Parse(number.ToString());
-                operand = operand.ToString();
                 trans.coa.accountCode = acctCode;
                 trans.coa.accountName = acctName;
 

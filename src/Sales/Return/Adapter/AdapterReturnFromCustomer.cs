@@ -50,8 +50,6 @@ namespace GARVEREL.Sales.Return.Adapter
                 trans.reference = reference.getLastSeries(trans.transType, out refSeries, out refNum, dbconfig.conn, "Return", out sSeries, 10);
 
                 refSeries = trans.reference.Substring(0, 2);
-                refNum = int.Parse(refNum.ToString());
-                sSeries = sSeries.ToString();
 
                 transAdapter.getReferenceStatus(dbconfig.conn, trans.crossReference);
                

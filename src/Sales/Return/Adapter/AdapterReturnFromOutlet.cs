@@ -44,7 +44,6 @@ namespace GARVEREL.Sales.Return.Adapter
                 // The first two characters of the new reference become the transaction code. That
                 // code picks the charge branch below and is saved as the header's transType.
                 iTransCode = trans.reference.Substring(0, 2); //PREFIX
-                iMinNo = int.Parse(iMinNo.ToString());
                 // The series prefix is passed to insertDetail as its quantity operator. "-" or "+"
                 // sets which way stock and the sale's figures move, and "0" skips the stock
                 // update. A "CD" reference always forces "-".
