@@ -47,10 +47,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
                 String code;
                 int series;
-                String ti;
-                // Also returns the type code, series and ti through out parameters; code is stored
+                String quantityOperator;
+                // Also returns the type code, series and quantity operator through out parameters; code is stored
                 // as the slip's transType and series is written back after the insert.
-                trans.reference = reference.getLastSeries(trans.transType, out code, out series, dbconfig.conn, "Paiwi", out ti, 10);
+                trans.reference = reference.getLastSeries(trans.transType, out code, out series, dbconfig.conn, "Paiwi", out quantityOperator, 10);
 
                 string result = null;
 

@@ -57,10 +57,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPP0", "transNum");
                 string series;
                 int seriesnum;
-                string newref;
+                string quantityOperator;
                 // The series and number read here are what updateSeries writes back after the
                 // insert; both must come from this same call.
-                trans.reference = reference.getLastSeries(trans.transType, out series, out seriesnum, dbconfig.conn, "Paiwi", out newref, 10);
+                trans.reference = reference.getLastSeries(trans.transType, out series, out seriesnum, dbconfig.conn, "Paiwi", out quantityOperator, 10);
             
                 string headError = null;
                 // Heads are adjusted before the header is written, and a non-empty error text

@@ -204,11 +204,11 @@ namespace GARVEREL.Sales.Paiwi.Adapter {
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPP0", "transNum");
                 string series;
                 int lastNum;
-                string prefix;
+                string quantityOperator;
 
 				string accountcode, accountname;
 
-                trans.reference = reference.getLastSeries(trans.transType, out series, out lastNum, dbconfig.conn, "Paiwi", out prefix ,10 ,out accountcode , out accountname);
+                trans.reference = reference.getLastSeries(trans.transType, out series, out lastNum, dbconfig.conn, "Paiwi", out quantityOperator ,10 ,out accountcode , out accountname);
 
 				// The account code and name come from the series lookup and are stored on the slip
 				// by insertHeaderWeightSlip.

@@ -42,12 +42,12 @@ namespace GARVEREL.Sales.Return.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "SAPR0", "transNum");
                 string refSeries, transCode;
                 int refNum;
-                string sSeries;
+                string quantityOperator;
 
                 // getLastSeries gives the next return reference. Its first two characters become
                 // refSeries, which picks the credit direction below and is returned to the caller
-                // as transType. sSeries becomes the quantity operator passed to insertDetail.
-                trans.reference = reference.getLastSeries(trans.transType, out refSeries, out refNum, dbconfig.conn, "Return", out sSeries, 10);
+                // as transType. quantityOperator is passed on to insertDetail.
+                trans.reference = reference.getLastSeries(trans.transType, out refSeries, out refNum, dbconfig.conn, "Return", out quantityOperator, 10);
 
                 refSeries = trans.reference.Substring(0, 2);
 
@@ -99,7 +99,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 // insertDetail returns null or empty when every line posts. Any other value from
                 // the stock update is treated as returning more than was bought, and everything is
                 // rolled back.
-                if (string.IsNullOrEmpty(insertDetail(trans, dbconfig.conn, iCG, sSeries)))
+                if (string.IsNullOrEmpty(insertDetail(trans, dbconfig.conn, iCG, quantityOperator)))
                 {
                     // A return not in the CD series lowers the customer's charge balance by the
                     // return total. A CD document adds the total back against the root reference

@@ -33,21 +33,20 @@ namespace GARVEREL.Sales.Return.Adapter
             {
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "RFO00", "transNum");
 
-                string iTransCode, iSeries;
+                string iTransCode;
                 int iMinNo;
-                string iPrefix;
+                // The series operand is passed to insertDetail as its quantity operator. "-" or "+"
+                // sets which way stock and the sale's figures move, and "0" skips the stock
+                // update. A "CD" reference always forces "-".
+                string quantityOperator;
 
                 // Reserves the next reference in the "Return Outlet" series inside this
                 // transaction. The series counter itself only advances at updateSeries, just
                 // before the commit.
-                trans.reference = reference.getLastSeries(trans.transType, out iTransCode, out iMinNo, dbconfig.conn, "Return Outlet", out iPrefix, 10);
+                trans.reference = reference.getLastSeries(trans.transType, out iTransCode, out iMinNo, dbconfig.conn, "Return Outlet", out quantityOperator, 10);
                 // The first two characters of the new reference become the transaction code. That
                 // code picks the charge branch below and is saved as the header's transType.
                 iTransCode = trans.reference.Substring(0, 2); //PREFIX
-                // The series prefix is passed to insertDetail as its quantity operator. "-" or "+"
-                // sets which way stock and the sale's figures move, and "0" skips the stock
-                // update. A "CD" reference always forces "-".
-                iSeries = iPrefix.ToString();
 
                 transAdapter.getReferenceStatusOutlet(dbconfig.conn, trans.crossReference);
                 // The cross reference's own two-character prefix is the code used when the
@@ -69,7 +68,7 @@ namespace GARVEREL.Sales.Return.Adapter
 
                 // insertDetail returns null or empty when the stock update raised no message. Any
                 // text means at least one line failed, and the whole return is rolled back.
-                if (string.IsNullOrEmpty(insertDetail(trans, dbconfig.conn, iCG, iSeries)))
+                if (string.IsNullOrEmpty(insertDetail(trans, dbconfig.conn, iCG, quantityOperator)))
                 {
 
                     // For any code except "CD", the member's charge is lowered by the return total
