@@ -459,7 +459,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
 
             transaction.transDate = DateTime.ParseExact(dtpDate.Value.ToString("yyyy - MM - dd HH: mm: ss"), "yyyy - MM - dd HH: mm: ss", System.Globalization.CultureInfo.InvariantCulture);
-            string reference;
+            string errorMessage;
             int transnum;
 
             if (btnSave.Text == "SAVE")
@@ -469,15 +469,15 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     MetroFramework.MetroMessageBox.Show(mainForm, "No authorization to add.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                if (adapterMortalitySlip.registerMortalitySlip(transaction, out reference, out transnum))
+                if (adapterMortalitySlip.registerMortalitySlip(transaction, out errorMessage, out transnum))
                 {
                     MetroFramework.MetroMessageBox.Show(mainForm, "Transaction Saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     clearForm();
                 }
                 else
                 {
-                    reference = reference.ToString();
-                    MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + reference, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    errorMessage = errorMessage.ToString();
+                    MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else if (btnSave.Text == "UPDATE")
@@ -491,15 +491,15 @@ namespace GARVEREL.Sales.Paiwi.Forms
                         if (transAdapter.AllowEditWithinSevenDays(Inventory.Adapter.ProcessModule.MS, lblReference.Text, dtpDate.Value.ToString("yyyy-MM-dd")))
                         {
                             transaction.transNum = int.Parse(lblTransNum.Text);
-                            if (adapterMortalitySlip.updateMortalitySlip(transaction, out reference, out transnum))
+                            if (adapterMortalitySlip.updateMortalitySlip(transaction, out errorMessage, out transnum))
                             {
                                 MetroFramework.MetroMessageBox.Show(mainForm, "Transaction Saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 clearForm();
                             }
                             else
                             {
-                                reference = reference.ToString();
-                                MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + reference, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                errorMessage = errorMessage.ToString();
+                                MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                         else
