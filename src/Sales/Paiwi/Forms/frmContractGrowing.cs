@@ -621,7 +621,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     }
                     else
                     {
-                        message = message.ToString();
                         MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + message, "Result", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
@@ -800,12 +799,11 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 MetroMessageBox.Show(mainForm, "Transaction saved.", "Result", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Printing shows the receipt modally, and the form is cleared only after it
                 // closes.
-                printInvoice(int.Parse(transnum.ToString()));
+                printInvoice(transnum);
                 this.clearForm();
             }
             else
             {
-                message = message.ToString();
                 MetroMessageBox.Show(mainForm, "Transaction failed.\n" + message, "Result", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

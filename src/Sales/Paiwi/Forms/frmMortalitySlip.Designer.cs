@@ -476,7 +476,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 }
                 else
                 {
-                    errorMessage = errorMessage.ToString();
                     MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -498,7 +497,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                             }
                             else
                             {
-                                errorMessage = errorMessage.ToString();
                                 MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + errorMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }

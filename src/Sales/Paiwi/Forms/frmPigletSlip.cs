@@ -595,7 +595,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
 					this.clearForm();
 					return;
 				}
-				exceptionMessage = exceptionMessage.ToString();
 				MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + exceptionMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
@@ -619,7 +618,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
 						}
 						else
 						{
-							exceptionMessage = exceptionMessage.ToString();
 							MetroFramework.MetroMessageBox.Show(mainForm, "Transaction failed.\n" + exceptionMessage, "Result", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 					}

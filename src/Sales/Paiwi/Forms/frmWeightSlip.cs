@@ -619,7 +619,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                 }
                 else
                 {
-                    result = result.ToString();
                     MetroMessageBox.Show(mainForm, "Transaction failed.\n" + result, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -641,7 +640,6 @@ namespace GARVEREL.Sales.Paiwi.Forms
                         }
                         else
                         {
-                            result = result.ToString();
                             MetroMessageBox.Show(mainForm, "Transaction failed.\n" + result, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
