@@ -182,49 +182,49 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         private string insertDetailSalesInvoice(ContractGrowing trans, MySqlConnection conn, List<ContractGrowing> iIssuance, string quatityOperator)
         {
             string no_inventory = null;
-            decimal unitCost = 0;
-            decimal RQ = 0;
+            decimal runningValue = 0;
+            decimal runningQuantity = 0;
 
-            foreach (var Trans in iIssuance)
+            foreach (var line in iIssuance)
             {
-                unitCost = 0;
-                RQ = 0;
+                runningValue = 0;
+                runningQuantity = 0;
                 // The line quantity is written to both runningQuantity and quantity through the
                 // same @quantity parameter.
                 dbconfig.Execute_Tsql(@"INSERT INTO cgo10 (runningQuantity,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,cost,sellingPrice,feedsdiscount,Total,conversion,idUser,runningQty,runningValue) VALUES (@quantity,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@cost,@sellingPrice,@discount,@Total,@conversion,@idUser,@runningQty,@runningValue)", dbconfig.conn);
 
-                dbconfig.cmd.Parameters.AddWithValue("@barcode", Trans.iuom.barcode);
+                dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                dbconfig.cmd.Parameters.AddWithValue("@itemCode", Trans.item.itemCode);
-                dbconfig.cmd.Parameters.AddWithValue("@itemDescription", Trans.item.description);
-                dbconfig.cmd.Parameters.AddWithValue("@uomCode", Trans.uom.uomCode);
-                dbconfig.cmd.Parameters.AddWithValue("@uomDescription", Trans.uom.uomdescription);
-                dbconfig.cmd.Parameters.AddWithValue("@quantity", Trans.quantity);
-                dbconfig.cmd.Parameters.AddWithValue("@cost", Trans.iuom.cost);
-                dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", Trans.iuom.sellingPrice);
-                dbconfig.cmd.Parameters.AddWithValue("@discount", Trans.iuom.discount);
-                dbconfig.cmd.Parameters.AddWithValue("@Total", Trans.detailTotal);
-                dbconfig.cmd.Parameters.AddWithValue("@conversion", Trans.iuom.conversion);
+                dbconfig.cmd.Parameters.AddWithValue("@itemCode", line.item.itemCode);
+                dbconfig.cmd.Parameters.AddWithValue("@itemDescription", line.item.description);
+                dbconfig.cmd.Parameters.AddWithValue("@uomCode", line.uom.uomCode);
+                dbconfig.cmd.Parameters.AddWithValue("@uomDescription", line.uom.uomdescription);
+                dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
+                dbconfig.cmd.Parameters.AddWithValue("@cost", line.iuom.cost);
+                dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", line.iuom.sellingPrice);
+                dbconfig.cmd.Parameters.AddWithValue("@discount", line.iuom.discount);
+                dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
+                dbconfig.cmd.Parameters.AddWithValue("@conversion", line.iuom.conversion);
 
                 if (quatityOperator == "-")
                 {
-                    // RQ starts again on each line from its own item's stock. For example, line
+                    // runningQuantity starts again on each line from its own item's stock. For example, line
                     // one with stock 100 and 2 units at conversion 10 gives 80; line two with
                     // stock 50 and 1 unit at conversion 5 gives 50 - 5 = 45.
-                    RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
-                    // unitCost is worked out the same way as RQ: the item's running value less
+                    runningQuantity = runningQuantity + line.item.runningQuantity + (line.quantity * line.iuom.conversion) * -1;
+                    // runningValue is worked out the same way as runningQuantity: the item's running value less
                     // the quantity in small units times the small-unit cost. That is what is
                     // passed to updateRunningQuantity.
-                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit) * -1;
+                    runningValue = runningValue + line.item.runningValue + (line.quantity * line.iuom.conversion * line.iuom.costSmUnit) * -1;
                 }
                 else
                 {
-                    RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion);
-                    unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit);
+                    runningQuantity = runningQuantity + line.item.runningQuantity + (line.quantity * line.iuom.conversion);
+                    runningValue = runningValue + line.item.runningValue + (line.quantity * line.iuom.conversion * line.iuom.costSmUnit);
                 }
 
-                dbconfig.cmd.Parameters.AddWithValue("@runningQty", RQ); // running quantity
-                dbconfig.cmd.Parameters.AddWithValue("@runningValue", unitCost); // running unitCost
+                dbconfig.cmd.Parameters.AddWithValue("@runningQty", runningQuantity); // running quantity
+                dbconfig.cmd.Parameters.AddWithValue("@runningValue", runningValue); // running value
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbconfig.cmd.ExecuteNonQuery();
 
@@ -238,7 +238,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                         // Once a line reports a shortage, no_inventory stays non-empty and no
                         // later line's running quantity is updated. The caller then rolls back the
                         // whole transaction, so the lines already written are discarded.
-                        no_inventory = transAdapter.updateRunningQuantity(dbconfig.conn, Trans.item.description, Trans.item.itemCode, quatityOperator, (Trans.iuom.conversion * Trans.quantity), unitCost);
+                        no_inventory = transAdapter.updateRunningQuantity(dbconfig.conn, line.item.description, line.item.itemCode, quatityOperator, (line.iuom.conversion * line.quantity), runningValue);
                     }
                 }
             }
@@ -539,20 +539,20 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// </summary>
         private void updateDetailCGOutlet(ContractGrowing trans, MySqlConnection conn, List<ContractGrowing> receiving, List<int> listDetailNum)
         {
-            decimal unitCost = 0;
-            decimal RQ = 0;
-            foreach (var Trans in receiving)
+            decimal runningValue = 0;
+            decimal runningQuantity = 0;
+            foreach (var line in receiving)
             {
-                unitCost = 0;
-                RQ = 0;
-                if (Trans.detailNum > 0)
+                runningValue = 0;
+                runningQuantity = 0;
+                if (line.detailNum > 0)
                 {
 
                     dbconfig.Execute_Tsql(@"UPDATE CGO10 set runningQuantity=@quantity,barcode=@barcode,itemCode=@itemCode,itemDescription=@itemDescription,uomCode=@uomCode,uomDescription=@uomDescription,quantity=@quantity,cost=@cost,sellingPrice=@sellingPrice,feedsdiscount=@discount,Total=@Total,conversion=@conversion,idUser=@idUser,runningQty=@runningQty,runningValue=@runningValue WHERE transNum=@transNum and detailNum=@detailNum", dbconfig.conn);
                     
                     // Each Execute_Tsql call is assumed to give a fresh command, so parameters for
                     // the update and insert branches are added after the branch is chosen.
-                    dbconfig.cmd.Parameters.AddWithValue("@detailNum", Trans.detailNum);
+                    dbconfig.cmd.Parameters.AddWithValue("@detailNum", line.detailNum);
 
                 }
                 else
@@ -560,25 +560,25 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                     dbconfig.Execute_Tsql(@"INSERT INTO CGO10 (runningQuantity,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,cost,sellingPrice,feedsdiscount,Total,conversion,idUser,runningQty,runningValue) VALUES (@quantity,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@cost,@sellingPrice,@discount,@Total,@conversion,@idUser,@runningQty,@runningValue)", dbconfig.conn);
                 }
 
-                dbconfig.cmd.Parameters.AddWithValue("@barcode", Trans.iuom.barcode);
+                dbconfig.cmd.Parameters.AddWithValue("@barcode", line.iuom.barcode);
                 dbconfig.cmd.Parameters.AddWithValue("@transNum", trans.transNum);
-                dbconfig.cmd.Parameters.AddWithValue("@itemCode", Trans.item.itemCode);
-                dbconfig.cmd.Parameters.AddWithValue("@itemDescription", Trans.item.description);
-                dbconfig.cmd.Parameters.AddWithValue("@uomCode", Trans.uom.uomCode);
-                dbconfig.cmd.Parameters.AddWithValue("@uomDescription", Trans.uom.uomdescription);
-                dbconfig.cmd.Parameters.AddWithValue("@quantity", Trans.quantity);
-                dbconfig.cmd.Parameters.AddWithValue("@cost", Trans.iuom.cost);
-                dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", Trans.iuom.sellingPrice);
-                dbconfig.cmd.Parameters.AddWithValue("@discount", Trans.iuom.discount);
-                dbconfig.cmd.Parameters.AddWithValue("@Total", Trans.detailTotal);
-                dbconfig.cmd.Parameters.AddWithValue("@conversion", Trans.iuom.conversion);
+                dbconfig.cmd.Parameters.AddWithValue("@itemCode", line.item.itemCode);
+                dbconfig.cmd.Parameters.AddWithValue("@itemDescription", line.item.description);
+                dbconfig.cmd.Parameters.AddWithValue("@uomCode", line.uom.uomCode);
+                dbconfig.cmd.Parameters.AddWithValue("@uomDescription", line.uom.uomdescription);
+                dbconfig.cmd.Parameters.AddWithValue("@quantity", line.quantity);
+                dbconfig.cmd.Parameters.AddWithValue("@cost", line.iuom.cost);
+                dbconfig.cmd.Parameters.AddWithValue("@sellingPrice", line.iuom.sellingPrice);
+                dbconfig.cmd.Parameters.AddWithValue("@discount", line.iuom.discount);
+                dbconfig.cmd.Parameters.AddWithValue("@Total", line.detailTotal);
+                dbconfig.cmd.Parameters.AddWithValue("@conversion", line.iuom.conversion);
                 // This always subtracts, regardless of operator, and each line starts from its own
                 // item's figures just like insertDetailSalesInvoice.
-                RQ = RQ + Trans.item.runningQuantity + (Trans.quantity * Trans.iuom.conversion) * -1;
-                unitCost = unitCost + Trans.item.runningValue + (Trans.quantity * Trans.iuom.conversion * Trans.iuom.costSmUnit) * -1;
+                runningQuantity = runningQuantity + line.item.runningQuantity + (line.quantity * line.iuom.conversion) * -1;
+                runningValue = runningValue + line.item.runningValue + (line.quantity * line.iuom.conversion * line.iuom.costSmUnit) * -1;
 
-                dbconfig.cmd.Parameters.AddWithValue("@runningQty", RQ); // running quantity
-                dbconfig.cmd.Parameters.AddWithValue("@runningValue", unitCost); // running unitCost
+                dbconfig.cmd.Parameters.AddWithValue("@runningQty", runningQuantity); // running quantity
+                dbconfig.cmd.Parameters.AddWithValue("@runningValue", runningValue); // running value
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbconfig.cmd.ExecuteNonQuery();
             }

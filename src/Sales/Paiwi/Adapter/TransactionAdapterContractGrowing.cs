@@ -250,12 +250,12 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         {
             string itemError = null;
 
-            decimal _totalCost = 0.00M;
-            decimal _totalQty = 0.00M;
+            decimal runningValue = 0.00M;
+            decimal runningQuantity = 0.00M;
             foreach (ContractGrowing item in iIssuance)
             {
-                _totalCost = 0.00M;
-                _totalQty = 0.00M;
+                runningValue = 0.00M;
+                runningQuantity = 0.00M;
                 dbconfig.Execute_Tsql("INSERT INTO `sapt1` (" +
                                       "`runningQuantity`, `barcode`,`transNum`,`itemCode`,`itemDescription`,`uomCode`,`uomDescription`," +
                                       "`quantity`,`cost`,`sellingPrice`,`feedsdiscount`,`Total`,`conversion`,`idUser`,`runningQty`,`runningValue`)" +
@@ -280,23 +280,23 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 {
                     // Each line's running quantity starts again from its own item's stored
                     // runningQuantity: 100 in stock, conversion 10 and quantity 2 under "-" give 80.
-                    _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
+                    runningQuantity = (runningQuantity + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
                     // Running value follows the same pattern using the smallest-unit
                     // cost. With runningValue 500, costSmUnit 5, conversion 10 and quantity 2
                     // under "-", the first line stores 400.
-                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
+                    runningValue = runningValue + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
                 }
                 else
                 {
                     // Any operand other than "-" adds stock, including "0". So "0" still produces
                     // a positive running figure on the line even though the stock update below is
                     // skipped.
-                    _totalQty = (_totalQty + item.item.runningQuantity) + (item.quantity * item.iuom.conversion);
-                    _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit);
+                    runningQuantity = (runningQuantity + item.item.runningQuantity) + (item.quantity * item.iuom.conversion);
+                    runningValue = runningValue + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit);
                 }
 
-                dbconfig.cmd.Parameters.AddWithValue("@runningQty", _totalQty);
-                dbconfig.cmd.Parameters.AddWithValue("@runningValue", _totalCost);
+                dbconfig.cmd.Parameters.AddWithValue("@runningQty", runningQuantity);
+                dbconfig.cmd.Parameters.AddWithValue("@runningValue", runningValue);
 
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
 
@@ -316,7 +316,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                             // The quantity passed is in the smallest unit, quantity times
                             // conversion; 3 units at conversion 12 moves 36. The cost passed is
                             // this line's running value, not its own cost.
-                            itemError = transAdapter.updateRunningQuantity(dbconfig.conn, item.item.description, item.item.itemCode, quatityOperator, item.iuom.conversion * item.quantity, _totalCost);
+                            itemError = transAdapter.updateRunningQuantity(dbconfig.conn, item.item.description, item.item.itemCode, quatityOperator, item.iuom.conversion * item.quantity, runningValue);
                         }
                     }
                 }
@@ -611,12 +611,12 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
         private void updateDetailContractGrowing(ContractGrowing trans, MySqlConnection conn, List<ContractGrowing> receiving, List<int> listDetailNum)
         {
-            decimal _totalCost = 0.00M;
-            decimal _totalQty = 0.00M;
+            decimal runningValue = 0.00M;
+            decimal runningQuantity = 0.00M;
             foreach (ContractGrowing item in receiving)
             {
-                _totalCost = 0.00M;
-                _totalQty = 0.00M;
+                runningValue = 0.00M;
+                runningQuantity = 0.00M;
                 // A detailNum above zero identifies an existing line to update; zero or below
                 // inserts a new line for this transNum.
                 if (item.detailNum > 0)
@@ -655,10 +655,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@conversion", item.iuom.conversion);
                 // On update the running figures always subtract, whatever the transaction type's
                 // operand, and each line starts from its own item's figures as on insert.
-                _totalQty = (_totalQty + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
-                _totalCost = _totalCost + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
-                dbconfig.cmd.Parameters.AddWithValue("@runningQty", _totalQty);
-                dbconfig.cmd.Parameters.AddWithValue("@runningValue", _totalCost);
+                runningQuantity = (runningQuantity + item.item.runningQuantity) + ((item.quantity * item.iuom.conversion) * -1);
+                runningValue = runningValue + item.item.runningValue + (item.quantity * item.iuom.conversion * item.iuom.costSmUnit * -1);
+                dbconfig.cmd.Parameters.AddWithValue("@runningQty", runningQuantity);
+                dbconfig.cmd.Parameters.AddWithValue("@runningValue", runningValue);
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
 
                 dbconfig.cmd.ExecuteNonQuery();
