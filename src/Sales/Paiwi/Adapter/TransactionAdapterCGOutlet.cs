@@ -59,7 +59,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                     //insert cgoutlet header      
                     insertHeaderSalesInvoice(trans, dbconfig.conn, "CG");
 
-                    //6. Insert cgoutlet detail
+                    //Insert cgoutlet detail
                     no_inventory = insertDetailSalesInvoice(trans, dbconfig.conn, iCG, "-");
 
                     // The RO check runs after the header and details are written, including any
