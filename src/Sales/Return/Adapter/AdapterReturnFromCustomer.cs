@@ -308,7 +308,7 @@ namespace GARVEREL.Sales.Return.Adapter
         {
 
             string retVal = null;
-            string getCrossReference = string.Empty;
+            string saleReference = string.Empty;
             string RefOperand = string.Empty;
 
             string itemCode = null;
@@ -327,7 +327,7 @@ namespace GARVEREL.Sales.Return.Adapter
 
              // An RC cross reference is itself a return, so source-sale updates go to the root
              // reference instead.
-             getCrossReference =  (trans.crossReference.Substring(0,2) == "RC")?trans.RootReference: trans.crossReference;
+             saleReference =  (trans.crossReference.Substring(0,2) == "RC")?trans.RootReference: trans.crossReference;
             
 
             foreach (ReturnFromCustomer iCG in iIssuance)
@@ -459,7 +459,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 dbconfig.Execute_Tsql
                     (String.Format("update sapt0 h INNER JOIN sapt1 d ON h.transNum=d.transNum set d.runningQuantity=d.runningQuantity {0} @quantity, d.cancelledQty = d.cancelledQty {1} @quantity  WHERE  h.reference=@crossreference and d.barcode=@barcode;", RefOperand, quatityOperator), dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@barcode", iCG.iuom.barcode);
-                dbconfig.cmd.Parameters.AddWithValue("@crossreference", getCrossReference);
+                dbconfig.cmd.Parameters.AddWithValue("@crossreference", saleReference);
                 dbconfig.cmd.Parameters.AddWithValue("@quantity", iCG.quantity);
                 dbconfig.cmd.ExecuteNonQuery();
                 }
@@ -483,7 +483,7 @@ namespace GARVEREL.Sales.Return.Adapter
             if (quatityOperator != "0")
             {
             dbconfig.Execute_Tsql(String.Format("UPDATE sapt0 SET paidtodate = paidtodate {0} @total  WHERE reference = @crossreference", quatityOperator ),conn);
-            dbconfig.cmd.Parameters.AddWithValue("@crossreference", getCrossReference);
+            dbconfig.cmd.Parameters.AddWithValue("@crossreference", saleReference);
             dbconfig.cmd.Parameters.AddWithValue("@total", trans.total);
             dbconfig.cmd.ExecuteNonQuery();
             }

@@ -230,8 +230,8 @@ namespace GARVEREL.Sales.Return.Adapter
         private string insertDetail(ReturnFromOutlet trans, MySqlConnection conn, List<ReturnFromOutlet> iIssuance, string quatityOperator)
         {
             string retValue = null;
-            string ref2 = string.Empty;
-            string operand2 = string.Empty;
+            string saleReference = string.Empty;
+            string refOperand = string.Empty;
 
             string id = null;
             decimal itemRunningValue = 0;
@@ -248,11 +248,11 @@ namespace GARVEREL.Sales.Return.Adapter
             // is located through RootReference instead.
             if (trans.crossReference.Substring(0, 2) == "RO")
             {
-                ref2 = trans.RootReference;
+                saleReference = trans.RootReference;
             }
             else
             {
-                ref2 = trans.crossReference;
+                saleReference = trans.crossReference;
             }
 
             foreach (ReturnFromOutlet i in iIssuance)
@@ -358,17 +358,17 @@ namespace GARVEREL.Sales.Return.Adapter
                 // cancelled quantity moves with it. Under "+", returning 2 lowers runningQuantity
                 // by 2 and raises cancelledQty by 2.
                 if (quatityOperator == "+")
-                { operand2 = "-"; }
+                { refOperand = "-"; }
                 else
-                { operand2 = "+"; }
+                { refOperand = "+"; }
                 // The sale lines are matched by barcode, so every line with that barcode on the
                 // sale is adjusted. The amount used is the entered quantity, not the converted
                 // one.
                 if (quatityOperator != "0")
                 {
-                dbconfig.Execute_Tsql(string.Format("update cgo00 h INNER JOIN cgo10 d ON h.transNum=d.transNum set d.runningQuantity=d.runningQuantity {0} @quantity, d.cancelledQty = d.cancelledQty {1} @quantity  WHERE  h.reference=@crossreference and d.barcode=@barcode;", operand2, quatityOperator), dbconfig.conn);
+                dbconfig.Execute_Tsql(string.Format("update cgo00 h INNER JOIN cgo10 d ON h.transNum=d.transNum set d.runningQuantity=d.runningQuantity {0} @quantity, d.cancelledQty = d.cancelledQty {1} @quantity  WHERE  h.reference=@crossreference and d.barcode=@barcode;", refOperand, quatityOperator), dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@barcode", i.iuom.barcode);
-                dbconfig.cmd.Parameters.AddWithValue("@crossreference", ref2);
+                dbconfig.cmd.Parameters.AddWithValue("@crossreference", saleReference);
                 dbconfig.cmd.Parameters.AddWithValue("@quantity", i.quantity);
                 dbconfig.cmd.ExecuteNonQuery();
                 }
@@ -387,7 +387,7 @@ namespace GARVEREL.Sales.Return.Adapter
             if (quatityOperator != "0")
             {
             dbconfig.Execute_Tsql(string.Format("UPDATE cgo00 SET paidtodate = paidtodate {0} @total  WHERE reference = @crossreference",quatityOperator), conn);
-            dbconfig.cmd.Parameters.AddWithValue("@crossreference", ref2);
+            dbconfig.cmd.Parameters.AddWithValue("@crossreference", saleReference);
             dbconfig.cmd.Parameters.AddWithValue("@total", trans.total);
             dbconfig.cmd.ExecuteNonQuery();
             }
