@@ -33,7 +33,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             // This is a local, separate from the dbconfig field. checkBatchIfExist reassigns the
             // field, so this method's transaction and connection are not affected by it.
             DatabaseConfiguration dbconfig = null;
-            string result1 = null;
+            string errorText = null;
             dbconfig = new DatabaseConfiguration();
             bool result = false;
             try
@@ -62,13 +62,13 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 }
                 else
                 {
-                    result1 = "Already exist.";
+                    errorText = "Already exist.";
                     result = false;
                 }
             }
             catch (Exception ex)
             {
-                result1 = ex.Message;
+                errorText = ex.Message;
                 if (dbconfig.trans != null)
                     dbconfig.trans.Rollback();
                 result = false;
@@ -78,7 +78,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.Close_Connection(dbconfig.conn);
             }
 
-            error = result1;
+            error = errorText;
             return result;
         }
 
@@ -804,16 +804,16 @@ namespace GARVEREL.Sales.Paiwi.Adapter
 
                 // The @id parameter is bound in both modes. In the "latest" mode the query simply
                 // does not use it.
-                string computation = isForward ? "WHERE id = @id;":"ORDER BY id DESC LIMIT 1;";
+                string clause = isForward ? "WHERE id = @id;":"ORDER BY id DESC LIMIT 1;";
 
                 switch (setup)
                 {
                     case PaiwiSetup.PigletSlip:
-                        dbconfig.Execute_Tsql(String.Format("SELECT * FROM ssps0  {0}", computation), dbconfig.conn);
+                        dbconfig.Execute_Tsql(String.Format("SELECT * FROM ssps0  {0}", clause), dbconfig.conn);
                         dbconfig.cmd.Parameters.AddWithValue("@id", num);
                         break;
                     case PaiwiSetup.PigMortality:
-                        dbconfig.Execute_Tsql(String.Format("SELECT * FROM sspd0 {0}", computation), dbconfig.conn);
+                        dbconfig.Execute_Tsql(String.Format("SELECT * FROM sspd0 {0}", clause), dbconfig.conn);
                         dbconfig.cmd.Parameters.AddWithValue("@id", num);
                         break;
                     case PaiwiSetup.Batch:
