@@ -248,7 +248,6 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// </summary>
         public string updateHeadQuantity(MySqlConnection conn, string memberId, string lrbatch, string lrtype, string quantity, string quatityOperator)
         {
-            string error = null;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             try
@@ -270,8 +269,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             }
             catch (Exception e)
             {
-                error = e.Message;
-                return error;
+                return e.Message;
             }
         }
 
