@@ -55,7 +55,7 @@ namespace GARVEREL.Sales.Paiwi.Reports
                 table.Location = table.Name;
             }
         }
-        public void loadReport2asd(string reportName, string memberID, string lrbatch, string lrtype)
+        public void loadReportDevDatabase(string reportName, string memberID, string lrbatch, string lrtype)
         {
             // The path resolves inside the reports folder next to the executable. If reportName is
             // an absolute path, Path.Combine returns reportName unchanged and the reports folder
@@ -73,7 +73,7 @@ namespace GARVEREL.Sales.Paiwi.Reports
             crystalReportViewer1.Refresh();
         }
         /// <summary>
-        /// This differs from loadReport2asd only in DatabaseName. Both build the document through
+        /// This differs from loadReportDevDatabase only in DatabaseName. Both build the document through
         /// ReportSourceSetup.
         /// </summary>
         public void loadReporttested(string reportName, string memberID, string lrbatch, string lrtype)
@@ -139,7 +139,7 @@ namespace GARVEREL.Sales.Paiwi.Reports
             crystalReportViewer1.ReportSource = reportDocument;
             crystalReportViewer1.RefreshReport();
         }
-        public void loadReportasda(string reportName, string memberID, string lrbatch, string lrtype)
+        public void loadReportLocalhost(string reportName, string memberID, string lrbatch, string lrtype)
         {
             string source = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\reports\\", reportName);
 
