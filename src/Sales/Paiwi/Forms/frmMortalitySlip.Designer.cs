@@ -32,7 +32,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
         bool canApprove;
         bool canAuthorize;
 
-        decimal _headcount = decimal.Zero;
+        decimal availableHeads = decimal.Zero;
         decimal headcount = 0;
         Boolean canBackDate;
 
@@ -269,7 +269,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
         private Boolean checkHeads()
         {
-            if (string.IsNullOrEmpty(txtHeads.Text) || txtHeads.Text == "0" || txtHeads.Text == "0.00" || _headcount < headcount)
+            if (string.IsNullOrEmpty(txtHeads.Text) || txtHeads.Text == "0" || txtHeads.Text == "0.00" || availableHeads < headcount)
             {
                 lblHeads.ForeColor = System.Drawing.Color.Red;
                 txtHeads.Focus();
@@ -644,7 +644,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     txtUnit.Text = transaction.uom.uomCode;
                     txtHeads.Text = transaction.numberOfHeads.ToString();
                     txtHeads.Tag = transaction.numberOfHeads.ToString();
-                    _headcount = headcount = 0;
+                    availableHeads = headcount = 0;
                     txtPigletSource.Text = transaction.pigletSource;
                     cboMortalityCause.Text = transaction.CauseOfMortality;
                     txtGrossWeight.Text = String.Format("{0:C}", transaction.grossWeight.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
@@ -873,20 +873,20 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
         private void getHeadCount()
         {
-            _headcount = 0;
+            availableHeads = 0;
             decimal.TryParse(txtHeads.Text, out headcount);
             adapterWeightSlip = new Adapter.AdapterWeightSlip();
             if (btnSave.Text == "SAVE")
             {
-                _headcount = adapterWeightSlip.getHeads(txtMemberCode.Text, cmblrType.Text, cmbBatch.Text);
+                availableHeads = adapterWeightSlip.getHeads(txtMemberCode.Text, cmblrType.Text, cmbBatch.Text);
             }
             else
             {
-                _headcount = adapterWeightSlip.getHeadsUpdate(txtMemberCode.Text, cmblrType.Text, cmbBatch.Text, lblTransNum.Text);
+                availableHeads = adapterWeightSlip.getHeadsUpdate(txtMemberCode.Text, cmblrType.Text, cmbBatch.Text, lblTransNum.Text);
             }
-            if (_headcount < headcount)
+            if (availableHeads < headcount)
             {
-                MetroFramework.MetroMessageBox.Show(this, string.Format("You can only add a maximum quantity of {0} heads.",_headcount), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MetroFramework.MetroMessageBox.Show(this, string.Format("You can only add a maximum quantity of {0} heads.",availableHeads), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

@@ -46,7 +46,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// getHeads or getHeadsUpdate. checkHeads rejects the slip when this is lower than
         /// headcount, the value typed in.
         /// </summary>
-        decimal _headcount;
+        decimal availableHeads;
         decimal headcount;
         decimal chargeamount;
         decimal creditbalance;
@@ -54,7 +54,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// The hauler's charge amount, kept as N2 text. saveTransaction converts it back and hands
         /// it to updateWeightSlip.
         /// </summary>
-        string _chargeamount = string.Empty;
+        string chargeAmountText = string.Empty;
 
         /// <summary>
         /// The form opens in new-slip mode. It reads the login's segment, branch and warehouse
@@ -139,7 +139,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
                         // current culture.
                         lblCreditLimit.Text = customerInfo.member.CreditLimit.ToString("N2");
                         lblCreditBalance.Text = customerInfo.member.creditBalance.ToString("N2");
-                        _chargeamount = customerInfo.member.chargeAmount.ToString("N2");
+                        chargeAmountText = customerInfo.member.chargeAmount.ToString("N2");
                         lblAccountNumber.Text = customerInfo.member.AccountNumber;
                         lblWSTerm.Text = customerInfo.member.Terms.ToString();
                         lblWSAmount.Text = "0.00";
@@ -357,7 +357,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// </summary>
         private bool checkHeads()
         {
-            if (string.IsNullOrEmpty(this.txtHeads.Text) || this.txtHeads.Text == "0" || this.txtHeads.Text == "0.00"||this._headcount < headcount)
+            if (string.IsNullOrEmpty(this.txtHeads.Text) || this.txtHeads.Text == "0" || this.txtHeads.Text == "0.00"||this.availableHeads < headcount)
             {
                 this.lblHeads.ForeColor = Color.Red;
                 this.txtHeads.Focus();
@@ -593,7 +593,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
             transaction.transCode = "WS";
             transaction.reference = lblReference.Text;
             // Both values are passed only to updateWeightSlip. A new slip ignores them.
-            chargeamount = Convert.ToDecimal(_chargeamount);
+            chargeamount = Convert.ToDecimal(chargeAmountText);
             creditbalance = Convert.ToDecimal(lblCreditBalance.Text);
             transaction.IsBulk = chkBulk.Checked;
             transaction.edited = true;
@@ -1190,21 +1190,21 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// </summary>
         private void getHeadCount()
         {
-            _headcount = 0;
+            availableHeads = 0;
             headcount  = Convert.ToDecimal(this.txtHeads.Text);
             adapterWeightSlip = new AdapterWeightSlip();
             if (btnSave.Text == "SAVE")
             {
-                _headcount = adapterWeightSlip.getHeads(this.txtMemberCode.Text, this.cmblrType.Text, this.cmbBatch.Text);
+                availableHeads = adapterWeightSlip.getHeads(this.txtMemberCode.Text, this.cmblrType.Text, this.cmbBatch.Text);
             }
             else
             {
-                _headcount = adapterWeightSlip.getHeadsUpdate(this.txtMemberCode.Text, this.cmblrType.Text, this.cmbBatch.Text,this.lblTransNum.Text);
+                availableHeads = adapterWeightSlip.getHeadsUpdate(this.txtMemberCode.Text, this.cmblrType.Text, this.cmbBatch.Text,this.lblTransNum.Text);
             }
 
-            if(_headcount < headcount)
+            if(availableHeads < headcount)
             {
-                MetroMessageBox.Show(this, string.Format("You can only add a maximum quantity of {0} heads.",_headcount), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MetroMessageBox.Show(this, string.Format("You can only add a maximum quantity of {0} heads.",availableHeads), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
