@@ -18,8 +18,8 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
     {
         DatabaseConfiguration dbConfig;
         FS fs;
-        Reference r;
-        Series s;
+        Reference reference;
+        Series series;
         string idUser = frmLogin.idUser;
 
         /// <summary>
@@ -29,10 +29,10 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
         public void SaveFSAccount(FS fs)
         {
             TransactionNumber tn = new TransactionNumber();
-            r = new Reference();
-            string lastReference = string.Empty;
-            int lastRef;
-            string error = string.Empty;
+            reference = new Reference();
+            string transCode = string.Empty;
+            int seriesNumber;
+            string quantityOperator = string.Empty;
 
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
@@ -46,7 +46,7 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             int TransNo = tn.selectTransNum(dbConfig.conn, "sapfs", "fsNum");
 
             //Reference
-            string newRef = r.getLastSeries("Feeds Subsidy Account", out lastReference, out lastRef, dbConfig.conn, "Sales", out error, 10);
+            string newRef = reference.getLastSeries("Feeds Subsidy Account", out transCode, out seriesNumber, dbConfig.conn, "Sales", out quantityOperator, 10);
 
             //Insert
             dbConfig.Execute_Tsql(String.Format("insert into sapfs (fsNum,reference, memberId,memberName,applicationDate,haulingDate,creditLimit,posBalance, transType,idUser, remarks,status)  values (@fsNum,@reference, @memberId,@memberName,@applicationDate,@haulingDate,@creditLimit,@posBalance, @transType,@idUser, @remarks,'OPEN')"), dbConfig.conn);
@@ -65,10 +65,10 @@ namespace GARVEREL.Sales.FeedsSubsidys.Adapter
             dbConfig.cmd.ExecuteNonQuery();
 
             //Update Series
-            s = new Series();
+            series = new Series();
             // The series is advanced only after the insert succeeds and in the same transaction,
             // so a failed insert leaves the reference unused.
-            s.updateSeries(dbConfig.conn, lastReference, lastRef, "Sales");
+            series.updateSeries(dbConfig.conn, transCode, seriesNumber, "Sales");
 
             // The confirmation box below appears only after the commit has returned.
             dbConfig.trans.Commit();
