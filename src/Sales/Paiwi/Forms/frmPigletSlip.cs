@@ -224,12 +224,12 @@ namespace GARVEREL.Sales.Paiwi.Forms
 			this.customerInfo = new GARVEREL.Customer.Class.Customers();
 			this.customerInfo.member = new GARVEREL.Customer.Class.Member();
 			this.customerInfo.PersonName = new GARVEREL.General_Information.Class.Name();
-			bool flag;
-			// The flag reports whether the member was found. If not, the browser opens,
+			bool hasRow;
+			// hasRow reports whether the member was found. If not, the browser opens,
 			// pre-filtered by the typed code. Picking a member re-runs this lookup with the chosen
 			// id.
-			this.customerInfo = this.customerAdapter.getCustomerInfo("", "Paiwi", codeNumber, "Paiwi", false, false, out flag, false);
-			if (flag)
+			this.customerInfo = this.customerAdapter.getCustomerInfo("", "Paiwi", codeNumber, "Paiwi", false, false, out hasRow, false);
+			if (hasRow)
 			{
 				this.txtMemberCode.Text = this.customerInfo.member.MemberId;
 				this.lblMemberName.Text = string.Concat(new string[]
@@ -533,8 +533,8 @@ namespace GARVEREL.Sales.Paiwi.Forms
 		/// </summary>
 		private bool checkIfNumeric(string num)
 		{
-			decimal num2;
-			return decimal.TryParse(num, out num2);
+			decimal parsed;
+			return decimal.TryParse(num, out parsed);
 		}
 
 		private void saveTransaction()
