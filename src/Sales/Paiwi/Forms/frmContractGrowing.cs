@@ -118,11 +118,11 @@ namespace GARVEREL.Sales.Paiwi.Forms
         /// Callback from the item picker. The flag is cleared afterwards, so only the pick that
         /// this form asked for fills the grid.
         /// </summary>
-        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string _column)
+        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string barcode)
         {
             if (activeForm)
             {
-                setResultValue(_rowIndex, _column, "barcode");
+                setResultValue(_rowIndex, barcode, "barcode");
             }
             activeForm = false;
         }
