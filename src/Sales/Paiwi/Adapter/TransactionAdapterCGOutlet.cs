@@ -290,10 +290,10 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 dbconfig.Execute_Tsql(query_string, dbconfig.conn);
 
                 MySqlDataReader read = dbconfig.cmd.ExecuteReader();
-                DataTable temp = new DataTable();
-                temp.Load(read);
+                DataTable table = new DataTable();
+                table.Load(read);
                 
-                foreach (DataRow row in temp.Rows)
+                foreach (DataRow row in table.Rows)
                 {
                     transaction.transNum = int.Parse(row["transNum"].ToString());
                     transaction.transType = row["description"].ToString();
@@ -336,18 +336,18 @@ namespace GARVEREL.Sales.Paiwi.Adapter
         /// </summary>
         public DataTable getContractGrowingOutletDetail(string transNum)
         {
-            DataTable temp = new DataTable();
+            DataTable table = new DataTable();
 
             try
             {
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
-                MySqlDataAdapter sql = new MySqlDataAdapter(@"SELECT detailnum,barcode,itemCode,itemDescription,uomCode,uomDescription, CAST(format(quantity, 2) as CHAR(50)) as quantity, CAST(format(sellingPrice, 2) as CHAR(50)) as price, CAST(format(Total, 2) as CHAR(50)) as Total, CAST(format(conversion, 2) as CHAR(50)) as conversion, CAST(format(cost, 2) as CHAR(50)) as cost, CAST(format(conversion*quantity, 2) as CHAR(50)) as totalConversion from CGO10 where transNum=@transNum;", dbconfig.conn);
+                MySqlDataAdapter adapter = new MySqlDataAdapter(@"SELECT detailnum,barcode,itemCode,itemDescription,uomCode,uomDescription, CAST(format(quantity, 2) as CHAR(50)) as quantity, CAST(format(sellingPrice, 2) as CHAR(50)) as price, CAST(format(Total, 2) as CHAR(50)) as Total, CAST(format(conversion, 2) as CHAR(50)) as conversion, CAST(format(cost, 2) as CHAR(50)) as cost, CAST(format(conversion*quantity, 2) as CHAR(50)) as totalConversion from CGO10 where transNum=@transNum;", dbconfig.conn);
 
-                sql.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
-                sql.Fill(temp);
-                sql.Dispose();
+                adapter.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
+                adapter.Fill(table);
+                adapter.Dispose();
             }
             catch (Exception)
             {
@@ -356,7 +356,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             {
                 dbconfig.Close_Connection(dbconfig.conn);
             }
-            return temp;
+            return table;
         }
         
         /// <summary>
