@@ -30,7 +30,7 @@ namespace GARVEREL.Sales.Return.Adapter
         /// </summary>
         public bool registerReturnFromCustomer(ReturnFromCustomer trans, List<ReturnFromCustomer> iCG, out string errorMessage, out int transNum, out string transType)
         {
-            string errorMessag = "";
+            string message = "";
             reference = new Garverel.Global.Reference();
             tnum =  new Garverel.Global.TransactionNumber();
             dbconfig = new DatabaseConfiguration();
@@ -148,7 +148,7 @@ namespace GARVEREL.Sales.Return.Adapter
                     dbconfig.trans.Commit();
 
                     transNum = trans.transNum;
-                    errorMessage = errorMessag;
+                    errorMessage = message;
                     transType = refSeries;
                     return true;
                 }
@@ -161,21 +161,21 @@ namespace GARVEREL.Sales.Return.Adapter
 
                 return false;
             }
-            catch (Exception top)
+            catch (Exception ex)
             {
                 // Exceptions whose message starts with "Out of range" are reported as a return
                 // quantity that drives stock negative. All other messages are passed through
                 // unchanged.
-                if (top.Message.StartsWith("Out of range"))
+                if (ex.Message.StartsWith("Out of range"))
                 {
-                    errorMessag = "Number of return item/s falls into negative, please review quantity  for crossreference \n - " + trans.crossReference;
+                    message = "Number of return item/s falls into negative, please review quantity  for crossreference \n - " + trans.crossReference;
                 }
                 else
                 {
-                    errorMessag = top.Message;
+                    message = ex.Message;
                 }
                 dbconfig.Rollback_transaction(dbconfig.conn);
-                errorMessage = errorMessag;
+                errorMessage = message;
 
                 transNum = 0;
                 transType = string.Empty;
