@@ -65,13 +65,13 @@ namespace GARVEREL.Sales.Paiwi.Transaction
                     paiwiItem.detailTotal = decimal.Parse(row.Cells["total"].Value.ToString());
                     paiwiItem.iuom.conversion = decimal.Parse(row.Cells["conversion"].Value.ToString());
 
-                    ItemAdapter item = new ItemAdapter();
+                    ItemAdapter itemAdapter = new ItemAdapter();
                     decimal runningQuantity = 0;
                     decimal runningValue = 0;
                     decimal costSmUnit = 0;
                     // Each kept row makes its own lookup of the running quantity, running value
                     // and smallest-unit cost.
-                    item.getRunningQtyAndValue(paiwiItem.item.itemCode, paiwiItem.uom.uomCode, out runningQuantity, out runningValue, out costSmUnit);
+                    itemAdapter.getRunningQtyAndValue(paiwiItem.item.itemCode, paiwiItem.uom.uomCode, out runningQuantity, out runningValue, out costSmUnit);
 
                     paiwiItem.item.runningQuantity = runningQuantity;
                     paiwiItem.item.runningValue = runningValue;
