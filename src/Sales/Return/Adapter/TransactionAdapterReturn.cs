@@ -172,7 +172,7 @@ namespace GARVEREL.Sales.Return.Adapter
         /// True when a non-cancelled sale in sapt0 has the given reference; the last matching row
         /// fills the outs.
         /// </summary>
-        public bool checkCrossRefAndGetCustomerName(String crossReference, out int transNum, out bool noEffect, out string accountNo)
+        public bool checkCrossRefAndGetSale(String crossReference, out int transNum, out bool noEffect, out string accountNo)
         {
             bool valid = true;
             int trans = 0;

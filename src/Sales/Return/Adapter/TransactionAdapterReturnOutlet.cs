@@ -168,7 +168,7 @@ namespace GARVEREL.Sales.Return.Adapter
         /// True when a non-cancelled outlet delivery in cgo00 has the given reference; on a match
         /// the outs carry its transNum, inventory flag and account number.
         /// </summary>
-        public bool checkCrossRefAndGetCustomerName(String crossReference, out int transNum, out bool noEffect, out string accountNo)
+        public bool checkCrossRefAndGetSale(String crossReference, out int transNum, out bool noEffect, out string accountNo)
         {
             bool valid = true;
             int trans = 0;

@@ -38,7 +38,7 @@ namespace GARVEREL.Sales.Return.Forms
             int saleNum;
             sale = null;
             dgvItems.Rows.Clear();
-            if (!transReturn.checkCrossRefAndGetCustomerName(txtCrossReference.Text.Trim(), out saleNum, out noEffect, out accountNo))
+            if (!transReturn.checkCrossRefAndGetSale(txtCrossReference.Text.Trim(), out saleNum, out noEffect, out accountNo))
             {
                 lblMemberName.Text = "";
                 MetroMessageBox.Show(this, "Reference not found or cancelled.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
