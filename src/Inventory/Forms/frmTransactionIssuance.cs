@@ -454,8 +454,8 @@ namespace Garverel.Inventory.Forms
                 // ToString("N") with the invariant culture gives grouped two-decimal text, for
                 // example 1234.5 becomes "1,234.50". The "{0:C}" wrapper receives a string, so it
                 // leaves that text as it is.
-                string total = string.Format("{0:C}", item.iuom.conversion.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
-                string sellingprice1 = string.Format("{0:C}", item.iuom.cost.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+                string conversionText = string.Format("{0:C}", item.iuom.conversion.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+                string costText = string.Format("{0:C}", item.iuom.cost.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
 
 
                 this.dgvReceiving.Rows[rowindex].Cells["Barcode"].Value = item.iuom.barcode.ToString();
@@ -468,10 +468,10 @@ namespace Garverel.Inventory.Forms
                 // Every new line starts at quantity 1, so its total equals the unit cost until the
                 // quantity is edited.
                 this.dgvReceiving.Rows[rowindex].Cells["quantity"].Value = "1.00";
-                this.dgvReceiving.Rows[rowindex].Cells["price"].Value = sellingprice1;
-                this.dgvReceiving.Rows[rowindex].Cells["total"].Value = sellingprice1;
+                this.dgvReceiving.Rows[rowindex].Cells["price"].Value = costText;
+                this.dgvReceiving.Rows[rowindex].Cells["total"].Value = costText;
                 this.dgvReceiving.Rows[rowindex].Cells["accountCode"].Value = " ";
-                this.dgvReceiving.Rows[rowindex].Cells["conversion"].Value = total;
+                this.dgvReceiving.Rows[rowindex].Cells["conversion"].Value = conversionText;
                 // With quantity 1 the total conversion equals the conversion. For example, a box
                 // of 12 gives 12.
                 this.dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = item.iuom.conversion * 1;
@@ -930,13 +930,13 @@ namespace Garverel.Inventory.Forms
         /// </summary>
         private void computeQuantityAndPrice(int rowindex, decimal sellingPrice, decimal quantity, decimal conversion)
         {
-            string sellingPrices = string.Format("{0:C}", quantity.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
-            string totalPrices = string.Format("{0:C}", (conversion * quantity).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+            string quantityText = string.Format("{0:C}", quantity.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+            string totalConversionText = string.Format("{0:C}", (conversion * quantity).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
             string total = string.Format("{0:C}", (sellingPrice * quantity).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
-            string sellingPrice2 = string.Format("{0:C}", (sellingPrice).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
-            this.dgvReceiving.Rows[rowindex].Cells["price"].Value = sellingPrice2;
-            this.dgvReceiving.Rows[rowindex].Cells["quantity"].Value = sellingPrices;
-            this.dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = totalPrices;
+            string priceText = string.Format("{0:C}", (sellingPrice).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+            this.dgvReceiving.Rows[rowindex].Cells["price"].Value = priceText;
+            this.dgvReceiving.Rows[rowindex].Cells["quantity"].Value = quantityText;
+            this.dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = totalConversionText;
             this.dgvReceiving.Rows[rowindex].Cells["total"].Value = total;
         }
 
