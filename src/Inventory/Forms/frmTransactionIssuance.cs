@@ -48,7 +48,7 @@ namespace Garverel.Inventory.Forms
         decimal _quantity = 0;
         string _uomcode = ""; string _itemcode = "";
         bool copyToRRMode = false;
-        string bc = string.Empty;
+        string franchiseeBranchCode = string.Empty;
         private bool currentColumnBarcode = false;
         public bool morethanOneResult = false;
         public bool activeForm = false;
@@ -584,7 +584,7 @@ namespace Garverel.Inventory.Forms
                 {
                     // The warehouse code must be a key in branchcodes, which is filled on Load. A
                     // code missing from that map throws KeyNotFoundException.
-                    bc = branchcodes[txtToWarehouse.Text];
+                    franchiseeBranchCode = branchcodes[txtToWarehouse.Text];
                     lblCreditLimitValue.Text = transAdapterIssuance.GetFranchiseeCreditLimit(branchcodes[txtToWarehouse.Text]).ToString("N2");
                     ShowCreditLimit(true);
                 }
@@ -967,13 +967,13 @@ namespace Garverel.Inventory.Forms
                 // They are turned back on before returning.
                 this.dgvReceiving.AllowUserToAddRows = false;
 
-                decimal dec;
-                dec = 0;
+                decimal creditLimit;
+                creditLimit = 0;
                 // Empty or unparsable text leaves the credit limit at 0. Any franchisee charge
                 // with a positive total is then refused.
-                if (decimal.TryParse(lblCreditLimitValue.Text, out dec))
+                if (decimal.TryParse(lblCreditLimitValue.Text, out creditLimit))
                 {
-                    dec = Convert.ToDecimal(lblCreditLimitValue.Text);
+                    creditLimit = Convert.ToDecimal(lblCreditLimitValue.Text);
                 }
 
                 if (cmbTranstype.SelectedValue.ToString() == "AU" && (String.IsNullOrEmpty(txtDepartment.Text) ||String.IsNullOrEmpty(txtEmpName.Text) ||
@@ -982,7 +982,7 @@ namespace Garverel.Inventory.Forms
                     MetroMessageBox.Show(mainForm, "Fill required fields.\n - Employee name\n - Department\n - Warehouse", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     result = false;
                 }
-                else if (cmbTranstype.SelectedValue.ToString() == "SF" && dec < Convert.ToDecimal(this.txtTotal.Text)) //SF
+                else if (cmbTranstype.SelectedValue.ToString() == "SF" && creditLimit < Convert.ToDecimal(this.txtTotal.Text)) //SF
                 {
                     MetroMessageBox.Show(mainForm, "Credit limit exceed. It cannot save transaction.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     result = false;
@@ -1133,18 +1133,18 @@ namespace Garverel.Inventory.Forms
         {
             if (saveTransaction)
             {
-                DialogResult d;
+                DialogResult confirmation;
                 // "RR" in the reference marks the Copy to RR flow set up by MenuCopyRR_Click.
                 if (this.lblReference.Text == "RR")
                 {
-                    d = MetroMessageBox.Show(this.mainForm, "Save Copy to RR transaction?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    confirmation = MetroMessageBox.Show(this.mainForm, "Save Copy to RR transaction?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 }
                 else
                 {
-                    d = MetroMessageBox.Show(this.mainForm, "Save transaction as " + this.cmbTranstype.Text + "?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    confirmation = MetroMessageBox.Show(this.mainForm, "Save transaction as " + this.cmbTranstype.Text + "?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 }
                 
-                if (d == DialogResult.Yes)
+                if (confirmation == DialogResult.Yes)
                 {
                     ItemAdapter iAdap = new ItemAdapter();
                     this.transAdapterIssuance = new TransactionAdapterIssuance();
@@ -1165,7 +1165,7 @@ namespace Garverel.Inventory.Forms
                         // and it is stored on every line.
                         if (cmbTranstype.SelectedValue.ToString() == "SF") //SF
                         {
-                            issuance.SF.BranchCode = bc;
+                            issuance.SF.BranchCode = franchiseeBranchCode;
                             issuance.SF.TransType = cmbTranstype.SelectedValue.ToString();
                             issuance.SF.ChargeAmount = Convert.ToDecimal(txtTotal.Text);
                         }
@@ -1346,8 +1346,8 @@ namespace Garverel.Inventory.Forms
                     }
                     else
                     {
-                        decimal d = 0;
-                        if (decimal.TryParse(dr.Cells["runningVal"].Value.ToString(), out d))
+                        decimal parsedRunningVal = 0;
+                        if (decimal.TryParse(dr.Cells["runningVal"].Value.ToString(), out parsedRunningVal))
                         {
                             receiving.item.dummyrunningValue = Convert.ToDecimal(dr.Cells["runningVal"].Value.ToString());
                         }
@@ -1504,10 +1504,10 @@ namespace Garverel.Inventory.Forms
             {
                 // A bound grid must have its table cleared. Rows.Clear throws on a bound grid, and
                 // the catch absorbs that.
-                DataTable dT = (DataTable)this.dgvReceiving.DataSource;
-                if (dT != null)
+                DataTable gridTable = (DataTable)this.dgvReceiving.DataSource;
+                if (gridTable != null)
                 {
-                    dT.Clear();
+                    gridTable.Clear();
                 }
                 this.dgvReceiving.Rows.Clear();
             }
@@ -1551,7 +1551,7 @@ namespace Garverel.Inventory.Forms
             ShowCreditLimit(false);
             lblBranchName.Text = "";
             lblCreditLimitValue.Text = "";
-            bc = string.Empty;
+            franchiseeBranchCode = string.Empty;
             // "0" is the value Int32.Parse in SaveCopyToRR expects when no issuance is being
             // copied.
             lblSTTransNum.Text = "0";
@@ -1884,7 +1884,7 @@ namespace Garverel.Inventory.Forms
             if (cmbTranstype.SelectedValue == null) { return; }
 
             // For franchisee charges, any entry longer than one character opens the franchisee
-            // picker. It sets the warehouse, the branch code in bc and the credit limit.
+            // picker. It sets the warehouse, the branch code in franchiseeBranchCode and the credit limit.
             if (cmbTranstype.SelectedValue.ToString() == "SF" && txtToWarehouse.Text.Length > 1)
             {
                 frmBranchFranchiseeBrowser ch = new frmBranchFranchiseeBrowser();
@@ -1894,7 +1894,7 @@ namespace Garverel.Inventory.Forms
                     transAdapterIssuance = new TransactionAdapterIssuance();
                     txtToWarehouse.Text = ch.warehouseCode;
                     lblBranchName.Text = ch.desc;
-                    bc = ch.branchCode;
+                    franchiseeBranchCode = ch.branchCode;
                     lblCreditLimitValue.Text = transAdapterIssuance.GetFranchiseeCreditLimit(ch.branchCode).ToString("N2");
                     ShowCreditLimit(true);
                 }
