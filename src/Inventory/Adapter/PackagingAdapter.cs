@@ -104,17 +104,17 @@ namespace GARVEREL.Inventory.Adapter
                 // Only "desc" or "asc" reach the SQL, so orderBy text is never concatenated into
                 // the query.
                 string direction = string.Equals((orderBy ?? "").Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
-                string cmd1 = string.Format("SELECT * FROM iip00 order by packaging " + direction + " limit 1");
+                string sql = string.Format("SELECT * FROM iip00 order by packaging " + direction + " limit 1");
                 if (iNum != "" && iNum != "1")
                 {
                     // int.Parse throws on non-numeric input, and the exception is rethrown to the
                     // caller.
-                    cmd1 = string.Format("SELECT * FROM iip00 where iipNum={0}", (int.Parse(iNum) - 1));
+                    sql = string.Format("SELECT * FROM iip00 where iipNum={0}", (int.Parse(iNum) - 1));
                 }
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Begin_transaction(dbconfig.conn);
-                dbconfig.Execute_Tsql(cmd1, dbconfig.conn);
+                dbconfig.Execute_Tsql(sql, dbconfig.conn);
                 MySqlDataReader reader;
                 reader = dbconfig.cmd.ExecuteReader();
                 DataTable dt = new DataTable();

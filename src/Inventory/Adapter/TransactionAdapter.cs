@@ -295,14 +295,14 @@ namespace GARVEREL.Inventory.Adapter
                 DataTable dt = new DataTable();
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
-                string QUERY = "Select * from " + module + " where ( branchCode like @searchKey or transDate like @searchKey)";
+                string query = "Select * from " + module + " where ( branchCode like @searchKey or transDate like @searchKey)";
                 if (status != "")
                 {
                     // When a status is given, this query replaces the search. The module table,
                     // searchKey and status are then ignored, and only approved counts whose
                     // variances do not sum to zero, or that have more than one item, are listed,
                     // newest first.
-                    QUERY = @"SELECT h.* FROM iisc0 h
+                    query = @"SELECT h.* FROM iisc0 h
                             INNER JOIN iisc1 d ON h.transNum = d.transnum WHERE (h.status = 'APPROVED' OR h.status = 'APPROVED-MODIFIED')
                             GROUP BY h.transNum
                             HAVING SUM(d.variance) != 0 OR COUNT(d.itemcode) > 1  ORDER BY h.transdate DESC";
@@ -311,7 +311,7 @@ namespace GARVEREL.Inventory.Adapter
 
                 // " limit 10" is appended after either query, after the ORDER BY in the status
                 // case, so at most ten rows come back.
-                MySqlDataAdapter MyDA = new MySqlDataAdapter(QUERY + " limit 10;", dbconfig.conn);
+                MySqlDataAdapter MyDA = new MySqlDataAdapter(query + " limit 10;", dbconfig.conn);
                 MyDA.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
                 MyDA.SelectCommand.Parameters.AddWithValue("@status", status);
                 MyDA.Fill(dt);
@@ -476,23 +476,23 @@ namespace GARVEREL.Inventory.Adapter
 
         public void updateCharge(MySqlConnection conn, string memberId, decimal total, string operand, string transCode, string accountNo)
         {
-            string x = string.Empty;
+            string creditOperand = string.Empty;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             // Only "+" counts as adding to the charge. Every other operand text, "-" included,
             // selects "+" for the credit balance.
             if (operand == "+")
             {
-                x = "-";
+                creditOperand = "-";
             }
             else
             {
-                x = "+";
+                creditOperand = "+";
             }
             // Charge and credit always move in opposite directions by the same amount. For
             // example, with "+" and total 100, chargeAmount goes from 200 to 300 and creditBalance
             // from 500 to 400. Any operand other than "+" makes the credit side add.
-            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = chargeAmount" + operand + " @total,  creditBalance = creditBalance " + x + " @total where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
+            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = chargeAmount" + operand + " @total,  creditBalance = creditBalance " + creditOperand + " @total where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
             dbconfig.cmd.Parameters.AddWithValue("@total", total);
             dbconfig.cmd.Parameters.AddWithValue("@memberId", memberId);
             dbconfig.cmd.Parameters.AddWithValue("@transCode", transCode);
@@ -501,21 +501,21 @@ namespace GARVEREL.Inventory.Adapter
         }
         public void updateChargeWS(MySqlConnection conn, string memberId, decimal total, string operand, string transCode, string accountNo, decimal chargeamout, decimal creditbalance)
         {
-            string x = string.Empty;
+            string creditOperand = string.Empty;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             // Same opposite-sign rule as updateCharge: only "+" makes the credit side subtract.
             if (operand == "+")
             {
-                x = "-";
+                creditOperand = "-";
             }
             else
             {
-                x = "+";
+                creditOperand = "+";
             }
             // Both sides move by the slip's total from the figures given. For example, chargeamout
             // 200, creditbalance 800, total 100 and "+" give chargeAmount 300 and creditBalance 700.
-            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = @chargeamout " + operand + " @total,  creditBalance = @creditbalance " + x + " @total where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
+            dbconfig.Execute_Tsql("UPDATE ACL00 set chargeAmount = @chargeamout " + operand + " @total,  creditBalance = @creditbalance " + creditOperand + " @total where memberId=@memberId and transType=@transCode and accountNumber=@accountNo", conn);
             dbconfig.cmd.Parameters.AddWithValue("@chargeamout", chargeamout);
             dbconfig.cmd.Parameters.AddWithValue("@creditbalance", creditbalance);
             dbconfig.cmd.Parameters.AddWithValue("@total", total);
@@ -845,7 +845,7 @@ namespace GARVEREL.Inventory.Adapter
             try
             {
                 bool _allow = false;
-                string q = string.Empty;
+                string query = string.Empty;
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Open_Connection(dbconfig.conn);
@@ -855,23 +855,23 @@ namespace GARVEREL.Inventory.Adapter
                         // A row is returned only when today is on or before the given date.
                         // Passing the document's date therefore allows cancelling on that same day
                         // only.
-                        q = @"SELECT reference FROM sapt0 WHERE reference = @reference AND DATE(NOW()) <= @date";
+                        query = @"SELECT reference FROM sapt0 WHERE reference = @reference AND DATE(NOW()) <= @date";
                         break;
                     case ProcessModule.RG:
-                        q = @"SELECT reference FROM prg00 WHERE reference = @reference AND DATE(NOW()) <= @date";
+                        query = @"SELECT reference FROM prg00 WHERE reference = @reference AND DATE(NOW()) <= @date";
                         break;
                     case ProcessModule.RV:
-                        q = @"SELECT reference FROM prv00 WHERE reference = @reference AND DATE(NOW()) <= @date";
+                        query = @"SELECT reference FROM prv00 WHERE reference = @reference AND DATE(NOW()) <= @date";
                         break;
                     case ProcessModule.CG:
-                        q = @"SELECT reference FROM sapt0 WHERE reference = @reference AND DATE(NOW()) <= @date";
+                        query = @"SELECT reference FROM sapt0 WHERE reference = @reference AND DATE(NOW()) <= @date";
                         break;
                     // Modules not listed leave the query text empty.
                     default:
                         break;
                 }
 
-                dbconfig.Execute_Tsql(q, dbconfig.conn);
+                dbconfig.Execute_Tsql(query, dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@reference", reference);
                 dbconfig.cmd.Parameters.AddWithValue("date", date); //as of now = of the same day only
                 var sdr = dbconfig.cmd.ExecuteReader();
@@ -905,7 +905,7 @@ namespace GARVEREL.Inventory.Adapter
             try
             {
                 bool _allow = false;
-                string q = string.Empty;
+                string query = string.Empty;
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Open_Connection(dbconfig.conn);
@@ -914,23 +914,23 @@ namespace GARVEREL.Inventory.Adapter
                     case ProcessModule.CG:
                         // BETWEEN includes both ends, so a document dated day D can be edited from
                         // D through D+7, eight calendar days. A date in the future gives false.
-                        q = @"SELECT reference FROM sapt0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
+                        query = @"SELECT reference FROM sapt0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
                         break;
                     // PS, WS and MS all check sapp0 with the same window.
                     case ProcessModule.PS:
-                        q = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
+                        query = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
 
                         break;
                     case ProcessModule.WS:
-                        q = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
+                        query = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
 
                         break;
                     case ProcessModule.MS:
-                        q = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
+                        query = @"SELECT reference FROM sapp0 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
 
                         break;
                     case ProcessModule.GO:
-                        q = @"SELECT reference FROM cgo00 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
+                        query = @"SELECT reference FROM cgo00 WHERE DATE(NOW()) BETWEEN DATE( @date) AND ADDDATE(date( @date), INTERVAL 7 DAY) AND reference = @reference";
 
                         break;
 
@@ -938,7 +938,7 @@ namespace GARVEREL.Inventory.Adapter
                         break;
                 }
 
-                dbconfig.Execute_Tsql(q, dbconfig.conn);
+                dbconfig.Execute_Tsql(query, dbconfig.conn);
                 dbconfig.cmd.Parameters.AddWithValue("@reference", reference);
                 dbconfig.cmd.Parameters.AddWithValue("date", date);
                 var sdr = dbconfig.cmd.ExecuteReader();

@@ -268,8 +268,8 @@ namespace GARVEREL.Inventory.Adapter
                                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
                                 dbconfig.Begin_transaction(dbconfig.conn);
-                                string otrsql = string.Format("UPDATE iii00 set synced=@synced where reference=@reference");
-                                dbconfig.Execute_Tsql(otrsql, dbconfig.conn);
+                                string syncedSql = string.Format("UPDATE iii00 set synced=@synced where reference=@reference");
+                                dbconfig.Execute_Tsql(syncedSql, dbconfig.conn);
                                 // The row is matched by the reference argument, not by
                                 // issuance.reference.
                                 dbconfig.cmd.Parameters.AddWithValue("@reference", reference);
