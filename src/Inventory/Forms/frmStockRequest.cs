@@ -581,11 +581,11 @@ namespace GARVEREL.Inventory.Forms
         public void setResultValue(int rowindex, string barcode, string columnName)
         {
             rowIndex = rowindex;
-            bool b = false;
+            bool found = false;
             bool _morethanOneResult = false;
             currentColumnBarcode = true;
             item = new Item();
-            item = iAdapter.getItem(barcode, out b, columnName, out _morethanOneResult);
+            item = iAdapter.getItem(barcode, out found, columnName, out _morethanOneResult);
             selectItem = new Garverel.Inventory.Forms.frmSelectItem("frmTransactionRequestStock");
             // The duplicate check runs before the lookup result is applied. If the lookup found
             // nothing, the check uses that result's itemCode.
@@ -594,9 +594,9 @@ namespace GARVEREL.Inventory.Forms
                 // Only a single match fills the row directly. Several matches, or none, clear the
                 // row and open the item picker seeded with the typed text. Its selection returns
                 // through SelectedItem while activeForm is true.
-                if (b == true && _morethanOneResult == false)
+                if (found == true && _morethanOneResult == false)
                     setGetItemResult(item, rowindex);
-                else if (b == true && _morethanOneResult == true)
+                else if (found == true && _morethanOneResult == true)
                 {
                     setGetItemResult(rowindex);
                     morethanOneResult = _morethanOneResult;
@@ -639,8 +639,8 @@ namespace GARVEREL.Inventory.Forms
             try
             {
                 dgvReceiving.EndEdit();
-                string converse = string.Format("{0:C}", item.iuom.conversion.ToString("N", CultureInfo.InvariantCulture));
-                string baseprices = string.Format("{0:C}", item.iuom.cost.ToString("N", CultureInfo.InvariantCulture));
+                string conversionText = string.Format("{0:C}", item.iuom.conversion.ToString("N", CultureInfo.InvariantCulture));
+                string costText = string.Format("{0:C}", item.iuom.cost.ToString("N", CultureInfo.InvariantCulture));
                 dgvReceiving.Rows[rowindex].Cells["Barcode"].Value = item.iuom.barcode.ToString();
                 // itemCounter only ever increases, so numbers are not reused after rows are
                 // deleted or the form is cleared. countRowsInDatagridView counts distinct cells,
@@ -655,11 +655,11 @@ namespace GARVEREL.Inventory.Forms
                 // which caps the quantity at it.
                 dgvReceiving.Rows[rowindex].Cells["quantity"].Value = "1.000";
                 dgvReceiving.Rows[rowindex].Cells["maxQTY"].Value = "0.00";
-                dgvReceiving.Rows[rowindex].Cells["price"].Value = baseprices;
-                dgvReceiving.Rows[rowindex].Cells["total"].Value = baseprices;
+                dgvReceiving.Rows[rowindex].Cells["price"].Value = costText;
+                dgvReceiving.Rows[rowindex].Cells["total"].Value = costText;
                 dgvReceiving.Rows[rowindex].Cells["accountCode"].Value = "";
-                dgvReceiving.Rows[rowindex].Cells["conversion"].Value = converse;
-                dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = converse;
+                dgvReceiving.Rows[rowindex].Cells["conversion"].Value = conversionText;
+                dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = conversionText;
             }
             catch { }
         }
