@@ -1028,8 +1028,7 @@ namespace GARVEREL.Inventory.Forms
         private void dgvReceiving_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             //set row number in the row header
-            object sender1 = sender;
-            DataGridView gridViewSTransit = (DataGridView)sender1;
+            DataGridView gridViewSTransit = (DataGridView)sender;
             string rowNumber = (e.RowIndex + 1).ToString();
             while (rowNumber.Length < gridViewSTransit.RowCount.ToString().Length) rowNumber = "0" + rowNumber;
             SizeF size = e.Graphics.MeasureString(rowNumber, this.Font);
