@@ -486,8 +486,8 @@ namespace Garverel.Inventory.Forms
                             //if item num is 0 is a new record
                             if (txtINum.Text == "0" || txtINum.Text == "")
                             {
-                                string _out = "";
-                                var saving = iUomAdapter.registerItemWithUOM(item, listUom, out _out);
+                                string message = "";
+                                var saving = iUomAdapter.registerItemWithUOM(item, listUom, out message);
 
                                 if (saving)
                                 {
@@ -501,9 +501,9 @@ namespace Garverel.Inventory.Forms
                             }
                             else
                             {
-                                string _out = "";
+                                string message = "";
 
-                                var saving = iUomAdapter.updateItemWithUOM(item, listUom, out _out);
+                                var saving = iUomAdapter.updateItemWithUOM(item, listUom, out message);
 
                                 if (saving)
                                 {
@@ -1363,22 +1363,22 @@ namespace Garverel.Inventory.Forms
 
         private bool WithSmallestUom()
         {
-            int is1 = 0;
+            int foundBaseUom = 0;
 
             foreach(DataGridViewRow row in dgvUom.Rows)
             {
-                string _con = row.Cells["Conversion"].Value == null ? string.Empty : row.Cells["Conversion"].Value.ToString();
+                string conversion = row.Cells["Conversion"].Value == null ? string.Empty : row.Cells["Conversion"].Value.ToString();
 
                 // Only the exact text "1" or "1.00" counts as the base unit. A value such as "1.0"
                 // does not.
-                if(_con == "1" || _con == "1.00")
+                if(conversion == "1" || conversion == "1.00")
                 {
-                    is1 = 1;
+                    foundBaseUom = 1;
                     break;
                 }
             }
 
-            if(is1 > 0)
+            if(foundBaseUom > 0)
             {
                 return true;
             }
