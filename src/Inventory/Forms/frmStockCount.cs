@@ -35,7 +35,7 @@ namespace GARVEREL.Inventory.Forms
         private string totalCount;
         private int reasonCount;
         private Item item;
-        private int crows;
+        private int loadedRowCount;
         public frmStockCount()
         {
             InitializeComponent();
@@ -546,10 +546,10 @@ namespace GARVEREL.Inventory.Forms
                     }
                     else
                     {
-                        // crows is the number of detail rows loaded from the stored sheet. Fewer
+                        // loadedRowCount is the number of detail rows loaded from the stored sheet. Fewer
                         // rows now, because rows were deleted while editing, marks the count as
                         // MODIFIED; otherwise it becomes COUNTED.
-                        if (crows > dgvReceiving.Rows.Count)
+                        if (loadedRowCount > dgvReceiving.Rows.Count)
                         {
                             stockCount.status = "MODIFIED";
                             stockCount.total = decimal.Parse(txtTotal.Text);
@@ -886,7 +886,7 @@ namespace GARVEREL.Inventory.Forms
                         dgvReceiving.DataSource = dt;
                         // Row count at load time. SaveAsDraft compares against it to tell COUNTED
                         // from MODIFIED.
-                        crows = dt.Rows.Count;
+                        loadedRowCount = dt.Rows.Count;
                         this.labelStatus.Text = this.stockCount.status;
                         this.lblTransNum.Text = this.stockCount.transNum.ToString();
                         this.dtpDate.Value = this.stockCount.transDate;
@@ -1027,13 +1027,13 @@ namespace GARVEREL.Inventory.Forms
             try
             {
                 // CurrentCell must be set, or this throws and the catch below shows the message.
-                int normCurRow = dgvReceiving.CurrentCell.RowIndex;
-                string itemCode = dgvReceiving.Rows[normCurRow].Cells["itemCode"].Value.ToString();
-                string description = dgvReceiving.Rows[normCurRow].Cells["itemDescription"].Value.ToString();
+                int currentRowIndex = dgvReceiving.CurrentCell.RowIndex;
+                string itemCode = dgvReceiving.Rows[currentRowIndex].Cells["itemCode"].Value.ToString();
+                string description = dgvReceiving.Rows[currentRowIndex].Cells["itemDescription"].Value.ToString();
                 this.transAdapterSC = new TransactionAdapterStockCount();
                 List<Item> item = new List<Item>();
 
-                if (normCurRow >= 0 &&
+                if (currentRowIndex >= 0 &&
                 MetroMessageBox.Show(this, string.Format(@"Are you sure you want to unfreeze the following item(s)? 
                     {0} *{1} - {2}", Environment.NewLine, itemCode, description), "Stock Count",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -1046,7 +1046,7 @@ namespace GARVEREL.Inventory.Forms
                     {
                         MetroMessageBox.Show(this, string.Format("Item {0} - {1} has been unfreezed successfully.",
                         itemCode, description), "Stock Count", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        dgvReceiving.Rows.RemoveAt(normCurRow);
+                        dgvReceiving.Rows.RemoveAt(currentRowIndex);
                         this.ClearFields();
                     }
                     else
@@ -1189,8 +1189,8 @@ namespace GARVEREL.Inventory.Forms
         {
             foreach (DataGridViewRow dgvrow in dgvReceiving.Rows)
             {
-                decimal val = dgvrow.Cells["variance"].EditedFormattedValue == null ? 0.00m : Convert.ToDecimal(dgvrow.Cells["variance"].EditedFormattedValue);
-                if (val > 0 && labelStatus.Text == "SAVED")
+                decimal variance = dgvrow.Cells["variance"].EditedFormattedValue == null ? 0.00m : Convert.ToDecimal(dgvrow.Cells["variance"].EditedFormattedValue);
+                if (variance > 0 && labelStatus.Text == "SAVED")
                 {
                     dgvrow.Cells["cost"].ReadOnly = false;
                 }
@@ -1205,8 +1205,8 @@ namespace GARVEREL.Inventory.Forms
 
         private void dgvReceiving_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            int normCurRow = dgvReceiving.CurrentRow.Index;
-            computeVariance(e.RowIndex, normCurRow);
+            int currentRowIndex = dgvReceiving.CurrentRow.Index;
+            computeVariance(e.RowIndex, currentRowIndex);
             computeTotal();
         }
 
@@ -1248,7 +1248,7 @@ namespace GARVEREL.Inventory.Forms
         {
             try
             {
-                int normCurRow = dgvReceiving.CurrentRow.Index;
+                int currentRowIndex = dgvReceiving.CurrentRow.Index;
                 if (dgvReceiving.CurrentCell != null && dgvReceiving.IsCurrentCellInEditMode)
                 {
                     if (dgvReceiving.CurrentCell.ColumnIndex == ItemCode.Index || dgvReceiving.CurrentCell.ColumnIndex == barcode.Index)
@@ -1261,11 +1261,11 @@ namespace GARVEREL.Inventory.Forms
 
                         if (dgvReceiving.CurrentCell.ColumnIndex == barcode.Index)
                         {
-                            this.setResultValue(normCurRow, value, "barcode");
+                            this.setResultValue(currentRowIndex, value, "barcode");
                         }
                         else
                         {
-                            this.setResultValue(normCurRow, value, "itemCode");
+                            this.setResultValue(currentRowIndex, value, "itemCode");
                         }
                     }
                 }
@@ -1281,7 +1281,7 @@ namespace GARVEREL.Inventory.Forms
                     // -1 gives -2.13.
                     dgvReceiving.Rows[e.RowIndex].Cells["total"].Value = Math.Round((Convert.ToDecimal(cost) * Convert.ToDecimal(qty)), 2, MidpointRounding.AwayFromZero);
                 }
-                computeVariance(e.RowIndex, normCurRow);
+                computeVariance(e.RowIndex, currentRowIndex);
                 // Marking the cell dirty and then ending the edit commits the typed value, so
                 // computeTotal reads the new figures.
                 dgvReceiving.NotifyCurrentCellDirty(true);
