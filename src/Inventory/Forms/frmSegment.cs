@@ -11,7 +11,7 @@ namespace Garverel.Inventory.Forms
     {
         private Segment segment;
         private SegmentAdapter segmentAdapter;
-        private Logs sc;
+        private Logs logs;
 
         public frmSegment()
         {
@@ -24,7 +24,7 @@ namespace Garverel.Inventory.Forms
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            sc = new Logs();
+            logs = new Logs();
             try
             {
                 if (MetroMessageBox.Show(this, "Are you sure you want to save this detail?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -59,7 +59,7 @@ namespace Garverel.Inventory.Forms
                     else
                     {
                         MessageBox.Show(res);
-                        sc.WriteLog(res);
+                        logs.WriteLog(res);
                     }                    
                 }
             }
@@ -68,7 +68,7 @@ namespace Garverel.Inventory.Forms
                 MetroMessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Any exception from validation or the adapter ends up here, and a screenshot is
                 // taken along with the message.
-                sc.screenShotError();
+                logs.screenShotError();
             }            
         }
 

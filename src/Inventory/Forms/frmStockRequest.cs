@@ -28,7 +28,7 @@ namespace GARVEREL.Inventory.Forms
         frmBrowserRequestTemplate selectRequestTemplate;
 
         RequestTemplate requestTemplate;
-        TransactionAdapterRequestTemplate requestStockAdapter;
+        TransactionAdapterRequestTemplate requestTemplateAdapter;
         WarehouseAdapter whsAdapter;
         DataTable dt;
         DataTable transtype;
@@ -122,8 +122,8 @@ namespace GARVEREL.Inventory.Forms
 
         void getTemplateDetail(int transNum)
         {
-            requestStockAdapter = new TransactionAdapterRequestTemplate();
-            dt = requestStockAdapter.getDetail(transNum.ToString());
+            requestTemplateAdapter = new TransactionAdapterRequestTemplate();
+            dt = requestTemplateAdapter.getDetail(transNum.ToString());
             dgvReceiving.AutoGenerateColumns = false;
 
             // Each column binds to the DataTable field of the same name, so the returned table

@@ -40,7 +40,7 @@ namespace Garverel.Inventory.Forms
         Issuance issuance;
         Global.Reference reference;
         Form2 mainForm;
-        Issuance Issuances;
+        Issuance issuanceLine;
         private GARVEREL.Global.GlobalFunctions gf;
 
         int itemCounter = 1;
@@ -1457,15 +1457,15 @@ namespace Garverel.Inventory.Forms
                 this.dt = transAdapterIssuance.getIssuanceTransactionDetail(Convert.ToInt32(lblTransNum.Text).ToString());
                 foreach (DataRow dr in dt.Rows)
                 {
-                    Issuances = new Issuance();
-                    Issuances.item = new GARVEREL.Inventory.Class.Item();
-                    Issuances.iuom = new ItemUnitOfMeasure();
+                    issuanceLine = new Issuance();
+                    issuanceLine.item = new GARVEREL.Inventory.Class.Item();
+                    issuanceLine.iuom = new ItemUnitOfMeasure();
 
-                    Issuances.item.itemCode = dr["itemcode"].ToString();
-                    Issuances.iuom.cost = Convert.ToDecimal(dr["price"]);
-                    Issuances.item.quantity = Convert.ToDecimal(dr["quantity"]);
+                    issuanceLine.item.itemCode = dr["itemcode"].ToString();
+                    issuanceLine.iuom.cost = Convert.ToDecimal(dr["price"]);
+                    issuanceLine.item.quantity = Convert.ToDecimal(dr["quantity"]);
 
-                    issuanceList.Add(Issuances);
+                    issuanceList.Add(issuanceLine);
                 }
 
                 if (transAdapterIssuance.syncST(this.issuance, issuanceList, Convert.ToInt32(lblTransNum.Text).ToString(), lblReference.Text))
