@@ -146,9 +146,9 @@ namespace GARVEREL.Inventory.Adapter
             dbconfig.cmd.ExecuteNonQuery();
         }
 
-        private void updateItemCost(Issuance trans, MySqlConnection conn, List<Issuance> receiving)
+        private void updateItemCost(Issuance trans, MySqlConnection conn, List<Issuance> iIssuance)
         {
-            foreach (Issuance items in receiving)
+            foreach (Issuance items in iIssuance)
             {
                 itemAdapter.updateItemCost(conn, items.item.itemCode, items.iuom.lastPurchasePrice, items.iuom.cost, items.uom.uomCode, false);
             }

@@ -41,7 +41,7 @@ namespace GARVEREL.Inventory.Adapter {
         /// Saves a new request header and its lines in one serializable transaction. On success
         /// transNum is the new number; on failure it is 0 and errorMessage holds the reason.
         /// </summary>
-        public bool registerInventoryRequest(RequestStock trans, List<RequestStock> receiving, out string errorMessage, out int transNum)
+        public bool registerInventoryRequest(RequestStock trans, List<RequestStock> lines, out string errorMessage, out int transNum)
         {
             string errorMess = "";
             reference = new Reference();
@@ -69,7 +69,7 @@ namespace GARVEREL.Inventory.Adapter {
                 // The header goes in before the lines because each line is keyed by the same
                 // transNum.
                 insertHeaderInventoryRequest(trans, dbconfig.conn, transCode);
-                insertDetailInventoryRequest(trans, dbconfig.conn, receiving, quatityOperator);
+                insertDetailInventoryRequest(trans, dbconfig.conn, lines, quatityOperator);
                 // The series is advanced last, inside the same transaction, so a failed insert
                 // does not use up a reference.
                 transAdapter.updateSeries(dbconfig.conn, transCode, series,"Stock Request");
@@ -102,12 +102,12 @@ namespace GARVEREL.Inventory.Adapter {
         }
 
         /// <summary>
-        /// Inserts one IIRS1 row per entry in receiving. An empty list writes no lines and raises
+        /// Inserts one IIRS1 row per entry in lines. An empty list writes no lines and raises
         /// no error. The quantity operator is passed in but not used here.
         /// </summary>
-        private void insertDetailInventoryRequest(RequestStock trans, MySqlConnection conn, List<RequestStock> receiving, string quatityOperator)
+        private void insertDetailInventoryRequest(RequestStock trans, MySqlConnection conn, List<RequestStock> lines, string quatityOperator)
         {
-            foreach (var d in receiving)
+            foreach (var d in lines)
             {
 
                 dbconfig.Execute_Tsql(@"INSERT INTO IIRS1 (barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,remaining,price,Total,conversion,accountCode,transDate,idUser) VALUES (@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@remaining,@price,@Total,@conversion,@accountCode,@transDate,@idUser)", dbconfig.conn);
@@ -182,9 +182,9 @@ namespace GARVEREL.Inventory.Adapter {
         /// Lines with detailNum &gt; 0 are updated in place and lines with 0 or less are inserted.
         /// Every detailNum in listDetailNum is then deleted.
         /// </summary>
-        private void updateDetailInventoryRequest(RequestStock trans, MySqlConnection conn, List<RequestStock> receiving, List<int> listDetailNum)
+        private void updateDetailInventoryRequest(RequestStock trans, MySqlConnection conn, List<RequestStock> lines, List<int> listDetailNum)
         {
-            foreach (var d in receiving)
+            foreach (var d in lines)
             {
                 if (d.detailNum > 0)
                 {
@@ -234,7 +234,7 @@ namespace GARVEREL.Inventory.Adapter {
         /// Saves edits to an existing request. The reference is passed where the header update
         /// expects a transCode, and that argument is not used there.
         /// </summary>
-        public bool updateInventoryRequest(RequestStock trans, List<RequestStock> receiving, List<int> listDetailNum, out string errorMessage, out int transNum)
+        public bool updateInventoryRequest(RequestStock trans, List<RequestStock> lines, List<int> listDetailNum, out string errorMessage, out int transNum)
         {
             string errorMess = "";
             reference = new Reference();
@@ -245,7 +245,7 @@ namespace GARVEREL.Inventory.Adapter {
             try
             {
                 updateHeaderInventoryRequest(trans, dbconfig.conn, trans.reference);
-                updateDetailInventoryRequest(trans, dbconfig.conn, receiving, listDetailNum);
+                updateDetailInventoryRequest(trans, dbconfig.conn, lines, listDetailNum);
                 dbconfig.trans.Commit();
                 transNum = trans.transNum;
                 errorMessage = errorMess;
@@ -420,7 +420,7 @@ namespace GARVEREL.Inventory.Adapter {
         /// Sends a request that is not yet synced to the supplying branch's database and then marks
         /// it synced locally. It returns true only when both steps have committed.
         /// </summary>
-        public bool syncSrReference(RequestStock requestStock, List<RequestStock> receiving)
+        public bool syncSrReference(RequestStock requestStock, List<RequestStock> lines)
         {
             bool syncingStatus = false;
             dbconfig = new DatabaseConfiguration();
@@ -470,7 +470,7 @@ namespace GARVEREL.Inventory.Adapter {
                             // towarehouse in iii00.
                             if (!gf.checkIfDataExist("crossreference", "iii00", requestStock.reference, true) || !gf.checkIfDataExist("towarehouse", "iii00", requestStock.fromWarehouse, true))
                             {
-                                ApiSyncRs(requestStock, receiving, hc.conn);
+                                ApiSyncRs(requestStock, lines, hc.conn);
                                 // The remote commit happens before the local synced update. If the
                                 // local step then fails, the remote rows stay and the request
                                 // still shows as unsynced.
@@ -514,7 +514,7 @@ namespace GARVEREL.Inventory.Adapter {
         /// Writes an isrt0 header and its isrt1 lines on the remote connection. It always returns
         /// false, so callers rely on an exception to detect failure.
         /// </summary>
-        private bool ApiSyncRs(RequestStock requestStock, List<RequestStock> receiving, MySqlConnection conn)
+        private bool ApiSyncRs(RequestStock requestStock, List<RequestStock> lines, MySqlConnection conn)
         {
             bool syncingStatus = false;
             // Franchisee requests are sent as "SF" and all others as "ST".
@@ -543,7 +543,7 @@ namespace GARVEREL.Inventory.Adapter {
                 hc.cmd.Parameters.AddWithValue("@9", "IB." + idUser);
                 hc.cmd.ExecuteNonQuery();
 
-                foreach (var row in receiving)
+                foreach (var row in lines)
                 {
                     hc.Execute_Tsql(@"INSERT INTO isrt1(transNum, itemCode, uomCode, quantity, idUser) 
 					VALUES (@1,@2,@3,@4,@5)", hc.conn);

@@ -32,7 +32,7 @@ namespace GARVEREL.Inventory.Adapter
        /// transaction number taken from IRT00 and every row written under it commit or roll back
        /// together. Returns false with the exception text and transNum 0 on any failure.
        /// </summary>
-       public bool registerRequestTemplate(RequestTemplate trans, List<RequestTemplate> receiving, out string errorMessage, out int transNum)
+       public bool registerRequestTemplate(RequestTemplate trans, List<RequestTemplate> lines, out string errorMessage, out int transNum)
        {
            
            string message = "";
@@ -47,7 +47,7 @@ namespace GARVEREL.Inventory.Adapter
                trans.transNum = tnum.selectTransNum(dbconfig.conn, "IRT00", "transNum");
               
                insertHeaderInventoryRequest(trans,  dbconfig.conn);
-               insertDetailInventoryRequest(trans, dbconfig.conn, receiving);
+               insertDetailInventoryRequest(trans, dbconfig.conn, lines);
              
 
                dbconfig.trans.Commit();
@@ -75,10 +75,10 @@ namespace GARVEREL.Inventory.Adapter
 
        }
 
-       private void insertDetailInventoryRequest(RequestTemplate trans, MySqlConnection conn, List<RequestTemplate> receiving)
+       private void insertDetailInventoryRequest(RequestTemplate trans, MySqlConnection conn, List<RequestTemplate> lines)
        {
            // An empty list still commits a header with no lines.
-           foreach (var item in receiving)
+           foreach (var item in lines)
            {
                dbconfig.Execute_Tsql("INSERT INTO irt10 (price,Total,barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,conversion,accountCode,transDate,idUser) VALUES (@price,@Total,@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@conversion,@accountCode,NOW(),@idUser)", dbconfig.conn);
                dbconfig.cmd.Parameters.AddWithValue("@barcode", item.iuom.barcode);
@@ -262,7 +262,7 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
        /// Rewrites the header, upserts the given lines and deletes the removed ones in one
        /// Serializable transaction. Any failure rolls back all of it.
        /// </summary>
-       public bool updateRequestTemplate(RequestTemplate trans, List<RequestTemplate> receiving,List<int> listDetailNum, out string errorMessage, out int transNum)
+       public bool updateRequestTemplate(RequestTemplate trans, List<RequestTemplate> lines,List<int> listDetailNum, out string errorMessage, out int transNum)
        {
            string message = "";
 
@@ -274,7 +274,7 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
 
            
                 updateHeaderInventoryRequest( trans, dbconfig.conn, trans.reference);
-                updateDetailInventoryRequest( trans, dbconfig.conn, receiving,listDetailNum);
+                updateDetailInventoryRequest( trans, dbconfig.conn, lines,listDetailNum);
 
 
                  dbconfig.trans.Commit();
@@ -328,10 +328,10 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
            dbconfig.cmd.ExecuteNonQuery();
        }
 
-       private void updateDetailInventoryRequest(RequestTemplate trans, MySqlConnection conn, List<RequestTemplate> receiving,List<int> listDetailNum)
+       private void updateDetailInventoryRequest(RequestTemplate trans, MySqlConnection conn, List<RequestTemplate> lines,List<int> listDetailNum)
        {
 
-           foreach (var item in receiving)
+           foreach (var item in lines)
            {
                // A positive detailNum marks a row that already exists in irt10 and is updated in
                // place. Zero or less means a new line, which is inserted.

@@ -29,7 +29,7 @@ namespace GARVEREL.Inventory.Adapter
         /// serializable transaction, so a failure leaves neither. transNum is set on both success
         /// and failure; on failure it may already hold the number that was taken.
         /// </summary>
-        public bool registerStockCount(StockCount trans, List<StockCount> receiving, out string errorMessage, out int transNum)
+        public bool registerStockCount(StockCount trans, List<StockCount> stockCount, out string errorMessage, out int transNum)
         {
             string errMessage = "";
             this.reference = new Reference();
@@ -46,7 +46,7 @@ namespace GARVEREL.Inventory.Adapter
                 trans.transNum = this.tnum.selectTransNum(this.dbconfig.conn, "iisc0", "transNum");
 
                 this.insertHeader(trans, this.dbconfig.conn);
-                this.insertDetail(trans, this.dbconfig.conn, receiving);
+                this.insertDetail(trans, this.dbconfig.conn, stockCount);
 
                 this.dbconfig.trans.Commit();
 
@@ -77,7 +77,7 @@ namespace GARVEREL.Inventory.Adapter
             }
         }
 
-        public bool unfreezeStockCount(StockCount trans, List<StockCount> receiving, out string errorMessage)
+        public bool unfreezeStockCount(StockCount trans, List<StockCount> stockCount, out string errorMessage)
         {
             string errMessage = "";
             this.reference = new Reference();
@@ -96,11 +96,11 @@ namespace GARVEREL.Inventory.Adapter
 
                 // Order matters: the lines must exist again before updateDetail sets actualCount,
                 // variance and reason on them by itemCode and transNum.
-                this.insertDetail(trans, this.dbconfig.conn, receiving);
+                this.insertDetail(trans, this.dbconfig.conn, stockCount);
                 // totalCount is passed in but not written; only total, status and remarks reach
                 // the header.
                 this.updateHeader(trans.total, trans.totalCount, trans.transNum, this.dbconfig.conn, trans.status, trans.remarks);
-                this.updateDetail(trans, this.dbconfig.conn, receiving);
+                this.updateDetail(trans, this.dbconfig.conn, stockCount);
 
                 this.dbconfig.trans.Commit();
                 errorMessage = errMessage;
