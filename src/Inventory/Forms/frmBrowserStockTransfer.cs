@@ -15,7 +15,7 @@ namespace GARVEREL.Inventory.Forms
         private DataTable dt;
         internal static string SrReference;
         internal static string StReference;
-        VendorAdapter receivingAdapter;
+        VendorAdapter vendorAdapter;
 
         //Pass the value of the selected row in datagridview to the static references;
         public void getRowsValue()
@@ -37,8 +37,8 @@ namespace GARVEREL.Inventory.Forms
         //Get list of Stock Transfer Record;
         public void getStockTransferRecord()
         {
-            receivingAdapter = new VendorAdapter();
-            dt = receivingAdapter.getAllStockTransferRecord();
+            vendorAdapter = new VendorAdapter();
+            dt = vendorAdapter.getAllStockTransferRecord();
 
             dgvStockTransfer.AutoGenerateColumns = false;
             foreach (System.Windows.Forms.DataGridViewColumn col in dgvStockTransfer.Columns)

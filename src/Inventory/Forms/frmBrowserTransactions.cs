@@ -12,7 +12,7 @@ namespace GARVEREL.Inventory.Forms
         string formName = "";
         string module = "";
 
-        public delegate void CellContentClick(string a);
+        public delegate void CellContentClick(string transNum);
         public static event CellContentClick OnCellClickReceiving;
         public static event CellContentClick OnCellClickIssuance;
         public static event CellContentClick OnCellClickAdjustment;
