@@ -806,21 +806,21 @@ namespace Garverel.Inventory.Forms
             // changes which cell gets the autocomplete.
             if (dgvUom.CurrentCell.ColumnIndex == 1)
             {
-                TextBox _stoAcctId = e.Control as TextBox;
-                if (_stoAcctId != null)
+                TextBox editor = e.Control as TextBox;
+                if (editor != null)
                 {
-                    _stoAcctId.CharacterCasing = CharacterCasing.Upper;
-                    _stoAcctId.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-                    _stoAcctId.AutoCompleteCustomSource = DataCollection;
-                    _stoAcctId.AutoCompleteSource = AutoCompleteSource.CustomSource;
+                    editor.CharacterCasing = CharacterCasing.Upper;
+                    editor.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                    editor.AutoCompleteCustomSource = DataCollection;
+                    editor.AutoCompleteSource = AutoCompleteSource.CustomSource;
                 }
             }
             else
             {
-                TextBox _stoAcctId = e.Control as TextBox;
-                if (_stoAcctId != null)
+                TextBox editor = e.Control as TextBox;
+                if (editor != null)
                 {
-                    _stoAcctId.AutoCompleteMode = AutoCompleteMode.None;
+                    editor.AutoCompleteMode = AutoCompleteMode.None;
                 }
             }
             #endregion

@@ -14,7 +14,7 @@ namespace GARVEREL.Inventory.Forms
 {
 	public class frmItemStockCritical : MetroForm
 	{
-		private ItemAdapter controller;
+		private ItemAdapter itemAdapter;
 
 		private List<ItemReplenishment> listItems;
 
@@ -140,8 +140,8 @@ namespace GARVEREL.Inventory.Forms
 		{
 			try
 			{
-				controller = new ItemAdapter();
-				return controller.GetStockForReplenish();
+				itemAdapter = new ItemAdapter();
+				return itemAdapter.GetStockForReplenish();
 			}
 			catch
 			{
