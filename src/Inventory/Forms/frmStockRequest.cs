@@ -527,19 +527,19 @@ namespace GARVEREL.Inventory.Forms
         void computeQuantityAndPrice(int rowindex, decimal sellingPrice, decimal quantity, decimal conversion)
         {
             dgvReceiving.EndEdit();
-            string quantPurch = string.Format("{0:C}", quantity.ToString("N", CultureInfo.InvariantCulture));
+            string quantityText = string.Format("{0:C}", quantity.ToString("N", CultureInfo.InvariantCulture));
             string priceVal = string.Format("{0:C}", sellingPrice.ToString("N", CultureInfo.InvariantCulture));
             // Worked example: quantity 3, price 12.5 and conversion 24 give a total of "37.50" and
             // a totalConversion of "72.00". Each value is stored as invariant "N" text, so values
             // of 1,000 or more carry a comma. The {0:C} wrapper has no effect on a string
             // argument.
-            string totCost = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
+            string totalConversionText = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
             string totalVal = string.Format("{0:C}", (sellingPrice * quantity).ToString("N", CultureInfo.InvariantCulture));
 
-            dgvReceiving.Rows[rowindex].Cells["quantity"].Value = quantPurch;
+            dgvReceiving.Rows[rowindex].Cells["quantity"].Value = quantityText;
             dgvReceiving.Rows[rowindex].Cells["price"].Value = priceVal;
             dgvReceiving.Rows[rowindex].Cells["total"].Value = totalVal;
-            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = totCost;
+            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = totalConversionText;
         }
         void computeTotal()
         {
@@ -663,9 +663,9 @@ namespace GARVEREL.Inventory.Forms
             }
             catch { }
         }
-        public void setFromOther(int a, string b)
+        public void setFromOther(int rowindex, string barcode)
         {
-            setResultValue(a, b, "Num");
+            setResultValue(rowindex, barcode, "Num");
         }
 
         int countRowsInDatagridView()
