@@ -38,7 +38,7 @@ namespace GARVEREL.Inventory.Adapter
         {
             string errorMsg = "";
 
-            String referenceSeries2 = null;
+            String stockShortage = null;
 
             reference = new Garverel.Global.Reference();
             tnum = new Garverel.Global.TransactionNumber();
@@ -57,17 +57,17 @@ namespace GARVEREL.Inventory.Adapter
                 String transactionType;
                 int counter;
                 String QuantityOperator;
-                String IsIo;
-                String accountisname;
+                String accountCode;
+                String accountName;
 
                 //get references
-                trans.reference = reference.getLastSeries(trans.transType, out transactionType, out counter, dbconfig.conn, "Issuance", out QuantityOperator, 10, out IsIo, out accountisname);
+                trans.reference = reference.getLastSeries(trans.transType, out transactionType, out counter, dbconfig.conn, "Issuance", out QuantityOperator, 10, out accountCode, out accountName);
 
                 transactionType = transactionType.ToString();
                 counter = int.Parse(counter.ToString());
                 QuantityOperator = QuantityOperator.ToString();
-                trans.coa.accountCode = IsIo;
-                trans.coa.accountName = accountisname;
+                trans.coa.accountCode = accountCode;
+                trans.coa.accountName = accountName;
 
                 // A reference that starts with "SF" marks a franchisee issuance. Only these charge
                 // the franchisee's credit, inside the same transaction as the stock change.
@@ -87,9 +87,9 @@ namespace GARVEREL.Inventory.Adapter
 
                 // A null or empty result means every line had enough stock. Otherwise it holds the
                 // description of the first item that fell short.
-                referenceSeries2 = insertDetailIssuance(trans, dbconfig.conn, iIssuance, QuantityOperator); // insert method for III DETAIL
+                stockShortage = insertDetailIssuance(trans, dbconfig.conn, iIssuance, QuantityOperator); // insert method for III DETAIL
 
-                if (String.IsNullOrEmpty(referenceSeries2))
+                if (String.IsNullOrEmpty(stockShortage))
                 {
                     // The series counter moves forward only on success, so a rolled-back issuance
                     // does not use up a reference number.
@@ -102,7 +102,7 @@ namespace GARVEREL.Inventory.Adapter
                 }
 
                 dbconfig.Rollback_transaction(dbconfig.conn);
-                errorMessage = "Insufficient stocks for " + referenceSeries2;
+                errorMessage = "Insufficient stocks for " + stockShortage;
                 transNum = 0;
                 return false;
             }
@@ -188,7 +188,7 @@ namespace GARVEREL.Inventory.Adapter
         /// </summary>
         private String insertDetailIssuance(Issuance trans, MySqlConnection conn, List<Issuance> iIssuance, string quatityOperator)
         {
-            String reference = null;
+            String stockShortage = null;
             foreach (Issuance item in iIssuance)
             {
                 dbconfig.Execute_Tsql("INSERT INTO III10 (barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,price,Total,conversion,accountCode,transDate,idUser,runningQty,averageCost, runningValue) VALUES (@barcode,@transNum,@itemCode,@itemDescription,@uomCode,@uomDescription,@quantity,@price,@Total,@conversion,@accountCode,@transDate,@idUser,@runningQty,@averageCost, @runningValue)", dbconfig.conn);
@@ -213,12 +213,12 @@ namespace GARVEREL.Inventory.Adapter
 
                 // An operator of "0" means this transaction type does not move stock, so no
                 // running quantity is updated and the result stays null.
-                if (quatityOperator != "0" && String.IsNullOrEmpty(reference))
+                if (quatityOperator != "0" && String.IsNullOrEmpty(stockShortage))
                 {
-                    reference = transAdapter.updateRunningQuantity(dbconfig.conn, item.item.description, item.item.itemCode, quatityOperator, item.iuom.totalConversion, item.item.runningValue);
+                    stockShortage = transAdapter.updateRunningQuantity(dbconfig.conn, item.item.description, item.item.itemCode, quatityOperator, item.iuom.totalConversion, item.item.runningValue);
                 }
             }
-            return reference;
+            return stockShortage;
         }
 
         /// <summary>
