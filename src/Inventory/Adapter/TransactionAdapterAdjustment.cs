@@ -37,7 +37,6 @@ namespace GARVEREL.Inventory.Adapter
 
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out yearCounter, dbconfig.conn, "Adjustment", out yeartag, 10);
                 transCode = transCode.ToString();
-                yearCounter = int.Parse(yearCounter.ToString());
                 yeartag = yeartag.ToString();
                 insertHeaderAdjustment(trans, dbconfig.conn, transCode);
                 detailMessage = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, yeartag);
@@ -262,7 +261,6 @@ namespace GARVEREL.Inventory.Adapter
                 string yeartag;
                 trans.reference = reference.getLastSeries("Cancelled Document", out transCode, out yearCounter, dbconfig.conn, "Adjustment", out yeartag, 10);
                 transCode = transCode.ToString();
-                yearCounter = int.Parse(yearCounter.ToString());
                 yeartag = yeartag.ToString();
                 insertHeaderAdjustment(trans, dbconfig.conn, transCode);
                 message = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, yeartag);

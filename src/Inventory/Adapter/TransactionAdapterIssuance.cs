@@ -64,7 +64,6 @@ namespace GARVEREL.Inventory.Adapter
                 trans.reference = reference.getLastSeries(trans.transType, out transactionType, out counter, dbconfig.conn, "Issuance", out QuantityOperator, 10, out accountCode, out accountName);
 
                 transactionType = transactionType.ToString();
-                counter = int.Parse(counter.ToString());
                 QuantityOperator = QuantityOperator.ToString();
                 trans.coa.accountCode = accountCode;
                 trans.coa.accountName = accountName;

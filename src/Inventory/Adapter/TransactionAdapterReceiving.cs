@@ -271,7 +271,6 @@ namespace GARVEREL.Inventory.Adapter
                 // insertDetail as the running-quantity operator.
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out series, dbconfig.conn, "Receiving", out transType, 10, out coacode, out coaname);
                 transCode = transCode.ToString();
-                series = int.Parse(series.ToString());
                 transType = transType.ToString();
 
 

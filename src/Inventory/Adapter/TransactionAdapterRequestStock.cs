@@ -64,7 +64,6 @@ namespace GARVEREL.Inventory.Adapter {
                 // series counter and the quantity operator used below.
                 trans.reference = reference.getLastSeries(trans.transType,out transCode,out series,dbconfig.conn,"Stock Request", out quatityOperator, 10);
                 transCode = transCode.ToString();
-                series = int.Parse(series.ToString());
                 quatityOperator = quatityOperator.ToString();
                 // The header goes in before the lines because each line is keyed by the same
                 // transNum.
