@@ -32,19 +32,19 @@ namespace GARVEREL.Inventory.Adapter
             {
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "IIA00", "transNum");
                 string transCode;
-                int yearCounter;
-                string yeartag;
+                int series;
+                string quantityOperator;
 
-                trans.reference = reference.getLastSeries(trans.transType, out transCode, out yearCounter, dbconfig.conn, "Adjustment", out yeartag, 10);
+                trans.reference = reference.getLastSeries(trans.transType, out transCode, out series, dbconfig.conn, "Adjustment", out quantityOperator, 10);
                 transCode = transCode.ToString();
-                yeartag = yeartag.ToString();
+                quantityOperator = quantityOperator.ToString();
                 insertHeaderAdjustment(trans, dbconfig.conn, transCode);
-                detailMessage = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, yeartag);
+                detailMessage = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, quantityOperator);
                 updateItemCost(trans, dbconfig.conn, iAdjustment);
                 //update transaction series
                 if (string.IsNullOrEmpty(detailMessage))
                 {
-                    transAdapter.updateSeries(dbconfig.conn, transCode, yearCounter, "Adjustment");
+                    transAdapter.updateSeries(dbconfig.conn, transCode, series, "Adjustment");
                     transAdapter.updateHeader(trans.stockCountNum, dbconfig.conn, trans.scStat);
                     dbconfig.trans.Commit();
                     errorMessage = errMessage;
@@ -257,19 +257,19 @@ namespace GARVEREL.Inventory.Adapter
                 //Header
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "IIA00", "transNum");
                 string transCode;
-                int yearCounter;
-                string yeartag;
-                trans.reference = reference.getLastSeries("Cancelled Document", out transCode, out yearCounter, dbconfig.conn, "Adjustment", out yeartag, 10);
+                int series;
+                string quantityOperator;
+                trans.reference = reference.getLastSeries("Cancelled Document", out transCode, out series, dbconfig.conn, "Adjustment", out quantityOperator, 10);
                 transCode = transCode.ToString();
-                yeartag = yeartag.ToString();
+                quantityOperator = quantityOperator.ToString();
                 insertHeaderAdjustment(trans, dbconfig.conn, transCode);
-                message = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, yeartag);
+                message = insertDetailAdjustment(trans, dbconfig.conn, iAdjustment, quantityOperator);
                 cancelHeaderAdjustment(transnumber, dbconfig.conn);
                 //update transaction series
                 
                 if (string.IsNullOrEmpty(message))
                 {
-                    transAdapter.updateSeries(dbconfig.conn, transCode, yearCounter, "Adjustment");
+                    transAdapter.updateSeries(dbconfig.conn, transCode, series, "Adjustment");
 
                     dbconfig.trans.Commit();
                     errorMessage = errMessage;
