@@ -251,7 +251,7 @@ namespace GARVEREL.Inventory.Adapter
         /// </summary>
         public Boolean UnfreezeItems(string tranNum, List<Item> items)
         {
-            StringBuilder iKeyStr = new StringBuilder();
+            StringBuilder batchSql = new StringBuilder();
             Dictionary<string, object> prms = new Dictionary<string, object>();
             try
             {
@@ -259,7 +259,7 @@ namespace GARVEREL.Inventory.Adapter
 
                 for (int i = 0; i < items.Count; i++)
                 {
-                    iKeyStr.Append(string.Format("UPDATE ii000 SET freeze = 0, lastFreezedBy = @user WHERE itemCode = @itemCode{0};", i));
+                    batchSql.Append(string.Format("UPDATE ii000 SET freeze = 0, lastFreezedBy = @user WHERE itemCode = @itemCode{0};", i));
                     prms.Add(string.Format("@itemCode{0}", i), items[i].itemCode);
                     // A single shared @user parameter is used; reassigning it on each pass keeps
                     // the dictionary free of duplicate keys.
@@ -268,7 +268,7 @@ namespace GARVEREL.Inventory.Adapter
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 this.dbconfig.Begin_transaction(this.dbconfig.conn);
-                this.dbconfig.Execute_Tsql(iKeyStr.ToString(), this.dbconfig.conn);
+                this.dbconfig.Execute_Tsql(batchSql.ToString(), this.dbconfig.conn);
                 foreach (KeyValuePair<string, object> k in prms)
                 {
                     this.dbconfig.cmd.Parameters.AddWithValue(k.Key, k.Value);
@@ -294,7 +294,7 @@ namespace GARVEREL.Inventory.Adapter
 
         public Boolean DeleteUnfreezeItems(string tranNum, List<Item> items)
         {
-            StringBuilder iKeyStr = new StringBuilder();
+            StringBuilder batchSql = new StringBuilder();
             Dictionary<string, object> prms = new Dictionary<string, object>();
             try
             {
@@ -302,7 +302,7 @@ namespace GARVEREL.Inventory.Adapter
 
                 for (int i = 0; i < items.Count; i++)
                 {
-                    iKeyStr.Append(string.Format("DELETE FROM iisc1 WHERE itemCode = @itemCode{0} AND transNum =@transNum{1};", i, i));
+                    batchSql.Append(string.Format("DELETE FROM iisc1 WHERE itemCode = @itemCode{0} AND transNum =@transNum{1};", i, i));
                     prms.Add(string.Format("@itemCode{0}", i), items[i].itemCode);
                     prms.Add(string.Format("@transNum{0}", i), tranNum);
                     // @user is added to the parameters even though no statement in the batch uses
@@ -312,7 +312,7 @@ namespace GARVEREL.Inventory.Adapter
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 this.dbconfig.Begin_transaction(this.dbconfig.conn);
-                this.dbconfig.Execute_Tsql(iKeyStr.ToString(), this.dbconfig.conn);
+                this.dbconfig.Execute_Tsql(batchSql.ToString(), this.dbconfig.conn);
                 foreach (KeyValuePair<string, object> k in prms)
                 {
                     this.dbconfig.cmd.Parameters.AddWithValue(k.Key, k.Value);
