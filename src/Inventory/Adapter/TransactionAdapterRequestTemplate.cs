@@ -120,21 +120,21 @@ namespace GARVEREL.Inventory.Adapter
            DataTable dt = new DataTable();
            dbconfig = new DatabaseConfiguration();
            dbconfig.Set_Connection(dbconfig.ConnectionString);
-           string fieldSearch = @"SELECT transNum,title,remarks FROM irt00 where cancelled = false order by transNum desc limit 100";
+           string query = @"SELECT transNum,title,remarks FROM irt00 where cancelled = false order by transNum desc limit 100";
            // Without a search key only the newest 100 non-cancelled templates are listed; with
            // one, up to 1000 matches on title or remarks.
            if (searchKey != "")
            {
-               fieldSearch = @"SELECT transNum,title,remarks FROM irt00 where cancelled = false and (title like @searchKey or remarks like @searchKey) order by transNum desc  limit 1000";
+               query = @"SELECT transNum,title,remarks FROM irt00 where cancelled = false and (title like @searchKey or remarks like @searchKey) order by transNum desc  limit 1000";
            }
 
 
-           MySqlDataAdapter mySqlData = new MySqlDataAdapter(fieldSearch, dbconfig.conn);
+           MySqlDataAdapter adapter = new MySqlDataAdapter(query, dbconfig.conn);
            // Added in both cases; the unfiltered query has no @searchKey, so the value goes unused
            // there. The key is wrapped in % for a contains match.
-           mySqlData.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-           mySqlData.Fill(dt);
-           mySqlData.Dispose();
+           adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
+           adapter.Fill(dt);
+           adapter.Dispose();
            dbconfig.Close_Connection(dbconfig.conn);
            return dt;
        }
@@ -148,7 +148,7 @@ namespace GARVEREL.Inventory.Adapter
            // All numbers come back as text through FORMAT(x,2), e.g. 1234.5 becomes "1,234.50", so
            // callers must strip the separators before parsing. maxQTY starts equal to quantity,
            // and totalConversion is conversion times quantity, e.g. 12 × 2 gives "24.00".
-           string fieldSearch = @"SELECT detailNum,barcode,itemCode,itemDescription,uomCode,uomDescription,
+           string query = @"SELECT detailNum,barcode,itemCode,itemDescription,uomCode,uomDescription,
 CAST(format(quantity,2) as CHAR(50)) as quantity,CAST(format(quantity,2) as CHAR(50)) as  maxQTY,
 CAST(format(price,2) as CHAR(50)) as price,
 CAST(format(Total,2) as CHAR(50)) as total,
@@ -156,10 +156,10 @@ CAST(format(conversion,2) as CHAR(50)) as  conversion,
 accountCode,
 CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10  where transNum= @searchKey";
 
-           MySqlDataAdapter mySqlData = new MySqlDataAdapter(fieldSearch, dbconfig.conn);
-           mySqlData.SelectCommand.Parameters.AddWithValue("@searchKey", searchKey);
-           mySqlData.Fill(dt);
-           mySqlData.Dispose();
+           MySqlDataAdapter adapter = new MySqlDataAdapter(query, dbconfig.conn);
+           adapter.SelectCommand.Parameters.AddWithValue("@searchKey", searchKey);
+           adapter.Fill(dt);
+           adapter.Dispose();
            dbconfig.Close_Connection(dbconfig.conn);
            return dt;
        }
@@ -172,22 +172,22 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
        /// </summary>
        public RequestTemplate getRequestTemplate(string transNum,string orderBy)
        {
-           RequestTemplate rt = new RequestTemplate();
+           RequestTemplate template = new RequestTemplate();
 
-           string fieldSearch = "";
+           string query = "";
            dbconfig = new DatabaseConfiguration();
            try
            {
                // Only "asc" or "desc" can reach the SQL text, since the sort order is concatenated
                // rather than passed as a parameter.
                string sortOrder = string.Equals(orderBy, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
-               fieldSearch = string.Format(@"SELECT  transNum,Total,title,remarks,cancelled,status   FROM irt00 order by transNum " + sortOrder + " limit 1");
+               query = string.Format(@"SELECT  transNum,Total,title,remarks,cancelled,status   FROM irt00 order by transNum " + sortOrder + " limit 1");
                if (transNum != "" && transNum != "1")
                {
                    // int.Parse guarantees only digits are formatted into the query. A non-numeric
-                   // value throws and ends up in the catch block. A missing number leaves rt with
+                   // value throws and ends up in the catch block. A missing number leaves template with
                    // its default values.
-                   fieldSearch = string.Format(@"SELECT  transNum,Total,title,remarks,cancelled,status   FROM irt00  where transNum={0}", int.Parse(transNum) - 1);
+                   query = string.Format(@"SELECT  transNum,Total,title,remarks,cancelled,status   FROM irt00  where transNum={0}", int.Parse(transNum) - 1);
 
                }
 
@@ -195,7 +195,7 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
 
                dbconfig.Begin_transaction(dbconfig.conn);
 
-               dbconfig.Execute_Tsql(fieldSearch, dbconfig.conn);
+               dbconfig.Execute_Tsql(query, dbconfig.conn);
                MySqlDataReader dataReader = dbconfig.cmd.ExecuteReader();
                DataTable dt = new DataTable();
                dt.Load(dataReader);
@@ -203,10 +203,10 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
                // At most one row is expected; if there were several, the last one would win.
                foreach (DataRow row in dt.Rows)
                {
-                   rt.templateTitle  = row["title"].ToString();
-                   rt.transNum  = int.Parse(row["transNum"].ToString());
-                   rt.total = decimal.Parse(row["Total"].ToString());
-                   rt.remarks = row["remarks"].ToString();
+                   template.templateTitle  = row["title"].ToString();
+                   template.transNum  = int.Parse(row["transNum"].ToString());
+                   template.total = decimal.Parse(row["Total"].ToString());
+                   template.remarks = row["remarks"].ToString();
                  
 
                }
@@ -227,7 +227,7 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
 
            }
 
-           return rt;
+           return template;
        }
 
        /// <summary>
@@ -241,11 +241,11 @@ CAST(format((conversion*quantity),2) as CHAR(50)) as  totalConversion FROM irt10
            {
                dbconfig = new DatabaseConfiguration();
                dbconfig.Set_Connection(dbconfig.ConnectionString);
-               MySqlDataAdapter GetData = new MySqlDataAdapter("SELECT detailNum,barcode,itemCode,itemDescription,uomCode,uomDescription,  CAST(format(quantity,2) as CHAR(50)) as quantity, CAST(format(price,2) as CHAR(50)) as price, CAST(format(Total,2) as CHAR(50)) as Total, CAST(format(conversion,2) as CHAR(50)) as conversion, accountCode, CAST(format((conversion*quantity),2) as CHAR(50)) as totalConversion from irt10 where transNum=@transNum;", dbconfig.conn);
-               GetData.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
+               MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT detailNum,barcode,itemCode,itemDescription,uomCode,uomDescription,  CAST(format(quantity,2) as CHAR(50)) as quantity, CAST(format(price,2) as CHAR(50)) as price, CAST(format(Total,2) as CHAR(50)) as Total, CAST(format(conversion,2) as CHAR(50)) as conversion, accountCode, CAST(format((conversion*quantity),2) as CHAR(50)) as totalConversion from irt10 where transNum=@transNum;", dbconfig.conn);
+               adapter.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
 
-               GetData.Fill(dt);
-               GetData.Dispose();
+               adapter.Fill(dt);
+               adapter.Dispose();
            }
            catch (Exception)
            {
