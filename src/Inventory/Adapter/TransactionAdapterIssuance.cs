@@ -232,22 +232,22 @@ namespace GARVEREL.Inventory.Adapter
                 try
                 {
                     gf = new Global.GlobalFunctions();
-                    GeneralConfiguration.Adapter.AGenApiClient gen = new GeneralConfiguration.Adapter.AGenApiClient();
+                    GeneralConfiguration.Adapter.AGenApiClient apiClient = new GeneralConfiguration.Adapter.AGenApiClient();
                     /*data source*/
                     string companyName = getTableValue("description", "sss00"); //for data source api
                     string branchCode = getTableValue("branchcode", "sscs0"); // for data source api
 
                     /*destination*/
-                    string secretKey = gen.ApiAuthentication(getTableValue("description", "sss00"), getTableValue("branchcode", "sscs0"));
-                    JObject getCredentials = JObject.Parse(gen.ApiGetCredentials(issuance.toWarehouse, secretKey));
+                    string secretKey = apiClient.ApiAuthentication(getTableValue("description", "sss00"), getTableValue("branchcode", "sscs0"));
+                    JObject credentials = JObject.Parse(apiClient.ApiGetCredentials(issuance.toWarehouse, secretKey));
 
-                    if (getCredentials["response"]["status"].ToString() == "200")
+                    if (credentials["response"]["status"].ToString() == "200")
                     {
-                        string ip_addr = getCredentials["response"]["result"]["ip_addr"].ToString();
-                        ib.IpAddr = getCredentials["response"]["result"]["ip_addr"].ToString();
-                        ib.User = getCredentials["response"]["result"]["username"].ToString();
-                        ib.Pass = getCredentials["response"]["result"]["password"].ToString();
-                        ib.Schema = getCredentials["response"]["result"]["schema"].ToString();
+                        string ip_addr = credentials["response"]["result"]["ip_addr"].ToString();
+                        ib.IpAddr = credentials["response"]["result"]["ip_addr"].ToString();
+                        ib.User = credentials["response"]["result"]["username"].ToString();
+                        ib.Pass = credentials["response"]["result"]["password"].ToString();
+                        ib.Schema = credentials["response"]["result"]["schema"].ToString();
                         // From this point on, the receiving branch's connection details are used
                         // for the existence check and the remote inserts.
                         gf.HamachiInitializeConnectionString(ib.IpAddr, ib.User, ib.Pass, ib.Schema); // contains ip_addr,schem,username,password

@@ -435,24 +435,24 @@ namespace GARVEREL.Inventory.Adapter {
                 try
                 {
 
-                    AGenApiClient _auth = new AGenApiClient();
+                    AGenApiClient apiClient = new AGenApiClient();
                     // The authentication result is used as the token for the credentials call that
                     // follows.
-                    string resultAuthenticate = _auth.ApiAuthentication(requestStock.branch_name, requestStock.segment.bsegment.branch.branchCode);
-                    JObject AgenCredentialsResult = JObject.Parse(_auth.ApiGetCredentials(requestStock.toWarehouse, resultAuthenticate));
+                    string secretKey = apiClient.ApiAuthentication(requestStock.branch_name, requestStock.segment.bsegment.branch.branchCode);
+                    JObject credentials = JObject.Parse(apiClient.ApiGetCredentials(requestStock.toWarehouse, secretKey));
 
                     // Any status other than "200", or an offline ping, falls through and returns
                     // false. The local transaction is still left open and is only closed in
                     // finally.
-                    if (AgenCredentialsResult["response"]["status"].ToString() == "200")
+                    if (credentials["response"]["status"].ToString() == "200")
                     {
 
-                        string IpAddress = AgenCredentialsResult["response"]["result"]["ip_addr"].ToString();
+                        string IpAddress = credentials["response"]["result"]["ip_addr"].ToString();
 
-                        ib.IpAddr = AgenCredentialsResult["response"]["result"]["ip_addr"].ToString();
-                        ib.User = AgenCredentialsResult["response"]["result"]["username"].ToString();
-                        ib.Pass = AgenCredentialsResult["response"]["result"]["password"].ToString();
-                        ib.Schema = AgenCredentialsResult["response"]["result"]["schema"].ToString();
+                        ib.IpAddr = credentials["response"]["result"]["ip_addr"].ToString();
+                        ib.User = credentials["response"]["result"]["username"].ToString();
+                        ib.Pass = credentials["response"]["result"]["password"].ToString();
+                        ib.Schema = credentials["response"]["result"]["schema"].ToString();
 
                         // This sets the connection string that HamachiConfiguration uses below, so
                         // it has to run before hc is created.
