@@ -31,8 +31,8 @@ namespace Garverel.Inventory.Forms
                 {
                     // An empty string means both required fields are filled. Anything else is the
                     // text shown to the user and written to the log.
-                    string res = validateInputs();
-                    if (res == "")
+                    string validationError = validateInputs();
+                    if (validationError == "")
                     {
                         segment = new Segment();
                         segmentAdapter = new SegmentAdapter();
@@ -58,8 +58,8 @@ namespace Garverel.Inventory.Forms
                     }
                     else
                     {
-                        MessageBox.Show(res);
-                        logs.WriteLog(res);
+                        MessageBox.Show(validationError);
+                        logs.WriteLog(validationError);
                     }                    
                 }
             }
@@ -72,10 +72,10 @@ namespace Garverel.Inventory.Forms
             }            
         }
 
-        private void enableTextBox(bool v)
+        private void enableTextBox(bool enabled)
         {
-            this.txtDescription.Enabled = v;
-            this.txtSegmentCode.Enabled = v;
+            this.txtDescription.Enabled = enabled;
+            this.txtSegmentCode.Enabled = enabled;
         }
 
         private void ClearFields()
