@@ -103,14 +103,14 @@ namespace Garverel.Inventory.Forms
             this.canApprove = Roles.getAccessForForm(this.formName, "canApprove");
             this.canBackDate = Roles.getAccessForForm(this.formName, "canBackDate");
         }
-        private void SelectedTransaction(string a)           //browse transaction 
+        private void SelectedTransaction(string transNum)           //browse transaction 
         {
             if (activeForm == true)
             {
                 // The browser hands back a transaction number. Passing one above it with "DESC" is
                 // the same convention synchingST uses to reload the number on screen, so this
                 // opens the chosen row.
-                getReceivingTransaction((int.Parse(a) + 1).ToString(), "DESC");
+                getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
             }
             // Cleared after every callback so that later browser clicks, which other open forms
             // may raise through the shared static event, are ignored until Ctrl+F sets the flag
@@ -361,11 +361,11 @@ namespace Garverel.Inventory.Forms
             }
         }
 
-        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string _column)   //from frmselectitem
+        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string _barcode)   //from frmselectitem
         {
             if (activeForm == true)
             {
-                setResultValue(_rowIndex, _column, "Barcode");
+                setResultValue(_rowIndex, _barcode, "Barcode");
             }
             activeForm = false;
         }
@@ -826,13 +826,13 @@ namespace Garverel.Inventory.Forms
                 if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.IsCurrentCellInEditMode
                     && (this.dgvReceiving.CurrentCell.ColumnIndex == Barcode.Index || dgvReceiving.CurrentCell.ColumnIndex == ItemCode.Index))
                 {
-                    string Barcode = "";
+                    string columnName = "";
                     string item = "";
                     item = this.dgvReceiving.Rows[e.RowIndex].Cells[this.dgvReceiving.CurrentCell.ColumnIndex].EditedFormattedValue.ToString();
-                    Barcode = this.dgvReceiving.Columns[this.dgvReceiving.CurrentCell.ColumnIndex].Name;
+                    columnName = this.dgvReceiving.Columns[this.dgvReceiving.CurrentCell.ColumnIndex].Name;
                     // The column name is passed on, so the lookup searches by barcode or by item
                     // code depending on which cell was edited.
-                    setResultValue(rowindex, item, Barcode);                      
+                    setResultValue(rowindex, item, columnName);                      
                 }
                 #region checking for Quantity for SR
                 else if (this.dgvReceiving.CurrentCell != null && this.dgvReceiving.CurrentCell.ColumnIndex == this.quantity.Index)
