@@ -79,12 +79,12 @@ namespace GARVEREL.Inventory.Forms
             canBackDate = Roles.getAccessForForm(this.formName, "canBackDate");
         }
 
-        private void SelectedTransNum(string a)
+        private void SelectedTransNum(string transNum)
         {
             // One is added to the chosen number before the DESC lookup. btnNext uses the same kind
             // of offset (two above the current number), so both depend on how getStockCount treats
             // the number it is given.
-            getReceivingTransaction((int.Parse(a) + 1).ToString(), "DESC");
+            getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
         }
 
         /// <summary>
@@ -125,14 +125,14 @@ namespace GARVEREL.Inventory.Forms
             }
         }
 
-        private void SelectedItem(Object sender, EventArgs e, int _rowIndex, string _column)
+        private void SelectedItem(Object sender, EventArgs e, int _rowIndex, string _itemNum)
         {
             // activeForm is set only after this form opens the selection dialog. That way, clicks
             // meant for another form's dialog are ignored here, and the flag is reset after each
             // call.
             if (activeForm)
             {
-                this.setResultValue(_rowIndex, _column, "num");
+                this.setResultValue(_rowIndex, _itemNum, "num");
             }
             activeForm = false;
         }

@@ -137,15 +137,15 @@ namespace GARVEREL.Inventory.Forms
         }
 
 
-        void SelectedTransaction(string a)
+        void SelectedTransaction(string transNum)
         {
 
             // activeForm guards against this static event, which any open browser can raise. Only
             // a browse started from this form is acted on. The +1 with DESC order loads the chosen
             // number.
             if (activeForm)
-                if (a != "0")
-                    getReceivingTransaction((int.Parse(a) + 1).ToString(), "DESC");
+                if (transNum != "0")
+                    getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
 
             activeForm = false;
         }
@@ -416,10 +416,10 @@ namespace GARVEREL.Inventory.Forms
                 dgvReceiving.BeginEdit(true);
             }
         }
-        public void SelectedItem(object sender, EventArgs e, int _rowIndex, string _column)
+        public void SelectedItem(object sender, EventArgs e, int _rowIndex, string _barcode)
         {
             if (activeForm)
-                setResultValue(_rowIndex, _column, "Barcode");
+                setResultValue(_rowIndex, _barcode, "Barcode");
 
             activeForm = false;
         }
