@@ -235,7 +235,7 @@ namespace Garverel.Inventory.Forms
             }
         }
 
-        private void SelectedItem(object sender, EventArgs e, string a)
+        private void SelectedItem(object sender, EventArgs e, string itemNum)
         {
             if (activeForm)
             {
@@ -243,7 +243,7 @@ namespace Garverel.Inventory.Forms
                 // the current number with "DESC", and btnNext passes number + 2. Every lookup goes
                 // through that same offset, so changing one of these without the others makes the
                 // form land on a neighbouring item.
-                getItem((Int32.Parse(a) + 1).ToString(), "DESC");
+                getItem((Int32.Parse(itemNum) + 1).ToString(), "DESC");
             }
             activeForm = false;
         }
