@@ -146,9 +146,9 @@ namespace Garverel.Inventory.Forms
         /// <summary>The grid row of the opening screen, kept in that screen's static rowIndex.</summary>
         int callerRowIndex()
         {
-            FieldInfo f = caller?.GetType().GetField("rowIndex", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-            object v = f?.GetValue(null);
-            return v == null ? 0 : Convert.ToInt32(v);
+            FieldInfo rowIndexField = caller?.GetType().GetField("rowIndex", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            object rowIndexValue = rowIndexField?.GetValue(null);
+            return rowIndexValue == null ? 0 : Convert.ToInt32(rowIndexValue);
         }
     }
 }
