@@ -106,9 +106,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 _fetch.Close();
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                MessageBox.Show(d.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -459,9 +459,9 @@ namespace GARVEREL.Inventory.Adapter
                 _fetch.Close();
                 return item;
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                MessageBox.Show(d.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -571,9 +571,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -694,9 +694,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -760,9 +760,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -899,9 +899,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -960,9 +960,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -1018,9 +1018,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -1077,9 +1077,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -1147,9 +1147,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -1203,9 +1203,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -1459,9 +1459,9 @@ namespace GARVEREL.Inventory.Adapter
                 adapter.Fill(dt);
                 adapter.Dispose();
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
             }
 
             return dt;
@@ -1486,9 +1486,9 @@ namespace GARVEREL.Inventory.Adapter
                 adapter.Fill(dt);
                 adapter.Dispose();
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
             }
             return dt;
         }
@@ -1958,9 +1958,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally
@@ -2028,9 +2028,9 @@ namespace GARVEREL.Inventory.Adapter
                 dt.Dispose();
                 return item;
             }
-            catch (Exception de)
+            catch (Exception ex)
             {
-                MessageBox.Show(de.Message);
+                MessageBox.Show(ex.Message);
                 return item;
             }
             finally

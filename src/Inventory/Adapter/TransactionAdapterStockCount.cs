@@ -410,9 +410,9 @@ namespace GARVEREL.Inventory.Adapter
                 }
                 dr.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(x.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {

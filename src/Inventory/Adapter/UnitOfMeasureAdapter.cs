@@ -107,9 +107,9 @@ namespace GARVEREL.Inventory.Adapter
                     }
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(x.Message);
+                MessageBox.Show(ex.Message);
                 this.dbconfig.trans.Rollback();
             }
             finally
@@ -188,9 +188,9 @@ namespace GARVEREL.Inventory.Adapter
                 }
                 dr.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(x.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
