@@ -251,7 +251,7 @@ namespace GARVEREL.Inventory.Adapter
         #region Functions
         public bool checkItemCodeIfExist(string itemCode)
         {
-            bool flag = true;
+            bool exists = true;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
@@ -262,15 +262,15 @@ namespace GARVEREL.Inventory.Adapter
             dt.Load(_fetch);
             if (dt.Rows.Count == 0)
             {
-                flag = false;
+                exists = false;
             }
             _fetch.Close();
             dbconfig.Close_Connection(dbconfig.conn);
-            return flag;
+            return exists;
         }
         public bool checkItemCodeIfExist(MySqlConnection conn, string itemCode)
         {
-            bool flag = true;
+            bool exists = true;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Execute_Tsql("SELECT itemCode FROM II000 where itemCode=@itemCode", conn);
@@ -280,10 +280,10 @@ namespace GARVEREL.Inventory.Adapter
             dt.Load(_fetch);
             if (dt.Rows.Count == 0)
             {
-                flag = false;
+                exists = false;
             }
             _fetch.Close();
-            return flag;
+            return exists;
         }
 
         public Item getItem(string iNum, string orderBy, string itemCode = "")
@@ -1218,7 +1218,7 @@ namespace GARVEREL.Inventory.Adapter
 
         public bool checkItemIfExistForVendor(string itemCode, string vendorCode)
         {
-            bool flag = true;
+            bool exists = true;
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
@@ -1230,11 +1230,11 @@ namespace GARVEREL.Inventory.Adapter
             dt.Load(_fetch);
             if (dt.Rows.Count == 0)
             {
-                flag = false;
+                exists = false;
             }
             _fetch.Close();
             dbconfig.Close_Connection(dbconfig.conn);
-            return flag;
+            return exists;
         }
 
         #endregion
