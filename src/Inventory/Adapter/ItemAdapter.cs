@@ -469,7 +469,7 @@ namespace GARVEREL.Inventory.Adapter
                 dbconfig.Close_Connection(dbconfig.conn);
             }
         }
-        public Item getItem2(string num)
+        public Item getItemByUomNum(string num)
         {
             Item item = new Item();
             item.iuom = new ItemUnitOfMeasure();
