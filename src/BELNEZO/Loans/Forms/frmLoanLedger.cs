@@ -190,36 +190,36 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         {
             // Ledger amounts are strings. Null, blank or unparsable values count as zero. Example:
             // debits "1000" and "500" with credit "250" give a principal balance of 1250.
-            decimal totDebit = ledgerList.Sum(t => StrToDoubleDef(t.Debit, 0));
+            decimal totDebit = ledgerList.Sum(t => StrToDecimalDef(t.Debit, 0));
 
-            decimal totCredit = ledgerList.Sum(t => StrToDoubleDef(t.Credit, 0));
+            decimal totCredit = ledgerList.Sum(t => StrToDecimalDef(t.Credit, 0));
             principalBalance = totDebit - totCredit;
             // The argument is already a string, so {0:C} adds no currency symbol. The text is
             // invariant "N" output, for example 1250 shows as "1,250.00".
             txtOutstandingPrincipal.Text = string.Format("{0:C}", principalBalance.ToString("N", CultureInfo.InvariantCulture));
 
-            decimal totInterest = ledgerList.Sum(t => StrToDoubleDef(t.Interest, 0));
-            decimal totInterestPayment = ledgerList.Sum(t => StrToDoubleDef(t.InterestPayment, 0));
+            decimal totInterest = ledgerList.Sum(t => StrToDecimalDef(t.Interest, 0));
+            decimal totInterestPayment = ledgerList.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
             interestBalance = totInterest - totInterestPayment;
             txtOutstandingInterest.Text = string.Format("{0:C}", interestBalance.ToString("N", CultureInfo.InvariantCulture));
 
-            decimal totPenalty = ledgerList.Sum(t => StrToDoubleDef(t.Penalty, 0));
-            decimal totPenaltyPayment = ledgerList.Sum(t => StrToDoubleDef(t.PenaltyPayment, 0));
+            decimal totPenalty = ledgerList.Sum(t => StrToDecimalDef(t.Penalty, 0));
+            decimal totPenaltyPayment = ledgerList.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
             penaltyBalance = totPenalty - totPenaltyPayment;
             txtOutstandingPenalty.Text = string.Format("{0:C}", penaltyBalance.ToString("N", CultureInfo.InvariantCulture));
 
-            decimal totService = ledgerList.Sum(t => StrToDoubleDef(t.Service, 0));
-            decimal totServicePayment = ledgerList.Sum(t => StrToDoubleDef(t.ServicePayment, 0));
+            decimal totService = ledgerList.Sum(t => StrToDecimalDef(t.Service, 0));
+            decimal totServicePayment = ledgerList.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
             serviceFeeBalance = totService - totServicePayment;
             txtOutstandingServiceFee.Text = string.Format("{0:C}", serviceFeeBalance.ToString("N", CultureInfo.InvariantCulture));
 
-            decimal totNotarial = ledgerList.Sum(t => StrToDoubleDef(t.Notarial, 0));
-            decimal totNotarialPayment = ledgerList.Sum(t => StrToDoubleDef(t.NotarialPayment, 0));
+            decimal totNotarial = ledgerList.Sum(t => StrToDecimalDef(t.Notarial, 0));
+            decimal totNotarialPayment = ledgerList.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
             notarialFeeBalance = totNotarial - totNotarialPayment;
             txtOutstandingNotarialFee.Text = string.Format("{0:C}", notarialFeeBalance.ToString("N", CultureInfo.InvariantCulture));
         }
 
-        public static decimal StrToDoubleDef(string s, decimal @default)
+        public static decimal StrToDecimalDef(string s, decimal @default)
         {
             decimal result;
             if (decimal.TryParse(s, out result))
@@ -290,11 +290,11 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         /// </summary>
         private void txtOutstandingPrincipal_TextChanged(object sender, EventArgs e)
         {
-            principalBalance= StrToDoubleDef(txtOutstandingPrincipal.Text, 0);
-            interestBalance = StrToDoubleDef(txtOutstandingInterest.Text, 0);
-            penaltyBalance = StrToDoubleDef(txtOutstandingPenalty.Text, 0);
-            serviceFeeBalance = StrToDoubleDef(txtOutstandingServiceFee.Text, 0);
-            notarialFeeBalance = StrToDoubleDef(txtOutstandingNotarialFee.Text, 0);
+            principalBalance= StrToDecimalDef(txtOutstandingPrincipal.Text, 0);
+            interestBalance = StrToDecimalDef(txtOutstandingInterest.Text, 0);
+            penaltyBalance = StrToDecimalDef(txtOutstandingPenalty.Text, 0);
+            serviceFeeBalance = StrToDecimalDef(txtOutstandingServiceFee.Text, 0);
+            notarialFeeBalance = StrToDecimalDef(txtOutstandingNotarialFee.Text, 0);
         }
 
         private void cmbLR_Leave(object sender, EventArgs e)

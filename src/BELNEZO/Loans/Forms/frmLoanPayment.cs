@@ -249,12 +249,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                                 // The ledger stores its amounts as strings. Values that cannot be
                                 // parsed count as 0. Each balance is the charges minus the
                                 // payments recorded on the ledger.
-                                principalBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.Credit, 0));
-                                interestBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.InterestPayment, 0));
+                                principalBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
+                                interestBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
 
-                                penaltyBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.PenaltyPayment, 0));
-                                serviceBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.ServicePayment, 0));
-                                notarialBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.NotarialPayment, 0));
+                                penaltyBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
+                                serviceBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
+                                notarialBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
                             }
                             catch (Exception) { }
                             // Only the AP and EC loan types fill the release grid and build the
@@ -274,12 +274,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                             lledger = ora.generateledger(txtMemberId.Text, dtTransDate.Value.Date, txtCrossReference.Text, la.maturityDate, lt, null);
                             try
                             {
-                                principalBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.Credit, 0));
-                                interestBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.InterestPayment, 0));
+                                principalBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
+                                interestBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
 
-                                penaltyBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.PenaltyPayment, 0));
-                                serviceBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.ServicePayment, 0));
-                                notarialBalance = (decimal)lledger.Sum(t => StrToDoubleDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDoubleDef(t.NotarialPayment, 0));
+                                penaltyBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
+                                serviceBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
+                                notarialBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
                             }
                             catch (Exception) { }
                         }
@@ -306,7 +306,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         /// Returns the decimal value, or the default when the text does not parse under the current
         /// culture.
         /// </summary>
-        public static decimal StrToDoubleDef(string s, decimal @default)
+        public static decimal StrToDecimalDef(string s, decimal @default)
         {
             decimal temp;
             if (decimal.TryParse(s, out temp))
@@ -985,13 +985,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         /// </summary>
         private void txtTotal_Leave(object sender, EventArgs e)
         {
-            if (StrToDoubleDef(txtTotal.Text, 0) > totalBalance)
+            if (StrToDecimalDef(txtTotal.Text, 0) > totalBalance)
             {
                 txtTotal.Text = String.Format("{0:C}", totalBalance.ToString("N", System.Globalization.CultureInfo.InvariantCulture));
             }
             else
             {
-                txtTotal.Text = String.Format("{0:C}", StrToDoubleDef(txtTotal.Text, 0).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
+                txtTotal.Text = String.Format("{0:C}", StrToDecimalDef(txtTotal.Text, 0).ToString("N", System.Globalization.CultureInfo.InvariantCulture));
             }
             computePaymentBreakdown(decimal.Parse(txtTotal.Text));
         }
