@@ -249,12 +249,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                                 // The ledger stores its amounts as strings. Values that cannot be
                                 // parsed count as 0. Each balance is the charges minus the
                                 // payments recorded on the ledger.
-                                principalBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
-                                interestBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
+                                principalBalance = lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
+                                interestBalance = lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
 
-                                penaltyBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
-                                serviceBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
-                                notarialBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
+                                penaltyBalance = lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
+                                serviceBalance = lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
+                                notarialBalance = lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
                             }
                             catch (Exception) { }
                             // Only the AP and EC loan types fill the release grid and build the
@@ -274,12 +274,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                             lledger = ora.generateledger(txtMemberId.Text, dtTransDate.Value.Date, txtCrossReference.Text, la.maturityDate, lt, null);
                             try
                             {
-                                principalBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
-                                interestBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
+                                principalBalance = lledger.Sum(t => StrToDecimalDef(t.Debit, 0)) - lledger.Sum(t => StrToDecimalDef(t.Credit, 0));
+                                interestBalance = lledger.Sum(t => StrToDecimalDef(t.Interest, 0)) - lledger.Sum(t => StrToDecimalDef(t.InterestPayment, 0));
 
-                                penaltyBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
-                                serviceBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
-                                notarialBalance = (decimal)lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - (decimal)lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
+                                penaltyBalance = lledger.Sum(t => StrToDecimalDef(t.Penalty, 0)) - lledger.Sum(t => StrToDecimalDef(t.PenaltyPayment, 0));
+                                serviceBalance = lledger.Sum(t => StrToDecimalDef(t.Service, 0)) - lledger.Sum(t => StrToDecimalDef(t.ServicePayment, 0));
+                                notarialBalance = lledger.Sum(t => StrToDecimalDef(t.Notarial, 0)) - lledger.Sum(t => StrToDecimalDef(t.NotarialPayment, 0));
                             }
                             catch (Exception) { }
                         }
@@ -845,7 +845,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                         frmPaymentMeans.paymentList = paymentList;
                         // The payment means screen is opened with the header total as the amount
                         // it has to balance to.
-                        frmPaymentMeans.getBalance((decimal)py.Total);
+                        frmPaymentMeans.getBalance(py.Total);
                         frmPaymentMeans.ShowDialog();
                         frmPaymentMeans.PassValue -= new frmPaymentMeans.ValueHandler(frm_PassValue);
                     }
@@ -1001,7 +1001,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             decimal approvedAmount = decimal.Parse(txtLoanAmount.Text);
             double interestRate01 = 0.0125;
             double monthsToPay = double.Parse(txtTerms.Text);
-            decimal monthlyPaymentAmort = approvedAmount * (decimal)interestRate01 * (decimal)(Math.Pow(((double)interestRate01 + 1), monthsToPay)) / ((decimal)Math.Pow(((double)interestRate01 + 1), monthsToPay) - 1);
+            decimal monthlyPaymentAmort = approvedAmount * (decimal)interestRate01 * (decimal)(Math.Pow((interestRate01 + 1), monthsToPay)) / ((decimal)Math.Pow((interestRate01 + 1), monthsToPay) - 1);
 
             decimal balance = (monthlyPaymentAmort * (decimal)monthsToPay);
 
