@@ -346,16 +346,16 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         private void getinterest()
         {
-            int tomorrow = 0;
+            int termDays = 0;
             // Every month counts as 30 days, so the maturity date is the term times 30 days, not
             // calendar months. For example, 3 months becomes 90 days after the transaction date.
-            tomorrow = int.Parse(txtMonth.Text) * 30;
+            termDays = int.Parse(txtMonth.Text) * 30;
             lblInterestRate.Text = getinterest(int.Parse(txtMonth.Text), decimal.Parse(txtAmount.Text));
-            lblDateOfMaturity.Text = dtpDate.Value.AddDays(tomorrow).ToShortDateString();
+            lblDateOfMaturity.Text = dtpDate.Value.AddDays(termDays).ToShortDateString();
             // Interest is simple interest on a 360-day year: days / 360 × rate% × amount. For
             // example, 6 months gives 180 days, and at a 5% rate on 10,000.00 the result is 180 /
             // 360 × 5 / 100 × 10,000 = 250.00.
-            var interestEarned = decimal.Parse(tomorrow.ToString()) / 360 * decimal.Parse(lblInterestRate.Text) / 100 * decimal.Parse(txtAmount.Text);
+            var interestEarned = decimal.Parse(termDays.ToString()) / 360 * decimal.Parse(lblInterestRate.Text) / 100 * decimal.Parse(txtAmount.Text);
             lblinterestEarned.Text = convertToTwoDecimal(interestEarned);
         }
 
