@@ -55,7 +55,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
                 ClearFields();
             }
             // Runs after ClearFields, so the number is still shown on the cleared form.
-            _view.Transnum = int.Parse(pagenumber.ToString());
+            _view.Transnum = pagenumber;
             return result;
         }
 

@@ -48,7 +48,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
             }
             Decimal amount = _view.Amount;
             // Amounts of 99.99 or less are refused, so 100.00 is the smallest accepted withdrawal.
-            if (Decimal.Parse(amount.ToString()) <= (decimal)99.99)
+            if (amount <= (decimal)99.99)
             {
                 pageNumber = 0;
                 return "Minimum of Php 100.00 per transaction.";
@@ -66,8 +66,8 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
             int pagenumber = 0;
             int transnum = 0;
             string result = awithdraw.saveWithdraw(_withdraw, out pagenumber, out transnum);
-            pageNumber = int.Parse(pagenumber.ToString());
-            transID = int.Parse(transnum.ToString());
+            pageNumber = pagenumber;
+            transID = transnum;
             return result;
         }
 
