@@ -43,10 +43,10 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
             _newTimeDeposit = new NewContractForTimeDeposit(_view.Account, _view.Amount, _view.TransType, _view.TransDate, "", _view.DateOfMaturity, _view.InterestRate, _view.InterestEarnAfterMaturity, _view.MonthsOfContract,_view.CrossReference,_view.AmountToWithdraw);
 
             anewcontractFor = new ANewContractForTimeDeposit();
-            int pagenumber = 0;
+            int transnum = 0;
             // The out value from saveDeposit is written to the view as the transaction number,
             // even when the save failed.
-            String result = anewcontractFor.saveDeposit(_newTimeDeposit, out pagenumber);
+            String result = anewcontractFor.saveDeposit(_newTimeDeposit, out transnum);
 
             if(String.IsNullOrWhiteSpace(result))
             {
@@ -55,7 +55,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
                 ClearFields();
             }
             // Runs after ClearFields, so the number is still shown on the cleared form.
-            _view.Transnum = pagenumber;
+            _view.Transnum = transnum;
             return result;
         }
 
