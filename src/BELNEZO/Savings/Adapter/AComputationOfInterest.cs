@@ -79,7 +79,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                     // These ToString calls throw when getLastSeries leaves transCode or errLogs
                     // null, and that sends the whole batch to rollback.
                     transCode = transCode.ToString();
-                    series = int.Parse(series.ToString());
                     errLogs = errLogs.ToString();
 
                     computation.Passbook = new Model.Transaction.Passbook();
@@ -138,7 +137,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 string errLogs = null;
                 account.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out errLogs, 10);
                 transCode = transCode.ToString();
-                series = int.Parse(series.ToString());
                 errLogs = errLogs.ToString();
 
                 Passbook passbook = new Model.Transaction.Passbook();

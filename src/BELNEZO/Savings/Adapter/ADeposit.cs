@@ -74,7 +74,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
 
                 transactionCode = transactionCode.ToString();
-                nextInNumber = int.Parse(nextInNumber.ToString());
                 warehouseCode = warehouseCode.ToString();
 
                
@@ -201,7 +200,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string jvWh;
             jvRef = reference.getLastSeries("Journal Voucher", out jvTranscode, out currentJV, dbconfig.conn, "Accounting", out jvWh);
             jvTranscode = jvTranscode.ToString();
-            currentJV = int.Parse(currentJV.ToString());
             jvWh = jvWh.ToString();
 
             saveJVHeader(deposit, dbconfig.conn, transID, jvRef);

@@ -94,7 +94,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 interest.Reference =  reference.getLastSeries(interest.TransType, out transcode,
                     out series, dbconfig.conn, "Savings", out number, 10);
                 transcode = transcode.ToString();
-                series = int.Parse(series.ToString());
                 number = number.ToString();
 
                 insertHeader(interest, dbconfig.conn, transcode);

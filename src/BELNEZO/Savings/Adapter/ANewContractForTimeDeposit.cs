@@ -70,7 +70,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // number.
                 deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
                 series = series.ToString();
-                notation = int.Parse(notation.ToString());
                 cross = cross.ToString();
 
                 insertHeader(deposit, dbconfig.conn, series);
@@ -191,7 +190,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 string cross;
                 deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
                 series = series.ToString();
-                notation = int.Parse(notation.ToString());
                 cross = cross.ToString();
 
                 insertHeader(deposit, dbconfig.conn, series);
@@ -239,7 +237,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string cross;
             deposit.Reference = reference.getLastSeries("Time Interest", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
-            notation = int.Parse(notation.ToString());
             cross = cross.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);
@@ -268,7 +265,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string cross;
             deposit.Reference = reference.getLastSeries("Time Withdraw", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
-            notation = int.Parse(notation.ToString());
             cross = cross.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);
@@ -293,7 +289,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string cross;
             deposit.Reference = reference.getLastSeries("Renew", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
             series = series.ToString();
-            notation = int.Parse(notation.ToString());
             cross = cross.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);

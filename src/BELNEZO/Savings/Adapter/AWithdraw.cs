@@ -68,7 +68,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // must be kept for updateSeries below, which advances the same series.
                 withdraw.Reference = reference.getLastSeries(withdraw.TransType, out transReferenceType, out NumberCode, dbconfig.conn, "Savings", out BSegmentCode, 10);
                 transReferenceType = transReferenceType.ToString();
-                NumberCode = int.Parse(NumberCode.ToString());
                 BSegmentCode = BSegmentCode.ToString();
 
                 withdraw.Passbook = new Passbook();

@@ -123,7 +123,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string BSegmentCode;
             deposit.Reference = reference.getLastSeries("Time Interest", out transReferenceType, out NumberCode, dbconfig.conn, "Time Deposit", out BSegmentCode, 10);
             transReferenceType = transReferenceType.ToString();
-            NumberCode = int.Parse(NumberCode.ToString());
             BSegmentCode = BSegmentCode.ToString();
 
             // A zero or negative interest writes no row, yet the running net deposit is still
@@ -152,7 +151,6 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string BSegmentCode;
             deposit.Reference = reference.getLastSeries("Time Withdraw", out transReferenceType, out NumberCode, dbconfig.conn, "Time Deposit", out BSegmentCode, 10);
             transReferenceType = transReferenceType.ToString();
-            NumberCode = int.Parse(NumberCode.ToString());
             BSegmentCode = BSegmentCode.ToString();
 
             insertWithdraw(deposit, dbconfig.conn, transReferenceType);
