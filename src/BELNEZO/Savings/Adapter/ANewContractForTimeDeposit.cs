@@ -62,23 +62,23 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // only after the balance updates, so both the read and the series update sit
                 // inside the same transaction.
                 deposit.CertificateNumber = aaccountTypes.getLastCertificateNumber(deposit.Account.DepositorType.Type);
-                string series;
-                int notation;
-                string cross;
-                // getLastSeries returns the reference for this transaction type; series and
-                // notation are passed to updateSeries below so the next call gets the following
+                string transCode;
+                int series;
+                string operand;
+                // getLastSeries returns the reference for this transaction type; transCode and
+                // series are passed to updateSeries below so the next call gets the following
                 // number.
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
-                series = series.ToString();
-                cross = cross.ToString();
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out transCode, out series, dbconfig.conn, "Time Deposit", out operand);
+                transCode = transCode.ToString();
+                operand = operand.ToString();
 
-                insertHeader(deposit, dbconfig.conn, series);
-                insertDetail(deposit, dbconfig.conn, series);
+                insertHeader(deposit, dbconfig.conn, transCode);
+                insertDetail(deposit, dbconfig.conn, transCode);
                 aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.Amount, "+");
                 aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
                 // The reference series is advanced only after the rows using it are written, so a
                 // failure earlier leaves the series unchanged once the transaction is rolled back.
-                transAdapter.updateSeries(dbconfig.conn, series, notation, "Time Deposit");
+                transAdapter.updateSeries(dbconfig.conn, transCode, series, "Time Deposit");
                 aaccountTypes.updateCTDCSeries(dbconfig.conn, deposit.Account.DepositorType.Type, deposit.CertificateNumber);
 
                 if (conn == null)
@@ -130,7 +130,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
         /// <summary>
         /// Only the first name is stored as the depositor name. The transType column receives the
-        /// series value passed by the caller.
+        /// transaction code passed by the caller.
         /// </summary>
         private void insertHeader(NewContractForTimeDeposit timedeposit, MySql.Data.MySqlClient.MySqlConnection conn, string transCode)
         {
@@ -185,18 +185,18 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 deposit.CertificateNumber = aaccountTypes.getLastCertificateNumber(deposit.Account.DepositorType.Type);
 
 
-                string series;
-                int notation;
-                string cross;
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out series, out notation, dbconfig.conn, "Time Deposit", out cross);
-                series = series.ToString();
-                cross = cross.ToString();
+                string transCode;
+                int series;
+                string operand;
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out transCode, out series, dbconfig.conn, "Time Deposit", out operand);
+                transCode = transCode.ToString();
+                operand = operand.ToString();
 
-                insertHeader(deposit, dbconfig.conn, series);
-                insertDetail(deposit, dbconfig.conn, series);
+                insertHeader(deposit, dbconfig.conn, transCode);
+                insertDetail(deposit, dbconfig.conn, transCode);
                 aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.Amount, "+");
                 aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
-                transAdapter.updateSeries(dbconfig.conn, series, notation, "Time Deposit");
+                transAdapter.updateSeries(dbconfig.conn, transCode, series, "Time Deposit");
                 aaccountTypes.updateCTDCSeries(dbconfig.conn, deposit.Account.DepositorType.Type, deposit.CertificateNumber);
 
                 // A payout happens only for a strictly positive amount; zero or a negative value
@@ -232,21 +232,21 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
             deposit.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
 
-            string series;
-            int notation;
-            string cross;
-            deposit.Reference = reference.getLastSeries("Time Interest", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
-            series = series.ToString();
-            cross = cross.ToString();
+            string transCode;
+            int series;
+            string operand;
+            deposit.Reference = reference.getLastSeries("Time Interest", out transCode, out series, dbconfig.conn, "Time Deposit", out operand);
+            transCode = transCode.ToString();
+            operand = operand.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);
-            insertInterest(deposit, dbconfig.conn, series);
+            insertInterest(deposit, dbconfig.conn, transCode);
             // The running net deposit is raised by the interest read from the old contract's
             // detail row; if no row matches the cross reference, getInterest returns 0 and nothing
             // is added.
             aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, amt, "+");
             aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
-            transAdapter.updateSeries(dbconfig.conn, series, notation, "Time Deposit");
+            transAdapter.updateSeries(dbconfig.conn, transCode, series, "Time Deposit");
             return null;
 
         }
@@ -260,18 +260,18 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
             deposit.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
 
-            string series;
-            int notation;
-            string cross;
-            deposit.Reference = reference.getLastSeries("Time Withdraw", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
-            series = series.ToString();
-            cross = cross.ToString();
+            string transCode;
+            int series;
+            string operand;
+            deposit.Reference = reference.getLastSeries("Time Withdraw", out transCode, out series, dbconfig.conn, "Time Deposit", out operand);
+            transCode = transCode.ToString();
+            operand = operand.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);
-            insertWithdraw(deposit, dbconfig.conn, series);
+            insertWithdraw(deposit, dbconfig.conn, transCode);
             aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.Amount, "-");
             aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
-            transAdapter.updateSeries(dbconfig.conn, series, notation, "Time Deposit");
+            transAdapter.updateSeries(dbconfig.conn, transCode, series, "Time Deposit");
             return null;
         }
 
@@ -284,15 +284,15 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
             deposit.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
 
-            string series;
-            int notation;
-            string cross;
-            deposit.Reference = reference.getLastSeries("Renew", out series, out notation, dbconfig.conn, "Time Deposit", out cross);
-            series = series.ToString();
-            cross = cross.ToString();
+            string transCode;
+            int series;
+            string operand;
+            deposit.Reference = reference.getLastSeries("Renew", out transCode, out series, dbconfig.conn, "Time Deposit", out operand);
+            transCode = transCode.ToString();
+            operand = operand.ToString();
 
             decimal amt = getInterest(deposit.CrossReference, dbconfig.conn);
-            insertWithdraw(deposit, dbconfig.conn, series);
+            insertWithdraw(deposit, dbconfig.conn, transCode);
             // The old contract is flagged renewed and matured only where both the reference and
             // the depositor match, so a cross reference that belongs to another depositor updates
             // no rows.
@@ -300,7 +300,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
             aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.Amount, "-");
             aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
-            transAdapter.updateSeries(dbconfig.conn, series, notation, "Time Deposit");
+            transAdapter.updateSeries(dbconfig.conn, transCode, series, "Time Deposit");
             return null;
         }
 
