@@ -45,13 +45,13 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn, IsolationLevel.Serializable);
 
-            string seriesInit;
-            int beginningSeries;
-            string seriesNum;
+            string transCode;
+            int series;
+            string operand;
             // The reference is drawn from the "Loan Receivable" series inside the serializable
             // transaction. The series is advanced further down on the same connection, so two
             // concurrent openings cannot both take the same number before one of them commits.
-            string reference = r.getLastSeries("Loan Receivable", out seriesInit, out beginningSeries, dbConfig.conn, "BELNEZO",out seriesNum,10);
+            string reference = r.getLastSeries("Loan Receivable", out transCode, out series, dbConfig.conn, "BELNEZO",out operand,10);
             // The new account number comes from slla0 itself. The child rows below are keyed by
             // it, so it has to be known before any of them is written.
             int accountNum = tn.selectTransNum(dbConfig.conn, "slla0", "accountNum");
@@ -118,7 +118,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
             // The series is advanced only after the account and its children are written, so that
             // the reference taken above is consumed.
             s = new GARVEREL.Global.Series();
-            s.updateSeries(dbConfig.conn, seriesInit, beginningSeries, "BELNEZO");
+            s.updateSeries(dbConfig.conn, transCode, series, "BELNEZO");
 
             dbConfig.trans.Commit();
             dbConfig.Close_Connection(dbConfig.conn);

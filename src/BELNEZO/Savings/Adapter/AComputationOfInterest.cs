@@ -72,14 +72,14 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                     trans.DepositorType.Interests.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
                     string transCode = null;
                     int series = 0;
-                    string errLogs = null;
+                    string operand = null;
                     // The reference and the series are taken per depositor inside the transaction,
                     // and updateSeries below advances the series once for each posting.
-                    trans.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out errLogs, 10);
-                    // These ToString calls throw when getLastSeries leaves transCode or errLogs
+                    trans.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out operand, 10);
+                    // These ToString calls throw when getLastSeries leaves transCode or operand
                     // null, and that sends the whole batch to rollback.
                     transCode = transCode.ToString();
-                    errLogs = errLogs.ToString();
+                    operand = operand.ToString();
 
                     computation.Passbook = new Model.Transaction.Passbook();
                     // Line and page positions must be read before the header insert so the new
@@ -134,10 +134,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 account.DepositorType.Interests.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
                 string transCode = null;
                 int series = 0;
-                string errLogs = null;
-                account.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out errLogs, 10);
+                string operand = null;
+                account.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out operand, 10);
                 transCode = transCode.ToString();
-                errLogs = errLogs.ToString();
+                operand = operand.ToString();
 
                 Passbook passbook = new Model.Transaction.Passbook();
                 passbook = apassbookprint.GetLineAndPageNumber(dbconfig.conn, account.AccountID);

@@ -66,15 +66,15 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
                 String transactionCode;
                 int nextInNumber;
-                String warehouseCode;
+                String operand;
                 // The reference is taken from the current series, and the series is advanced only
                 // after the header is written, so a failed save leaves the series unchanged.
-                deposit.Reference = reference.getLastSeries(deposit.TransType, out transactionCode, out nextInNumber, dbconfig.conn, "Savings", out warehouseCode);
+                deposit.Reference = reference.getLastSeries(deposit.TransType, out transactionCode, out nextInNumber, dbconfig.conn, "Savings", out operand);
 
 
 
                 transactionCode = transactionCode.ToString();
-                warehouseCode = warehouseCode.ToString();
+                operand = operand.ToString();
 
                
 
@@ -197,10 +197,10 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             string jvRef;
             string jvTranscode;
             int currentJV;
-            string jvWh;
-            jvRef = reference.getLastSeries("Journal Voucher", out jvTranscode, out currentJV, dbconfig.conn, "Accounting", out jvWh);
+            string jvOperand;
+            jvRef = reference.getLastSeries("Journal Voucher", out jvTranscode, out currentJV, dbconfig.conn, "Accounting", out jvOperand);
             jvTranscode = jvTranscode.ToString();
-            jvWh = jvWh.ToString();
+            jvOperand = jvOperand.ToString();
 
             saveJVHeader(deposit, dbconfig.conn, transID, jvRef);
             saveJVDetail(deposit, dbconfig.conn, transID, jvRef);

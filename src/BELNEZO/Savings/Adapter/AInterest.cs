@@ -86,15 +86,15 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 //get last line and page number for Printing
                 interest.Passbook = apassbookprint.GetLineAndPageNumber(dbconfig.conn, interest.Account.AccountID);
 
-                string transcode, number;
+                string transcode, operand;
                 int series;
                 // The series lookup returns the formatted reference and also returns the code and
                 // series through out parameters. The code is written to the header and the series
                 // is advanced later.
                 interest.Reference =  reference.getLastSeries(interest.TransType, out transcode,
-                    out series, dbconfig.conn, "Savings", out number, 10);
+                    out series, dbconfig.conn, "Savings", out operand, 10);
                 transcode = transcode.ToString();
-                number = number.ToString();
+                operand = operand.ToString();
 
                 insertHeader(interest, dbconfig.conn, transcode);
                 // The running net deposit is raised by the interest amount before the balance is

@@ -62,13 +62,13 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // balance update and the returned transId all use it.
                 withdraw.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
                 string transReferenceType;
-                int NumberCode;
-                string BSegmentCode;
+                int series;
+                string operand;
                 // The series lookup also returns the reference type code and its counter; both
                 // must be kept for updateSeries below, which advances the same series.
-                withdraw.Reference = reference.getLastSeries(withdraw.TransType, out transReferenceType, out NumberCode, dbconfig.conn, "Savings", out BSegmentCode, 10);
+                withdraw.Reference = reference.getLastSeries(withdraw.TransType, out transReferenceType, out series, dbconfig.conn, "Savings", out operand, 10);
                 transReferenceType = transReferenceType.ToString();
-                BSegmentCode = BSegmentCode.ToString();
+                operand = operand.ToString();
 
                 withdraw.Passbook = new Passbook();
                 // Line and page are read before the insert so the new row carries the passbook
@@ -89,7 +89,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
                 // The series advances only after the insert and balance steps succeed; a failure
                 // earlier rolls it back with the rest.
-                transAdapter.updateSeries(dbconfig.conn, transReferenceType, NumberCode, "Savings");
+                transAdapter.updateSeries(dbconfig.conn, transReferenceType, series, "Savings");
 
                 if (conn == null)
                 {

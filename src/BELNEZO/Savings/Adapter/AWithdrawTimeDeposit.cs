@@ -119,11 +119,11 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         {
             deposit.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
             string transReferenceType;
-            int NumberCode;
-            string BSegmentCode;
-            deposit.Reference = reference.getLastSeries("Time Interest", out transReferenceType, out NumberCode, dbconfig.conn, "Time Deposit", out BSegmentCode, 10);
+            int series;
+            string operand;
+            deposit.Reference = reference.getLastSeries("Time Interest", out transReferenceType, out series, dbconfig.conn, "Time Deposit", out operand, 10);
             transReferenceType = transReferenceType.ToString();
-            BSegmentCode = BSegmentCode.ToString();
+            operand = operand.ToString();
 
             // A zero or negative interest writes no row, yet the running net deposit is still
             // adjusted by that amount and the balance still recalculated.
@@ -135,7 +135,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             // debit starts from the increased balance.
             aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.InterestEarn, "+");
             aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID,deposit.TransNum);
-            transAdapter.updateSeries(dbconfig.conn, transReferenceType, NumberCode,"Time Deposit");
+            transAdapter.updateSeries(dbconfig.conn, transReferenceType, series,"Time Deposit");
             return null;
         }
 
@@ -147,11 +147,11 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         {
             deposit.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
             string transReferenceType;
-            int NumberCode;
-            string BSegmentCode;
-            deposit.Reference = reference.getLastSeries("Time Withdraw", out transReferenceType, out NumberCode, dbconfig.conn, "Time Deposit", out BSegmentCode, 10);
+            int series;
+            string operand;
+            deposit.Reference = reference.getLastSeries("Time Withdraw", out transReferenceType, out series, dbconfig.conn, "Time Deposit", out operand, 10);
             transReferenceType = transReferenceType.ToString();
-            BSegmentCode = BSegmentCode.ToString();
+            operand = operand.ToString();
 
             insertWithdraw(deposit, dbconfig.conn, transReferenceType);
             // Flags the original deposit as withdrawn by matching its reference to this payout's
@@ -161,7 +161,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             aDepositor.updateRunningNetDeposit(dbconfig.conn, deposit.Account.AccountID, deposit.Amount,"-");
             aDepositor.updateBalance(dbconfig.conn, deposit.Account.AccountID, deposit.TransNum);
 
-            transAdapter.updateSeries(dbconfig.conn, transReferenceType, NumberCode,"Time Deposit");
+            transAdapter.updateSeries(dbconfig.conn, transReferenceType, series,"Time Deposit");
 
             return null;
         }
