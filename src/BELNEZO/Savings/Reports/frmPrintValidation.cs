@@ -59,11 +59,9 @@ namespace GARVEREL.BELNEZO.Savings.Reports
 
             for (int i = 0; i < pd.PrinterSettings.PaperSizes.Count; i++)
             {
-                int rawKind;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == sPaperSizeName)
                 {
-                    rawKind = (int)pd.PrinterSettings.PaperSizes[i].RawKind;
-                    return rawKind;
+                    return pd.PrinterSettings.PaperSizes[i].RawKind;
                 }
             }
             return 0;
