@@ -481,13 +481,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
                 if (interestAmount > 0)
                 {
-                    DataGridViewRow row2 = (DataGridViewRow)dgvPayment.Rows[0].Clone();
-                    row2.Cells[0].Value = la.AccountCodeII;
-                    row2.Cells[1].Value = la.AccountNameII;
-                    row2.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(interestAmount + cashCompoInterestPayment, 2)));
-                    row2.Cells[3].Value = txtCrossReference.Text;
-                    row2.Cells[4].Value = "I";
-                    dgvPayment.Rows.Add(row2);
+                    DataGridViewRow interestRow = (DataGridViewRow)dgvPayment.Rows[0].Clone();
+                    interestRow.Cells[0].Value = la.AccountCodeII;
+                    interestRow.Cells[1].Value = la.AccountNameII;
+                    interestRow.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(interestAmount + cashCompoInterestPayment, 2)));
+                    interestRow.Cells[3].Value = txtCrossReference.Text;
+                    interestRow.Cells[4].Value = "I";
+                    dgvPayment.Rows.Add(interestRow);
                 }
 
                 if (penaltyPayment > 0)
@@ -504,13 +504,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     coa = new ChartOfAccount();
                     coa = coaa.getSingleCoa(gc.configValue);
 
-                    DataGridViewRow row5 = (DataGridViewRow)dgvPayment.Rows[0].Clone();
-                    row5.Cells[0].Value = coa.accountCode;
-                    row5.Cells[1].Value = coa.accountName;
-                    row5.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(penaltyPayment, 2)));
-                    row5.Cells[3].Value = txtCrossReference.Text;
-                    row5.Cells[4].Value = "Y";
-                    dgvPayment.Rows.Add(row5);
+                    DataGridViewRow penaltyRow = (DataGridViewRow)dgvPayment.Rows[0].Clone();
+                    penaltyRow.Cells[0].Value = coa.accountCode;
+                    penaltyRow.Cells[1].Value = coa.accountName;
+                    penaltyRow.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(penaltyPayment, 2)));
+                    penaltyRow.Cells[3].Value = txtCrossReference.Text;
+                    penaltyRow.Cells[4].Value = "Y";
+                    dgvPayment.Rows.Add(penaltyRow);
                 }
 
                 if (servicePayment > 0)
@@ -524,13 +524,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     coa = new ChartOfAccount();
                     coa = coaa.getSingleCoa(gc.configValue);
 
-                    DataGridViewRow row3 = (DataGridViewRow)dgvPayment.Rows[0].Clone();
-                    row3.Cells[0].Value = coa.accountCode;
-                    row3.Cells[1].Value = coa.accountName;
-                    row3.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(servicePayment, 2)));
-                    row3.Cells[3].Value = txtCrossReference.Text;
-                    row3.Cells[4].Value = "S";
-                    dgvPayment.Rows.Add(row3);
+                    DataGridViewRow serviceRow = (DataGridViewRow)dgvPayment.Rows[0].Clone();
+                    serviceRow.Cells[0].Value = coa.accountCode;
+                    serviceRow.Cells[1].Value = coa.accountName;
+                    serviceRow.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(servicePayment, 2)));
+                    serviceRow.Cells[3].Value = txtCrossReference.Text;
+                    serviceRow.Cells[4].Value = "S";
+                    dgvPayment.Rows.Add(serviceRow);
                 }
 
                 if (notarialPayment > 0)
@@ -544,13 +544,13 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     coa = new ChartOfAccount();
                     coa = coaa.getSingleCoa(gc.configValue);
 
-                    DataGridViewRow row4 = (DataGridViewRow)dgvPayment.Rows[0].Clone();
-                    row4.Cells[0].Value = coa.accountCode;
-                    row4.Cells[1].Value = coa.accountName;
-                    row4.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(notarialPayment, 2)));
-                    row4.Cells[3].Value = txtCrossReference.Text;
-                    row4.Cells[4].Value = "N";
-                    dgvPayment.Rows.Add(row4);
+                    DataGridViewRow notarialRow = (DataGridViewRow)dgvPayment.Rows[0].Clone();
+                    notarialRow.Cells[0].Value = coa.accountCode;
+                    notarialRow.Cells[1].Value = coa.accountName;
+                    notarialRow.Cells[2].Value = changeToAccountingFormat(string.Format("{0:0.00}", Math.Round(notarialPayment, 2)));
+                    notarialRow.Cells[3].Value = txtCrossReference.Text;
+                    notarialRow.Cells[4].Value = "N";
+                    dgvPayment.Rows.Add(notarialRow);
                 }
 
                 // New-row mode is turned off so that the placeholder row is not saved as a payment
