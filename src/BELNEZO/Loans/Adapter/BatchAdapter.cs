@@ -152,9 +152,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     {
                         //this means that returning control is editing the record
                         DataTable retFirstRow = new DataTable();
-                        MySqlDataAdapter da2 = new MySqlDataAdapter();
-                        da2.SelectCommand = new MySqlCommand("SELECT * FROM sllb0 ORDER BY num ASC LIMIT 1", dbConfig.conn);
-                        da2.Fill(retFirstRow);
+                        MySqlDataAdapter firstRowAdapter = new MySqlDataAdapter();
+                        firstRowAdapter.SelectCommand = new MySqlCommand("SELECT * FROM sllb0 ORDER BY num ASC LIMIT 1", dbConfig.conn);
+                        firstRowAdapter.Fill(retFirstRow);
 
                         // Going back from the lowest num wraps to MAX(num), e.g. lowest 1 and max
                         // 9 gives 9.
@@ -174,7 +174,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                           num = num - 1;
                         }
 
-                        da2.Dispose();
+                        firstRowAdapter.Dispose();
                         retFirstRow.Dispose();
 
                         // "<=" with descending order skips over deleted nums going back, so prev
@@ -194,9 +194,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     else
                     {
                         DataTable retLastRow = new DataTable();
-                        MySqlDataAdapter da3 = new MySqlDataAdapter();
-                        da3.SelectCommand = new MySqlCommand("SELECT * FROM sllb0 ORDER BY num DESC LIMIT 1", dbConfig.conn);
-                        da3.Fill(retLastRow);
+                        MySqlDataAdapter lastRowAdapter = new MySqlDataAdapter();
+                        lastRowAdapter.SelectCommand = new MySqlCommand("SELECT * FROM sllb0 ORDER BY num DESC LIMIT 1", dbConfig.conn);
+                        lastRowAdapter.Fill(retLastRow);
 
                         // At the highest num, next wraps by searching from 0, which returns the
                         // lowest row.
@@ -211,7 +211,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                             num = num + 1;
                         }
 
-                        da3.Dispose();
+                        lastRowAdapter.Dispose();
                         retLastRow.Dispose();
 
                         dbConfig.Execute_Tsql("SELECT * FROM sllb0 WHERE num >= @num ORDER BY num LIMIT 1", dbConfig.conn);

@@ -124,9 +124,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     {
                         //this means that returning control is editing the record
                         DataTable retFirstRow = new DataTable();
-                        MySqlDataAdapter da2 = new MySqlDataAdapter();
-                        da2.SelectCommand = new MySqlCommand("SELECT * FROM slcl0 ORDER BY collateralNum ASC LIMIT 1", dbConfig.conn);
-                        da2.Fill(retFirstRow);
+                        MySqlDataAdapter firstRowAdapter = new MySqlDataAdapter();
+                        firstRowAdapter.SelectCommand = new MySqlCommand("SELECT * FROM slcl0 ORDER BY collateralNum ASC LIMIT 1", dbConfig.conn);
+                        firstRowAdapter.Fill(retFirstRow);
 
                         // Throws when slcl0 is empty, because Rows[0] does not exist.
                         if (Convert.ToInt32(retFirstRow.Rows[0]["collateralNum"]) == num)
@@ -145,7 +145,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                             num = num - 1;
                         }
 
-                        da2.Dispose();
+                        firstRowAdapter.Dispose();
                         retFirstRow.Dispose();
 
                         dbConfig.Execute_Tsql("SELECT * FROM slcl0 WHERE collateralNum <= @collateralNum ORDER BY collateralNum DESC LIMIT 1", dbConfig.conn);
@@ -162,9 +162,9 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                     else
                     {
                         DataTable retLastRow = new DataTable();
-                        MySqlDataAdapter da3 = new MySqlDataAdapter();
-                        da3.SelectCommand = new MySqlCommand("SELECT * FROM slcl0 ORDER BY collateralNum DESC LIMIT 1", dbConfig.conn);
-                        da3.Fill(retLastRow);
+                        MySqlDataAdapter lastRowAdapter = new MySqlDataAdapter();
+                        lastRowAdapter.SelectCommand = new MySqlCommand("SELECT * FROM slcl0 ORDER BY collateralNum DESC LIMIT 1", dbConfig.conn);
+                        lastRowAdapter.Fill(retLastRow);
 
                         if (Convert.ToInt32(retLastRow.Rows[0]["collateralNum"]) == num)
                         {
@@ -177,7 +177,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                             num = num + 1;
                         }
 
-                        da3.Dispose();
+                        lastRowAdapter.Dispose();
                         retLastRow.Dispose();
 
                         dbConfig.Execute_Tsql("SELECT * FROM slcl0 WHERE collateralNum >= @collateralNum ORDER BY collateralNum LIMIT 1", dbConfig.conn);
