@@ -26,8 +26,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 // For example, entries 15, 16 and 20 give "15,16,20".
                 string strPostIds = string.Join(",", postIds) ?? "";
 
-                string resultsts = strPostIds;
-                resultsts = resultsts.Replace("\\", "");
+                string inList = strPostIds;
+                inList = inList.Replace("\\", "");
 
                 //Update Account in Header
                 string UForprintMobile = string.Format($"update slsl0 set forPrintMob = 0 where depositorID=@depositorID");
@@ -41,7 +41,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
 
                 // An empty list gives "in ()", which MySQL rejects, so the catch rolls back the
                 // earlier clearing as well.
-                string forPrintID = String.Format($"update slsl0 set forPrintMob = 1 where transnum in (" + resultsts + ");");
+                string forPrintID = String.Format($"update slsl0 set forPrintMob = 1 where transnum in (" + inList + ");");
                 dbconfig.Execute_Tsql(forPrintID, dbconfig.conn);
                 dbconfig.cmd.ExecuteNonQuery();
 
@@ -75,11 +75,11 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 List<int> postIds = ls.Select(l => l.TransNum).ToList();
                 string strPostIds = string.Join(",", postIds) ?? "";
 
-                string resultsts = strPostIds;
-                resultsts = resultsts.Replace("\\", "");
+                string inList = strPostIds;
+                inList = inList.Replace("\\", "");
 
                 //Update Account in Header
-                string UprintedMobile = String.Format($"update slsl0 set printedMob = 1 where transnum in (" + resultsts + ");");
+                string UprintedMobile = String.Format($"update slsl0 set printedMob = 1 where transnum in (" + inList + ");");
                  dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Begin_transaction(dbconfig.conn);

@@ -27,11 +27,11 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         {
             try
             {
-                List<int> deposittranas = ls.Select(l => l.TransNum).ToList();
+                List<int> transNums = ls.Select(l => l.TransNum).ToList();
                 // Builds a literal IN list, e.g. transnums 101, 102 give "101,102". An empty list
                 // gives "in ()", which MySQL rejects, so the catch rolls back the clearing update
                 // too.
-                string numbers = string.Join(",", deposittranas) ?? "";
+                string numbers = string.Join(",", transNums) ?? "";
                 String trannumbers = numbers;
                 trannumbers = trannumbers.Replace("\\", "");
 
@@ -78,8 +78,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         {
             try
             {
-                List<int> deposittranas = ls.Select(l => l.TransNum).ToList();
-                string numbers = string.Join(",", deposittranas) ?? "";
+                List<int> transNums = ls.Select(l => l.TransNum).ToList();
+                string numbers = string.Join(",", transNums) ?? "";
                 String trannumbers = numbers;
                 trannumbers = trannumbers.Replace("\\", "");
 

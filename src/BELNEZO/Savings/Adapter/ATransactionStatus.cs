@@ -26,8 +26,8 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         {
             try
             {
-                List<int> deposittranas = ls.Select(l => l.TransNum).ToList();
-                string numbers = string.Join(",", deposittranas) ?? "";
+                List<int> transNums = ls.Select(l => l.TransNum).ToList();
+                string numbers = string.Join(",", transNums) ?? "";
                 String trannumbers = numbers;
                 trannumbers = trannumbers.Replace("\\", "");
 
