@@ -951,8 +951,7 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
         /// </summary>
         private int currentMonth()
         {
-            string x = DateTime.Now.ToString("MM");
-            return int.Parse(x);
+            return int.Parse(DateTime.Now.ToString("MM"));
         }
     }
 }
