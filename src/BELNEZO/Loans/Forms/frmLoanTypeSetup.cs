@@ -327,9 +327,9 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             reqA = new RequirementAdapter();
             DataTable dtReq = new DataTable();
             dtReq = reqA.getRequirement((dgvRequirements.CurrentRow.Cells[2].EditedFormattedValue.ToString()));
-            int x = dtReq.Rows.Count;
+            int matchCount = dtReq.Rows.Count;
 
-            if (x == 1)
+            if (matchCount == 1)
             {
                 foreach (DataRow dr in dtReq.Rows)
                 {
@@ -341,7 +341,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     if (Convert.ToString(dgvRequirements.CurrentRow.Cells["num"].Value) == "") dgvRequirements.CurrentRow.Cells["num"].Value = "0";
                 }
             }
-            else if (x > 1)
+            else if (matchCount > 1)
             {
                 dgvRequirements.EndEdit();
                 frmRequirementBrowser frm = new frmRequirementBrowser();
@@ -352,7 +352,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 frm.getRequirement((dgvRequirements.CurrentRow.Cells[2].EditedFormattedValue.ToString()));
                 frm.ShowDialog();
             }
-            else if (x == 0)
+            else if (matchCount == 0)
             {
                 dgvRequirements.EndEdit();
                 frmRequirementBrowser frm = new frmRequirementBrowser();
@@ -425,12 +425,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         private void dgvRequirements_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             lr = new Classes.LoanRequirement();
-            int x = e.Row.Index;
+            int rowIndex = e.Row.Index;
 
-            if (!String.IsNullOrEmpty(dgvRequirements.Rows[x].Cells["requirementNum"].EditedFormattedValue.ToString()))
+            if (!String.IsNullOrEmpty(dgvRequirements.Rows[rowIndex].Cells["requirementNum"].EditedFormattedValue.ToString()))
             {
-                lr.num = int.Parse(dgvRequirements.Rows[x].Cells["num"].EditedFormattedValue.ToString());
-                lr.requirementNum = int.Parse(dgvRequirements.Rows[x].Cells["requirementNum"].EditedFormattedValue.ToString());
+                lr.num = int.Parse(dgvRequirements.Rows[rowIndex].Cells["num"].EditedFormattedValue.ToString());
+                lr.requirementNum = int.Parse(dgvRequirements.Rows[rowIndex].Cells["requirementNum"].EditedFormattedValue.ToString());
                 llrd.Add(lr);
             }
         }
