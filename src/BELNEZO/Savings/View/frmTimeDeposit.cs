@@ -140,15 +140,15 @@ namespace GARVEREL.BELNEZO.Savings.View
             tsiWithdraw.Text = "Withdrawal";
             tsiWithdraw.Click += new System.EventHandler(tsiWithdraw_Click);
 
-            ContextMenuStrip a = new ContextMenuStrip();
+            ContextMenuStrip menu = new ContextMenuStrip();
             // One strip is shared by every column. Each pass re-adds the same three items to that
             // same strip, so it still ends with three entries.
-            foreach (DataGridViewColumn d in dgvItems.Columns)
+            foreach (DataGridViewColumn column in dgvItems.Columns)
             {
-                d.ContextMenuStrip = a;
-                d.ContextMenuStrip.Items.Add(tsiRenew);
-                d.ContextMenuStrip.Items.Add(tsiRePrint);
-                d.ContextMenuStrip.Items.Add(tsiWithdraw);
+                column.ContextMenuStrip = menu;
+                column.ContextMenuStrip.Items.Add(tsiRenew);
+                column.ContextMenuStrip.Items.Add(tsiRePrint);
+                column.ContextMenuStrip.Items.Add(tsiWithdraw);
             }
         }
 
