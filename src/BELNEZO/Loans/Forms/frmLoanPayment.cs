@@ -715,9 +715,9 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
                 return true;
             }
-            catch (Exception col)
+            catch (Exception ex)
             {
-                Console.WriteLine(col.Message);
+                Console.WriteLine(ex.Message);
                 return false;
             }
         }
@@ -1041,7 +1041,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         /// </summary>
         private void ShowContextMenu()
         {
-            ContextMenuStrip strip1 = new ContextMenuStrip();
+            ContextMenuStrip menu = new ContextMenuStrip();
             ToolStripMenuItem PrevMenu = new ToolStripMenuItem("Previous");
             ToolStripMenuItem NextMenu = new ToolStripMenuItem("Next");
             ToolStripMenuItem cancelMenu = new ToolStripMenuItem("Cancel");
@@ -1060,8 +1060,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 viewLedgerMenu.Enabled = true;
             }
 
-            strip1.Items.AddRange(new ToolStripItem[] { PrevMenu, NextMenu, viewLedgerMenu, cancelMenu });
-            this.ContextMenuStrip = strip1;
+            menu.Items.AddRange(new ToolStripItem[] { PrevMenu, NextMenu, viewLedgerMenu, cancelMenu });
+            this.ContextMenuStrip = menu;
         }
         private void mnuCancel_Click(object sender, EventArgs e)
         {
