@@ -727,7 +727,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             #region view payment
             // The button caption doubles as the mode flag. editModeOn sets "View Payment" when a
             // saved transaction is loaded.
-            if (cmdPaymentMeans.Text.ToString() == "View Payment")
+            if (cmdPaymentMeans.Text == "View Payment")
             {
                 var frmPayMeans = new frmPaymentMeans { viewOn = true };
 
