@@ -28,8 +28,8 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callReport(int accountNum)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
-            string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\StatementOfAccount.rpt");
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
+            string rptFileName = Path.Combine(directory + "\\Reports\\BELNEZO\\Loans\\StatementOfAccount.rpt");
             // A missing report file shows its full path in a message box and leaves the viewer
             // empty instead of throwing.
             if (!File.Exists(rptFileName))
@@ -63,8 +63,8 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callReport(int memberId, string paidBy, bool option)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
-            string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
+            string rptFileName = Path.Combine(directory + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
@@ -89,8 +89,8 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callReport(int transNum, string report)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
-            string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\OfficialReceipt.rpt");
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
+            string rptFileName = Path.Combine(directory + "\\Reports\\BELNEZO\\Loans\\OfficialReceipt.rpt");
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
@@ -117,10 +117,10 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callReportAll(string reportFilename)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
             // reportFilename is appended under the Loans folder as given, so it must include the
             // .rpt extension.
-            string rptFileName = Path.Combine(directoy + @"\Reports\BELNEZO\Loans\" + reportFilename);
+            string rptFileName = Path.Combine(directory + @"\Reports\BELNEZO\Loans\" + reportFilename);
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
@@ -142,8 +142,8 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callLoanAccountReport(int type, string dtfrom, string dtto)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
-            string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\LoanAccount.rpt");
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
+            string rptFileName = Path.Combine(directory + "\\Reports\\BELNEZO\\Loans\\LoanAccount.rpt");
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
@@ -163,8 +163,8 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         public void callSOA(string paidBy)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
-            string rptFileName = Path.Combine(directoy + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
+            string rptFileName = Path.Combine(directory + "\\Reports\\BELNEZO\\Loans\\SOA.rpt");
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
@@ -183,10 +183,10 @@ namespace GARVEREL.BELNEZO.Loans.Reports
         internal void callReportWithParams(string rptName, List<ReportParameter> rpList)
         {
             ReportDocument cryrpt = new ReportDocument();
-            string directoy = Path.GetDirectoryName(Application.ExecutablePath);
+            string directory = Path.GetDirectoryName(Application.ExecutablePath);
             // rptName is concatenated directly to the executable directory, so it must start with
             // a backslash.
-            string rptFileName = Path.Combine(directoy + rptName);
+            string rptFileName = Path.Combine(directory + rptName);
             if (!File.Exists(rptFileName))
             {
                 cryrpt.Dispose();
