@@ -999,9 +999,9 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         private decimal getPrincipalBalanceOfPreviousMonth(out decimal penaltyDays)
         {
             decimal approvedAmount = decimal.Parse(txtLoanAmount.Text);
-            double interestRate01 = 0.0125;
+            double monthlyRate = 0.0125;
             double monthsToPay = double.Parse(txtTerms.Text);
-            decimal monthlyPaymentAmort = approvedAmount * (decimal)interestRate01 * (decimal)(Math.Pow((interestRate01 + 1), monthsToPay)) / ((decimal)Math.Pow((interestRate01 + 1), monthsToPay) - 1);
+            decimal monthlyPaymentAmort = approvedAmount * (decimal)monthlyRate * (decimal)(Math.Pow((monthlyRate + 1), monthsToPay)) / ((decimal)Math.Pow((monthlyRate + 1), monthsToPay) - 1);
 
             decimal balance = (monthlyPaymentAmort * (decimal)monthsToPay);
 
@@ -1018,7 +1018,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             for (int i = 1; i <= numberMonths; i++)
             {
 
-                interestIntialization = principalBalance * (decimal)interestRate01;
+                interestIntialization = principalBalance * (decimal)monthlyRate;
                 principalIntialization = monthlyPaymentAmort - interestIntialization;
                 principalInterest = interestIntialization + principalIntialization;
                 balance -= principalInterest;
