@@ -858,14 +858,14 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         public void frm_PassValue()
         {
             processSuccess();
-            clearForm1();
+            clearFields();
         }
 
         /// <summary>
         /// Resets the fields in place after a payment is saved. It is skipped once when preview
         /// mode is on, and the flag is then cleared.
         /// </summary>
-        private void clearForm1()
+        private void clearFields()
         {
             if (!onPreviewMode)
             {
