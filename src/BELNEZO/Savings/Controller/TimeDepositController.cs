@@ -24,18 +24,18 @@ namespace GARVEREL.BELNEZO.Savings.Controller
         public string FindDepositor()
         {
             adepositor = new ADepositor();
-            updateViewDetailValues2(adepositor.getAccountName(_view.Account.AccountID));
+            showAccount(adepositor.getAccountName(_view.Account.AccountID));
             GetTransactions();
             // Always returns an empty string, which callers read as no error.
             return "";
         }
-        private void updateViewDetailValues2(Depositor a)
+        private void showAccount(Depositor account)
         {
             // Only an account whose type is exactly "TIME DEPOSIT" is shown; any other account
             // clears the form.
-            if (a.DepositorType.Type == "TIME DEPOSIT")
+            if (account.DepositorType.Type == "TIME DEPOSIT")
             {
-                _view.Account = a;
+                _view.Account = account;
             }
             else
             {

@@ -70,7 +70,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         public string FindDepositor()
         {
             adepositor = new ADepositor();
-            this.updateViewDetailValues2(adepositor.getAccountName(_view.Account.AccountID));
+            this.showAccount(adepositor.getAccountName(_view.Account.AccountID));
 
             return "";
         }
@@ -78,7 +78,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         /// Accounts whose type is "TIME DEPOSIT" are not loaded here; the screen is cleared
         /// instead, so time deposits never reach this form.
         /// </summary>
-        private void updateViewDetailValues2(Depositor account)
+        private void showAccount(Depositor account)
         {
             if (account.DepositorType.Type == "TIME DEPOSIT")
             {
@@ -95,7 +95,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         private string findDepositorWithViewValues(Deposit _deposit)
         {
             adepositor = new ADepositor();
-            this.updateViewDetailValues2(adepositor.getAccountName(_view.Account.AccountID));
+            this.showAccount(adepositor.getAccountName(_view.Account.AccountID));
 
             return "";
         }

@@ -57,13 +57,13 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         public string GetTransaction()
         {
             apassbookprint = new AMobilizationPrint();
-            this.updateViewDetailValues2(apassbookprint.GetPassbookTransactions(_view.Account.AccountID, _view.Pagenumber));
+            this.showPassbook(apassbookprint.GetPassbookTransactions(_view.Account.AccountID, _view.Pagenumber));
 
             return "";
         }
-        private void updateViewDetailValues2(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> account)
+        private void showPassbook(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> passbook)
         {
-            _view.Passbook = account;
+            _view.Passbook = passbook;
         }
 
         /// <summary>

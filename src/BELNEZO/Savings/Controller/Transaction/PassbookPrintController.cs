@@ -55,7 +55,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         public string GetTransaction()
         {
             apassbookprint = new APassbookPrint();
-            this.updateViewDetailValues2(apassbookprint.GetPassbookTransactions(_view.Account.AccountID, _view.Pagenumber));
+            this.showPassbook(apassbookprint.GetPassbookTransactions(_view.Account.AccountID, _view.Pagenumber));
 
             return "";
         }
@@ -70,15 +70,15 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
             // The view's account is replaced before the next line, so the lines are fetched with
             // the AccountID of the loaded account.
             _view.Account = adepositor.getAccountNameForLedger(_view.Account.AccountID);
-            this.updateViewDetailValues2(apassbookprint.GetPassbookTransactions(_view.Account.AccountID));
+            this.showPassbook(apassbookprint.GetPassbookTransactions(_view.Account.AccountID));
 
             return "";
         }
 
 
-        private void updateViewDetailValues2(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> account)
+        private void showPassbook(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> passbook)
         {
-            _view.Passbook = account;
+            _view.Passbook = passbook;
         }
 
         /// <summary>

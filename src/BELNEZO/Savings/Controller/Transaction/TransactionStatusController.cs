@@ -51,13 +51,13 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         {
             apassbookprint = new ATransactionStatus();
             // Loads all transactions for the account; the view's page number is not used here.
-            this.updateViewDetailValues2(apassbookprint.GetPassbookTransactions(_view.Account.AccountID));
+            this.showPassbook(apassbookprint.GetPassbookTransactions(_view.Account.AccountID));
 
             return "";
         }
-        private void updateViewDetailValues2(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> account)
+        private void showPassbook(List<GARVEREL.BELNEZO.Savings.Model.Transaction.Passbook> passbook)
         {
-            _view.Passbook = account;
+            _view.Passbook = passbook;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         public string FindDepositor()
         {
             adepositor = new ADepositor();
-            this.updateViewDetailValues2(adepositor.getAccountName(_view.Account.AccountID));
+            this.showAccount(adepositor.getAccountName(_view.Account.AccountID));
 
             return "";
         }
@@ -93,7 +93,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
             }
             return null;
         }
-        private void updateViewDetailValues2(Depositor account)
+        private void showAccount(Depositor account)
         {
             // Time deposit accounts are not loaded here; the screen is cleared instead.
             if (account.DepositorType.Type == "TIME DEPOSIT")
@@ -113,7 +113,7 @@ namespace GARVEREL.BELNEZO.Savings.Controller.Transaction
         private string findDepositorWithViewValues(Deposit _deposit)
         {
             adepositor = new ADepositor();
-            this.updateViewDetailValues2(adepositor.getAccountName(_view.Account.AccountID));
+            this.showAccount(adepositor.getAccountName(_view.Account.AccountID));
 
             return "";
         }
