@@ -11,7 +11,7 @@ namespace GARVEREL.BELNEZO.Savings.Interface
     public interface IMaturedAccountsView
     {
         void SetController(MaturedAccountController controller);
-        void GetTransactions(DataTable interestRate);
+        void GetTransactions(DataTable transactions);
 
         DateTime Transdate { get; }
     }

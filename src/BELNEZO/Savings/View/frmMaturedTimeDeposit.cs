@@ -34,13 +34,13 @@ namespace GARVEREL.BELNEZO.Savings.View
 
         public DateTime Transdate { get { return dtpDate.Value; } }
 
-        public void GetTransactions(DataTable interestRate)
+        public void GetTransactions(DataTable transactions)
         {
             foreach (DataGridViewColumn c in dgvItems.Columns)
             {
                 c.DataPropertyName = c.Name;
             }
-            dgvItems.DataSource = interestRate;
+            dgvItems.DataSource = transactions;
         }
 
         public void gettransactions()

@@ -60,7 +60,7 @@ namespace GARVEREL.BELNEZO.Savings.View
             _controller = controller;
         }
 
-        public void GetTransactions(DataTable interestRate)
+        public void GetTransactions(DataTable transactions)
         {
             // Turning auto-generation off before the DataSource is set keeps the grid to the
             // designer columns instead of appending one column per table field.
@@ -73,7 +73,7 @@ namespace GARVEREL.BELNEZO.Savings.View
             {
                 c.DataPropertyName = c.Name;
             }
-            this.dgvItems.DataSource = interestRate;
+            this.dgvItems.DataSource = transactions;
         }
 
         public Depositor Account
