@@ -365,17 +365,17 @@ namespace GARVEREL.BELNEZO.Savings.View
             // amount to withdraw is more than the pool, the withdrawal resets to 0.00 and the
             // whole pool is renewed. Otherwise the withdrawal becomes the pool minus the renewal.
             // For example, 10,000 + 250 = 10,250; renewing 8,000 sets the withdrawal to 2,250.
-            var Amounttodeposit = decimal.Parse(lblAmount.Text) + decimal.Parse(lblInterest.Text);
-            var Amounttowithdraw = decimal.Parse(txtAmount.Text) + decimal.Parse(txtAmountToWithdraw.Text);
+            var pool = decimal.Parse(lblAmount.Text) + decimal.Parse(lblInterest.Text);
+            var requested = decimal.Parse(txtAmount.Text) + decimal.Parse(txtAmountToWithdraw.Text);
 
-            if (Amounttodeposit < Amounttowithdraw)
+            if (pool < requested)
             {
                 txtAmountToWithdraw.Text = "0.00";
-                return Amounttodeposit;
+                return pool;
             }
 
-            var topay = Amounttodeposit - decimal.Parse(txtAmount.Text);
-            txtAmountToWithdraw.Text = topay.ToString();
+            var withdrawal = pool - decimal.Parse(txtAmount.Text);
+            txtAmountToWithdraw.Text = withdrawal.ToString();
             return decimal.Parse(txtAmount.Text);
         }
 
@@ -383,17 +383,17 @@ namespace GARVEREL.BELNEZO.Savings.View
         {
             // Here the withdrawal becomes what is left after both the renewal and the current
             // withdrawal are taken from the pool.
-            var Amounttodeposit = decimal.Parse(lblAmount.Text) + decimal.Parse(lblInterest.Text);
-            var Amounttowithdraw = decimal.Parse(txtAmount.Text) + decimal.Parse(txtAmountToWithdraw.Text);
+            var pool = decimal.Parse(lblAmount.Text) + decimal.Parse(lblInterest.Text);
+            var requested = decimal.Parse(txtAmount.Text) + decimal.Parse(txtAmountToWithdraw.Text);
 
-            if (Amounttodeposit < Amounttowithdraw)
+            if (pool < requested)
             {
                 txtAmountToWithdraw.Text = "0.00";
-                return Amounttodeposit;
+                return pool;
             }
 
-            var topay = Amounttodeposit - Amounttowithdraw;
-            txtAmountToWithdraw.Text = topay.ToString();
+            var withdrawal = pool - requested;
+            txtAmountToWithdraw.Text = withdrawal.ToString();
             return decimal.Parse(txtAmount.Text);
         }
 
