@@ -91,7 +91,7 @@ namespace GARVEREL.BELNEZO.Savings.Model.Transaction
             get { return _CQuarter; }
             set { _CQuarter = value; }
         }
-        public ComputationOfInterest(List<Depositor> account, int transnum, string quarter, string year, DateTime transdate, ComputationQuarter cqurter)
+        public ComputationOfInterest(List<Depositor> account, int transnum, string quarter, string year, DateTime transdate, ComputationQuarter cquarter)
         {
             // The new list is replaced at once, so Account is the caller's list itself and may be
             // null.
@@ -102,7 +102,7 @@ namespace GARVEREL.BELNEZO.Savings.Model.Transaction
             Year = year;
             TransDate = transdate;
             // Amount and Reference are left at 0 by this constructor.
-            CQuarter = cqurter;
+            CQuarter = cquarter;
         }
 
     }
