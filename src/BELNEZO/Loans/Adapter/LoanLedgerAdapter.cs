@@ -76,8 +76,7 @@ namespace GARVEREL.BELNEZO.Loans.Adapter
                         // The amount becomes invariant "N" text before formatting, so the {0:C}
                         // has no effect. Example: 1234.5 becomes "1,234.50". A non-numeric or null
                         // total throws here.
-                        string d = string.Format(CultureInfo.InvariantCulture, "{0:C}", decimal.Parse(dr["total"].ToString()).ToString("N", CultureInfo.InvariantCulture));
-                        loanLedger.Debit = d;
+                        loanLedger.Debit = string.Format(CultureInfo.InvariantCulture, "{0:C}", decimal.Parse(dr["total"].ToString()).ToString("N", CultureInfo.InvariantCulture));
                         loanLedger.Reference = dr["reference"].ToString();
                         // The {0:d} text uses the current culture's short date and is parsed back
                         // with it. The time of day is dropped, and a null transDate makes the
