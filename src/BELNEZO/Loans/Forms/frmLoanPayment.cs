@@ -421,20 +421,20 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 // 200.
                 if (withMonthlyPayment == false)
                 {
-                    foreach (DataGridViewRow selectedRows in dgvReleases.Rows)
+                    foreach (DataGridViewRow releaseRow in dgvReleases.Rows)
                     {
-                        if ((selectedRows.Cells["reference"].FormattedValue != null
-                       && selectedRows.Cells["reference"].FormattedValue.ToString() != string.Empty))
+                        if ((releaseRow.Cells["reference"].FormattedValue != null
+                       && releaseRow.Cells["reference"].FormattedValue.ToString() != string.Empty))
                         {
-                            if (amtTopay > decimal.Parse(selectedRows.Cells["balance"].Value.ToString()))
+                            if (amtTopay > decimal.Parse(releaseRow.Cells["balance"].Value.ToString()))
                             {
-                                selectedRows.Cells["principalToPay"].Value = selectedRows.Cells["balance"].Value;
-                                amtTopay = amtTopay - decimal.Parse(selectedRows.Cells["balance"].Value.ToString());
+                                releaseRow.Cells["principalToPay"].Value = releaseRow.Cells["balance"].Value;
+                                amtTopay = amtTopay - decimal.Parse(releaseRow.Cells["balance"].Value.ToString());
                             }
                             else
                             {
-                                selectedRows.Cells["principalToPay"].Value = amtTopay;
-                                amtTopay = amtTopay - decimal.Parse(selectedRows.Cells["principalToPay"].Value.ToString());
+                                releaseRow.Cells["principalToPay"].Value = amtTopay;
+                                amtTopay = amtTopay - decimal.Parse(releaseRow.Cells["principalToPay"].Value.ToString());
                             }
                         }
                         // The remainder is rounded after every row, so fractions of a cent cannot
@@ -570,20 +570,20 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             {
 
 
-                foreach (DataGridViewRow selectedRows in dgvReleases.Rows)
+                foreach (DataGridViewRow releaseRow in dgvReleases.Rows)
                 {
-                    if ((selectedRows.Cells["reference"].Value != null
-                       && selectedRows.Cells["reference"].Value.ToString() != string.Empty))
+                    if ((releaseRow.Cells["reference"].Value != null
+                       && releaseRow.Cells["reference"].Value.ToString() != string.Empty))
                     {
-                        if (TotalPayment > decimal.Parse(selectedRows.Cells["balance"].Value.ToString()))
+                        if (TotalPayment > decimal.Parse(releaseRow.Cells["balance"].Value.ToString()))
                         {
-                            selectedRows.Cells["principalToPay"].Value = selectedRows.Cells["balance"].Value;
-                            TotalPayment = TotalPayment - decimal.Parse(selectedRows.Cells["balance"].Value.ToString());
+                            releaseRow.Cells["principalToPay"].Value = releaseRow.Cells["balance"].Value;
+                            TotalPayment = TotalPayment - decimal.Parse(releaseRow.Cells["balance"].Value.ToString());
                         }
                         else
                         {
-                            selectedRows.Cells["principalToPay"].Value = TotalPayment;
-                            TotalPayment = TotalPayment - decimal.Parse(selectedRows.Cells["principalToPay"].Value.ToString());
+                            releaseRow.Cells["principalToPay"].Value = TotalPayment;
+                            TotalPayment = TotalPayment - decimal.Parse(releaseRow.Cells["principalToPay"].Value.ToString());
                         }
                     }
                     TotalPayment = Math.Round(TotalPayment, 2);
@@ -603,11 +603,11 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         public decimal computeTotalAmount()
         {
             decimal amt = 0;
-            foreach (DataGridViewRow selectedRows in dgvPayment.Rows)
+            foreach (DataGridViewRow paymentRow in dgvPayment.Rows)
             {
                 try
                 {
-                    amt = amt + decimal.Parse(selectedRows.Cells["appliedAmount"].Value.ToString());
+                    amt = amt + decimal.Parse(paymentRow.Cells["appliedAmount"].Value.ToString());
                 }
                 catch (Exception)
                 {
@@ -756,10 +756,10 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                             // reference, and it carries the principal line's account. The list is
                             // static, so other forms can read it after payment means closes.
                             posTransactionsList = new List<PosTransaction>();
-                            foreach (DataGridViewRow selectedRows in dgvReleases.Rows)
+                            foreach (DataGridViewRow releaseRow in dgvReleases.Rows)
                             {
                                 PosTransaction pTrans = new PosTransaction();
-                                if (selectedRows.Cells["reference"].Value != null)
+                                if (releaseRow.Cells["reference"].Value != null)
                                 {
 
                                     if (checkIfExistDGV(dgvPayment, "P", "pType"))
@@ -774,33 +774,33 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                                         pTrans.accountName = turnOverRow.Cells["accountName"].Value.ToString();
                                     }
 
-                                    pTrans.reference = selectedRows.Cells["reference"].Value.ToString();
-                                    pTrans.transDate = DateTime.Parse(selectedRows.Cells["transDate"].Value.ToString());
-                                    pTrans.amount = decimal.Parse(selectedRows.Cells["amount"].Value.ToString());
-                                    pTrans.paidToDate = decimal.Parse(selectedRows.Cells["paidtodate"].Value.ToString());
-                                    pTrans.balance = decimal.Parse(selectedRows.Cells["balance"].Value.ToString());
-                                    pTrans.principalToPay = decimal.Parse(selectedRows.Cells["principalToPay"].Value.ToString());
+                                    pTrans.reference = releaseRow.Cells["reference"].Value.ToString();
+                                    pTrans.transDate = DateTime.Parse(releaseRow.Cells["transDate"].Value.ToString());
+                                    pTrans.amount = decimal.Parse(releaseRow.Cells["amount"].Value.ToString());
+                                    pTrans.paidToDate = decimal.Parse(releaseRow.Cells["paidtodate"].Value.ToString());
+                                    pTrans.balance = decimal.Parse(releaseRow.Cells["balance"].Value.ToString());
+                                    pTrans.principalToPay = decimal.Parse(releaseRow.Cells["principalToPay"].Value.ToString());
                                     posTransactionsList.Add(pTrans);
                                 }
                             }
 
-                            foreach (DataGridViewRow selectedRows in dgvPayment.Rows)
+                            foreach (DataGridViewRow paymentRow in dgvPayment.Rows)
                             {
                                 payment = new OR();
-                                if (selectedRows.Cells["accountCode"].Value != null
+                                if (paymentRow.Cells["accountCode"].Value != null
                                     && payment.PType != "P")
                                 {
                                     payment.MemberId = txtMemberId.Text;
                                     payment.Total = decimal.Parse(txtTotal.Text);
-                                    payment.AccountCode = selectedRows.Cells["accountCode"].Value.ToString();
-                                    payment.AccountName = selectedRows.Cells["accountName"].Value.ToString();
-                                    payment.CrossReference = selectedRows.Cells["crossreference"].Value.ToString();
-                                    payment.Amount = decimal.Parse(selectedRows.Cells["appliedAmount"].Value.ToString());
+                                    payment.AccountCode = paymentRow.Cells["accountCode"].Value.ToString();
+                                    payment.AccountName = paymentRow.Cells["accountName"].Value.ToString();
+                                    payment.CrossReference = paymentRow.Cells["crossreference"].Value.ToString();
+                                    payment.Amount = decimal.Parse(paymentRow.Cells["appliedAmount"].Value.ToString());
                                     payment.Balance = decimal.Parse(txtBalance.Text);
                                     payment.Remarks = txtRemarks.Text;
                                     payment.PaidBy = txtPaidBy.Text;
                                     payment.TransDate = dtTransDate.Value;
-                                    payment.PType = selectedRows.Cells["pType"] == null ? string.Empty : selectedRows.Cells["pType"].Value.ToString();
+                                    payment.PType = paymentRow.Cells["pType"] == null ? string.Empty : paymentRow.Cells["pType"].Value.ToString();
                                     payment.IdUser = frmLogin.idUser;
                                     payment.AccountNum = int.Parse(txtAccountNum.Text);
                                     payment.Type = (int)OR.TYPE.LOAN_PAYMENT;
@@ -812,22 +812,22 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                         {
                             posTransactionsList = new List<PosTransaction>();
 
-                            foreach (DataGridViewRow selectedRows in dgvPayment.Rows)
+                            foreach (DataGridViewRow paymentRow in dgvPayment.Rows)
                             {
                                 payment = new OR();
-                                if (selectedRows.Cells["accountCode"].Value != null)
+                                if (paymentRow.Cells["accountCode"].Value != null)
                                 {
                                     payment.MemberId = txtMemberId.Text;
                                     payment.Total = decimal.Parse(txtTotal.Text);
-                                    payment.AccountCode = selectedRows.Cells["accountCode"].Value.ToString();
-                                    payment.AccountName = selectedRows.Cells["accountName"].Value.ToString();
-                                    payment.CrossReference = selectedRows.Cells["crossreference"].Value.ToString();
-                                    payment.Amount = decimal.Parse(selectedRows.Cells["appliedAmount"].Value.ToString());
+                                    payment.AccountCode = paymentRow.Cells["accountCode"].Value.ToString();
+                                    payment.AccountName = paymentRow.Cells["accountName"].Value.ToString();
+                                    payment.CrossReference = paymentRow.Cells["crossreference"].Value.ToString();
+                                    payment.Amount = decimal.Parse(paymentRow.Cells["appliedAmount"].Value.ToString());
                                     payment.Balance = decimal.Parse(txtBalance.Text);
                                     payment.Remarks = txtRemarks.Text;
                                     payment.PaidBy = txtPaidBy.Text;
                                     payment.TransDate = dtTransDate.Value;
-                                    payment.PType = selectedRows.Cells["pType"] == null ? string.Empty : selectedRows.Cells["pType"].Value.ToString();
+                                    payment.PType = paymentRow.Cells["pType"] == null ? string.Empty : paymentRow.Cells["pType"].Value.ToString();
                                     payment.IdUser = frmLogin.idUser;
                                     payment.AccountNum = int.Parse(txtAccountNum.Text);
                                     payment.Type = (int)OR.TYPE.LOAN_PAYMENT;
@@ -1083,16 +1083,16 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                         pAdapter = new ORAdapter();
                         List<OR> paymentList = new List<OR>();
                         OR py = new OR();
-                        foreach (DataGridViewRow selectedRows in dgvPayment.Rows)
+                        foreach (DataGridViewRow paymentRow in dgvPayment.Rows)
                         {
                             py = new OR();
                             // Charge lines with ptype L are left out. Every other line is sent for
                             // reversal with ptype I.
-                            if (selectedRows.Cells["crossReference"].Value != null && !selectedRows.Cells["ptype"].Value.ToString().Equals("L"))
+                            if (paymentRow.Cells["crossReference"].Value != null && !paymentRow.Cells["ptype"].Value.ToString().Equals("L"))
                             {
                                 py.Total = decimal.Parse(txtTotal.Text);
-                                py.CrossReference = selectedRows.Cells["crossReference"].Value.ToString();
-                                py.Amount = decimal.Parse(selectedRows.Cells["appliedAmount"].Value.ToString());
+                                py.CrossReference = paymentRow.Cells["crossReference"].Value.ToString();
+                                py.Amount = decimal.Parse(paymentRow.Cells["appliedAmount"].Value.ToString());
                                 py.Remarks = txtRemarks.Text;
                                 py.TransDate = dtTransDate.Value;
                                 py.IdUser = frmLogin.idUser;
@@ -1102,15 +1102,15 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                             }
                         }
                         // Each release is sent with its full amount and date, as ptype P.
-                        foreach (DataGridViewRow selectedRows in dgvReleases.Rows)
+                        foreach (DataGridViewRow releaseRow in dgvReleases.Rows)
                         {
                             py = new OR();
-                            if (selectedRows.Cells["reference"].Value != null)
+                            if (releaseRow.Cells["reference"].Value != null)
                             {
-                                py.CrossReference = selectedRows.Cells["reference"].Value.ToString();
+                                py.CrossReference = releaseRow.Cells["reference"].Value.ToString();
                                 py.Remarks = txtRemarks.Text;
-                                py.Amount = decimal.Parse(selectedRows.Cells["amount"].Value.ToString());
-                                py.TransDate = DateTime.Parse(selectedRows.Cells["transDate"].Value.ToString());
+                                py.Amount = decimal.Parse(releaseRow.Cells["amount"].Value.ToString());
+                                py.TransDate = DateTime.Parse(releaseRow.Cells["transDate"].Value.ToString());
                                 py.IdUser = frmLogin.idUser;
                                 py.PType = "P";
                                 py.Type = (int)OR.TYPE.LOAN_PAYMENT;
