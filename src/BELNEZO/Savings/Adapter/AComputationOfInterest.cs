@@ -67,15 +67,15 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
             }
             try
             {
-                foreach (Depositor trans in computation.Account)
+                foreach (Depositor account in computation.Account)
                 {
-                    trans.DepositorType.Interests.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
+                    account.DepositorType.Interests.TransNum = tnum.selectTransNum(dbconfig.conn, "slsl0", "transNum");
                     string transCode = null;
                     int series = 0;
                     string operand = null;
                     // The reference and the series are taken per depositor inside the transaction,
                     // and updateSeries below advances the series once for each posting.
-                    trans.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out operand, 10);
+                    account.DepositorType.Interests.Reference = reference.getLastSeries("Savings Interest", out transCode, out series, dbconfig.conn, "Savings", out operand, 10);
                     // These ToString calls throw when getLastSeries leaves transCode or operand
                     // null, and that sends the whole batch to rollback.
                     transCode = transCode.ToString();
@@ -84,19 +84,19 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                     computation.Passbook = new Model.Transaction.Passbook();
                     // Line and page positions must be read before the header insert so the new
                     // entry lands on the next passbook line.
-                    computation.Passbook = apassbookprint.GetLineAndPageNumber(dbconfig.conn, trans.AccountID);
+                    computation.Passbook = apassbookprint.GetLineAndPageNumber(dbconfig.conn, account.AccountID);
 
                     // The header row is written with interest unset, and insertInterest then fills
                     // it in by reference, depositorID and transNum. The header must exist first or
                     // the update matches no row.
-                    this.insertHeaderInterest(computation.Passbook.LineNumberMobilization, computation.Passbook.PageNumberMobilization, computation.Passbook.LineNumber, computation.Passbook.PageNumber, computation.TransDate, trans, dbconfig.conn, transCode);
+                    this.insertHeaderInterest(computation.Passbook.LineNumberMobilization, computation.Passbook.PageNumberMobilization, computation.Passbook.LineNumber, computation.Passbook.PageNumber, computation.TransDate, account, dbconfig.conn, transCode);
                     // insertInterest passes its errors on, so a failed computation rolls back
                     // the whole batch.
-                    amount = insertInterest(computation, trans, dbconfig.conn);
+                    amount = insertInterest(computation, account, dbconfig.conn);
                     // updateBalance follows the net-deposit update and is keyed by this entry's
                     // transNum.
-                    aDepositor.updateRunningNetDeposit(dbconfig.conn, trans.AccountID, amount, "+");
-                    aDepositor.updateBalance(dbconfig.conn, trans.AccountID, trans.DepositorType.Interests.TransNum);
+                    aDepositor.updateRunningNetDeposit(dbconfig.conn, account.AccountID, amount, "+");
+                    aDepositor.updateBalance(dbconfig.conn, account.AccountID, account.DepositorType.Interests.TransNum);
                     transAdapter.updateSeries(dbconfig.conn, transCode, series, "Savings");
                 }
                 dbconfig.trans.Commit();
