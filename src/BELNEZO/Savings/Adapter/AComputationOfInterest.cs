@@ -286,9 +286,9 @@ namespace GARVEREL.BELNEZO.Savings.Adapter
                 MySqlDataReader dr = dbconfig.cmd.ExecuteReader();
                 DataTable dt = new DataTable();
                 dt.Load(dr);
-                foreach (DataRow datatRow in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
-                    amount = decimal.Parse(datatRow["interest"].ToString());
+                    amount = decimal.Parse(row["interest"].ToString());
                 }
                 // The reader must be closed before the next command can run on the same
                 // connection.
