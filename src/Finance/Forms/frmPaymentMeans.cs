@@ -362,7 +362,7 @@ namespace GARVEREL.Finance.Forms
                 SMSSending sms = new SMSSending();
                 StringBuilder sb = new StringBuilder();
                 SmsAdapter smsAdpater = new SmsAdapter();
-                string sahod = na.getMessage("Payment");
+                string message = na.getMessage("Payment");
                 // Each placeholder is replaced at its first match. Later payments find no token
                 // left, so the first payment's reference and date are used.
                 foreach (OR pl in paymentList)
@@ -372,17 +372,17 @@ namespace GARVEREL.Finance.Forms
                     // text.
                     if (pl.AccountCode == "112010000000001")
                     {
-                        sahod = sahod.Replace("@AMOUNTPRINCIPAL", pl.Amount.ToString());
+                        message = message.Replace("@AMOUNTPRINCIPAL", pl.Amount.ToString());
                     }
                     if (pl.AccountCode == "441200000000000")
                     {
-                        sahod = sahod.Replace("@AMOUNTINTEREST", pl.Amount.ToString());
+                        message = message.Replace("@AMOUNTINTEREST", pl.Amount.ToString());
                     }
-                    sahod = sahod.Replace("@REFERENCE", pl.Reference.ToString());
-                    sahod = sahod.Replace("@TRANSDATE", Convert.ToDateTime(pl.TransDate).ToString("yyyy-MM-dd"));
-                    sahod = sahod.Replace("@BRANCH", "Main");
+                    message = message.Replace("@REFERENCE", pl.Reference.ToString());
+                    message = message.Replace("@TRANSDATE", Convert.ToDateTime(pl.TransDate).ToString("yyyy-MM-dd"));
+                    message = message.Replace("@BRANCH", "Main");
                 }
-                sb.Append(sahod);
+                sb.Append(message);
                 sms.sendSMSSingle(sb.ToString(), contact);
             }
             catch (Exception h)
