@@ -316,10 +316,10 @@ namespace GARVEREL.Finance.Forms
             return status;
         }
 
-        private bool validateCheckNumber(string chekcNumber, string paymentName)
+        private bool validateCheckNumber(string checkNumber, string paymentName)
         {
             bool status = true;
-            if (string.IsNullOrWhiteSpace(chekcNumber))
+            if (string.IsNullOrWhiteSpace(checkNumber))
             {
                 if (paymentName == "CHECK" || paymentName == "GC")
                 {
@@ -361,7 +361,7 @@ namespace GARVEREL.Finance.Forms
                 NotificationAdapter na = new NotificationAdapter();
                 SMSSending sms = new SMSSending();
                 StringBuilder sb = new StringBuilder();
-                SmsAdapter smsAdpater = new SmsAdapter();
+                SmsAdapter smsAdapter = new SmsAdapter();
                 string message = na.getMessage("Payment");
                 // Each placeholder is replaced at its first match. Later payments find no token
                 // left, so the first payment's reference and date are used.
