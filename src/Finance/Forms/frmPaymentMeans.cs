@@ -220,12 +220,12 @@ namespace GARVEREL.Finance.Forms
 
                         // The check number, bank and date rules below apply only to the CHECK and
                         // GC codes. Other methods pass with those fields empty.
-                        if (!validateCheckNumber(pm.checkNumber.ToString(), pm.paymentCode.ToString()))
+                        if (!validateCheckNumber(pm.checkNumber, pm.paymentCode))
                         {
                             return;
                         }
 
-                        if (!validateBankCode(pm.bankCode.ToString(), pm.paymentCode.ToString()))
+                        if (!validateBankCode(pm.bankCode, pm.paymentCode))
                         {
                             return;
                         }
@@ -379,7 +379,7 @@ namespace GARVEREL.Finance.Forms
                         message = message.Replace("@AMOUNTINTEREST", pl.Amount.ToString());
                     }
                     message = message.Replace("@REFERENCE", pl.Reference.ToString());
-                    message = message.Replace("@TRANSDATE", Convert.ToDateTime(pl.TransDate).ToString("yyyy-MM-dd"));
+                    message = message.Replace("@TRANSDATE", pl.TransDate.ToString("yyyy-MM-dd"));
                     message = message.Replace("@BRANCH", "Main");
                 }
                 sb.Append(message);
@@ -522,7 +522,7 @@ namespace GARVEREL.Finance.Forms
             {
                 txtTotal.Text = computeTotal("amount");
                 // paymentHeader must already be set, because its Total is the amount due.
-                txtBalance.Text = (decimal.Parse(txtTotal.Text.ToString()) - paymentHeader.Total).ToString();
+                txtBalance.Text = (decimal.Parse(txtTotal.Text) - paymentHeader.Total).ToString();
                 changeToAccountingFormat();
             }
         }
@@ -547,7 +547,7 @@ namespace GARVEREL.Finance.Forms
                 // Totals are recomputed before the edited amount is reformatted. The reformatted
                 // text still parses to the same value, so the totals do not change.
                 txtTotal.Text = computeTotal("amount");
-                txtBalance.Text = (decimal.Parse(txtTotal.Text.ToString()) - paymentHeader.Total).ToString();
+                txtBalance.Text = (decimal.Parse(txtTotal.Text) - paymentHeader.Total).ToString();
                 changeToAccountingFormat();
 
                 dgvPaymentMeans.CurrentRow.Cells["amount"].Value = (string.Format("{0:C}", decimal.Parse(dgvPaymentMeans.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()).ToString("N", CultureInfo.InvariantCulture)));
@@ -558,10 +558,10 @@ namespace GARVEREL.Finance.Forms
                 pma = new PaymentModeAdapter();
                 // Choosing a method prefills the row with what is still due. For example, due 1000
                 // with 600 already tendered gives 400.
-                dgvPaymentMeans.CurrentRow.Cells["amount"].Value = (paymentHeader.Total - decimal.Parse(txtTotal.Text.ToString())).ToString();
+                dgvPaymentMeans.CurrentRow.Cells["amount"].Value = (paymentHeader.Total - decimal.Parse(txtTotal.Text)).ToString();
                 dgvPaymentMeans.CurrentRow.Cells["amount"].Value = (string.Format("{0:C}", decimal.Parse(dgvPaymentMeans.CurrentRow.Cells["amount"].Value.ToString()).ToString("N", CultureInfo.InvariantCulture)));
                 txtTotal.Text = computeTotal("amount");
-                txtBalance.Text = (decimal.Parse(txtTotal.Text.ToString()) - paymentHeader.Total).ToString();
+                txtBalance.Text = (decimal.Parse(txtTotal.Text) - paymentHeader.Total).ToString();
                 changeToAccountingFormat();
                 // The method's ledger account is copied into the row and saved with the payment
                 // line.
