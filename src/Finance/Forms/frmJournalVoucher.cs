@@ -35,7 +35,7 @@ namespace GARVEREL.Finance.Forms
         private ChartOfAccount coa;
         private Customers ci;
         private coaAdapter coaa;
-        private JVAdapter jvAdpater;
+        private JVAdapter jvAdapter;
         private JV jv;
         private LoanAccountAdapter laa;
         private Form2 mainForm;
@@ -142,8 +142,8 @@ namespace GARVEREL.Finance.Forms
             // mode only the remarks are written back, and none of the grid lines are.
             if (cmdSave.Text == "Update")
             {
-                jvAdpater = new JVAdapter();
-                jvAdpater.UpdateJV(int.Parse(txtTransNum.Text), txtRemarks.Text);
+                jvAdapter = new JVAdapter();
+                jvAdapter.UpdateJV(int.Parse(txtTransNum.Text), txtRemarks.Text);
                 MetroMessageBox.Show(new Form2(), "Transaction Updated.", "Payment", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 clearForm();
             }
@@ -166,7 +166,7 @@ namespace GARVEREL.Finance.Forms
 
                 decimal overpaymentAmount = 0;
                 string transType = string.Empty;
-                jvAdpater = new JVAdapter();
+                jvAdapter = new JVAdapter();
                 List<JV> jvList = new List<JV>();
 
                 foreach (DataGridViewRow row in dgvJV.Rows)
@@ -218,7 +218,7 @@ namespace GARVEREL.Finance.Forms
                     // interest data (arInt, intComputedList, intlist) is only filled once a
                     // cross-reference has been picked, so arInt and intComputedList can still be
                     // null.
-                    if (jvAdpater.SaveJv(jvList, setValuesForJvHeader(), overpaymentAmount, transType, arInt, intComputedList, intlist))
+                    if (jvAdapter.SaveJv(jvList, setValuesForJvHeader(), overpaymentAmount, transType, arInt, intComputedList, intlist))
                     {
                         displayMessageBox("Transaction Saved.", "Journal Voucher", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         clearForm();
@@ -635,7 +635,7 @@ namespace GARVEREL.Finance.Forms
         }
         internal void mnuNext_Click(object sender, EventArgs e)
         {
-            jvAdpater = new JVAdapter();
+            jvAdapter = new JVAdapter();
             jv = new JV();
             // An empty transaction number is treated as 0, so Next starts from the first voucher.
             // Setting txtTransNum fires TextChanged, which loads and displays that voucher.
@@ -644,7 +644,7 @@ namespace GARVEREL.Finance.Forms
                 txtTransNum.Text = "0";
             }
 
-            jv = jvAdpater.GetNextJVHeader(int.Parse(txtTransNum.Text));
+            jv = jvAdapter.GetNextJVHeader(int.Parse(txtTransNum.Text));
             if (jv != null)
             {
                 txtBranchName.Text = jv.BranchName;
@@ -776,14 +776,14 @@ namespace GARVEREL.Finance.Forms
 
         public void mnuPrevious_Click(object sender, EventArgs e)
         {
-            jvAdpater = new JVAdapter();
+            jvAdapter = new JVAdapter();
             jv = new JV();
             if (txtTransNum.Text == "")
             {
                 txtTransNum.Text = "0";
             }
 
-            jv = jvAdpater.GetPreviousJVHeader(int.Parse(txtTransNum.Text));
+            jv = jvAdapter.GetPreviousJVHeader(int.Parse(txtTransNum.Text));
             if (jv != null)
             {
                 txtBranchName.Text = jv.BranchName;
@@ -798,7 +798,7 @@ namespace GARVEREL.Finance.Forms
                 var frm = new Form2();
                 if (MetroMessageBox.Show(frm, "Are you sure you want to cancel this transaction?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    jvAdpater = new JVAdapter();
+                    jvAdapter = new JVAdapter();
                     GlobalFunctions gf = new GlobalFunctions();
                     List<JV> jvList = new List<JV>();
                     var receipt = new OR();
@@ -828,7 +828,7 @@ namespace GARVEREL.Finance.Forms
                     {
                         // Both the per-line list and the header number go to CancelJV. The form is
                         // replaced only when CancelJV returns without throwing.
-                        jvAdpater.CancelJV(jvList, int.Parse(txtTransNum.Text), txtRemarks.Text);
+                        jvAdapter.CancelJV(jvList, int.Parse(txtTransNum.Text), txtRemarks.Text);
                         MetroMessageBox.Show(frm, "Transaction Cancelled.", "Journal Voucher", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         clearForm();
                     }
@@ -844,7 +844,7 @@ namespace GARVEREL.Finance.Forms
 
         private void displayJV(JV jv)
         {
-            jvAdpater = new JVAdapter();
+            jvAdapter = new JVAdapter();
             if (jv != null)
             {
                 txtTransNum.Text = jv.TransNum.ToString();
@@ -874,7 +874,7 @@ namespace GARVEREL.Finance.Forms
                     column.DataPropertyName = column.Name;
                 }
 
-                dgvJV.DataSource = jvAdpater.GetJVDetail(jv.TransNum);
+                dgvJV.DataSource = jvAdapter.GetJVDetail(jv.TransNum);
 
                 // A loaded voucher is always read-only in the grid. With edit rights, only the
                 // remarks can still be changed, through Update.
@@ -984,9 +984,9 @@ namespace GARVEREL.Finance.Forms
             // voucher that does not exist.
             if (txtTransNum.Text != "" && txtTransNum.Text != "0")
             {
-                jvAdpater = new JVAdapter();
+                jvAdapter = new JVAdapter();
                 jv = new JV();
-                jv = jvAdpater.getJV(int.Parse(txtTransNum.Text));
+                jv = jvAdapter.getJV(int.Parse(txtTransNum.Text));
                 displayJV(jv);
                 ShowContextMenu();
             }
