@@ -611,7 +611,7 @@ namespace GARVEREL.Finance.Forms
             // The export is tab-separated text under an .xls name and encoded with code page 1254.
             // The loop stops one row early to skip the grid's new-row placeholder.
             for (int j = 0; j < dgvJV.Columns.Count; j++)
-                sHeaders = sHeaders.ToString() + Convert.ToString(dgvJV.Columns[j].HeaderText) + "\t";
+                sHeaders = sHeaders + dgvJV.Columns[j].HeaderText + "\t";
             
             stOutput += sHeaders + "\r\n";
             // Export data.
@@ -619,7 +619,7 @@ namespace GARVEREL.Finance.Forms
             {
                 string stLine = "";
                 for (int j = 0; j < dgvJV.Rows[i].Cells.Count; j++)
-                    stLine = stLine.ToString() + Convert.ToString(dgvJV.Rows[i].Cells[j].Value) + "\t";
+                    stLine = stLine + Convert.ToString(dgvJV.Rows[i].Cells[j].Value) + "\t";
                 stOutput += stLine + "\r\n";
             }
 
@@ -742,11 +742,11 @@ namespace GARVEREL.Finance.Forms
 
                     if(c.accountCode == gc.configValue)
                     {
-                        newRow.Cells["debit"].Value = string.Format("{0:C}", decimal.Parse(c.total.ToString()).ToString("N", CultureInfo.InvariantCulture));
+                        newRow.Cells["debit"].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
                     }
                     else
                     {
-                        newRow.Cells["credit"].Value = string.Format("{0:C}", decimal.Parse(c.total.ToString()).ToString("N", CultureInfo.InvariantCulture));
+                        newRow.Cells["credit"].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
                     }
                     
 
