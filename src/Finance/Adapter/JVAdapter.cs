@@ -433,7 +433,7 @@ namespace GARVEREL.Finance.Adapter
                         }
                     }
 
-                    InterestAdpater interadptr = new InterestAdpater();
+                    InterestAdapter interadptr = new InterestAdapter();
                     // The interest records are saved on the same connection, so they commit or
                     // roll back together with the voucher.
                     interadptr.SaveJvInterest(dbConfig.conn, intlist);
@@ -661,7 +661,7 @@ namespace GARVEREL.Finance.Adapter
                 // has items, and that record is the single interest argument.
                 if (interestList.Count > 0)
                 {
-                    InterestAdpater interadptr = new InterestAdpater();
+                    InterestAdapter interadptr = new InterestAdapter();
                     interadptr.SaveInterBranchInterest(hc.conn, interest);
                 }  
                 hc.trans.Commit();

@@ -408,7 +408,7 @@ namespace GARVEREL.Finance.Adapter
 
                 if(interestList.Count > 0)
                 {
-                    InterestAdpater ia = new InterestAdpater();
+                    InterestAdapter ia = new InterestAdapter();
                     ia.SaveInterestDetail(dbConfig.conn, interestList);
                 }
 

@@ -10,7 +10,7 @@ using GARVEREL.Database;
 
 namespace GARVEREL.Finance.Adapter
 {
-    class InterestAdpater
+    class InterestAdapter
     {
         private ARInterest interest;
         private Reference r;
