@@ -433,10 +433,10 @@ namespace GARVEREL.Finance.Adapter
                         }
                     }
 
-                    InterestAdapter interadptr = new InterestAdapter();
+                    InterestAdapter interestAdapter = new InterestAdapter();
                     // The interest records are saved on the same connection, so they commit or
                     // roll back together with the voucher.
-                    interadptr.SaveJvInterest(dbConfig.conn, intlist);
+                    interestAdapter.SaveJvInterest(dbConfig.conn, intlist);
                 }
 
                 s = new Global.Series();
@@ -661,8 +661,8 @@ namespace GARVEREL.Finance.Adapter
                 // has items, and that record is the single interest argument.
                 if (interestList.Count > 0)
                 {
-                    InterestAdapter interadptr = new InterestAdapter();
-                    interadptr.SaveInterBranchInterest(hc.conn, interest);
+                    InterestAdapter interestAdapter = new InterestAdapter();
+                    interestAdapter.SaveInterBranchInterest(hc.conn, interest);
                 }  
                 hc.trans.Commit();
                 hc.Close_Connection(hc.conn);
