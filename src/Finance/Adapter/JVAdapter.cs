@@ -58,7 +58,7 @@ namespace GARVEREL.Finance.Adapter
         /// account code. Returns false if the credit limit check fails or if any exception is
         /// raised.
         /// </summary>
-        public bool SaveJv(List<JV> jvList, JV jvHeader, decimal lrPaymentAmount, string lrReference, ARInterest interest, List<JV> _intComptedList, List<ARInterest> intlist)
+        public bool SaveJv(List<JV> jvList, JV jvHeader, decimal lrPaymentAmount, string lrReference, ARInterest interest, List<JV> intComputedList, List<ARInterest> intlist)
         {
             s = new Global.Series();
             jv = new JV();
@@ -407,9 +407,9 @@ namespace GARVEREL.Finance.Adapter
 
 
                 // A null list skips both the intcomputed marking and saving the interest records.
-                if (_intComptedList != null)
+                if (intComputedList != null)
                 {
-                    foreach (var item in _intComptedList)
+                    foreach (var item in intComputedList)
                     {
                         // "JV" references mark the voucher detail rows; every other reference
                         // marks sapt0 rows.
@@ -508,7 +508,7 @@ namespace GARVEREL.Finance.Adapter
         /// reservation or savings posting here, and the lines are inserted without status,
         /// AccountNo or TerminalNo.
         /// </summary>
-        public bool SaveInterBranchJv(List<JV> jvList, JV jvHeader, decimal lrPaymentAmount, string lrReference, ARInterest interest, List<JV> _intComptedList, List<ARInterest> interestList)
+        public bool SaveInterBranchJv(List<JV> jvList, JV jvHeader, decimal lrPaymentAmount, string lrReference, ARInterest interest, List<JV> intComputedList, List<ARInterest> interestList)
         {
             s = new Global.Series();
             jv = new JV();
@@ -628,9 +628,9 @@ namespace GARVEREL.Finance.Adapter
                 hc.cmd.Parameters.Clear();
 
 
-                if (_intComptedList != null)
+                if (intComputedList != null)
                 {
-                    foreach (var item in _intComptedList)
+                    foreach (var item in intComputedList)
                     {
                         if (item.CrossReference.Substring(0, 2) == "JV")
                         {
