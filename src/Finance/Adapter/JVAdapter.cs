@@ -692,16 +692,16 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private bool checkInterBranchChargeLimit(MySqlConnection conn, string memberId, decimal amount)
         {
-            bool returnMe = false;
+            bool isWithinLimit = false;
             // For example, with limit 3000, charge 2500 and amount 500, the expression is 0 and
             // the check passes.
             hc.Execute_Tsql("select creditLimit - chargeAmount from acl00 where memberId = @memberId and creditLimit - chargeAmount-@amount>=0", conn);
             hc.cmd.Parameters.AddWithValue("@memberId", memberId);
             hc.cmd.Parameters.AddWithValue("@amount", amount);
             MySqlDataReader reader = hc.cmd.ExecuteReader();
-            if (reader.HasRows) { while (reader.Read()) { returnMe = true; } }
+            if (reader.HasRows) { while (reader.Read()) { isWithinLimit = true; } }
             reader.Close();
-            return returnMe;
+            return isWithinLimit;
         }
         /// <summary>
         /// This is the same test as the remote check, but it is also restricted to the given
@@ -709,15 +709,15 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private bool checkChargeLimit(MySqlConnection conn, string memberId, decimal amount,string transtype)
         {
-            bool returnMe = false;
+            bool isWithinLimit = false;
             dbConfig.Execute_Tsql("select creditLimit - chargeAmount from acl00 where memberId = @memberId and creditLimit - chargeAmount-@amount>=0 and transtype=@transtype", conn);
             dbConfig.cmd.Parameters.AddWithValue("@memberId", memberId);
             dbConfig.cmd.Parameters.AddWithValue("@amount", amount);
             dbConfig.cmd.Parameters.AddWithValue("@transtype", transtype);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
-            if (reader.HasRows) { while (reader.Read()) { returnMe = true; } }
+            if (reader.HasRows) { while (reader.Read()) { isWithinLimit = true; } }
             reader.Close();
-            return returnMe;
+            return isWithinLimit;
         }
         /// <summary>
         /// A positive amount adds to the charge and a negative amount releases it.
@@ -1137,23 +1137,23 @@ namespace GARVEREL.Finance.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
-            string tnum = string.Empty;
+            string transNum = string.Empty;
             dbConfig.Execute_Tsql("select transNum from fjv00 order by transNum limit 1", dbConfig.conn);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             if (reader.HasRows)
             {
                 while (reader.Read())
                 {
-                    tnum = reader["transNum"].ToString();
+                    transNum = reader["transNum"].ToString();
                 }
             }
             else
             {
-                tnum = string.Empty;
+                transNum = string.Empty;
             }
             reader.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return tnum;
+            return transNum;
         }
 
         /// <summary>
@@ -1164,23 +1164,23 @@ namespace GARVEREL.Finance.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
-            string tnum = string.Empty;
+            string transNum = string.Empty;
             dbConfig.Execute_Tsql("select transNum from fjv00 order by transNum desc limit 1", dbConfig.conn);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             if (reader.HasRows)
             {
                 while (reader.Read())
                 {
-                    tnum = reader["transNum"].ToString();
+                    transNum = reader["transNum"].ToString();
                 }
             }
             else
             {
-                tnum = string.Empty;
+                transNum = string.Empty;
             }
             reader.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return tnum;
+            return transNum;
         }
         /// <summary>
         /// Returns the next header after transNum, or null when there is none.
