@@ -504,7 +504,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private string getBranchName(string bc)
         {
-            string temp = null;
+            string branchName = null;
 
             try
             {
@@ -518,12 +518,12 @@ namespace GARVEREL.Finance.Adapter
 
                 while (reader.Read())
                 {
-                    temp = reader[0].ToString();
+                    branchName = reader[0].ToString();
                 }
 
                 reader.Close();
 
-                return temp;
+                return branchName;
 
             }
             catch
@@ -1180,7 +1180,7 @@ namespace GARVEREL.Finance.Adapter
         //returns highest transNum
         private int getLastTransNum(int type)
         {
-            int temp = 0;
+            int lastTransNum = 0;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
@@ -1198,17 +1198,17 @@ namespace GARVEREL.Finance.Adapter
             {
                 while (reader.Read())
                 {
-                    temp = int.Parse(reader["transNum"].ToString());
+                    lastTransNum = int.Parse(reader["transNum"].ToString());
                 }
             }
             reader.Close();
-            return temp;
+            return lastTransNum;
         }
 
         //returns lowest transNum
         private int getFirstTransNum(int type)
         {
-            int temp = 0;
+            int firstTransNum = 0;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
@@ -1226,11 +1226,11 @@ namespace GARVEREL.Finance.Adapter
             {
                 while (reader.Read())
                 {
-                    temp = int.Parse(reader["transNum"].ToString());
+                    firstTransNum = int.Parse(reader["transNum"].ToString());
                 }
             }
             reader.Close();
-            return temp;
+            return firstTransNum;
         }
 
         //method to get certain row in table
@@ -1302,23 +1302,23 @@ namespace GARVEREL.Finance.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
-            string temp = string.Empty;
+            string firstTransNum = string.Empty;
             dbConfig.Execute_Tsql("select transNum from fp000 order by transNum limit 1", dbConfig.conn);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             if (reader.HasRows)
             {
                 while (reader.Read())
                 {
-                    temp = reader["transNum"].ToString();
+                    firstTransNum = reader["transNum"].ToString();
                 }
             }
             else
             {
-                temp = string.Empty;
+                firstTransNum = string.Empty;
             }
             reader.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return temp;
+            return firstTransNum;
         }
         /// <summary>
         /// Sums simple interest for a member's unbilled receivables (intcomputed = 0). Days are
@@ -1550,23 +1550,23 @@ namespace GARVEREL.Finance.Adapter
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
-            string temp = string.Empty;
+            string lastTransNum = string.Empty;
             dbConfig.Execute_Tsql("select transNum from fp000 order by transNum desc limit 1", dbConfig.conn);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             if (reader.HasRows)
             {
                 while (reader.Read())
                 {
-                    temp = reader["transNum"].ToString();
+                    lastTransNum = reader["transNum"].ToString();
                 }
             }
             else
             {
-                temp = string.Empty;
+                lastTransNum = string.Empty;
             }
             reader.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return temp;
+            return lastTransNum;
         }
         /// <summary>
         /// Receivable ledger entry point. loopThroughCI refills the shared clList field, so the
@@ -2619,7 +2619,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         public string getContact(string codeNum)
         {
-            string temp = null;
+            string mobileNo = null;
 
             try
             {
@@ -2635,12 +2635,12 @@ namespace GARVEREL.Finance.Adapter
 
                 while (reader.Read())
                 {
-                    temp = reader[0].ToString();
+                    mobileNo = reader[0].ToString();
                 }
 
                 reader.Close();
 
-                return temp;
+                return mobileNo;
             }
             catch
             {
@@ -2657,7 +2657,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         public string getCrRef()
         {
-            string temp = null;
+            string crReference = null;
 
             try
             {
@@ -2672,12 +2672,12 @@ namespace GARVEREL.Finance.Adapter
 
                 while (reader.Read())
                 {
-                    temp = reader[0].ToString();
+                    crReference = reader[0].ToString();
                 }
 
                 reader.Close();
 
-                return temp;
+                return crReference;
             }
             catch
             {
