@@ -2695,7 +2695,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         public string addPrincipalInterest(string codenumber, string principal, string interest)
         {
-            string temp = null;
+            string message = null;
 
             try
             {
@@ -2709,7 +2709,7 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@3", Convert.ToDecimal(interest));
                 dbConfig.cmd.ExecuteNonQuery();
                 dbConfig.trans.Commit();
-                temp = "Added successfully";
+                message = "Added successfully";
             }
             catch
             {
@@ -2720,7 +2720,7 @@ namespace GARVEREL.Finance.Adapter
             {
                 dbConfig.Close_Connection(dbConfig.conn);
             }
-            return temp;
+            return message;
         }
 
         /// <summary>
@@ -2729,7 +2729,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         public string updatePrincipalInterest(string codenumber, string principal, string interest)
         {
-            string temp = null;
+            string message = null;
 
             try
             {
@@ -2743,7 +2743,7 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
                 dbConfig.trans.Commit();
 
-                temp = "Update successfully";
+                message = "Update successfully";
             }
             catch
             {
@@ -2755,7 +2755,7 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.Close_Connection(dbConfig.conn);
             }
 
-            return temp;
+            return message;
         }
 
     }
