@@ -2531,14 +2531,14 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private int getNoDays(int ctr, DateTime prevTransDate, DateTime transDate, DateTime ciDate)
         {
-            TimeSpan t1 = transDate - ciDate;
-            TimeSpan t = transDate - prevTransDate;
+            TimeSpan sinceChargeDate = transDate - ciDate;
+            TimeSpan sincePrevTransDate = transDate - prevTransDate;
             int noOfDays;
             int noOfCIDays;
             // The cast truncates toward zero. Since both dates come from date-only values,
             // TotalDays is already whole in practice.
-            noOfDays = (int)t.TotalDays;
-            noOfCIDays = (int)t1.TotalDays;
+            noOfDays = (int)sincePrevTransDate.TotalDays;
+            noOfCIDays = (int)sinceChargeDate.TotalDays;
             // Example: ctr 1 and 45 days since the previous date gives 45 - 30 = 15 billable days.
             // For ctr 2 with the charge 50 days back and the previous payment 20 days back, no
             // grace is taken and 20 is returned.
@@ -2560,12 +2560,12 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private int getNoDaysAP(int ctr, DateTime prevTransDate, DateTime transDate, DateTime ciDate)
         {
-            // t1 is computed but never used in the result. Only the gap from prevTransDate counts
+            // sinceChargeDate is computed but never used in the result. Only the gap from prevTransDate counts
             // here.
-            TimeSpan t1 = transDate - ciDate;
-            TimeSpan t = transDate - prevTransDate;
+            TimeSpan sinceChargeDate = transDate - ciDate;
+            TimeSpan sincePrevTransDate = transDate - prevTransDate;
             int noOfDays;
-            noOfDays = (int)t.TotalDays;
+            noOfDays = (int)sincePrevTransDate.TotalDays;
             if (ctr == 1 && noOfDays < 0)
             {
                 noOfDays = 0;
