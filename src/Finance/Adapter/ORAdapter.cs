@@ -210,7 +210,7 @@ namespace GARVEREL.Finance.Adapter
                     // payment and the cross-reference does not start with AP or EC. Other loan
                     // principal goes only to slla0 below. Substring(0, 2) throws on a
                     // cross-reference shorter than two characters.
-                    if (i.Type == 1 || (i.Type == 4 && i.PType != "P") || (i.Type == 4 && i.PType == "P" && (i.CrossReference.Substring(0,2) != "AP" && i.CrossReference.Substring(0, 2) != "EC") && paymentHeader.withMonthlyPayment))
+                    if (i.Type == 1 || (i.Type == (int)OR.TYPE.LOAN_PAYMENT && i.PType != "P") || (i.Type == (int)OR.TYPE.LOAN_PAYMENT && i.PType == "P" && (i.CrossReference.Substring(0,2) != "AP" && i.CrossReference.Substring(0, 2) != "EC") && paymentHeader.withMonthlyPayment))
                     {
                         // The detail number is fetched per line, so each detail row gets its own
                         // number from the counter.
@@ -264,7 +264,7 @@ namespace GARVEREL.Finance.Adapter
                     // part taken from frmLoanPayment, while outstandingBalance drops by the full
                     // amount. Example: amount 5,000 with 1,000 cash component gives balance
                     // -4,000, applied +4,000 and outstanding -5,000.
-                    if (i.Type == 4 && i.PType == "P")
+                    if (i.Type == (int)OR.TYPE.LOAN_PAYMENT && i.PType == "P")
                     {
                         // In MySQL single-table UPDATE, assignments see values already set earlier
                         // in the same statement. status therefore tests the reduced balance.
@@ -281,7 +281,7 @@ namespace GARVEREL.Finance.Adapter
                         dbConfig.cmd.Parameters.AddWithValue("@lastPaymentDate", paymentHeader.TransDate);
                         dbConfig.cmd.ExecuteNonQuery();
                     }
-                    else if (i.Type == 4 && i.PType == "I")
+                    else if (i.Type == (int)OR.TYPE.LOAN_PAYMENT && i.PType == "I")
                     {
                         // If the stored appliedInterest equals this payment, it resets to 0;
                         // otherwise it accumulates.
@@ -1249,7 +1249,7 @@ namespace GARVEREL.Finance.Adapter
                 strCommand = "select b.accountCode 'acode',b.accountName 'aname', format(amount,2) 'transAmount'" +
                     " from fp000 a, fp100 b where a.transNum=b.transNum and a.transNum=@transNum";
             }
-            else if (type == 4 && lt != null && !lt.WithMonthlyPayment)
+            else if (type == (int)OR.TYPE.LOAN_PAYMENT && lt != null && !lt.WithMonthlyPayment)
             {
                 strCommand = "SELECT u.accountCode, u.accountName, z.reference AS crossreference, " +
                     "format(SUM(CAST(REPLACE(z.amount, ',', '') as DECIMAL(12,2))),2) AS appliedAmount, 0 AS balance," +
@@ -1280,7 +1280,7 @@ namespace GARVEREL.Finance.Adapter
                     " select b.accountCode,b.accountName, crossreference,format(amount, 2) 'appliedAmount'," +
                     "format(balance, 2) 'balance', 'I' ptype from fp000 a,  fp100 b where a.transNum = b.transNum and a.transNum = @transNum and b.pType IN ('I', 'Y', 'S', 'N')";
             }
-            else if (type == 4 && lt != null && lt.WithMonthlyPayment)
+            else if (type == (int)OR.TYPE.LOAN_PAYMENT && lt != null && lt.WithMonthlyPayment)
             {
                 strCommand = " select b.accountCode,b.accountName, crossreference,format(amount, 2) 'appliedAmount'," +
                     "format(balance, 2) 'balance', 'I' ptype from fp000 a,  fp100 b where a.transNum = b.transNum and a.transNum = @transNum and b.pType IN ('P','I', 'Y', 'S', 'N')";
