@@ -84,7 +84,7 @@ namespace GARVEREL.Accounting.Forms
                
                 // The checks below run only after Find has loaded a member or branch, because they
                 // read the share capital and setup lists that Find fills in.
-                if ((bool)search)
+                if (search)
                 {
                     
                     string TransType = (dgvView.Rows[e.RowIndex].Cells["TTYPE"].EditedFormattedValue ?? string.Empty).ToString();
