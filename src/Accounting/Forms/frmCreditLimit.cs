@@ -98,17 +98,17 @@ namespace GARVEREL.Accounting.Forms
                             // Cap is 75% of share capital. For example, a share capital of
                             // 10,000.00 gives a maximum of 7,500.00, so 7,500.01 is rejected and
                             // the cell is reset to zero.
-                            decimal details = (decimal)0.75;
-                            maxCreditLimit = sc.ShareCapitalAmount * details;
-                            string c = (dgvView.Rows[e.RowIndex].Cells["CREDIT_LIMIT"].EditedFormattedValue ?? "0").ToString();
+                            decimal maxShareRatio = (decimal)0.75;
+                            maxCreditLimit = sc.ShareCapitalAmount * maxShareRatio;
+                            string creditLimitText = (dgvView.Rows[e.RowIndex].Cells["CREDIT_LIMIT"].EditedFormattedValue ?? "0").ToString();
                             // Only non-collateral CI rows are capped, and only for codes that do
                             // not start with "NM".
                             if ((dgvView.Rows[e.RowIndex].Cells["CHARGE_TYPE"].EditedFormattedValue ?? string.Empty).ToString() == "NON-COLLATERAL" && !txtMemberId.Text.StartsWith("NM"))
                             {
                                 // An empty cell is treated as zero so that Convert.ToDecimal does
                                 // not throw while the user is still typing.
-                                c = c == "" ? "0" : c;
-                                decimal creditlimit = Convert.ToDecimal(c);
+                                creditLimitText = creditLimitText == "" ? "0" : creditLimitText;
+                                decimal creditlimit = Convert.ToDecimal(creditLimitText);
                                 // A share capital of zero means none is recorded. A non-collateral
                                 // CI limit is then refused outright instead of being compared
                                 // against a zero cap.
@@ -453,11 +453,11 @@ namespace GARVEREL.Accounting.Forms
                     }
                     else
                     {
-                        GARVEREL.Customer.Forms.frmCustomerBrowser a = new GARVEREL.Customer.Forms.frmCustomerBrowser(Name, rbBranch.Checked, txtMemberId.Text);
-                        a.ShowDialog();
-                        if (a.DialogResult == DialogResult.OK)
+                        GARVEREL.Customer.Forms.frmCustomerBrowser browser = new GARVEREL.Customer.Forms.frmCustomerBrowser(Name, rbBranch.Checked, txtMemberId.Text);
+                        browser.ShowDialog();
+                        if (browser.DialogResult == DialogResult.OK)
                         {
-                            txtMemberId.Text = a.memberBranch;
+                            txtMemberId.Text = browser.memberBranch;
                             Find();
                         }
                     }
@@ -477,7 +477,7 @@ namespace GARVEREL.Accounting.Forms
             try
             {
                 controller = new CreditLimitController();
-                DataTable c = new DataTable();
+                DataTable entryTable = new DataTable();
                 DataGridViewComboBoxColumn col_txntype = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxColumn chargeType = new DataGridViewComboBoxColumn();
 
@@ -518,22 +518,22 @@ namespace GARVEREL.Accounting.Forms
                 }
                 dgvView.Columns.Add(chargeType);
 
-                c.Columns.Add(new DataColumn("BRANCH", typeof(string)));
-                c.Columns.Add(new DataColumn("ACCOUNT_CODE", typeof(string)));
-                c.Columns.Add(new DataColumn("ACCOUNT_NO", typeof(string)));
-                c.Columns.Add(new DataColumn("INTEREST_ACCOUNT", typeof(string)));
-                c.Columns.Add(new DataColumn("INTEREST_RATE", typeof(string)));
-                c.Columns.Add(new DataColumn("TERMS", typeof(string)));
-                c.Columns.Add(new DataColumn("CREDIT_LIMIT", typeof(decimal)));
-                c.Columns.Add(new DataColumn("CHARGE_AMOUNT", typeof(decimal)));
+                entryTable.Columns.Add(new DataColumn("BRANCH", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("ACCOUNT_CODE", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("ACCOUNT_NO", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("INTEREST_ACCOUNT", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("INTEREST_RATE", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("TERMS", typeof(string)));
+                entryTable.Columns.Add(new DataColumn("CREDIT_LIMIT", typeof(decimal)));
+                entryTable.Columns.Add(new DataColumn("CHARGE_AMOUNT", typeof(decimal)));
 
                 // Charge amount starts at zero and cannot be edited in new entries.
-                c.Columns["CHARGE_AMOUNT"].DefaultValue = 0;
-                c.Columns["CHARGE_AMOUNT"].ReadOnly = true;
+                entryTable.Columns["CHARGE_AMOUNT"].DefaultValue = 0;
+                entryTable.Columns["CHARGE_AMOUNT"].ReadOnly = true;
 
                 string accountNum = controller.GetAccountNo();
 
-                dgvView.DataSource = c;
+                dgvView.DataSource = entryTable;
                 dgvView.Columns["TTYPE"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 dgvView.Columns["CHARGE_TYPE"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 dgvView.Columns["CHARGE_TYPE"].Width = 300;
@@ -751,10 +751,10 @@ namespace GARVEREL.Accounting.Forms
                         // COLLATERALIZED CI rows must all differ in terms. Every other trans type
                         // may appear only once.
                         var ciTxntype = details.Where(x => x.TransType == "CI").ToList();
-                        var inConciTxntype = details.Where(x => x.TransType != "CI").ToList();
+                        var nonCiTxntype = details.Where(x => x.TransType != "CI").ToList();
                         var ciNonCollateralCount = ciTxntype.Where(x => x.ChargeType == "NON-COLLATERAL").Count();
                         var ciCollateralCount = ciTxntype.Where(x => x.ChargeType == "COLLATERALIZED").Count();
-                        var ciTermsDistincCount = ciTxntype.Where(x => x.ChargeType == "COLLATERALIZED").Select(n => n.Terms).Distinct().Count();
+                        var ciTermsDistinctCount = ciTxntype.Where(x => x.ChargeType == "COLLATERALIZED").Select(n => n.Terms).Distinct().Count();
 
                         if (ciTxntype.Count() > 0)
                         {
@@ -763,7 +763,7 @@ namespace GARVEREL.Accounting.Forms
                                 MetroMessageBox.Show(this, "System detected duplicate charge type for CI. Failed to save.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 valid = false;
                             }
-                            else if (ciCollateralCount > 1 && ciCollateralCount != ciTermsDistincCount)
+                            else if (ciCollateralCount > 1 && ciCollateralCount != ciTermsDistinctCount)
                             {
                                 MetroMessageBox.Show(this, "System detected duplicate terms for CI. Failed to save.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 valid = false;
@@ -775,9 +775,9 @@ namespace GARVEREL.Accounting.Forms
                         }
 
 
-                        if (valid && inConciTxntype.Count() > 0)
+                        if (valid && nonCiTxntype.Count() > 0)
                         {
-                            if (inConciTxntype.Select(n => n.TransType).Distinct().Count() != inConciTxntype.Count())
+                            if (nonCiTxntype.Select(n => n.TransType).Distinct().Count() != nonCiTxntype.Count())
                             {
                                 MetroMessageBox.Show(this, "System detected duplicate transaction type. Failed to save.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 valid = false;
@@ -930,7 +930,7 @@ namespace GARVEREL.Accounting.Forms
 
         private void dgvView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            var rowIndex = e.ColumnIndex;
+            var columnIndex = e.ColumnIndex;
             
         }
 
