@@ -24,7 +24,7 @@ namespace GARVEREL.Accounting.Forms
         bool search;
         bool byPassEvent;
         decimal maxCreditLimit;
-        int foundRows;
+        int nextAccountNum;
         Dictionary<string, string> transtype = new Dictionary<string, string>();
         Dictionary<string, string> transtypeIssuance = new Dictionary<string, string>();
         List<CreditLimitSetup> setup = new List<CreditLimitSetup>();
@@ -382,13 +382,13 @@ namespace GARVEREL.Accounting.Forms
                                     difference = Math.Abs(details.Count() - dgvView.Rows.Count);
                                     if (difference > 0)
                                     {
-                                        foundRows = Convert.ToInt32(accountNums) + difference;
+                                        nextAccountNum = Convert.ToInt32(accountNums) + difference;
                                     }
                                     else
                                     {
-                                        foundRows = Convert.ToInt32(accountNums) + 1;
+                                        nextAccountNum = Convert.ToInt32(accountNums) + 1;
                                     }
-                                    e.Row.Cells["ACCOUNT_NO"].Value = foundRows.ToString().PadLeft(10, '0');
+                                    e.Row.Cells["ACCOUNT_NO"].Value = nextAccountNum.ToString().PadLeft(10, '0');
 
                                     e.Row.Cells["CHARGE_AMOUNT"].Value = "0.00";
                                 }
@@ -545,7 +545,7 @@ namespace GARVEREL.Accounting.Forms
                 dgvView.Columns["CREDIT_LIMIT"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 dgvView.Columns["CHARGE_AMOUNT"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
-                foundRows = 0;
+                nextAccountNum = 0;
                 dgvView.DefaultValuesNeeded += (o, e) =>
                 {
                     if (dgvView.Columns.Contains("ACCOUNT_NO"))
