@@ -108,9 +108,9 @@ namespace GARVEREL.Accounting.Forms
             if (canAdd)
             {
                 // This cast assumes the form was opened as an MDI child of Form2.
-                Form2 MDI = (Form2)this.MdiParent;
-                var frmShareCapital = new frmShareCapital() { MdiParent = MDI };
-                frmShareCapital.Show();
+                Form2 parentForm = (Form2)this.MdiParent;
+                var newForm = new frmShareCapital() { MdiParent = parentForm };
+                newForm.Show();
                 lblShareCapitalNum.Text = "0";
                 this.Dispose();
             }
@@ -283,7 +283,7 @@ namespace GARVEREL.Accounting.Forms
         /// This method reads the field sc rather than its parameter, so callers assign sc before
         /// calling it.
         /// </summary>
-        private void displayShareCapital(GARVEREL.Accounting.Class.ShareCapital bd)
+        private void displayShareCapital(GARVEREL.Accounting.Class.ShareCapital shareCapital)
         {
             if (this.sc != null)
             {
