@@ -131,7 +131,7 @@ namespace GARVEREL.Accounting.Forms
 
             // This throws on text that is not a number; cmdSave_Click catches it and shows the
             // error. Zero and negative amounts are rejected.
-            if (Decimal.Parse(txtShareCapital.Text.ToString()) <= 0)
+            if (Decimal.Parse(txtShareCapital.Text) <= 0)
             {
                 message += "Share Capital Amount is required\n";
             }
