@@ -215,15 +215,15 @@ namespace GARVEREL.Finance.Adapter
                 // so which distinct date that is depends on the server. It returns an empty string
                 // when fsg00 has no rows.
                 dbConfig.Execute_Tsql("SELECT distinct date(dateasof) FROM fsg00", dbConfig.conn);
-                MySqlDataReader msql = dbConfig.cmd.ExecuteReader();
-                if (msql.HasRows)
+                MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
+                if (reader.HasRows)
                 {
-                    while (msql.Read())
+                    while (reader.Read())
                     {
-                        dates = msql[0].ToString();
+                        dates = reader[0].ToString();
                     }
                 }
-                msql.Close();
+                reader.Close();
                 return dates;
             }
             catch
@@ -548,66 +548,66 @@ namespace GARVEREL.Finance.Adapter
         {
             try
             {
-                Systems.Setup.Adapter.NotificationAdapter n = new Systems.Setup.Adapter.NotificationAdapter();
+                Systems.Setup.Adapter.NotificationAdapter notificationAdapter = new Systems.Setup.Adapter.NotificationAdapter();
                 Global.SMSSending sms = new Global.SMSSending();
                 StringBuilder sb = new StringBuilder();
                 Systems.Setup.Adapter.SmsAdapter sa = new Systems.Setup.Adapter.SmsAdapter();
-                int i = 0;
+                int sentCount = 0;
                 int failedcount = 0;
-                string NotifyMsg = n.getMessage("PastDue");
+                string NotifyMsg = notificationAdapter.getMessage("PastDue");
                 // With no "PastDue" message template, nothing is sent and the summary reports zero
                 // sent and zero failed.
                 if (!string.IsNullOrEmpty(NotifyMsg))
                 {
-                    foreach (InterestMember fr in data)
+                    foreach (InterestMember member in data)
                     {
 
                         // The checks run in a fixed order, and the first one that matches sets the
                         // remark and skips the member. Each skip counts as a failure in the
                         // summary.
-                        if (fr.ContactNumber == string.Empty)
+                        if (member.ContactNumber == string.Empty)
                         {
-                            fr.status = "0";
-                            fr.remarks = "Failed, no contact number.";
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            member.status = "0";
+                            member.remarks = "Failed, no contact number.";
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                             failedcount++;
                             continue;
                         }
-                        if (fr.PrincipalBalance < 0)
+                        if (member.PrincipalBalance < 0)
                         {
-                            fr.status = "0";
-                            fr.remarks = "Failed, principal balance is equal to zero.";
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            member.status = "0";
+                            member.remarks = "Failed, principal balance is equal to zero.";
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                             failedcount++;
                             continue;
                         }
                         // A member whose interest balance is below 1 is skipped, even if the
                         // principal is outstanding.
-                        if (fr.InterestBalance < 1)
+                        if (member.InterestBalance < 1)
                         {
-                            fr.status = "0";
-                            fr.remarks = "Failed, interest balance is below one peso.";
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            member.status = "0";
+                            member.remarks = "Failed, interest balance is below one peso.";
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                             failedcount++;
                             continue;
                         }
                         // Code numbers listed in ssms1 are excluded from SMS, as reported by
                         // SmsAdapter.validateCodeNum.
-                        if (sa.validateCodeNum("ssms1", fr.CodeNo.ToString()))
+                        if (sa.validateCodeNum("ssms1", member.CodeNo.ToString()))
                         {
-                            fr.status = "0";
-                            fr.remarks = "Failed, this code number is exempted in sending SMS.";
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            member.status = "0";
+                            member.remarks = "Failed, this code number is exempted in sending SMS.";
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                             failedcount++;
                             continue;
                         }
                         // A status read as "True" marks a member already messaged. That member is
                         // skipped and the status is reset to "0".
-                        if (fr.status == "True")
+                        if (member.status == "True")
                         {
-                            fr.status = "0";
-                            fr.remarks = "Failed, already sent sms.";
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            member.status = "0";
+                            member.remarks = "Failed, already sent sms.";
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                             failedcount++;
                             continue;
                         }
@@ -615,31 +615,31 @@ namespace GARVEREL.Finance.Adapter
                         // The date in the message is today's date, not the snapshot's dateasof.
                         // Balances are inserted using decimal.ToString() with the current culture.
                         string message = NotifyMsg.Replace("@DATEASOF", DateTime.Now.ToString("yyyy-MM-dd"));
-                        message = message.Replace("@PRINCIPAL", fr.PrincipalBalance.ToString());
-                        message = message.Replace("@INTEREST", fr.InterestBalance.ToString());
+                        message = message.Replace("@PRINCIPAL", member.PrincipalBalance.ToString());
+                        message = message.Replace("@INTEREST", member.InterestBalance.ToString());
 
                         sb.Append(message);
                         // Status "1" and "Sent" are written only when the gateway returns exactly
                         // "Success". Any other result stores "0" and the connection/configuration
                         // remark instead.
-                        fr.status = "1";
-                        fr.remarks = "Sent";
-                        if (sms.sendSMSSingle(sb.ToString(), fr.ContactNumber) == "Success")
+                        member.status = "1";
+                        member.remarks = "Sent";
+                        if (sms.sendSMSSingle(sb.ToString(), member.ContactNumber) == "Success")
                         {
-                            i++;
-                            updateSmsStatus(fr.CodeNo, fr.remarks, fr.status);
+                            sentCount++;
+                            updateSmsStatus(member.CodeNo, member.remarks, member.status);
                         }
                         else
                         {
                             failedcount++;
-                            updateSmsStatus(fr.CodeNo, "Failed, it's either can't connect to sms or sms configuration was turned off.", "0");
+                            updateSmsStatus(member.CodeNo, "Failed, it's either can't connect to sms or sms configuration was turned off.", "0");
                         }
                         // The builder is recreated for each member, so one member's message never
                         // carries over into the next one.
                         sb = new StringBuilder();
                     }
                 }
-                return "Number of SMS Sent successfully: " + i + ", Number of SMS Sent Failed: " + failedcount + ".";
+                return "Number of SMS Sent successfully: " + sentCount + ", Number of SMS Sent Failed: " + failedcount + ".";
             }
             catch
             {
