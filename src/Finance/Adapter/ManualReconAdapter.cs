@@ -144,10 +144,10 @@ namespace GARVEREL.Finance.Adapter
             // The key is wrapped in % wildcards, so it matches anywhere in the text. An empty key
             // matches every row whose memberName or reference is not null.
             dbConfig.cmd.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
-            MySqlDataReader a = dbConfig.cmd.ExecuteReader();
+            MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
 
             DataTable dt = new DataTable();
-            dt.Load(a);
+            dt.Load(reader);
             dbConfig.Close_Connection(dbConfig.conn);
 
             return dt;
