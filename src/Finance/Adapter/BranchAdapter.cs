@@ -36,11 +36,11 @@ namespace GARVEREL.Finance.Adapter
                 aGenApi.ApiAuthentication(gf.getTableValue("description", "sss00"), gf.getTableValue("branchcode", "sscs0"));
                 JToken response = JObject.Parse(aGenApi.ApiGetAllBranchCredentials())["response"];
                 JArray result = (JArray)response["result"];
-                List<InterBranch> il = new List<InterBranch>();
+                List<InterBranch> loadedBranches = new List<InterBranch>();
                 for (int i = 0; i < result.Count(); i++)
                 {
 
-                    il.Add(
+                    loadedBranches.Add(
                         new InterBranch
                         {
                             BranchName = result[i]["branchname"].ToString(),
@@ -53,7 +53,7 @@ namespace GARVEREL.Finance.Adapter
                         );
                 }
                 // The loaded list is also kept in branchList for later use.
-                branchList = il;
+                branchList = loadedBranches;
         }
             catch { throw; }
             return branchList;
@@ -139,7 +139,7 @@ namespace GARVEREL.Finance.Adapter
         internal List<ARInterest> generateInterestCurrentPerCIInterBranch(string memberId, string memberName, string principalAccount, string intAccount, string transType, decimal intRate, decimal intAfter, DateTime transDate, out decimal intAmount)
         {
             ARInterest ai = new ARInterest();
-            List<ARInterest> lcs = new List<ARInterest>();
+            List<ARInterest> interestList = new List<ARInterest>();
             hc = new HamachiConfiguration();
             hc.Set_Connection(hc.ConnectionString);
             hc.Begin_transaction(hc.conn);
@@ -191,7 +191,7 @@ namespace GARVEREL.Finance.Adapter
                     // in the running total.
                     ai.amount = Convert.ToDecimal((dataReader["intAmount"].ToString()) == string.Empty ? "0.00" : dataReader["intAmount"].ToString());
                     ai.crossReference = dataReader["reference"].ToString();
-                    lcs.Add(ai);
+                    interestList.Add(ai);
                     intAmount = intAmount + (dataReader["intAmount"].ToString() != string.Empty ? decimal.Parse(dataReader["intAmount"].ToString()) : decimal.Zero);
                 }
             }
@@ -201,7 +201,7 @@ namespace GARVEREL.Finance.Adapter
             }
             dataReader.Close();
             hc.Close_Connection(hc.conn);
-            return lcs;
+            return interestList;
         }
         /// <summary>
         /// Interest balance is posted interest plus journal debits, minus payments and journal
