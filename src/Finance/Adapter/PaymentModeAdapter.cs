@@ -116,9 +116,9 @@ namespace GARVEREL.Finance.Adapter
 
                 
 
-                decimal tender_;
+                decimal remainingTender;
              
-                tender_ = tendered;
+                remainingTender = tendered;
 
                 for (int i = 0; i < pmParam.Count(); i++)
                 {
@@ -127,7 +127,7 @@ namespace GARVEREL.Finance.Adapter
                     // line list writes no rows.
                     while (oLineParam.Where(o => !o.isComputed).ToList().Count() > 0 && pmParam[i].amount > 0)
                     {
-                        ORLine or_ = oLineParam.Where(o => !o.isComputed).ToList()[0];
+                        ORLine openLine = oLineParam.Where(o => !o.isComputed).ToList()[0];
 
                         PaymentMode payment = new PaymentMode();
                         payment.accountCode = pmParam[i].accountCode;
@@ -141,35 +141,35 @@ namespace GARVEREL.Finance.Adapter
                         payment.checkDate = pmParam[i].checkDate;
                         payment.IdUser = pmParam[i].IdUser;
                         payment.Hierarchy = pmParam[i].Hierarchy;
-                        payment.DetailNum = or_.detailNum;
+                        payment.DetailNum = openLine.detailNum;
 
                         decimal amount;
                         amount = 0;
 
-                        if (pmParam[i].amount >= or_.amount)
+                        if (pmParam[i].amount >= openLine.amount)
                         {
                             // Both branches reduce to the smaller of the two amounts: paying 500
                             // against a 300 line gives 500 - 200 = 300, and paying 200 against it
                             // gives 300 - 100 = 200.
-                            amount = pmParam[i].amount - Math.Abs(or_.amount - pmParam[i].amount);
+                            amount = pmParam[i].amount - Math.Abs(openLine.amount - pmParam[i].amount);
                         }
                         else
                         {
-                            amount = or_.amount - Math.Abs(or_.amount - pmParam[i].amount);
+                            amount = openLine.amount - Math.Abs(openLine.amount - pmParam[i].amount);
                         }
                         // Rounding to two places keeps the line balance exactly zero once it is
                         // covered, which the equality test below needs in order to mark the line
                         // settled.
                         amount = decimal.Parse(Math.Round(amount, 2).ToString());
                         payment.amount = amount;
-                        or_.amount -= amount;
+                        openLine.amount -= amount;
 
-                        if (or_.amount == 0)
+                        if (openLine.amount == 0)
                         {
-                            or_.isComputed = true;
+                            openLine.isComputed = true;
                         }
                       
-                        tender_ -= amount;
+                        remainingTender -= amount;
                         pmParam[i].amount -= amount;
                         
                         // Change is worked out only on the row that settles the last open line,
@@ -177,7 +177,7 @@ namespace GARVEREL.Finance.Adapter
                         // after every applied amount: tendering 1000 on 850 of lines leaves 150.
                         if (oLineParam.Where(o => !o.isComputed).ToList().Count() == 0 && (pmParam[i].paymentCode == "CASH" || pmParam[i].paymentCode == "CHECK"))
                         {
-                            payment.Change = tender_;
+                            payment.Change = remainingTender;
                             // Setting the method's remaining amount to the change keeps the while
                             // loop running if the change is positive; the next pass finds no
                             // unsettled line and exits.
@@ -214,7 +214,7 @@ namespace GARVEREL.Finance.Adapter
                             payChange.transType = pmParam[i].transType;
                             payChange.IdUser = pmParam[i].IdUser;
                             payChange.Hierarchy = pmParam[i].Hierarchy;
-                            payChange.DetailNum = or_.detailNum;
+                            payChange.DetailNum = openLine.detailNum;
 
                             ilPaymentMode.Add(payChange);
                         }
@@ -312,15 +312,15 @@ namespace GARVEREL.Finance.Adapter
                 oLineParam = getOrLines(conn, transNum);
             }
 
-            decimal tender_;
+            decimal remainingTender;
 
-            tender_ = tendered;
+            remainingTender = tendered;
 
             for (int i = 0; i < pmParam.Count(); i++)
             {
                 while (oLineParam.Where(o => !o.isComputed).ToList().Count() > 0 && pmParam[i].amount > 0)
                 {
-                    ORLine or_ = oLineParam.Where(o => !o.isComputed).ToList()[0];
+                    ORLine openLine = oLineParam.Where(o => !o.isComputed).ToList()[0];
 
                     PaymentMode payment = new PaymentMode();
                     payment.accountCode = pmParam[i].accountCode;
@@ -334,34 +334,34 @@ namespace GARVEREL.Finance.Adapter
                     payment.checkDate = pmParam[i].checkDate;
                     payment.IdUser = pmParam[i].IdUser;
                     payment.Hierarchy = pmParam[i].Hierarchy;
-                    payment.DetailNum = or_.detailNum;
+                    payment.DetailNum = openLine.detailNum;
 
                     decimal amount;
                     amount = 0;
 
-                    if (pmParam[i].amount >= or_.amount)
+                    if (pmParam[i].amount >= openLine.amount)
                     {
-                        amount = pmParam[i].amount - Math.Abs(or_.amount - pmParam[i].amount);
+                        amount = pmParam[i].amount - Math.Abs(openLine.amount - pmParam[i].amount);
                     }
                     else
                     {
-                        amount = or_.amount - Math.Abs(or_.amount - pmParam[i].amount);
+                        amount = openLine.amount - Math.Abs(openLine.amount - pmParam[i].amount);
                     }
                     amount = decimal.Parse(Math.Round(amount,2).ToString());
                     payment.amount = amount;
-                    or_.amount -= amount;
+                    openLine.amount -= amount;
 
-                    if (or_.amount == 0)
+                    if (openLine.amount == 0)
                     {
-                        or_.isComputed = true;
+                        openLine.isComputed = true;
                     }
 
-                    tender_ -= amount;
+                    remainingTender -= amount;
                     pmParam[i].amount -= amount;
 
                     if (oLineParam.Where(o => !o.isComputed).ToList().Count() == 0 && (pmParam[i].paymentCode == "CASH" || pmParam[i].paymentCode == "CHECK"))
                     {
-                        payment.Change = tender_;
+                        payment.Change = remainingTender;
                         pmParam[i].amount = payment.Change;
 
                         if (payment.paymentCode.Equals("CHECK") || payment.paymentCode.Equals("CASH"))
@@ -389,7 +389,7 @@ namespace GARVEREL.Finance.Adapter
                         payChange.transType = pmParam[i].transType;
                         payChange.IdUser = pmParam[i].IdUser;
                         payChange.Hierarchy = pmParam[i].Hierarchy;
-                        payChange.DetailNum = or_.detailNum;
+                        payChange.DetailNum = openLine.detailNum;
 
                         ilPaymentMode.Add(payChange);
                     }
