@@ -160,7 +160,7 @@ namespace GARVEREL.Finance.Adapter
                         // Rounding to two places keeps the line balance exactly zero once it is
                         // covered, which the equality test below needs in order to mark the line
                         // settled.
-                        amount = decimal.Parse(Math.Round(amount, 2).ToString());
+                        amount = Math.Round(amount, 2);
                         payment.amount = amount;
                         openLine.amount -= amount;
 
@@ -347,7 +347,7 @@ namespace GARVEREL.Finance.Adapter
                     {
                         amount = openLine.amount - Math.Abs(openLine.amount - pmParam[i].amount);
                     }
-                    amount = decimal.Parse(Math.Round(amount,2).ToString());
+                    amount = Math.Round(amount,2);
                     payment.amount = amount;
                     openLine.amount -= amount;
 
