@@ -109,7 +109,7 @@ namespace GARVEREL.Accounting.Adapter
         {
             try
             {
-                List<CreditLimitModel> lstSetup = new List<CreditLimitModel>();
+                List<CreditLimitModel> creditLimits = new List<CreditLimitModel>();
                 db = new DatabaseConfiguration();
                 db.Set_Connection(db.ConnectionString);
                 db.Open_Connection(db.conn);
@@ -158,7 +158,7 @@ namespace GARVEREL.Accounting.Adapter
                 {
                     while (dtr.Read())
                     {
-                        lstSetup.Add(new CreditLimitModel()
+                        creditLimits.Add(new CreditLimitModel()
                         {
                             TransType = dtr["transtype"].ToString(),
                             AccountCode = dtr["accountCode"].ToString(),
@@ -175,7 +175,7 @@ namespace GARVEREL.Accounting.Adapter
                         });
                     }
                 }
-                return lstSetup;
+                return creditLimits;
             }
             catch
             {
@@ -197,15 +197,15 @@ namespace GARVEREL.Accounting.Adapter
                 MySqlDataReader dtr = db.cmd.ExecuteReader();
                 // Dictionary.Add throws on a repeated transtype. Rows are expected to have unique
                 // transtype values.
-                Dictionary<string, string> lstemployee = new Dictionary<string, string>();
+                Dictionary<string, string> transTypes = new Dictionary<string, string>();
                 if (dtr.HasRows)
                 {
                     while (dtr.Read())
                     {
-                        lstemployee.Add(dtr["transtype"].ToString(), dtr["accountcode"].ToString());
+                        transTypes.Add(dtr["transtype"].ToString(), dtr["accountcode"].ToString());
                     }
                 }
-                return lstemployee;
+                return transTypes;
             }
             catch
             {
@@ -225,15 +225,15 @@ namespace GARVEREL.Accounting.Adapter
                 db.Open_Connection(db.conn);
                 db.Execute_Tsql(@"SELECT transtype, accountcode  FROM sst00 WHERE Accountcode iS NOT NULL AND transtype != 'CD' and withCreditLimit=1 and module='ISSUANCE' ORDER by num ASC;", db.conn);
                 MySqlDataReader dtr = db.cmd.ExecuteReader();
-                Dictionary<string, string> lstemployee = new Dictionary<string, string>();
+                Dictionary<string, string> transTypes = new Dictionary<string, string>();
                 if (dtr.HasRows)
                 {
                     while (dtr.Read())
                     {
-                        lstemployee.Add(dtr["transtype"].ToString(), dtr["accountcode"].ToString());
+                        transTypes.Add(dtr["transtype"].ToString(), dtr["accountcode"].ToString());
                     }
                 }
-                return lstemployee;
+                return transTypes;
             }
             catch
             {
@@ -252,7 +252,7 @@ namespace GARVEREL.Accounting.Adapter
                 db = new DatabaseConfiguration();
                 db.Set_Connection(db.ConnectionString);
                 db.Open_Connection(db.conn);
-                List<CreditLimitSetup> lstemployee = new List<CreditLimitSetup>();
+                List<CreditLimitSetup> setups = new List<CreditLimitSetup>();
                 if (!isIssuance)
                 {
                     // The credit-limit setup and the issuance setup are split by
@@ -269,7 +269,7 @@ namespace GARVEREL.Accounting.Adapter
                 {
                     while (dtr.Read())
                     {
-                        lstemployee.Add(new CreditLimitSetup()
+                        setups.Add(new CreditLimitSetup()
                         {
                             TransType = dtr["transtype"].ToString(),
                             AccountCode = dtr["accountcode"].ToString(),
@@ -280,7 +280,7 @@ namespace GARVEREL.Accounting.Adapter
                         });
                     }
                 }
-                return lstemployee;
+                return setups;
             }
             catch
             {
