@@ -12,10 +12,10 @@ namespace GARVEREL.Accounting.Adapter
     {
         DatabaseConfiguration db;
         /// <summary>
-        /// rbBranch picks the source. When it is true, memberId is treated as a franchisee branch
+        /// isBranch picks the source. When it is true, memberId is treated as a franchisee branch
         /// code. When it is false, memberId is matched against both members and employees.
         /// </summary>
-        public List<CreditLimitModel> GetCustomer(string memberId, bool rbBranch)
+        public List<CreditLimitModel> GetCustomer(string memberId, bool isBranch)
         {
             try
             {
@@ -25,7 +25,7 @@ namespace GARVEREL.Accounting.Adapter
                 // This opens a transaction on a read-only path, and it is never committed. It
                 // depends on Close_Connection to end it.
                 db.Begin_transaction(db.conn);
-                if (rbBranch)
+                if (isBranch)
                 {
                     db.Execute_Tsql(@"SELECT branchCode,description FROM ssw00 WHERE IsBranchFranchisee = 1 AND branchCode = @branch", db.conn);
                     db.cmd.Parameters.AddWithValue("@branch", memberId);
@@ -50,7 +50,7 @@ namespace GARVEREL.Accounting.Adapter
                 MySqlDataReader dtr = db.cmd.ExecuteReader();
                 if (dtr.HasRows)
                 {
-                    if (rbBranch)
+                    if (isBranch)
                         while (dtr.Read())
                         {
                             lstCustomer.Add(new CreditLimitModel()
