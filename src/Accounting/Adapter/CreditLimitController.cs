@@ -90,8 +90,8 @@ namespace GARVEREL.Accounting.Adapter
                 // This returns the highest existing accountNum, or "0" when the table is empty.
                 // The caller derives the next number from it; it is not reserved.
                 db.Execute_Tsql(@"SELECT accountNum `AccountNum` FROM acl00 ORDER BY accountNum DESC LIMIT 1;", db.conn);
-                object branchcode = db.cmd.ExecuteScalar();
-                return branchcode == null ? "0" : branchcode.ToString();
+                object lastAccountNum = db.cmd.ExecuteScalar();
+                return lastAccountNum == null ? "0" : lastAccountNum.ToString();
             }
             catch
             {
