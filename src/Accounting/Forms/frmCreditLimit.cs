@@ -367,7 +367,7 @@ namespace GARVEREL.Accounting.Forms
                             dgvView.Rows.Clear();
 
                             controller = new CreditLimitController();
-                            string accountNums = controller.GetAccountNo();
+                            string lastAccountNum = controller.GetAccountNo();
 
                             // A new row gets the next account number after the stored one, a zero
                             // charge amount, ACTIVE status and the login branch.
@@ -382,11 +382,11 @@ namespace GARVEREL.Accounting.Forms
                                     difference = Math.Abs(details.Count() - dgvView.Rows.Count);
                                     if (difference > 0)
                                     {
-                                        nextAccountNum = Convert.ToInt32(accountNums) + difference;
+                                        nextAccountNum = Convert.ToInt32(lastAccountNum) + difference;
                                     }
                                     else
                                     {
-                                        nextAccountNum = Convert.ToInt32(accountNums) + 1;
+                                        nextAccountNum = Convert.ToInt32(lastAccountNum) + 1;
                                     }
                                     e.Row.Cells["ACCOUNT_NO"].Value = nextAccountNum.ToString().PadLeft(10, '0');
 
