@@ -23,8 +23,8 @@ namespace GARVEREL.Finance.Adapter
             TransactionNumber tn = new TransactionNumber();
             r = new Reference();
             string transType = string.Empty,
-                location = string.Empty; ;
-            int beginning;
+                quantityOperator = string.Empty; ;
+            int lastSeries;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             // Serializable isolation keeps the number lookup, the inserts and the series update in
@@ -35,7 +35,7 @@ namespace GARVEREL.Finance.Adapter
             // The header number is chosen inside the open transaction because the detail rows and
             // the series update below are keyed to it.
             int transNum = tn.selectTransNum(dbConfig.conn, "fbd00", "transNum");
-            string reference = r.getLastSeries("Bank Deposit", out  transType, out  beginning, dbConfig.conn, "Treasury",out location,10);
+            string reference = r.getLastSeries("Bank Deposit", out  transType, out  lastSeries, dbConfig.conn, "Treasury",out quantityOperator,10);
             dbConfig.Execute_Tsql(string.Format("insert into fbd00 (transNum,reference,transType, depositAmount,transDate, idUser, remarks) " +
                 " values (@transNum,@reference,@transType, @depositAmount,@transDate,@idUser,@remarks)"), dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
@@ -53,7 +53,7 @@ namespace GARVEREL.Finance.Adapter
             s = new GARVEREL.Global.Series();
             // The series only advances after the header and details are written, and it is
             // committed with them, so a failure before Commit leaves the series unused.
-            s.updateSeries(dbConfig.conn, transType,beginning,"Treasury");
+            s.updateSeries(dbConfig.conn, transType,lastSeries,"Treasury");
             dbConfig.trans.Commit();
             }
             catch
