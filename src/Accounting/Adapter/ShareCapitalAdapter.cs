@@ -54,7 +54,7 @@ namespace GARVEREL.Accounting.Adapter
         /// </summary>
         public bool CheckMemberIfExist(ShareCapital sc)
         {
-            bool answer = true;
+            bool exists = true;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Open_Connection(dbConfig.conn);
@@ -65,11 +65,11 @@ namespace GARVEREL.Accounting.Adapter
             dt.Load(dr);
             if (dt.Rows.Count == 0)
             {
-                answer = false;
+                exists = false;
             }
             dr.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return answer;
+            return exists;
         }
 
         internal void InsertShareCapitalLogs(ShareCapital sc)
