@@ -41,7 +41,7 @@ namespace GARVEREL.Finance.Adapter
         /// Same shape as the charge limit update: running = new limit - (old limit - old running),
         /// so old 1000 with running 400 and a new 1500 gives running 900.
         /// </summary>
-        internal void UpdateCreditProgramLimit(CreditProgram cl)
+        internal void UpdateCreditProgramLimit(CreditProgram program)
         {
             try
             {
@@ -51,11 +51,11 @@ namespace GARVEREL.Finance.Adapter
                 // runningCreditProgram must come before creditProgramLimit in SET so it reads the
                 // old limit.
                 dbConfig.Execute_Tsql(string.Format("update cci00 set idUser = @idUser,  runningCreditProgram=((@creditProgramLimit) - (creditProgramLimit - runningCreditProgram)) , creditProgramLimit = @creditProgramLimit, allowCreditProgram = @allowCreditProgram  where memberId = @memberId"), dbConfig.conn);
-                dbConfig.cmd.Parameters.AddWithValue("@memberId", cl.memberID);
-                dbConfig.cmd.Parameters.AddWithValue("@creditProgramLimit", cl.CreditProgramLimit);
+                dbConfig.cmd.Parameters.AddWithValue("@memberId", program.memberID);
+                dbConfig.cmd.Parameters.AddWithValue("@creditProgramLimit", program.CreditProgramLimit);
                 // The statement has no @runningChargeLimit placeholder; this value is not used.
-                dbConfig.cmd.Parameters.AddWithValue("@runningChargeLimit", cl.RunningCreditProgramLimit);
-                dbConfig.cmd.Parameters.AddWithValue("@allowCreditProgram", cl.AllowCreditProgram);
+                dbConfig.cmd.Parameters.AddWithValue("@runningChargeLimit", program.RunningCreditProgramLimit);
+                dbConfig.cmd.Parameters.AddWithValue("@allowCreditProgram", program.AllowCreditProgram);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbConfig.cmd.ExecuteNonQuery();
 
