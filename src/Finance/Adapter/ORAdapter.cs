@@ -1381,7 +1381,7 @@ namespace GARVEREL.Finance.Adapter
         internal List<ARInterest> generateInterestCurrentPerCI(string memberId, string accountNoMember, string memberName, string principalAccount, string intAccount, string transType, decimal intRate, decimal intAfter, DateTime transDate, out decimal intAmount, [Optional]bool isIntPerCi)
         {
             ARInterest arInt = new ARInterest();
-            List<ARInterest> listInt = new List<ARInterest>();
+            List<ARInterest> interestList = new List<ARInterest>();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
@@ -1472,10 +1472,10 @@ namespace GARVEREL.Finance.Adapter
             {
                 while (reader.Read())
                 {
-                    decimal tempAmount = (reader["intAmount"].ToString() != string.Empty) ? decimal.Parse(reader["intAmount"].ToString()) : 0;
+                    decimal rowInterest = (reader["intAmount"].ToString() != string.Empty) ? decimal.Parse(reader["intAmount"].ToString()) : 0;
 
                     // Zero or negative interest creates no entry and adds nothing to the total.
-                    if (tempAmount > 0)
+                    if (rowInterest > 0)
                     {
                         arInt = new ARInterest();
                         arInt.memberId = memberId;
@@ -1486,7 +1486,7 @@ namespace GARVEREL.Finance.Adapter
                         arInt.accountNoMember = accountNoMember;
                         arInt.amount = (reader["intAmount"].ToString() != string.Empty) ? decimal.Parse(reader["intAmount"].ToString()) : 0;
                         arInt.crossReference = reader["reference"].ToString();
-                        listInt.Add(arInt);
+                        interestList.Add(arInt);
                         intAmount = intAmount + ((reader["intAmount"].ToString() != string.Empty) ? decimal.Parse(reader["intAmount"].ToString()) : 0);
                     }
 
@@ -1500,7 +1500,7 @@ namespace GARVEREL.Finance.Adapter
 
             reader.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return listInt;
+            return interestList;
         }
         /// <summary>
         /// Outstanding interest: accrued interest (fint0) plus interest debits in JVs, less
