@@ -40,7 +40,7 @@ namespace GARVEREL.Finance.Forms
         ChartOfAccount coa;
         internal ARInterest interest;
         SmsAdapter sa; 
-        List<Sms> s;
+        List<Sms> smsSettings;
 
         private delegate void SetLabelState(Form f, Control c, string txt, int colorCode = 0);
 
@@ -415,14 +415,14 @@ namespace GARVEREL.Finance.Forms
                     }
 
                     sa = new SmsAdapter();
-                    s = new List<Sms>();
-                    s = sa.search("ssms0", "s0");
+                    smsSettings = new List<Sms>();
+                    smsSettings = sa.search("ssms0", "s0");
 
                     // Any active record turns the label to ONLINE in green. Otherwise it keeps the
                     // designer's OFFLINE in red.
-                    foreach (Sms ss in s)
+                    foreach (Sms setting in smsSettings)
                     {
-                        if (ss.active == true)
+                        if (setting.active == true)
                         {
                             SetLabelStateValue(this, lblSmsStat, "ONLINE", 1);
                         }
