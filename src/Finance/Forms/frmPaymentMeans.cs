@@ -385,9 +385,9 @@ namespace GARVEREL.Finance.Forms
                 sb.Append(message);
                 sms.sendSMSSingle(sb.ToString(), contact);
             }
-            catch (Exception h)
+            catch (Exception ex)
             {
-                MetroMessageBox.Show(this, h.Message, "System Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MetroMessageBox.Show(this, ex.Message, "System Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
