@@ -154,9 +154,9 @@ namespace GARVEREL.Finance.Adapter
             MySqlDataReader dr = dbConfig.cmd.ExecuteReader();
             DataTable dt = new DataTable();
             dt.Load(dr);
-            foreach (DataRow dr1 in dt.Rows)
+            foreach (DataRow row in dt.Rows)
             {
-                if (int.Parse(dr1["num"].ToString()) == 1)
+                if (int.Parse(row["num"].ToString()) == 1)
                 {
                     isequal = true;
                 }
@@ -346,7 +346,7 @@ namespace GARVEREL.Finance.Adapter
         /// </summary>
         private int getLastMemberNum()
         {
-            int id = 0;
+            int lastMemberNum = 0;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
@@ -356,13 +356,13 @@ namespace GARVEREL.Finance.Adapter
             {
                 while (dr.Read())
                 {
-                    id = int.Parse(dr["memberNum"].ToString());
+                    lastMemberNum = int.Parse(dr["memberNum"].ToString());
                 }
             }
             dr.Close();
             dbConfig.trans.Commit();
             dbConfig.Close_Connection(dbConfig.conn);
-            return id;
+            return lastMemberNum;
         }
     }
 }
