@@ -246,23 +246,23 @@ namespace GARVEREL.Finance.Adapter
                 // of them.
                 dbConfig.Begin_transaction(dbConfig.conn);
 
-                foreach (InterestMember ix in interestmember)
+                foreach (InterestMember member in interestmember)
                 {
                     dbConfig.Execute_Tsql(@"insert into fsg00 (memberId, memberName, principalBalance, interestBalance, dateasof, status, remarks, mobileNum,interest,interestPayment,accountNo)
                     VALUES (@1,@2,@3,@4,@5,@6,@7,@8,@9,@10,@11)", dbConfig.conn);
-                    dbConfig.cmd.Parameters.AddWithValue("@1", ix.CodeNo);
-                    dbConfig.cmd.Parameters.AddWithValue("@2", ix.MemberName);
-                    dbConfig.cmd.Parameters.AddWithValue("@3", ix.PrincipalBalance);
-                    dbConfig.cmd.Parameters.AddWithValue("@4", ix.InterestBalance);
+                    dbConfig.cmd.Parameters.AddWithValue("@1", member.CodeNo);
+                    dbConfig.cmd.Parameters.AddWithValue("@2", member.MemberName);
+                    dbConfig.cmd.Parameters.AddWithValue("@3", member.PrincipalBalance);
+                    dbConfig.cmd.Parameters.AddWithValue("@4", member.InterestBalance);
                     // dateasof is stored as a string on InterestMember and converted here. A value
                     // that does not parse throws, and no row of the batch is committed.
-                    dbConfig.cmd.Parameters.AddWithValue("@5", Convert.ToDateTime(ix.dateasof));
-                    dbConfig.cmd.Parameters.AddWithValue("@6", ix.status);
-                    dbConfig.cmd.Parameters.AddWithValue("@7", ix.remarks);
-                    dbConfig.cmd.Parameters.AddWithValue("@8", ix.ContactNumber);
-                    dbConfig.cmd.Parameters.AddWithValue("@9", ix.Interest);
-                    dbConfig.cmd.Parameters.AddWithValue("@10", ix.InterestPayment);
-                    dbConfig.cmd.Parameters.AddWithValue("@11", ix.AccountNo);
+                    dbConfig.cmd.Parameters.AddWithValue("@5", Convert.ToDateTime(member.dateasof));
+                    dbConfig.cmd.Parameters.AddWithValue("@6", member.status);
+                    dbConfig.cmd.Parameters.AddWithValue("@7", member.remarks);
+                    dbConfig.cmd.Parameters.AddWithValue("@8", member.ContactNumber);
+                    dbConfig.cmd.Parameters.AddWithValue("@9", member.Interest);
+                    dbConfig.cmd.Parameters.AddWithValue("@10", member.InterestPayment);
+                    dbConfig.cmd.Parameters.AddWithValue("@11", member.AccountNo);
                     dbConfig.cmd.ExecuteNonQuery();
                 }
                 dbConfig.trans.Commit();
@@ -285,13 +285,13 @@ namespace GARVEREL.Finance.Adapter
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Begin_transaction(dbConfig.conn);
 
-                foreach (InterestMember ix in interestmember)
+                foreach (InterestMember member in interestmember)
                 {
                     // This matches on memberId only, so it changes the mobile number on every
                     // fsg00 row for that member, across all snapshot dates.
                     dbConfig.Execute_Tsql(@"update fsg00 set mobileNum=@2 where memberId=@1", dbConfig.conn);
-                    dbConfig.cmd.Parameters.AddWithValue("@1", ix.CodeNo);
-                    dbConfig.cmd.Parameters.AddWithValue("@2", ix.ContactNumber);
+                    dbConfig.cmd.Parameters.AddWithValue("@1", member.CodeNo);
+                    dbConfig.cmd.Parameters.AddWithValue("@2", member.ContactNumber);
                     dbConfig.cmd.ExecuteNonQuery();
                 }
                 dbConfig.trans.Commit();
