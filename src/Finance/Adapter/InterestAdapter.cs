@@ -25,13 +25,13 @@ namespace GARVEREL.Finance.Adapter
             r = new Reference();
             string seriestype = string.Empty;
             int seriesnum;
-            string dateseries = string.Empty;
+            string quantityOperator = string.Empty;
             dbConfig = new DatabaseConfiguration();
             // Transaction number and reference are both read before the insert, and the series is
             // advanced only after the insert succeeds. Any exception in between leaves the series
             // unchanged.
             int transacNum = tn.selectTransNum(conn, "fint0", "transNum");
-            string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out dateseries, 10);
+            string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out quantityOperator, 10);
             dbConfig.Execute_Tsql(string.Format(@"insert into fint0 (transNum, transDate, transType, reftransType, reference, 
                     amount, memberId, memberName, accountCode, accountName, segmentCode, businessSegment, branchCode, idUser) 
                  values (@transNum, @transDate, @transType, @reftransType, @reference, 
@@ -63,10 +63,10 @@ namespace GARVEREL.Finance.Adapter
             r = new Reference();
             string seriestype = string.Empty;
             int seriesnum;
-            string dateseries = string.Empty;
+            string quantityOperator = string.Empty;
             dbConfig = new DatabaseConfiguration();
             int transacNum = tn.selectTransNum(conn, "fint0", "transNum");
-            string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out dateseries, 10);
+            string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out quantityOperator, 10);
             foreach (ARInterest d in interest)
             {
                 if (d.isCheck)
@@ -109,13 +109,13 @@ namespace GARVEREL.Finance.Adapter
             r = new Reference();
             string seriestype = string.Empty;
             int seriesnum;
-            string dateseries = string.Empty;
+            string quantityOperator = string.Empty;
             hc = new HamachiConfiguration();
             // This is the same flow as SaveInterest, but the number, reference and series all come
             // from the inter-branch counterparts and run through HamachiConfiguration. The local
             // and inter-branch series are therefore kept separate.
             int transacNum = tn.selectInterBranchTransNum(conn, "fint0", "transNum");
-            string reference = r.getInterBranchLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out dateseries, 10);
+            string reference = r.getInterBranchLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out quantityOperator, 10);
             hc.Execute_Tsql(string.Format(@"insert into fint0 (transNum, transDate, transType, reftransType, reference, 
                     amount, memberId, memberName, accountCode, accountName, segmentCode, businessSegment, branchCode, idUser) 
                  values (@transNum, @transDate, @transType, @reftransType, @reference, 
@@ -153,9 +153,9 @@ namespace GARVEREL.Finance.Adapter
                 GlobalFunctions gf = new GlobalFunctions();
                 int transacNum = 0, seriesnum;
                 string seriestype = string.Empty;
-                string dateseries = string.Empty;
+                string quantityOperator = string.Empty;
                 transacNum = tn.selectTransNum(conn, "fint0", "transNum");
-                string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out dateseries, 10);
+                string reference = r.getLastSeries("Interest"/*transactiontype*/, out seriestype, out seriesnum, conn, "Treasury" /*tablename*/, out quantityOperator, 10);
                 string str = string.Empty;
 
                 foreach (ARInterest d in interest)
