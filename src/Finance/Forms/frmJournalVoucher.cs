@@ -1075,9 +1075,9 @@ namespace GARVEREL.Finance.Forms
                 // Binding the list replaces any lines already in the grid.
                 dgvJV.DataSource = jvList;
 
-                // Every pass works on the current row, not on article. The totals end up covering
+                // Every pass works on the current row, not on gridRow. The totals end up covering
                 // all rows, but only the current row's read-only state is updated.
-                foreach (DataGridViewRow article in dgvJV.Rows)
+                foreach (DataGridViewRow gridRow in dgvJV.Rows)
                 {
                     dgvJV.EndEdit();
 
