@@ -246,7 +246,7 @@ namespace GARVEREL.Finance.Adapter
                             if (at.DepositorType == "REGULAR SAVINGS")
                             {
                                 //INTEREST
-                                AInterest interest2 = new AInterest();
+                                AInterest aInterest = new AInterest();
                                 BELNEZO.Savings.Model.Transaction.Interest sldinterest = new BELNEZO.Savings.Model.Transaction.Interest();
                                 sldinterest.Account = new Depositor();
                                 sldinterest.CrossReference = reference;
@@ -259,7 +259,7 @@ namespace GARVEREL.Finance.Adapter
                                 sldinterest.Account.FirstName = jvnew.MemberName;
                                 sldinterest.Account.MemberId = jvnew.MemberId;
                                 int interestno, timei;
-                                interest2.saveInterest(sldinterest, out interestno, out timei, dbConfig.conn);
+                                aInterest.saveInterest(sldinterest, out interestno, out timei, dbConfig.conn);
                             }
 
 
