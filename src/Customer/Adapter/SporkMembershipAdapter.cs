@@ -36,7 +36,7 @@ namespace GARVEREL.Customer.Adapter
             try
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format("{0}?search={1}&page={2}", SporkMembershipUrl, Uri.EscapeDataString(searchKey ?? string.Empty), page));
-                string sctatus = string.Empty;
+                string statusCode = string.Empty;
                 request.Method = "GET";
 
                 using (System.IO.Stream s = request.GetResponse().GetResponseStream())
@@ -52,14 +52,14 @@ namespace GARVEREL.Customer.Adapter
                 // "response".
                 if (jObject.ContainsKey("error"))
                 {
-                    sctatus = jObject["error"]["status_code"].ToString();
+                    statusCode = jObject["error"]["status_code"].ToString();
                 }
                 else
                 {
-                    sctatus = jObject["response"]["status_code"].ToString();
+                    statusCode = jObject["response"]["status_code"].ToString();
                 }
 
-                if (sctatus == "200")
+                if (statusCode == "200")
                 {
                     // Each result must have every key read below. If a key is missing, ToString is
                     // called on null and throws.
