@@ -28,14 +28,14 @@ namespace GARVEREL.Customer.Adapter
             // The highest mNum sets the wrap bounds. With an empty table ExecuteScalar yields
             // null, Convert.ToInt32 turns it into 0, and the query below then finds nothing.
             dbConfig.Execute_Tsql("SELECT mNum FROM cli00 ORDER BY mNum DESC LIMIT 1", dbConfig.conn);
-            int mNum = Convert.ToInt32(dbConfig.cmd.ExecuteScalar());
+            int maxMNum = Convert.ToInt32(dbConfig.cmd.ExecuteScalar());
             // Wraps both ways: going below 1 jumps to the last member, and going past the highest
             // (for example 51 when the maximum is 50) jumps back to 1.
             if (memberNum < 1)
             {
-                memberNum = mNum;
+                memberNum = maxMNum;
             }
-            else if (memberNum > mNum)
+            else if (memberNum > maxMNum)
             {
                 memberNum = 1;
             }
@@ -296,9 +296,9 @@ namespace GARVEREL.Customer.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@others", yc.Others);
                 dbConfig.cmd.Parameters.AddWithValue("@specify", yc.Specify);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", yc.IdUser);
-                int i = dbConfig.cmd.ExecuteNonQuery();
+                int rowsAffected = dbConfig.cmd.ExecuteNonQuery();
                 dbConfig.trans.Commit();
-                return i > 0 ? true : false;
+                return rowsAffected > 0 ? true : false;
             }
             catch
             {
