@@ -1369,7 +1369,7 @@ inner join ccs00 on x.status=statusNum;");
                 {
                     dbConfig.cmd.Parameters.AddWithValue("@IsKanegoSosyo", 0);
                 }
-                int n = dbConfig.cmd.ExecuteNonQuery();
+                int rowsAffected = dbConfig.cmd.ExecuteNonQuery();
 
                 // The acl00 hauling dates are written before the commit. A failure there rolls
                 // back the member insert as well, so the member row and its account rows are saved
@@ -1391,7 +1391,7 @@ inner join ccs00 on x.status=statusNum;");
 
                 // True only when the insert reported at least one affected row. The out value is
                 // set on every path, and is 0 on failure.
-                if (n > 0)
+                if (rowsAffected > 0)
                     return true;
                 return false;
             }
@@ -1564,7 +1564,7 @@ inner join ccs00 on x.status=statusNum;");
                 // The WHERE clause matches on memberId, so an edit cannot change a member's id.
                 dbConfig.cmd.Parameters.AddWithValue("@MemberId", ci.MemberId);
 
-                int n = dbConfig.cmd.ExecuteNonQuery();
+                int rowsAffected = dbConfig.cmd.ExecuteNonQuery();
 
                 // The account hauling dates are written before the commit, so a failure in either
                 // step leaves both the member row and the accounts as they were.
@@ -1573,7 +1573,7 @@ inner join ccs00 on x.status=statusNum;");
                 dbConfig.trans.Commit();
                 // Zero affected rows, for example an unknown memberId, still commits but returns
                 // false.
-                if (n > 0)
+                if (rowsAffected > 0)
                     return true;
                 return false;
             }
@@ -1605,9 +1605,9 @@ inner join ccs00 on x.status=statusNum;");
             dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql("SELECT isYoungCoopRepresentative, memberId FROM cci00 WHERE memberid=@MemberID and isYoungCoopRepresentative =1", dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@MemberID", ci.MemberId);
-            MySqlDataReader rdd = dbConfig.cmd.ExecuteReader();
+            MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             DataTable src = new DataTable();
-            src.Load(rdd);
+            src.Load(reader);
             foreach (DataRow row in src.Rows)
             {
                 using (Form2 frm = new Form2())
