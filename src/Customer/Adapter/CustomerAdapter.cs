@@ -1694,7 +1694,7 @@ inner join ccs00 on x.status=statusNum;");
                 // The spouse birthdate is stored only when a spouse name is present; otherwise it
                 // is NULL. This differs from registerNewMember, which keys off marital status
                 // instead.
-                if (ci.SpouseName != null && ci.SpouseName.ToString() != "")
+                if (ci.SpouseName != null && ci.SpouseName != "")
                 {
                     dbConfig.cmd.Parameters.AddWithValue("@SpouseBirthdate", ci.SpouseBirthDate);
                 }
@@ -1884,7 +1884,7 @@ inner join ccs00 on x.status=statusNum;");
             dbConfig.Begin_transaction(dbConfig.conn);
             
             dbConfig.Execute_Tsql(string.Format(@"SELECT chargeLimit, shareCapital FROM cci00 where memberId=@memberId"), dbConfig.conn);
-            dbConfig.cmd.Parameters.AddWithValue("@memberId", (object)memberId);
+            dbConfig.cmd.Parameters.AddWithValue("@memberId", memberId);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
 
             DataTable src = new DataTable();
