@@ -114,14 +114,14 @@ namespace GARVEREL.HumanResource.Adapter
         string bsegmentCode = frmLogin.company.segment.bsegment.bussinessSegmentCode;
         string branchCode = frmLogin.company.segment.bsegment.branch.branchCode;
 
-        public string Update(Employees accountType)
+        public string Update(Employees employee)
         {
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
             try
             {
-                UpdateEmployee(accountType, dbconfig.conn);
+                UpdateEmployee(employee, dbconfig.conn);
                 dbconfig.trans.Commit();
                 return null;
             }
