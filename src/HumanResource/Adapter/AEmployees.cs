@@ -309,9 +309,8 @@ namespace GARVEREL.HumanResource.Adapter
                 data.Dispose();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exception = ex.Message;
                 throw;
             }
             finally
