@@ -28,12 +28,12 @@ namespace GARVEREL.HumanResource.Controller
         /// </summary>
         public string Save()
         {
-            string Mess = ValidateInputs();
+            string validationMessage = ValidateInputs();
 
-            if (string.IsNullOrWhiteSpace(Mess))
+            if (string.IsNullOrWhiteSpace(validationMessage))
                 return updateUserWithViewValues(_view.Employee);
             else
-                return Mess;
+                return validationMessage;
         }
         /// <summary>
         /// Checks first name before last name, so only the first missing field is reported; null
@@ -62,15 +62,15 @@ namespace GARVEREL.HumanResource.Controller
 
         public string Update()
         {
-            string Mess = ValidateInputs();
+            string validationMessage = ValidateInputs();
 
-            if (string.IsNullOrWhiteSpace(Mess))
+            if (string.IsNullOrWhiteSpace(validationMessage))
             {
                 aEmployee = new AEmployees();
                 return aEmployee.Update(_view.Employee);
             }
             else
-                return Mess;
+                return validationMessage;
            
         }
 
