@@ -29,7 +29,7 @@ namespace GARVEREL.HumanResource.Adapter
         /// Header and lines are written in one transaction: any failure rolls back all of them,
         /// returns false with the exception message and sets transNum to 0.
         /// </summary>
-        public bool registerCola(Cola trans, List<Cola> iCola, out string errorMessage, out int transNum)
+        public bool registerCola(Cola trans, List<Cola> lines, out string errorMessage, out int transNum)
         {
             string mess = string.Empty;
             reference= new Reference();
@@ -48,7 +48,7 @@ namespace GARVEREL.HumanResource.Adapter
                 trans.reference = reference.setReferences(trans.transNum, "COLA", 6);
                 insertHeader(trans, dbconfig.conn);
                 // Lines are inserted after the header because they carry the header's transNum.
-                insertDetail(trans, dbconfig.conn, iCola);
+                insertDetail(trans, dbconfig.conn, lines);
                 dbconfig.trans.Commit();
                 transNum = trans.transNum;
                 errorMessage = mess;
@@ -95,9 +95,9 @@ namespace GARVEREL.HumanResource.Adapter
         /// Each line is written with the header's transNum, not the row's own; an empty list
         /// commits a header with no lines.
         /// </summary>
-        private void insertDetail(Cola trans, MySqlConnection conn, List<Cola> iIssuance)
+        private void insertDetail(Cola trans, MySqlConnection conn, List<Cola> lines)
         {
-            foreach (Cola row in iIssuance)
+            foreach (Cola row in lines)
             {
 
                 // The command is rebuilt for each row so parameters do not pile up across
