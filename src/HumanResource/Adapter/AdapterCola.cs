@@ -31,7 +31,6 @@ namespace GARVEREL.HumanResource.Adapter
         /// </summary>
         public bool registerCola(Cola trans, List<Cola> lines, out string errorMessage, out int transNum)
         {
-            string mess = string.Empty;
             reference= new Reference();
             tnum = new TransactionNumber();
             dbconfig = new DatabaseConfiguration();
@@ -51,14 +50,13 @@ namespace GARVEREL.HumanResource.Adapter
                 insertDetail(trans, dbconfig.conn, lines);
                 dbconfig.trans.Commit();
                 transNum = trans.transNum;
-                errorMessage = mess;
+                errorMessage = string.Empty;
                 return true;
             }
             catch (Exception error)
             {
-                mess = error.Message;
                 dbconfig.Rollback_transaction(dbconfig.conn);
-                errorMessage = mess;
+                errorMessage = error.Message;
                 transNum = 0;
                 return false;
             }
