@@ -319,7 +319,7 @@ namespace GARVEREL.Customer.Forms
         void navigate(string operand)
         {
             YoungCooperative yc = new YoungCooperative();
-            YoungCoopAdapter YCA = new YoungCoopAdapter();
+            YoungCoopAdapter adapter = new YoungCoopAdapter();
 
             if (operand == "-")
             {
@@ -335,7 +335,7 @@ namespace GARVEREL.Customer.Forms
             memberNum = Convert.ToInt32(dispMemberNum.Text);
             // The adapter may change memberNum through the ref parameter, and the shown number is
             // then overwritten with whatever it returns.
-            yc = YCA.getAllInfo(ref memberNum);
+            yc = adapter.getAllInfo(ref memberNum);
 
             dispMemberNum.Text = memberNum.ToString();
 
@@ -678,7 +678,7 @@ namespace GARVEREL.Customer.Forms
                 yc.Specify = txtSpecify.Text;
 
                 bool success = false;
-                YoungCoopAdapter YCA = new YoungCoopAdapter();
+                YoungCoopAdapter adapter = new YoungCoopAdapter();
                 int membershipId = 0;
 
                 if (Tag.ToString() == "Add")
@@ -686,12 +686,12 @@ namespace GARVEREL.Customer.Forms
                     
                     // An existing member ID makes success false, and registerNewMember then does
                     // not run because && short-circuits.
-                    success = !YCA.IsMemberExisting(txtMemberID.Text);
-                    success = success && YCA.registerNewMember(yc, out membershipId);
+                    success = !adapter.IsMemberExisting(txtMemberID.Text);
+                    success = success && adapter.registerNewMember(yc, out membershipId);
                 }
                 else if (Tag.ToString() == "Edit")
                 {
-                    success = YCA.updateMemberInfo(yc);
+                    success = adapter.updateMemberInfo(yc);
                 }
 
                 if (success)
@@ -721,9 +721,9 @@ namespace GARVEREL.Customer.Forms
         {
             // The replacement goes into the same MDI parent. If this form has no parent, the new
             // one opens as a top-level window.
-            Form2 MyMaindiForm = (Form2)(this.MdiParent);
+            Form2 mdiParent = (Form2)(this.MdiParent);
             frmYoungCoop f = new frmYoungCoop();
-            f.MdiParent = MyMaindiForm;
+            f.MdiParent = mdiParent;
             f.Show();
 
             this.Dispose();
@@ -732,7 +732,7 @@ namespace GARVEREL.Customer.Forms
         void copyAndSavePicture()
         {
 
-           var s = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath); 
+           var appFolder = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath); 
             // Update picture name if picture is changed
             if (fileName != null)
             {
@@ -747,7 +747,7 @@ namespace GARVEREL.Customer.Forms
                 newFileName = txtPictureName.Text;
             }
 
-            var path = Path.Combine(s, "Member's Picture", 
+            var path = Path.Combine(appFolder, "Member's Picture", 
                 newFileName); 
 
             try
