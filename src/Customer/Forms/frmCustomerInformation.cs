@@ -410,8 +410,8 @@ namespace GARVEREL.Customer.Forms
             // The hard cast throws if this form's MDI parent is not a Form2. A form with no parent
             // gives null, so the report form then opens without an MDI parent.
             Form2 mdiParent = (Form2)this.MdiParent;
-            Form frmCP = new Reports.frmCustomerProfile();
-            ((Reports.frmCustomerProfile)(frmCP)).callReport(txtMemberID.Text);
+            Reports.frmCustomerProfile frmCP = new Reports.frmCustomerProfile();
+            frmCP.callReport(txtMemberID.Text);
             frmCP.MdiParent = mdiParent;
             frmCP.Show();
         }
