@@ -501,17 +501,17 @@ namespace GARVEREL.Customer.Forms
         }
         bool checkAgeIfValid(ref Tuple<string, int, int> _ageRestriction)
         {
-            List<Tuple<string, int, int>> ageRestriction = new List<Tuple<string, int, int>>();
-            ageRestriction.Add(new Tuple<string, int, int>("Regular", 10, 17));
-            ageRestriction.Add(new Tuple<string, int, int>("Associate", 0 , 9));
+            List<Tuple<string, int, int>> ageRestrictions = new List<Tuple<string, int, int>>();
+            ageRestrictions.Add(new Tuple<string, int, int>("Regular", 10, 17));
+            ageRestrictions.Add(new Tuple<string, int, int>("Associate", 0 , 9));
 
             bool isAgeValid = false;
             int age = 0;
-            var select =  ageRestriction.Find(n =>  n.Item1 == cmbMemberType.Text);
+            var matchedRestriction =  ageRestrictions.Find(n =>  n.Item1 == cmbMemberType.Text);
           
             // If the combo text matches no entry, the check fails without colouring the birth date
             // label, and the ref argument is left unset.
-            if (select == null)
+            if (matchedRestriction == null)
                 isAgeValid = false;
             else
             {
@@ -522,7 +522,7 @@ namespace GARVEREL.Customer.Forms
 
                 // The range is inclusive at both ends. With a birth year 17 years back, age is 17
                 // and a Regular member passes, while 18 fails.
-                if (select.Item2 <= age && select.Item3 >= age)
+                if (matchedRestriction.Item2 <= age && matchedRestriction.Item3 >= age)
                 {
                     lblBirthDate.ForeColor = Color.Black;
                     isAgeValid = true;
@@ -532,7 +532,7 @@ namespace GARVEREL.Customer.Forms
                     // The matching restriction goes back to the caller only when the age falls
                     // outside it. On success, or when no member type matches, the ref argument
                     // keeps whatever value it came in with.
-                    _ageRestriction = select;
+                    _ageRestriction = matchedRestriction;
                     lblBirthDate.ForeColor = Color.Red;
                     isAgeValid = false;
                 }
