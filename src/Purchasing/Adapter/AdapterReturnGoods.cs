@@ -56,16 +56,13 @@ namespace GARVEREL.Purchasing.Adapter
                 // The number is taken inside the open transaction, so a rollback leaves nothing
                 // saved under it.
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "PRG00", "transNum");
-                string refer;
+                string transCode;
                 int refSeries;
                 string quatityOperator;
 
                 // Gives back the transaction code, the next series value and the quantity operator
                 // that the detail step uses for stock movement.
-                trans.reference = reference.getLastSeries(trans.transType, out refer, out refSeries, dbconfig.conn, "Purchasing(RG)", out quatityOperator, 10);
-                string transCode = Convert.ToString(refer);
-                refSeries = int.Parse(Convert.ToString(refSeries));
-                quatityOperator = Convert.ToString(quatityOperator);
+                trans.reference = reference.getLastSeries(trans.transType, out transCode, out refSeries, dbconfig.conn, "Purchasing(RG)", out quatityOperator, 10);
 
                 insertHeaderIssuance(trans, dbconfig.conn, transCode);
                 // With the code "CD" the document is cancelled right after its header is written,
