@@ -58,11 +58,11 @@ namespace GARVEREL.Purchasing.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "PRG00", "transNum");
                 string transCode;
                 int refSeries;
-                string quatityOperator;
+                string quantityOperator;
 
                 // Gives back the transaction code, the next series value and the quantity operator
                 // that the detail step uses for stock movement.
-                trans.reference = reference.getLastSeries(trans.transType, out transCode, out refSeries, dbconfig.conn, "Purchasing(RG)", out quatityOperator, 10);
+                trans.reference = reference.getLastSeries(trans.transType, out transCode, out refSeries, dbconfig.conn, "Purchasing(RG)", out quantityOperator, 10);
 
                 insertHeaderIssuance(trans, dbconfig.conn, transCode);
                 // With the code "CD" the document is cancelled right after its header is written,
@@ -74,7 +74,7 @@ namespace GARVEREL.Purchasing.Adapter
                
                 // A non-empty result names the item whose stock was too low, and it makes the
                 // whole save roll back.
-                warehouse = insertDetailIssuance(trans, dbconfig.conn,iIssuance, quatityOperator);
+                warehouse = insertDetailIssuance(trans, dbconfig.conn,iIssuance, quantityOperator);
 
                 if (string.IsNullOrEmpty(warehouse))
                 {
@@ -170,7 +170,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// Writes one PRG10 row per line and moves stock by each line's total conversion. Returns
         /// null when every line went through, or the text from the first line that failed.
         /// </summary>
-        private string insertDetailIssuance(ReturnGoods trans, MySqlConnection conn, List<ReturnGoods> iIssuance, string quatityOperator)
+        private string insertDetailIssuance(ReturnGoods trans, MySqlConnection conn, List<ReturnGoods> iIssuance, string quantityOperator)
         {
 
             // Stays null when the list is empty, and an empty list counts as a successful save.
@@ -203,13 +203,13 @@ namespace GARVEREL.Purchasing.Adapter
                 this.dbconfig.cmd.ExecuteNonQuery();
 
                 // An operator of "0" means this transaction type does not touch running quantity.
-                if (quatityOperator != "0")
+                if (quantityOperator != "0")
                 {
                     // After one line fails, later lines are still inserted but their stock is left
                     // alone, because the whole transaction rolls back anyway.
                     if (string.IsNullOrEmpty(warehouse))
                     {
-                        warehouse = transAdapter.updateRunningQuantity(dbconfig.conn, i.item.description, i.item.itemCode, quatityOperator, i.iuom.totalConversion,i.item.runningValue);
+                        warehouse = transAdapter.updateRunningQuantity(dbconfig.conn, i.item.description, i.item.itemCode, quantityOperator, i.iuom.totalConversion,i.item.runningValue);
                     }
                    
                 }
