@@ -96,7 +96,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// Writes one PPR10 row per entry; remaining starts equal to quantity, and an empty list
         /// saves a header with no lines.
         /// </summary>
-        private void insertDetailInventoryRequest(PurchaseRequest trans, MySqlConnection conn, List<PurchaseRequest> receiving,string quatityOperator)
+        private void insertDetailInventoryRequest(PurchaseRequest trans, MySqlConnection conn, List<PurchaseRequest> receiving,string quantityOperator)
         {
             foreach (PurchaseRequest ls in receiving)
             {

@@ -70,12 +70,12 @@ namespace GARVEREL.Purchasing.Adapter
         }//update status of inventory request
 
         /// <summary>
-        /// Applies each received line to the matching request's PPR10 lines. quatityOperator is "-"
+        /// Applies each received line to the matching request's PPR10 lines. quantityOperator is "-"
         /// when receiving and "+" when cancelling, and it is placed straight into the SQL text. It
         /// returns the item code of the first line that found no open request balance to draw from,
         /// and null when every line was applied.
         /// </summary>
-        private string updateInventoryDetails(ReceiptFromVendor trans, MySqlConnection conn,List<ReceiptFromVendor> receiving,string quatityOperator)
+        private string updateInventoryDetails(ReceiptFromVendor trans, MySqlConnection conn,List<ReceiptFromVendor> receiving,string quantityOperator)
         {
             string errorMessage = null;
           
@@ -90,7 +90,7 @@ namespace GARVEREL.Purchasing.Adapter
                 //check if barcode may exist in pr//
                 if (checkIfBarcodeExistInPR(transNumInvRequest, re.iuom.barcode, re.quantity, dbconfig.conn) == true)
                 {
-                    dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = remaining " + quatityOperator + " @quantity where barcode = @barcode and itemCode=@itemCode and transNum=@transNum", dbconfig.conn);
+                    dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = remaining " + quantityOperator + " @quantity where barcode = @barcode and itemCode=@itemCode and transNum=@transNum", dbconfig.conn);
                     dbconfig.cmd.Parameters.AddWithValue("@barcode", re.iuom.barcode);
                     dbconfig.cmd.Parameters.AddWithValue("@transNum", transNumInvRequest);
                     dbconfig.cmd.Parameters.AddWithValue("@itemCode", re.item.itemCode);
@@ -101,8 +101,8 @@ namespace GARVEREL.Purchasing.Adapter
                 {
                     // Second choice: the barcode is on the request even though its balance is used
                     // up. This is also the path a cancellation takes to add quantity back.
-                    if(checkIfBarcodeExistInPR(quatityOperator, transNumInvRequest, re.iuom.barcode, re.quantity, dbconfig.conn) == true){
-                        dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = remaining " + quatityOperator + " @quantity where barcode = @barcode and itemCode=@itemCode and transNum=@transNum", dbconfig.conn);
+                    if(checkIfBarcodeExistInPR(quantityOperator, transNumInvRequest, re.iuom.barcode, re.quantity, dbconfig.conn) == true){
+                        dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = remaining " + quantityOperator + " @quantity where barcode = @barcode and itemCode=@itemCode and transNum=@transNum", dbconfig.conn);
                         dbconfig.cmd.Parameters.AddWithValue("@barcode", re.iuom.barcode);
                         dbconfig.cmd.Parameters.AddWithValue("@transNum", transNumInvRequest);
                         dbconfig.cmd.Parameters.AddWithValue("@itemCode", re.item.itemCode);
@@ -150,7 +150,7 @@ namespace GARVEREL.Purchasing.Adapter
                                         }
                                         else if (conversion < remainingInPR)
                                         {
-                                            dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = (remaining  " + quatityOperator + "  @remaining) where  detailNum=@detailNum", dbconfig.conn);
+                                            dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = (remaining  " + quantityOperator + "  @remaining) where  detailNum=@detailNum", dbconfig.conn);
                                             dbconfig.cmd.Parameters.AddWithValue("@detailNum", detailNum);
                                             dbconfig.cmd.Parameters.AddWithValue("@remaining", conversion);
                                             dbconfig.cmd.ExecuteNonQuery();
@@ -418,7 +418,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// inserted but skip the running-quantity update. The caller rolls back when an error is
         /// returned.
         /// </summary>
-        private string insertDetail(ReceiptFromVendor trans, MySqlConnection conn, List<ReceiptFromVendor> receiving, string quatityOperator)
+        private string insertDetail(ReceiptFromVendor trans, MySqlConnection conn, List<ReceiptFromVendor> receiving, string quantityOperator)
         {
             string errorMessage = null;
             foreach (ReceiptFromVendor re in receiving)
@@ -445,8 +445,8 @@ namespace GARVEREL.Purchasing.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@idUser", this.idUser);
                 dbconfig.cmd.ExecuteNonQuery();
 
-                if (quatityOperator != "0" && string.IsNullOrEmpty(errorMessage))
-                    errorMessage = transAdapter.updateRunningQuantity(dbconfig.conn, re.item.description, re.item.itemCode, quatityOperator, re.iuom.totalConversion, re.item.runningValue);
+                if (quantityOperator != "0" && string.IsNullOrEmpty(errorMessage))
+                    errorMessage = transAdapter.updateRunningQuantity(dbconfig.conn, re.item.description, re.item.itemCode, quantityOperator, re.iuom.totalConversion, re.item.runningValue);
 
                 
                 // The minimum stock is reset to 20% of the running quantity, rounded down for
