@@ -48,9 +48,6 @@ namespace GARVEREL.Purchasing.Adapter
                 // value and the quantity operator for the "Purchasing(PR)" module; the code passed
                 // out here is the one stored as transType on the header.
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out series, dbconfig.conn,"Purchasing(PR)",out quantityOperator,10);
-                transCode = transCode.ToString();
-                series = int.Parse(series.ToString());
-                quantityOperator = quantityOperator.ToString();
             
                 insertHeaderInventoryRequest(trans, dbconfig.conn, transCode);
                 // A "CD" code marks every PPR00 row whose reference equals this request's

@@ -314,9 +314,6 @@ namespace GARVEREL.Purchasing.Adapter
                 Int32 refNumber;
                 string sysdoc;
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out refNumber, dbconfig.conn, "Purchasing(RV)", out sysdoc, 10);
-                transCode = transCode.ToString();
-                refNumber = Int32.Parse(refNumber.ToString());
-                sysdoc = sysdoc.ToString();
 
                 #region PrUpdate Status
                 // The request is marked CLOSED first, and closeInventoryDetails later reopens it
