@@ -312,8 +312,8 @@ namespace GARVEREL.Purchasing.Adapter
                 trans.transNum = tnum.selectTransNum(dbconfig.conn, "prv00", "transNum");
                 string transCode;
                 Int32 refNumber;
-                string sysdoc;
-                trans.reference = reference.getLastSeries(trans.transType, out transCode, out refNumber, dbconfig.conn, "Purchasing(RV)", out sysdoc, 10);
+                string quantityOperator;
+                trans.reference = reference.getLastSeries(trans.transType, out transCode, out refNumber, dbconfig.conn, "Purchasing(RV)", out quantityOperator, 10);
 
                 #region PrUpdate Status
                 // The request is marked CLOSED first, and closeInventoryDetails later reopens it
@@ -337,7 +337,7 @@ namespace GARVEREL.Purchasing.Adapter
                     transAdapterPurchasing.cancelDocument(trans, dbconfig.conn, "prv00");
                 }
                 //end
-                string zeroQtyAvailable= insertDetail(trans, dbconfig.conn, receiving, sysdoc);
+                string zeroQtyAvailable= insertDetail(trans, dbconfig.conn, receiving, quantityOperator);
                 if (!string.IsNullOrWhiteSpace(zeroQtyAvailable))
                 {
                     dbconfig.Rollback_transaction(dbconfig.conn);
