@@ -221,19 +221,19 @@ namespace GARVEREL.Purchasing.Adapter
                     while (reader.Read())
                     {
                         vendor.vendorNum = Convert.ToInt32(reader["vendorNum"]);
-                        vendor.vendorCode = reader["vendorCode"] == DBNull.Value ? string.Empty : (string)reader["vendorCode"].ToString();
-                        vendor.name = reader["vendorName"] == DBNull.Value ? string.Empty : (string)reader["vendorName"].ToString();
+                        vendor.vendorCode = reader["vendorCode"] == DBNull.Value ? string.Empty : reader["vendorCode"].ToString();
+                        vendor.name = reader["vendorName"] == DBNull.Value ? string.Empty : reader["vendorName"].ToString();
 
-                        vendor.vendorAddress.Street = reader["street"] == DBNull.Value ? string.Empty : (string)reader["street"].ToString();
-                        vendor.vendorAddress.Barangay = reader["barangay"] == DBNull.Value ? string.Empty : (string)reader["barangay"].ToString();
-                        vendor.vendorAddress.City = reader["city"] == DBNull.Value ? string.Empty : (string)reader["city"].ToString();
-                        vendor.vendorAddress.Province = reader["province"] == DBNull.Value ? string.Empty : (string)reader["province"].ToString();
-                        vendor.vendorAddress.Country = reader["country"] == DBNull.Value ? string.Empty : (string)reader["country"].ToString();
-                        vendor.SAPAddress = reader["sapaddress"] == DBNull.Value ? string.Empty : (string)reader["sapaddress"].ToString();
+                        vendor.vendorAddress.Street = reader["street"] == DBNull.Value ? string.Empty : reader["street"].ToString();
+                        vendor.vendorAddress.Barangay = reader["barangay"] == DBNull.Value ? string.Empty : reader["barangay"].ToString();
+                        vendor.vendorAddress.City = reader["city"] == DBNull.Value ? string.Empty : reader["city"].ToString();
+                        vendor.vendorAddress.Province = reader["province"] == DBNull.Value ? string.Empty : reader["province"].ToString();
+                        vendor.vendorAddress.Country = reader["country"] == DBNull.Value ? string.Empty : reader["country"].ToString();
+                        vendor.SAPAddress = reader["sapaddress"] == DBNull.Value ? string.Empty : reader["sapaddress"].ToString();
 
-                        vendor.tinNo = reader["tinNo"] == DBNull.Value ? string.Empty : (string)reader["tinNo"].ToString();
+                        vendor.tinNo = reader["tinNo"] == DBNull.Value ? string.Empty : reader["tinNo"].ToString();
                         vendor.isMember = reader["isMember"] == DBNull.Value ? false : Convert.ToBoolean(reader["isMember"]);
-                        vendor.zipCode = reader["zipCode"] == DBNull.Value ? string.Empty : (string)reader["zipCode"].ToString();
+                        vendor.zipCode = reader["zipCode"] == DBNull.Value ? string.Empty : reader["zipCode"].ToString();
                         // A NULL column value comes back from the reader as DBNull, not null, so
                         // this test never catches it; a NULL active value makes Convert.ToBoolean
                         // throw.
@@ -286,19 +286,19 @@ namespace GARVEREL.Purchasing.Adapter
                     while (reader.Read())
                     {
                         vendor.vendorNum = Convert.ToInt32(reader["vendorNum"]);
-                        vendor.vendorCode = reader["vendorCode"] == DBNull.Value ? string.Empty : (string)reader["vendorCode"].ToString();
-                        vendor.name = reader["vendorName"] == DBNull.Value ? string.Empty : (string)reader["vendorName"].ToString();
+                        vendor.vendorCode = reader["vendorCode"] == DBNull.Value ? string.Empty : reader["vendorCode"].ToString();
+                        vendor.name = reader["vendorName"] == DBNull.Value ? string.Empty : reader["vendorName"].ToString();
 
-                        vendor.vendorAddress.Street = reader["street"] == DBNull.Value ? string.Empty : (string)reader["street"].ToString();
-                        vendor.vendorAddress.Barangay = reader["barangay"] == DBNull.Value ? string.Empty : (string)reader["barangay"].ToString();
-                        vendor.vendorAddress.City = reader["city"] == DBNull.Value ? string.Empty : (string)reader["city"].ToString();
-                        vendor.vendorAddress.Province = reader["province"] == DBNull.Value ? string.Empty : (string)reader["province"].ToString();
-                        vendor.vendorAddress.Country = reader["country"] == DBNull.Value ? string.Empty : (string)reader["country"].ToString();
-                        vendor.SAPAddress = reader["sapaddress"] == DBNull.Value ? string.Empty : (string)reader["sapaddress"].ToString();
+                        vendor.vendorAddress.Street = reader["street"] == DBNull.Value ? string.Empty : reader["street"].ToString();
+                        vendor.vendorAddress.Barangay = reader["barangay"] == DBNull.Value ? string.Empty : reader["barangay"].ToString();
+                        vendor.vendorAddress.City = reader["city"] == DBNull.Value ? string.Empty : reader["city"].ToString();
+                        vendor.vendorAddress.Province = reader["province"] == DBNull.Value ? string.Empty : reader["province"].ToString();
+                        vendor.vendorAddress.Country = reader["country"] == DBNull.Value ? string.Empty : reader["country"].ToString();
+                        vendor.SAPAddress = reader["sapaddress"] == DBNull.Value ? string.Empty : reader["sapaddress"].ToString();
 
-                        vendor.tinNo = reader["tinNo"] == DBNull.Value ? string.Empty : (string)reader["tinNo"].ToString();
+                        vendor.tinNo = reader["tinNo"] == DBNull.Value ? string.Empty : reader["tinNo"].ToString();
                         vendor.isMember = reader["isMember"] == DBNull.Value ? false : Convert.ToBoolean(reader["isMember"]);
-                        vendor.zipCode = reader["zipCode"] == DBNull.Value ? string.Empty : (string)reader["zipCode"].ToString();
+                        vendor.zipCode = reader["zipCode"] == DBNull.Value ? string.Empty : reader["zipCode"].ToString();
                     }
                     outmessage = "";
                 }
