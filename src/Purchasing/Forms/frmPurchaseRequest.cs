@@ -757,8 +757,7 @@ namespace GARVEREL.Purchasing.Forms
         {
             // This counts distinct first-cell values among rows whose total is set. Two rows with
             // the same barcode count once.
-            int result = (from DataGridViewRow row in dgvReceiving.Rows where (row.Cells["total"].Value != null) select row.Cells[0]).Distinct().Count();
-            return result;
+            return (from DataGridViewRow row in dgvReceiving.Rows where (row.Cells["total"].Value != null) select row.Cells[0]).Distinct().Count();
         }
 
         private void moveToColumnBarcodeBeforeSaving()
