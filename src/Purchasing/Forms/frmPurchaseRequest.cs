@@ -971,11 +971,11 @@ namespace GARVEREL.Purchasing.Forms
             {
                 transAdapterRequestStock = new AdapterPurchaseRequest();
                 List<PurchaseRequest> prList = new List<PurchaseRequest>();
-                string temp = null;
-                // temp comes back as "transfered" on success. Otherwise it holds the name of the
+                string transferResult = null;
+                // transferResult comes back as "transfered" on success. Otherwise it holds the name of the
                 // missing field, which the error message below reports.
-                prList = PurchaseRequest.transferItemsToList(dgvReceiving, out temp);
-                if (temp.ToString() == "transfered")
+                prList = PurchaseRequest.transferItemsToList(dgvReceiving, out transferResult);
+                if (transferResult.ToString() == "transfered")
                 {
                     PurchaseRequest pr = new PurchaseRequest();
                     pr.vendor = new Vendor();
@@ -1018,7 +1018,7 @@ namespace GARVEREL.Purchasing.Forms
                         }
                     }
                 }
-                else MetroMessageBox.Show(mainForm, "Transaction failed.\n " + temp.ToString() + " is required.", "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else MetroMessageBox.Show(mainForm, "Transaction failed.\n " + transferResult.ToString() + " is required.", "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         //checks desired rows if not blank
