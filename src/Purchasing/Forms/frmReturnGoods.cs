@@ -364,8 +364,8 @@ namespace GARVEREL.Purchasing.Forms
                 // ToString("N", InvariantCulture) gives two decimals with comma grouping, so
                 // 1234.5 becomes "1,234.50". Formatting that string with {0:C} leaves it
                 // unchanged, because C applies only to numbers.
-                string pricex = string.Format("{0:C}", item.iuom.cost.ToString("N", CultureInfo.InvariantCulture));
-                string conversionx = string.Format("{0:C}", item.iuom.conversion.ToString("N", CultureInfo.InvariantCulture));
+                string formattedPrice = string.Format("{0:C}", item.iuom.cost.ToString("N", CultureInfo.InvariantCulture));
+                string formattedConversion = string.Format("{0:C}", item.iuom.conversion.ToString("N", CultureInfo.InvariantCulture));
                 dgvReceiving.Rows[rowindex].Cells["Barcode"].Value = item.iuom.barcode.ToString();
                 // itemCounter only increases, including after rows are deleted or replaced. The
                 // numbers in column 0 can therefore have gaps.
@@ -377,11 +377,11 @@ namespace GARVEREL.Purchasing.Forms
                 // A new row starts at quantity 1, so its total equals the unit cost until the
                 // quantity is edited.
                 dgvReceiving.Rows[rowindex].Cells["quantity"].Value = "1.00";
-                dgvReceiving.Rows[rowindex].Cells["price"].Value = pricex;
-                dgvReceiving.Rows[rowindex].Cells["total"].Value = pricex;
+                dgvReceiving.Rows[rowindex].Cells["price"].Value = formattedPrice;
+                dgvReceiving.Rows[rowindex].Cells["total"].Value = formattedPrice;
                 dgvReceiving.Rows[rowindex].Cells["accountCode"].Value = "";
-                dgvReceiving.Rows[rowindex].Cells["conversion"].Value = conversionx;
-                dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = conversionx;
+                dgvReceiving.Rows[rowindex].Cells["conversion"].Value = formattedConversion;
+                dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = formattedConversion;
             }
             catch (Exception) { }
         }
@@ -625,17 +625,17 @@ namespace GARVEREL.Purchasing.Forms
         private void computeQuantityAndPrice(int rowindex, decimal sellingPrice, decimal quantity, decimal conversion)
         {
             dgvReceiving.EndEdit();
-            string quantityx = string.Format("{0:C}", quantity.ToString("N", CultureInfo.InvariantCulture));
-            string sellingPricex = string.Format("{0:C}", sellingPrice.ToString("N", CultureInfo.InvariantCulture));
+            string formattedQty = string.Format("{0:C}", quantity.ToString("N", CultureInfo.InvariantCulture));
+            string formattedPrice = string.Format("{0:C}", sellingPrice.ToString("N", CultureInfo.InvariantCulture));
             // totalConversion = conversion × quantity and total = cost × quantity. For example,
             // quantity 3, cost 12.50 and conversion 12 give total "37.50" and totalConversion
             // "36.00".
-            string totalx = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
-            string totalPricex = string.Format("{0:C}", (sellingPrice * quantity).ToString("N", CultureInfo.InvariantCulture));
-            dgvReceiving.Rows[rowindex].Cells["quantity"].Value = quantityx;
-            dgvReceiving.Rows[rowindex].Cells["price"].Value = sellingPricex;
-            dgvReceiving.Rows[rowindex].Cells["total"].Value = totalPricex;
-            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = totalx;
+            string formattedTotalConversion = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
+            string formattedTotal = string.Format("{0:C}", (sellingPrice * quantity).ToString("N", CultureInfo.InvariantCulture));
+            dgvReceiving.Rows[rowindex].Cells["quantity"].Value = formattedQty;
+            dgvReceiving.Rows[rowindex].Cells["price"].Value = formattedPrice;
+            dgvReceiving.Rows[rowindex].Cells["total"].Value = formattedTotal;
+            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = formattedTotalConversion;
         }
 
         private void computeTotal()
