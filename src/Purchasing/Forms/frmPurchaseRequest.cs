@@ -636,12 +636,12 @@ namespace GARVEREL.Purchasing.Forms
             // totalConversion = conversion × quantity. For example, conversion 12 and quantity 3
             // give "36.00". The line total = price × quantity, so price 12.50 with quantity 3
             // gives "37.50".
-            string formattedPriceConversion = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
+            string formattedTotalConversion = string.Format("{0:C}", (conversion * quantity).ToString("N", CultureInfo.InvariantCulture));
             string formattedTotal = string.Format("{0:C}", (sellingPrice * quantity).ToString("N", CultureInfo.InvariantCulture));
             dgvReceiving.Rows[rowindex].Cells["quantity"].Value = formattedQty;
             dgvReceiving.Rows[rowindex].Cells["price"].Value = formattedPrice;
             dgvReceiving.Rows[rowindex].Cells["total"].Value = formattedTotal;
-            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = formattedPriceConversion;
+            dgvReceiving.Rows[rowindex].Cells["totalConversion"].Value = formattedTotalConversion;
         }
         //computes the total 
         private void computeTotal()
