@@ -89,7 +89,7 @@ namespace GARVEREL.Purchasing.Adapter
             // untouched. DocNum rises by 1 each time transNum changes, so the first request gets
             // 1. LineNumber restarts at 0 for each new transNum, e.g. two lines of request A then
             // one of B give DocNum 1,1,2 and LineNumber 0,1,0.
-            string stmtff = string.Format(@"SET @prev_value2 = NULL; SET @rank_count = 0;  SELECT  @rnum:= @rnum + 1 as rowNumber,  
+            string query = string.Format(@"SET @prev_value2 = NULL; SET @rank_count = 0;  SELECT  @rnum:= @rnum + 1 as rowNumber,  
                                                     CASE  WHEN @prev_value2 = transNum THEN @rank_count  WHEN @prev_value2:= transNum THEN @rank_count:= @rank_count + 1  END AS DocNum,  
                                                     @line:= IF(@prev_value = transNum, @line + 1, 0) as LineNumber,  @prev_value:= transNum as prevValue,  
                                                     itemCode,quantity, uomCode, price, Total, warehouseCode, conversion  FROM sofos2pila.ppr10, (SELECT @prev_value:= '') y,  
@@ -99,7 +99,7 @@ namespace GARVEREL.Purchasing.Adapter
 
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
-            dbconfig.Execute_Tsql(stmtff, dbconfig.conn);
+            dbconfig.Execute_Tsql(query, dbconfig.conn);
             // The parameters are added to dbconfig.cmd after Execute_Tsql and before the reader
             // runs it.
             addReferenceParameters(references);
@@ -133,7 +133,7 @@ namespace GARVEREL.Purchasing.Adapter
         {
             // Rows start at 3 because @rnum begins at 2. iNum numbers the selected requests 1, 2,
             // 3 in transNum order. ObjType is the fixed value '22' for every row.
-            string stmtff = string.Format(@"SET @prev_value2 = NULL; SET @rank_count = 0; SELECT @rnum := @rnum +1 as rowNumber,  
+            string query = string.Format(@"SET @prev_value2 = NULL; SET @rank_count = 0; SELECT @rnum := @rnum +1 as rowNumber,  
                                                 CASE  WHEN @prev_value2 = transNum THEN @rank_count WHEN @prev_value2:= transNum THEN @rank_count:= @rank_count + 1 END AS rank,  
                                                 @num:= @num + 1 as iNum, transNum, transdate, segmentCode, businessSegment, branchCode, '22' as ObjType 
                                                 from ppr00, (SELECT @rnum:= 2) rw,(SELECT @num:= 0) c  
@@ -142,7 +142,7 @@ namespace GARVEREL.Purchasing.Adapter
 
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             dbconfig.Begin_transaction(dbconfig.conn);
-            dbconfig.Execute_Tsql(stmtff, dbconfig.conn);
+            dbconfig.Execute_Tsql(query, dbconfig.conn);
             // The parameters are added to dbconfig.cmd after Execute_Tsql and before the reader
             // runs it.
             addReferenceParameters(references);
