@@ -1405,10 +1405,10 @@ namespace GARVEREL.Purchasing.Forms
         {
             try
             {
-                WarehouseAdapter transA = new WarehouseAdapter();
+                WarehouseAdapter warehouseAdapter = new WarehouseAdapter();
                 DataTable dTable = new DataTable();
 
-                foreach (DataRow r in transA.getWarehouse().AsEnumerable().ToList())
+                foreach (DataRow r in warehouseAdapter.getWarehouse().AsEnumerable().ToList())
                 {
                     // Dictionary.Add throws on a duplicate warehouse code. Load catches that and
                     // closes the form, so warehouse codes returned by getWarehouse have to be
