@@ -134,12 +134,12 @@ namespace GARVEREL.Purchasing.Forms
         /// forms are ignored. The picked value is incremented by one and looked up with "DESC"
         /// order, the same offset style btnNext uses.
         /// </summary>
-        private void SelectedTransaction(string a)
+        private void SelectedTransaction(string transNum)
         {
             // A value of "0" means nothing was picked, so the displayed record stays as it is.
-            if (activeForm && a != "0")
+            if (activeForm && transNum != "0")
             {
-                getReceivingTransaction((int.Parse(a) + 1).ToString(), "DESC");
+                getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
             }
             activeForm = false;
         }
@@ -643,9 +643,9 @@ namespace GARVEREL.Purchasing.Forms
             {
             }
         }
-        public void setFromOther(int a, string b)
+        public void setFromOther(int rowindex, string barcode)
         {
-            setResultValue(a, b, "Num");
+            setResultValue(rowindex, barcode, "Num");
         }
         /// <summary>
         /// Counts distinct num cells among rows that have a total.
@@ -700,11 +700,11 @@ namespace GARVEREL.Purchasing.Forms
         /// Compares the first two characters of the cross reference, ignoring case. An empty or
         /// blank cross reference never matches.
         /// </summary>
-        private bool checkCrossRef(string y)
+        private bool checkCrossRef(string prefix)
         {
             if (!String.IsNullOrWhiteSpace(txtCrossReference.Text))
             {
-                if (txtCrossReference.Text.Substring(0, 2).ToUpper() == y)
+                if (txtCrossReference.Text.Substring(0, 2).ToUpper() == prefix)
                     return true;
                 else
                     return false;

@@ -96,7 +96,7 @@ namespace GARVEREL.Purchasing.Forms
             this.canBackDate = Roles.getAccessForForm(formName, "canBackDate");
         }
 
-        private void SelectedTransaction(string a)
+        private void SelectedTransaction(string transNum)
         {
             // frmBrowserTransactions raises static events, so every open frmReturnGoods receives
             // them. Only the instance that set activeForm before opening the browser reacts, and
@@ -107,7 +107,7 @@ namespace GARVEREL.Purchasing.Forms
                 // "DESC", and Next passes the current number + 2. So a "DESC" load returns the
                 // nearest transaction below the given number, and adding 1 here lands on the
                 // picked number itself. For example, picking 57 sends "58" and loads 57.
-                this.getReceivingTransaction((int.Parse(a) + 1).ToString(), "DESC");
+                this.getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
             }
             this.activeForm = false;
         }
