@@ -185,16 +185,16 @@ namespace GARVEREL.Purchasing.Forms
 
             ToolStripMenuItem MI_Next = new ToolStripMenuItem("Next");
             ToolStripMenuItem MI_Prev = new ToolStripMenuItem("Previous");
-            ToolStripMenuItem MI_cancelDoc = new ToolStripMenuItem("Manual Close");
-            ToolStripMenuItem MI_close = new ToolStripMenuItem("Cancel Document");
+            ToolStripMenuItem MI_manualClose = new ToolStripMenuItem("Manual Close");
+            ToolStripMenuItem MI_cancelDocument = new ToolStripMenuItem("Cancel Document");
 
             MI_Next.Click += new EventHandler(menuNext_Click);
             MI_Prev.Click += new EventHandler(menuPrev_Click);
-            MI_close.Click += new EventHandler(menuCancel_Click);
-            MI_cancelDoc.Click += new EventHandler(menuClose_Click);
+            MI_cancelDocument.Click += new EventHandler(menuCancel_Click);
+            MI_manualClose.Click += new EventHandler(menuClose_Click);
             
             if(canCancel)
-                newMenu.Items.AddRange(new ToolStripItem[] { MI_Next, MI_Prev, MI_close });
+                newMenu.Items.AddRange(new ToolStripItem[] { MI_Next, MI_Prev, MI_cancelDocument });
             else
                 newMenu.Items.AddRange(new ToolStripItem[] { MI_Next, MI_Prev });
            
