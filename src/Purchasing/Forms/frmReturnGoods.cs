@@ -1161,8 +1161,8 @@ namespace GARVEREL.Purchasing.Forms
             // export.
             if (!string.IsNullOrEmpty(lblTransNum.Text) && lblTransNum.Text != "-")
             {
-                frmReport ff = new frmReport(lblReference.Text, "purchasing\\ReturnGoods.rpt");
-                ff.exportToExcel();
+                frmReport report = new frmReport(lblReference.Text, "purchasing\\ReturnGoods.rpt");
+                report.exportToExcel();
             }
         }
 
@@ -1175,8 +1175,8 @@ namespace GARVEREL.Purchasing.Forms
         {
             if (!string.IsNullOrEmpty(lblTransNum.Text) && lblTransNum.Text != "-")
             {
-                frmReport ff = new frmReport(lblReference.Text, "purchasing\\ReturnGoods.rpt");
-                ff.Show();
+                frmReport report = new frmReport(lblReference.Text, "purchasing\\ReturnGoods.rpt");
+                report.Show();
             }
         }
 
