@@ -54,7 +54,7 @@ namespace GARVEREL.Investment.Adapter
             transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
 
             string reference = "";
-            string series = "";
+            string transCode = "";
             int value = 0;
             try
             {
@@ -65,7 +65,7 @@ namespace GARVEREL.Investment.Adapter
                     string wdrefs = "";
                     // Each item draws the next reference of its own series. The counter is stored
                     // after the item's row is written.
-                    reference = r.getLastSeries("Investment Withdrawal", out series, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
                     transactionType = "IW";
                     decimal balance = iaAdapter.getBalance(it2.ia.InvestmentNumber);
                     // A withdrawal proceeds only when the account balance covers it. Withdrawing
@@ -91,7 +91,7 @@ namespace GARVEREL.Investment.Adapter
                 else if (it2.TransType == "Deposit")
                 {
                         string wdrefs = "";
-                        reference = r.getLastSeries("Investment Deposit", out series, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                        reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
 
                         transactionType = "ID";
                         decimal maxInvestment;
@@ -124,7 +124,7 @@ namespace GARVEREL.Investment.Adapter
                     else if (it2.TransType == "Withdraw Interest")
                     {
                         string wdrefs = "";
-                        reference = r.getLastSeries("Withdraw Interest", out series, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                        reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
                         // Interest withdrawal zeroes the interest balance of every portfolio of
                         // the account and closes its open IN rows. The item's amount is what gets
                         // recorded.
@@ -178,7 +178,7 @@ namespace GARVEREL.Investment.Adapter
                     withcert(dbConfig.conn,it2.TransDate, it2.PortfolioNumber);
                 }
                 s = new Series();
-                s.updateSeries(dbConfig.conn, series, value, "Investment");
+                s.updateSeries(dbConfig.conn, transCode, value, "Investment");
                     if (withAuthorization)
                     {
                         autAdapter = new AuthorizationAdapter();
@@ -304,13 +304,13 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.Begin_transaction(dbConfig.conn, IsolationLevel.Serializable);
             int transNum = 0;
             string reference;
-            string wdrefs = "";
+            string transCode = "";
             string series = "";
             int value = 0;
             r = new Reference();
             // One "Withdraw Interest" reference is taken before the loop and reused for every WI
             // row in the batch.
-            reference = r.getLastSeries("Withdraw Interest", out wdrefs, out value, dbConfig.conn,
+            reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn,
                 "Investment", out series, 10);
             int wiValue = value;
 
@@ -384,7 +384,7 @@ namespace GARVEREL.Investment.Adapter
                     accountBalance = it.Amount;
                 }
 
-                string reference2 = r.getLastSeries("Investment Deposit", out wdrefs, out value, dbConfig.conn,
+                string reference2 = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn,
                     "Investment", out series, 10);
                 string transactionType = "ID";
                 bool withCertificate = false;
@@ -576,7 +576,7 @@ namespace GARVEREL.Investment.Adapter
             transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
 
             string reference = "";
-            string series = "";
+            string transCode = "";
             int value = 0;
             decimal amount = 0;
             int transNum2 = 0;
@@ -597,7 +597,7 @@ namespace GARVEREL.Investment.Adapter
                     // Cancelling a deposit records a negative amount and withdraws it back.
                     // Cancelling a withdrawal records a positive amount and deposits it again.
                     amount = it2.Amount * -1;
-                    reference = r.getLastSeries("Cancelled Document", out series, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
                     transactionType = "CD";
                     // A deposit can only be reversed while the balance still covers it. A
                     // shortfall returns "2".
@@ -634,7 +634,7 @@ namespace GARVEREL.Investment.Adapter
                 {
                     amount = it2.Amount;
                     string wdrefs = "";
-                    reference = r.getLastSeries("Cancelled Document", out series, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
                     transactionType = "CD";
                     Deposit(it2.Amount, it2.ia.InvestmentNumber, it2.ia.ip.PNum, it2.PortfolioNumber, it2.ia.WithCertificate, dbConfig.conn);
                 }
@@ -656,7 +656,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
 
                 s = new Series();
-                s.updateSeries(dbConfig.conn, series, value, "Investment");
+                s.updateSeries(dbConfig.conn, transCode, value, "Investment");
             }
 
             // The original transaction is marked using the TransNum of the last item, so a batch
@@ -1442,7 +1442,7 @@ namespace GARVEREL.Investment.Adapter
             transNum = tn.selectTransNum(dbConfig.conn, "int00","transNum");
 
             string reference = "";
-            string series = "";
+            string transCode = "";
             int value = 0;
             string response;
 
@@ -1531,7 +1531,7 @@ namespace GARVEREL.Investment.Adapter
 
 
                 string wdrefs2 = "";
-                reference = r.getLastSeries("Investment Deposit", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
                 dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                     "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
@@ -1549,7 +1549,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
 
                 s = new Series();
-                s.updateSeries(dbConfig.conn, series, value, "Investment");
+                s.updateSeries(dbConfig.conn, transCode, value, "Investment");
 
 
                 // The old history is read through a second connection. MySQL Connector/NET allows
@@ -1575,7 +1575,7 @@ namespace GARVEREL.Investment.Adapter
                         {
 
                             wdrefs2 = "";
-                            reference = r.getLastSeries("Investment Deposit", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser, investmentNumber, remarks, inaNum, portfolioNumber, memberName, fromSavings) " +
                             " values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount, @idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName,1)", dbConfig.conn);
@@ -1596,7 +1596,7 @@ namespace GARVEREL.Investment.Adapter
                         else if (dr["transType"].ToString() == "IN")
                         {
                             wdrefs2 = "";
-                            reference = r.getLastSeries("Investment Interest", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            reference = r.getLastSeries("Investment Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                                 "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
@@ -1618,7 +1618,7 @@ namespace GARVEREL.Investment.Adapter
                         else if (dr["transType"].ToString() == "WI")
                         {
                             wdrefs2 = "";
-                            reference = r.getLastSeries("Interest Withdrawal", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            reference = r.getLastSeries("Interest Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                                 "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
@@ -1640,7 +1640,7 @@ namespace GARVEREL.Investment.Adapter
                         // The series counter advances once for every replayed row, whatever its
                         // type.
                         s = new Series();
-                        s.updateSeries(dbConfig.conn, series, value, "Investment");
+                        s.updateSeries(dbConfig.conn, transCode, value, "Investment");
 
 
                     }
@@ -1651,7 +1651,7 @@ namespace GARVEREL.Investment.Adapter
                 // The old account is emptied by a withdrawal of its whole balance. The transaction
                 // type written is the series code returned for "Investment Withdrawal".
                 wdrefs2 = "";
-                reference = r.getLastSeries("Investment Withdrawal", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
 
                 dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, " +
                     " remarks, inaNum,  memberName) "+
@@ -1661,7 +1661,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@inaNum", it2.ia.InaNum);
                 dbConfig.cmd.Parameters.AddWithValue("@memberId", it2.ci.member.MemberId);
                 dbConfig.cmd.Parameters.AddWithValue("@reference", reference);
-                dbConfig.cmd.Parameters.AddWithValue("@transactionType", series);
+                dbConfig.cmd.Parameters.AddWithValue("@transactionType", transCode);
                 dbConfig.cmd.Parameters.AddWithValue("@transactionDate", it2.TransDate);
                 dbConfig.cmd.Parameters.AddWithValue("@amount", it2.ia.AccountBalance);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
@@ -1670,7 +1670,7 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@memberName", it2.ci.PersonName.LastName);
                 dbConfig.cmd.ExecuteNonQuery();
                 s = new Series();
-                s.updateSeries(dbConfig.conn, series, value, "Investment");
+                s.updateSeries(dbConfig.conn, transCode, value, "Investment");
 
                 // Interest still held on the old account is posted as withdrawn, and all its IN
                 // rows are closed so they are not paid again.
@@ -1678,7 +1678,7 @@ namespace GARVEREL.Investment.Adapter
                 {
 
                     wdrefs2 = "";
-                    reference = r.getLastSeries("Withdraw Interest", out series, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                    reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
 
                     dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, " +
                         " remarks, inaNum,  memberName) " +
@@ -1688,7 +1688,7 @@ namespace GARVEREL.Investment.Adapter
                     dbConfig.cmd.Parameters.AddWithValue("@inaNum", it2.ia.InaNum);
                     dbConfig.cmd.Parameters.AddWithValue("@memberId", it2.ci.member.MemberId);
                     dbConfig.cmd.Parameters.AddWithValue("@reference", reference);
-                    dbConfig.cmd.Parameters.AddWithValue("@transactionType", series);
+                    dbConfig.cmd.Parameters.AddWithValue("@transactionType", transCode);
                     dbConfig.cmd.Parameters.AddWithValue("@transactionDate", it2.TransDate);
                     dbConfig.cmd.Parameters.AddWithValue("@amount", it2.ia.InterestBalance);
                     dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
@@ -1697,7 +1697,7 @@ namespace GARVEREL.Investment.Adapter
                     dbConfig.cmd.Parameters.AddWithValue("@memberName", it2.ci.PersonName.LastName);
                     dbConfig.cmd.ExecuteNonQuery();
                     s = new Series();
-                    s.updateSeries(dbConfig.conn, series, value, "Investment");
+                    s.updateSeries(dbConfig.conn, transCode, value, "Investment");
 
                     dbConfig.Execute_Tsql("update int00 set status='C' where investmentNumber = @investmentNumber and transType='IN'", dbConfig.conn);
 
