@@ -62,10 +62,10 @@ namespace GARVEREL.Investment.Adapter
                 {
                 if (it2.TransType=="Withdraw")
                 {
-                    string wdrefs = "";
+                    string quantityOperator = "";
                     // Each item draws the next reference of its own series. The counter is stored
                     // after the item's row is written.
-                    reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
                     transactionType = "IW";
                     decimal balance = iaAdapter.getBalance(it2.ia.InvestmentNumber);
                     // A withdrawal proceeds only when the account balance covers it. Withdrawing
@@ -90,8 +90,8 @@ namespace GARVEREL.Investment.Adapter
                 }
                 else if (it2.TransType == "Deposit")
                 {
-                        string wdrefs = "";
-                        reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                        string quantityOperator = "";
+                        reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                         transactionType = "ID";
                         decimal maxInvestment;
@@ -123,8 +123,8 @@ namespace GARVEREL.Investment.Adapter
                 }
                     else if (it2.TransType == "Withdraw Interest")
                     {
-                        string wdrefs = "";
-                        reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                        string quantityOperator = "";
+                        reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
                         // Interest withdrawal zeroes the interest balance of every portfolio of
                         // the account and closes its open IN rows. The item's amount is what gets
                         // recorded.
@@ -305,13 +305,13 @@ namespace GARVEREL.Investment.Adapter
             int transNum = 0;
             string reference;
             string transCode = "";
-            string series = "";
+            string quantityOperator = "";
             int value = 0;
             r = new Reference();
             // One "Withdraw Interest" reference is taken before the loop and reused for every WI
             // row in the batch.
             reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn,
-                "Investment", out series, 10);
+                "Investment", out quantityOperator, 10);
             int wiValue = value;
 
             transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
@@ -385,7 +385,7 @@ namespace GARVEREL.Investment.Adapter
                 }
 
                 string reference2 = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn,
-                    "Investment", out series, 10);
+                    "Investment", out quantityOperator, 10);
                 string transactionType = "ID";
                 bool withCertificate = false;
                 // Reaching 50000 after the reinvestment puts the portfolio on a certificate with a
@@ -593,11 +593,11 @@ namespace GARVEREL.Investment.Adapter
                 transNum2 = it2.TransNum;
                 if (it2.TransType == "Deposit")
                 {
-                    string wdrefs = "";
+                    string quantityOperator = "";
                     // Cancelling a deposit records a negative amount and withdraws it back.
                     // Cancelling a withdrawal records a positive amount and deposits it again.
                     amount = it2.Amount * -1;
-                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
                     transactionType = "CD";
                     // A deposit can only be reversed while the balance still covers it. A
                     // shortfall returns "2".
@@ -633,8 +633,8 @@ namespace GARVEREL.Investment.Adapter
                 else if (it2.TransType == "Withdraw")
                 {
                     amount = it2.Amount;
-                    string wdrefs = "";
-                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out wdrefs, 10);
+                    string quantityOperator = "";
+                    reference = r.getLastSeries("Cancelled Document", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
                     transactionType = "CD";
                     Deposit(it2.Amount, it2.ia.InvestmentNumber, it2.ia.ip.PNum, it2.PortfolioNumber, it2.ia.WithCertificate, dbConfig.conn);
                 }
@@ -1530,8 +1530,8 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
 
 
-                string wdrefs2 = "";
-                reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                string quantityOperator = "";
+                reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
                 dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                     "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
@@ -1574,8 +1574,8 @@ namespace GARVEREL.Investment.Adapter
                         if (dr["transType"].ToString() == "ID")
                         {
 
-                            wdrefs2 = "";
-                            reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            quantityOperator = "";
+                            reference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser, investmentNumber, remarks, inaNum, portfolioNumber, memberName, fromSavings) " +
                             " values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount, @idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName,1)", dbConfig.conn);
@@ -1595,8 +1595,8 @@ namespace GARVEREL.Investment.Adapter
                         }
                         else if (dr["transType"].ToString() == "IN")
                         {
-                            wdrefs2 = "";
-                            reference = r.getLastSeries("Investment Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            quantityOperator = "";
+                            reference = r.getLastSeries("Investment Interest", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                                 "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
@@ -1617,8 +1617,8 @@ namespace GARVEREL.Investment.Adapter
 
                         else if (dr["transType"].ToString() == "WI")
                         {
-                            wdrefs2 = "";
-                            reference = r.getLastSeries("Interest Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                            quantityOperator = "";
+                            reference = r.getLastSeries("Interest Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                             dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, remarks, inaNum, portfolioNumber, memberName) " +
                                 "values (@transNum,@reference,@memberId,@transactionType,@transactionDate,@amount,@idUser,@investmentNumber,@remarks, @inaNum, @portfolioNumber, @memberName)", dbConfig.conn);
@@ -1650,8 +1650,8 @@ namespace GARVEREL.Investment.Adapter
 
                 // The old account is emptied by a withdrawal of its whole balance. The transaction
                 // type written is the series code returned for "Investment Withdrawal".
-                wdrefs2 = "";
-                reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                quantityOperator = "";
+                reference = r.getLastSeries("Investment Withdrawal", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                 dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, " +
                     " remarks, inaNum,  memberName) "+
@@ -1677,8 +1677,8 @@ namespace GARVEREL.Investment.Adapter
                 if (it2.ia.InterestBalance > 0)
                 {
 
-                    wdrefs2 = "";
-                    reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out wdrefs2, 10);
+                    quantityOperator = "";
+                    reference = r.getLastSeries("Withdraw Interest", out transCode, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
                     dbConfig.Execute_Tsql("insert into int00 (transNum, reference, memberId, transType,transDate,amount,idUser,investmentNumber, " +
                         " remarks, inaNum,  memberName) " +
