@@ -808,7 +808,7 @@ namespace GARVEREL.Investment.Adapter
         public List<InvestmentTransaction> loopThroughInvestmentNumber(string year)
         {
             //<3> General Variables
-            string transType;
+            string reference;
             string prefix = "";
             int value = 0;
             r = new Reference();
@@ -822,7 +822,7 @@ namespace GARVEREL.Investment.Adapter
 
             // The "Investment Interest" reference and counter are fetched once and stamped on
             // every item for saveInterest to post.
-            transType = r.getLastSeries("Investment Interest", out prefix, out value, dbConfig.conn, "Investment", out refs, 10);
+            reference = r.getLastSeries("Investment Interest", out prefix, out value, dbConfig.conn, "Investment", out refs, 10);
 
             //<1> Selection of Basic Requirements
             dbConfig.Execute_Tsql("select investmentNumber,'' portfolioNumber,partial, memberName,memberId, optNum,pNum, inaNum " +
@@ -848,7 +848,7 @@ namespace GARVEREL.Investment.Adapter
                         it.ci.PersonName = new General_Information.Class.Name();
                         it.ci.PersonName.LastName = dr["memberName"].ToString();
                         it.ci.member.MemberId = dr["memberId"].ToString();
-                        it.Reference = transType;
+                        it.Reference = reference;
                         it.ia.InvestmentNumber = dr["investmentNumber"].ToString();
                         it.PortfolioNumber = dr["portfolioNumber"].ToString();
                         it.Amount = computeInterestPartial(dr["investmentNumber"].ToString(), ilt, it, year);
@@ -870,7 +870,7 @@ namespace GARVEREL.Investment.Adapter
                         it.ci.PersonName = new General_Information.Class.Name();
                         it.ci.PersonName.LastName = dr["memberName"].ToString();
                         it.ci.member.MemberId = dr["memberId"].ToString();
-                        it.Reference = transType;
+                        it.Reference = reference;
                         it.PortfolioNumber = dr["portfolioNumber"].ToString();
                         it.ia.InvestmentNumber = dr["investmentNumber"].ToString();
                         it.Amount = computeInterestFull(dr["portfolioNumber"].ToString(), int.Parse(dr["optNum"].ToString()),
