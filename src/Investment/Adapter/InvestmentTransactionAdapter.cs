@@ -812,7 +812,7 @@ namespace GARVEREL.Investment.Adapter
             string prefix = "";
             int value = 0;
             r = new Reference();
-            string refs;
+            string quantityOperator;
             List<InvestmentTransaction> ilt = new List<InvestmentTransaction>();
 
             //<3> Launching of Database Configuration
@@ -822,7 +822,7 @@ namespace GARVEREL.Investment.Adapter
 
             // The "Investment Interest" reference and counter are fetched once and stamped on
             // every item for saveInterest to post.
-            reference = r.getLastSeries("Investment Interest", out prefix, out value, dbConfig.conn, "Investment", out refs, 10);
+            reference = r.getLastSeries("Investment Interest", out prefix, out value, dbConfig.conn, "Investment", out quantityOperator, 10);
 
             //<1> Selection of Basic Requirements
             dbConfig.Execute_Tsql("select investmentNumber,'' portfolioNumber,partial, memberName,memberId, optNum,pNum, inaNum " +
