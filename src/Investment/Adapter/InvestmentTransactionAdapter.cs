@@ -243,14 +243,14 @@ namespace GARVEREL.Investment.Adapter
         /// </summary>
         private void withcert(MySqlConnection conn, DateTime transDate, string portfolioNumber)
         {
-            int v = getLastControlNumber(dbConfig.conn);
-            string refs = r.setReferences(v, "", 5);
+            int cnSeries = getLastControlNumber(dbConfig.conn);
+            string controlNumber = r.setReferences(cnSeries, "", 5);
             dbConfig.Execute_Tsql("update inai1 set "+
                 " cnSeries= @cnSeries,controlNumber=@controlNumber, withCertificate= 1," +
                 "contractStart=@transDate, maturityDate = DATE_ADD(@transDate,INTERVAL 5 YEAR) " +
                 " where portfolioNumber = @portfolioNumber", conn);
-            dbConfig.cmd.Parameters.AddWithValue("@controlNumber", refs);
-            dbConfig.cmd.Parameters.AddWithValue("@cnSeries", v);
+            dbConfig.cmd.Parameters.AddWithValue("@controlNumber", controlNumber);
+            dbConfig.cmd.Parameters.AddWithValue("@cnSeries", cnSeries);
             dbConfig.cmd.Parameters.AddWithValue("@transDate", transDate);
            
             dbConfig.cmd.Parameters.AddWithValue("@portfolioNumber", portfolioNumber);
@@ -1499,8 +1499,8 @@ namespace GARVEREL.Investment.Adapter
                 
                 // The new portfolio gets the next control number and starts its 5-year contract on
                 // the transfer date.
-                int v = getLastControlNumber(dbConfig.conn);
-                string refs = r.setReferences(v, "", 5);
+                int cnSeries = getLastControlNumber(dbConfig.conn);
+                string controlNumber = r.setReferences(cnSeries, "", 5);
                 portfolioNumber = r.setReferences(iaAdapter.getLastInvestmentAccountSeries(dbConfig.conn), "PN", 6);
                 int inai1Num = tn.selectTransNum(dbConfig.conn, "INAI1", "inai1Num");
                 dbConfig.Execute_Tsql("Insert into INAI1 (inai1Num,portfolioNumber,inaNum,status, terms,accountBalance,contractStart, maturityDate, controlNumber,cnSeries,withCertificate, systemDate, iduser) " +
@@ -1511,8 +1511,8 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.Parameters.AddWithValue("@status", "OPEN");
                 dbConfig.cmd.Parameters.AddWithValue("@terms", "5");
                 dbConfig.cmd.Parameters.AddWithValue("@contractStart", it2.TransDate);
-                dbConfig.cmd.Parameters.AddWithValue("@controlNumber", refs);
-                dbConfig.cmd.Parameters.AddWithValue("@cnSeries", v);
+                dbConfig.cmd.Parameters.AddWithValue("@controlNumber", controlNumber);
+                dbConfig.cmd.Parameters.AddWithValue("@cnSeries", cnSeries);
                 dbConfig.cmd.Parameters.AddWithValue("@accountBalance", it2.ia.AccountBalance + it2.Amount);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbConfig.cmd.ExecuteNonQuery();
