@@ -901,7 +901,7 @@ namespace GARVEREL.Investment.Adapter
         private decimal computeInterestFull(string portfolioNumber, int optNum, int pNum, string year)
         {
             decimal interest = 0;
-            decimal interest2 = 0;
+            decimal rowInterest = 0;
             
             DatabaseConfiguration dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
@@ -947,7 +947,7 @@ namespace GARVEREL.Investment.Adapter
                         // for a full year. For example, 100000 at 6% + 2% gives 8000.
                         if (noDays >= 365)
                         {
-                            interest2 = amount * ((interestRate + roiPercentage) / 100);
+                            rowInterest = amount * ((interestRate + roiPercentage) / 100);
                         }
                         else if (noDays < 365)
                         {
@@ -958,14 +958,14 @@ namespace GARVEREL.Investment.Adapter
                             if(dr["fromSavings"].ToString()=="True")
                         {
                             interestRate = getInterestRate(noMonths.ToString("#"));
-                        interest2 = amount * (interestRate / 100 / 360 * noDays);
+                        rowInterest = amount * (interestRate / 100 / 360 * noDays);
                             }
                             else
                         {
-                            interest2 = amount * ((interestRate + roiPercentage) / 100 / 360 * noDays);
+                            rowInterest = amount * ((interestRate + roiPercentage) / 100 / 360 * noDays);
                             }
                         }
-                        interest += interest2;
+                        interest += rowInterest;
                     }
                 
             
@@ -1089,7 +1089,7 @@ namespace GARVEREL.Investment.Adapter
         {
            
             decimal interest= 0;
-            decimal interest2 = 0;
+            decimal rowInterest = 0;
             decimal interestRate = 0;
             decimal amount = 0;
             DatabaseConfiguration dbConfig = new DatabaseConfiguration();
@@ -1124,13 +1124,13 @@ namespace GARVEREL.Investment.Adapter
                         // / 100 / 360 * 184 = 3066.67.
                         if (noDays >= 365)
                         {
-                            interest2 = amount * (interestRate / 100);
+                            rowInterest = amount * (interestRate / 100);
                         }
                         else if (noDays < 365)
                         {
-                            interest2 = amount * ((interestRate / 100 / 360) * noDays);
+                            rowInterest = amount * ((interestRate / 100 / 360) * noDays);
                         }
-                        interest += interest2;
+                        interest += rowInterest;
                     }
                 
             }
