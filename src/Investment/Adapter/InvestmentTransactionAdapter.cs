@@ -384,7 +384,7 @@ namespace GARVEREL.Investment.Adapter
                     accountBalance = it.Amount;
                 }
 
-                string reference2 = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn,
+                string depositReference = r.getLastSeries("Investment Deposit", out transCode, out value, dbConfig.conn,
                     "Investment", out quantityOperator, 10);
                 string transactionType = "ID";
                 bool withCertificate = false;
@@ -406,7 +406,7 @@ namespace GARVEREL.Investment.Adapter
                     "@investmentNumber,@remarks, @inaNum, @portfolioNumber)", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@transNum", transNum);
                 dbConfig.cmd.Parameters.AddWithValue("@memberId", it.ci.member.MemberId);
-                dbConfig.cmd.Parameters.AddWithValue("@reference", reference2);
+                dbConfig.cmd.Parameters.AddWithValue("@reference", depositReference);
                 dbConfig.cmd.Parameters.AddWithValue("@transactionType", transactionType);
                 dbConfig.cmd.Parameters.AddWithValue("@transactionDate", transDate);
                 dbConfig.cmd.Parameters.AddWithValue("@amount", it.Amount);
