@@ -1473,10 +1473,10 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.cmd.ExecuteNonQuery();
 
                int inaNum = getInaNum(dbConfig.conn);
-                int series1 = iaAdapter.getLastInvestmentNumber('I', dbConfig.conn);
+                int series = iaAdapter.getLastInvestmentNumber('I', dbConfig.conn);
                 // The investment number is built from the project number, the option number and
                 // the next account series, joined with "-" separators.
-                string investmentNumber = r.setReferences(it2.ia.ip.PNum, "", 2) + r.setReferences(it2.ia.io.OptNum, "-", 2) + r.setReferences(series1, "-", 5);
+                string investmentNumber = r.setReferences(it2.ia.ip.PNum, "", 2) + r.setReferences(it2.ia.io.OptNum, "-", 2) + r.setReferences(series, "-", 5);
 
                 // The new header is copied from the old row with partial = 0 and status OPEN. Its
                 // balance is old balance plus added amount, for example 30000 + 25000 = 55000.
@@ -1484,7 +1484,7 @@ namespace GARVEREL.Investment.Adapter
                     " select @inaNum, memberId, @investmentNumber,memberName,investmentDate,@accountBalance,'0','OPEN', pNum,optNum, origin,@accountType, @series " +
                     " from inai0 where investmentNumber =@oldInvestmentNumber", dbConfig.conn);
                 dbConfig.cmd.Parameters.AddWithValue("@inaNum", inaNum);
-                dbConfig.cmd.Parameters.AddWithValue("@series", series1);
+                dbConfig.cmd.Parameters.AddWithValue("@series", series);
                 dbConfig.cmd.Parameters.AddWithValue("@memberId", it2.ci.member.MemberId);
                 dbConfig.cmd.Parameters.AddWithValue("@name", it2.ci.PersonName.LastName);
                 dbConfig.cmd.Parameters.AddWithValue("@investmentNumber", investmentNumber);
