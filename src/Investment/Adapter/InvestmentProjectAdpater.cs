@@ -33,11 +33,11 @@ namespace GARVEREL.Investment.Adapter
             DataTable dt = new DataTable();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
-            MySqlDataAdapter ds = new MySqlDataAdapter("select pNum, projectName, projectDesc from inp00 where (projectName like @searchKey or projectDesc like @searchKey) and status='OPEN'", dbConfig.conn);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("select pNum, projectName, projectDesc from inp00 where (projectName like @searchKey or projectDesc like @searchKey) and status='OPEN'", dbConfig.conn);
             // The same parameter is used for both LIKE clauses, so one value covers name and
             // description.
-            ds.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%"); 
-            ds.Fill(dt);
+            adapter.SelectCommand.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%"); 
+            adapter.Fill(dt);
             dbConfig.Close_Connection(dbConfig.conn);
             return dt;
         }
@@ -56,10 +56,10 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.Execute_Tsql(string.Format(@"SELECT pNum , projectName, projectDesc from fbd00 where accountName like @searchKey or bdNum like @searchKey"), dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
             MySqlDataReader dr = dbConfig.cmd.ExecuteReader();
-            DataTable ds = new DataTable();
-            ds.Load(dr);
+            DataTable dt = new DataTable();
+            dt.Load(dr);
             dbConfig.Close_Connection(dbConfig.conn);
-            return ds;
+            return dt;
         }
 
 
@@ -201,8 +201,8 @@ namespace GARVEREL.Investment.Adapter
             DataTable dt = new DataTable();
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
-            MySqlDataAdapter ds = new MySqlDataAdapter("select pNum, projectName, projectDesc from inp00 where status='OPEN'", dbConfig.conn);
-            ds.Fill(dt);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("select pNum, projectName, projectDesc from inp00 where status='OPEN'", dbConfig.conn);
+            adapter.Fill(dt);
             return dt;
         }
 
