@@ -41,7 +41,7 @@ namespace GARVEREL.Systems.Administation.Controller
             {
                 return "Select Module is Required";
             }
-            return updateUserWithViewValues();
+            return updateReportWithViewValues();
         }
         public string GetReportInfo(int id)
         {
@@ -62,7 +62,7 @@ namespace GARVEREL.Systems.Administation.Controller
             }
         }
 
-        private string updateUserWithViewValues()
+        private string updateReportWithViewValues()
         {
             _report = new Reports(
                 _view.Module,
