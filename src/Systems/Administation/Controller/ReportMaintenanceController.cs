@@ -101,14 +101,14 @@ namespace GARVEREL.Systems.Administation.Controller
 
         public void ClearFields()
         {
-            Reports dBdetail = new Reports();
-            dBdetail.Module = new Modules();
+            Reports blankReport = new Reports();
+            blankReport.Module = new Modules();
 
             // An ID of 0 and Active false give a blank form. The module object is kept non-null so
             // later reads of _view.Module.ID do not hit a null reference.
-            dBdetail = new Reports(new Modules(), 0, null, null, null, null, false, null, null, null);
+            blankReport = new Reports(new Modules(), 0, null, null, null, null, false, null, null, null);
 
-            updateViewDetailValues(dBdetail);
+            updateViewDetailValues(blankReport);
         }
 
         /// <summary>
