@@ -30,11 +30,11 @@ namespace GARVEREL.Systems.Administation.Adapter
                 // Serializable so the next aNum read below is not taken by a concurrent save
                 // before this insert commits.
                 dbConfig.Begin_transaction(dbConfig.conn, System.Data.IsolationLevel.Serializable);
-                int transNum = generate.selectTransNum(dbConfig.conn, "ssa00", "aNum");
+                int aNum = generate.selectTransNum(dbConfig.conn, "ssa00", "aNum");
                 // Here the transaction number goes into the reference column, while the overload
                 // below writes it to transNum.
                 dbConfig.Execute_Tsql(String.Format(@"insert into ssa00 (aNum,autIdUser, authorizedFor, remarks,reference, idUser) values(@aNum,@autIdUser, @authorizedFor, @remarks,@transNum, @idUser)"), dbConfig.conn);
-                dbConfig.cmd.Parameters.AddWithValue("@aNum", transNum);
+                dbConfig.cmd.Parameters.AddWithValue("@aNum", aNum);
                 dbConfig.cmd.Parameters.AddWithValue("@autIdUser", aut.AutIdUser);
                 dbConfig.cmd.Parameters.AddWithValue("@authorizedFor", aut.AuthorizedFor);
                 dbConfig.cmd.Parameters.AddWithValue("@remarks", aut.Remarks);
@@ -64,9 +64,9 @@ namespace GARVEREL.Systems.Administation.Adapter
             {
                 Garverel.Global.TransactionNumber generate = new Garverel.Global.TransactionNumber();
                 dbConfig = new DatabaseConfiguration();
-                int transaNum = generate.selectTransNum(conn, "ssa00", "aNum");
+                int aNum = generate.selectTransNum(conn, "ssa00", "aNum");
                 dbConfig.Execute_Tsql(String.Format(@"insert into ssa00 (aNum,autIdUser, authorizedFor, remarks,transNum, idUser) values(@aNum,@autIdUser, @authorizedFor, @remarks,@transNum, @idUser)"), conn);
-                dbConfig.cmd.Parameters.AddWithValue("@aNum", transaNum);
+                dbConfig.cmd.Parameters.AddWithValue("@aNum", aNum);
                 dbConfig.cmd.Parameters.AddWithValue("@autIdUser", aut.AutIdUser);
                 dbConfig.cmd.Parameters.AddWithValue("@authorizedFor", aut.AuthorizedFor);
                 dbConfig.cmd.Parameters.AddWithValue("@remarks", aut.Remarks);
