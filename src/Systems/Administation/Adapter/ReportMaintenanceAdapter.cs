@@ -222,7 +222,7 @@ namespace GARVEREL.Systems.Administation.Adapter
             {
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Begin_transaction(dbConfig.conn);
-                report = GetPersonalInfo(dbConfig.conn, report, id);
+                report = GetReportInfo(dbConfig.conn, report, id);
 
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace GARVEREL.Systems.Administation.Adapter
         /// rmNum is unique per report, so the loop fills the report from at most one row; text
         /// fields are upper-cased.
         /// </summary>
-        Reports GetPersonalInfo(MySqlConnection conn, Reports report, int id)
+        Reports GetReportInfo(MySqlConnection conn, Reports report, int id)
         {
             dbConfig.Execute_Tsql(String.Format(@"SELECT rmNum,reportName, moduleNum, reportPath, description, filename, active from ssrm0 where rmNum = @rmNum"), dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@rmNum", id);
