@@ -18,7 +18,7 @@ namespace GARVEREL.Systems.Administation.Adapter
         DatabaseConfiguration dbConfig;
         ReportMaintenance rm;
         private string idUser = frmLogin.idUser;
-        public string SaveReport(Reports rm)
+        public string SaveReport(Reports report)
         {
             try
             {
@@ -30,18 +30,18 @@ namespace GARVEREL.Systems.Administation.Adapter
                 // to assign.
                 int transNum = generate.selectTransNum(dbConfig.conn, "ssrm0", "rmNum");
                 dbConfig.Execute_Tsql(String.Format(@"insert into ssrm0 (reportName, moduleNum, reportPath,idUser,description, filename, active) values(@reportName, @moduleNum, @reportPath,@idUser,@description, @filename, @active)"), dbConfig.conn);
-                dbConfig.cmd.Parameters.AddWithValue("@reportName", rm.Name);
-                dbConfig.cmd.Parameters.AddWithValue("@moduleNum", rm.Module.ID);
-                dbConfig.cmd.Parameters.AddWithValue("@reportPath", rm.Path);
-                dbConfig.cmd.Parameters.AddWithValue("@description", rm.Description);
-                dbConfig.cmd.Parameters.AddWithValue("@filename", rm.FileName);
-                dbConfig.cmd.Parameters.AddWithValue("@active", rm.Active);
+                dbConfig.cmd.Parameters.AddWithValue("@reportName", report.Name);
+                dbConfig.cmd.Parameters.AddWithValue("@moduleNum", report.Module.ID);
+                dbConfig.cmd.Parameters.AddWithValue("@reportPath", report.Path);
+                dbConfig.cmd.Parameters.AddWithValue("@description", report.Description);
+                dbConfig.cmd.Parameters.AddWithValue("@filename", report.FileName);
+                dbConfig.cmd.Parameters.AddWithValue("@active", report.Active);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbConfig.cmd.ExecuteNonQuery();
 
                 // The file copy happens before commit, so a copy failure rolls back the row; a
                 // copied file stays even if the commit then fails.
-                UploadFile(rm.TargetPath, rm.SourcePath, rm.Destination);
+                UploadFile(report.TargetPath, report.SourcePath, report.Destination);
                 dbConfig.trans.Commit();
                 return null;
             }
@@ -60,7 +60,7 @@ namespace GARVEREL.Systems.Administation.Adapter
         /// Returns null on success or the exception message; path and filename change only when
         /// both a source and a target path are given.
         /// </summary>
-        public string UpdateReport(Reports rm)
+        public string UpdateReport(Reports report)
         {
             try
             {
@@ -71,26 +71,26 @@ namespace GARVEREL.Systems.Administation.Adapter
                 // Without a new file the stored path and filename are kept, whatever values are
                 // bound below.
                 string sql = "update ssrm0 set active=@active, reportName=@reportName, idUser = @idUser, description=@description where rmNum=@rmNum";
-                if (!string.IsNullOrWhiteSpace(rm.SourcePath) && !string.IsNullOrWhiteSpace(rm.TargetPath))
+                if (!string.IsNullOrWhiteSpace(report.SourcePath) && !string.IsNullOrWhiteSpace(report.TargetPath))
                 {
                     sql = "update ssrm0 set active=@active, reportName=@reportName, reportPath=@reportPath,idUser=@idUser,description=@description, filename=@filename, active=@active where rmNum=@rmNum";
                     
                 }
                 dbConfig.Execute_Tsql(String.Format(sql), dbConfig.conn);
-                dbConfig.cmd.Parameters.AddWithValue("@rmNum", rm.ID);
-                dbConfig.cmd.Parameters.AddWithValue("@reportName", rm.Name);
+                dbConfig.cmd.Parameters.AddWithValue("@rmNum", report.ID);
+                dbConfig.cmd.Parameters.AddWithValue("@reportName", report.Name);
                 // Module is never updated; this parameter is bound but absent from both
                 // statements.
-                dbConfig.cmd.Parameters.AddWithValue("@moduleNum", rm.Module.ID);
-                dbConfig.cmd.Parameters.AddWithValue("@reportPath", rm.Path);
-                dbConfig.cmd.Parameters.AddWithValue("@description", rm.Description);
-                dbConfig.cmd.Parameters.AddWithValue("@filename", rm.FileName);
-                dbConfig.cmd.Parameters.AddWithValue("@active", rm.Active);
+                dbConfig.cmd.Parameters.AddWithValue("@moduleNum", report.Module.ID);
+                dbConfig.cmd.Parameters.AddWithValue("@reportPath", report.Path);
+                dbConfig.cmd.Parameters.AddWithValue("@description", report.Description);
+                dbConfig.cmd.Parameters.AddWithValue("@filename", report.FileName);
+                dbConfig.cmd.Parameters.AddWithValue("@active", report.Active);
                 dbConfig.cmd.Parameters.AddWithValue("@idUser", idUser);
                 dbConfig.cmd.ExecuteNonQuery();
-                if (!string.IsNullOrWhiteSpace(rm.SourcePath) && !string.IsNullOrWhiteSpace(rm.TargetPath))
+                if (!string.IsNullOrWhiteSpace(report.SourcePath) && !string.IsNullOrWhiteSpace(report.TargetPath))
                 {
-                    UploadFile(rm.TargetPath, rm.SourcePath, rm.Destination);
+                    UploadFile(report.TargetPath, report.SourcePath, report.Destination);
                 }
                 dbConfig.trans.Commit();
                 return null;
