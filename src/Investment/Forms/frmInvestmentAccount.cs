@@ -266,8 +266,8 @@ namespace GARVEREL.Investment.Forms
                 grid.RowHeadersWidth = (int)(size.Width + 20);
             }
 
-            Brush b = SystemBrushes.ControlText;
-            e.Graphics.DrawString(rowIdx, grid.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + ((e.RowBounds.Height - size.Height) / 2));
+            Brush gridBrush = SystemBrushes.ControlText;
+            e.Graphics.DrawString(rowIdx, grid.Font, gridBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + ((e.RowBounds.Height - size.Height) / 2));
         }
 
         private void txtSearch_Click(object sender, EventArgs e)
