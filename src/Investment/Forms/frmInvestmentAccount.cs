@@ -549,7 +549,7 @@ namespace GARVEREL.Investment.Forms
                 ia.io = new InvestmentOptions();
                 ia.ip = new InvestmentProject();
                 ia.ci = new Customer.Class.Customers();
-                ia = iaa.getInvestmentDetails(txtinaNum.Text.ToString());
+                ia = iaa.getInvestmentDetails(txtinaNum.Text);
                 txtAccountBalance.Text = changeToAccountingFormat(ia.AccountBalance.ToString());
                 cmbProjects.Text = ia.ip.ProjectName;
                 cmbOptions.Text = ia.io.OptName;
