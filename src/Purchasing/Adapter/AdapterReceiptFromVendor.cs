@@ -86,7 +86,7 @@ namespace GARVEREL.Purchasing.Adapter
                 decimal conversion;
                 // The quantity in base units, used when the receipt has to be spread across
                 // request lines. For example, 2 of a unit with conversion 12 gives 24.
-                conversion = decimal.Parse(re.quantity.ToString()) * re.iuom.conversion;
+                conversion = re.quantity * re.iuom.conversion;
                 //check if barcode may exist in pr//
                 if (checkIfBarcodeExistInPR(transNumInvRequest, re.iuom.barcode, re.quantity, dbconfig.conn) == true)
                 {

@@ -387,7 +387,7 @@ namespace GARVEREL.Purchasing.Forms
                 if (transAdapterRequestStock.approvedInventoryRequest(purchaseRequest, out resultDetail, out newTransNum))
                 {
                     MetroMessageBox.Show(mainForm, "Transaction saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    getReceivingTransaction((int.Parse(newTransNum.ToString()) + 1).ToString(), "DESC");
+                    getReceivingTransaction((newTransNum + 1).ToString(), "DESC");
                 }
                 else
                 {
