@@ -99,7 +99,7 @@ namespace GARVEREL.Purchasing.Adapter
         {
             try
             {
-                string cmd = string.Empty;
+                string sql = string.Empty;
                 int rowAffected = 0;
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
@@ -107,12 +107,12 @@ namespace GARVEREL.Purchasing.Adapter
                 // Insert all of a data from spork if it is not in the system
                 for (int i = 0; i < data.Count; i++)
                 {
-                    cmd = $@"INSERT INTO pv000 (vendorCode, vendorName,sapAddress, country, zipCode, barangay, city, province)
+                    sql = $@"INSERT INTO pv000 (vendorCode, vendorName,sapAddress, country, zipCode, barangay, city, province)
                              SELECT @vendorCode{i}, @vendorName{i}, @sapAddress{i}, @country{i}, @zipCode{i}, ' ', ' ', ' '  FROM DUAL WHERE
                              NOT EXISTS (SELECT vendorCode FROM pv000 WHERE vendorCode = @vendorCode{i}) LIMIT 1;";
                     // A new command is built for each row, so the index suffix on the parameter
                     // names only keeps them apart within that row.
-                    dbconfig.Execute_Tsql(cmd, dbconfig.conn);
+                    dbconfig.Execute_Tsql(sql, dbconfig.conn);
                     dbconfig.cmd.Parameters.AddWithValue($"@vendorCode{i}", data[i].Vendor_Code);
                     dbconfig.cmd.Parameters.AddWithValue($"@vendorName{i}", data[i].Vendor_Name);
                     dbconfig.cmd.Parameters.AddWithValue($"@sapAddress{i}", data[i].Address);
@@ -126,8 +126,8 @@ namespace GARVEREL.Purchasing.Adapter
                 {
                     // MySQL parameter names are not case-sensitive, so @zipcode here matches
                     // @zipCode below.
-                    cmd = $"UPDATE pv000 SET vendorName = @vendorName{i}, sapaddress = @sapAddress{i}, zipCode = @zipcode{i}, country = @country{i} WHERE vendorCode = @vendorCode{i}";
-                    dbconfig.Execute_Tsql(cmd, dbconfig.conn);
+                    sql = $"UPDATE pv000 SET vendorName = @vendorName{i}, sapaddress = @sapAddress{i}, zipCode = @zipcode{i}, country = @country{i} WHERE vendorCode = @vendorCode{i}";
+                    dbconfig.Execute_Tsql(sql, dbconfig.conn);
                     dbconfig.cmd.Parameters.AddWithValue($"@vendorCode{i}", data[i].Vendor_Code);
                     dbconfig.cmd.Parameters.AddWithValue($"@vendorName{i}", data[i].Vendor_Name);
                     dbconfig.cmd.Parameters.AddWithValue($"@sapAddress{i}", data[i].Address);
