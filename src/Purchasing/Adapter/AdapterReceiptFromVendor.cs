@@ -641,10 +641,10 @@ namespace GARVEREL.Purchasing.Adapter
             dbconfig.Set_Connection(dbconfig.ConnectionString);
             
 
-            MySqlDataAdapter cmd = new MySqlDataAdapter("SELECT barcode,itemCode,itemDescription,uomCode,uomDescription,CAST(format(quantity,2) as CHAR(50)) as quantity,CAST(format(quantity,2) as CHAR(50)) as maxQTY,CAST(format(price,2) as CHAR(50)) as price,CAST(format(Total,2) as CHAR(50)) as Total,CAST(format(conversion,2) as CHAR(50)) as conversion,accountCode,CAST(format((conversion*quantity),2) as CHAR(50)) as totalConversion  from PRV10 where transNum=@transNum;", dbconfig.conn);
-            cmd.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
-            cmd.Fill(receivingDetail);
-            cmd.Dispose();           
+            MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT barcode,itemCode,itemDescription,uomCode,uomDescription,CAST(format(quantity,2) as CHAR(50)) as quantity,CAST(format(quantity,2) as CHAR(50)) as maxQTY,CAST(format(price,2) as CHAR(50)) as price,CAST(format(Total,2) as CHAR(50)) as Total,CAST(format(conversion,2) as CHAR(50)) as conversion,accountCode,CAST(format((conversion*quantity),2) as CHAR(50)) as totalConversion  from PRV10 where transNum=@transNum;", dbconfig.conn);
+            adapter.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
+            adapter.Fill(receivingDetail);
+            adapter.Dispose();           
             dbconfig.Close_Connection(dbconfig.conn);
 
             return receivingDetail;
@@ -663,10 +663,10 @@ namespace GARVEREL.Purchasing.Adapter
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
 
-                MySqlDataAdapter cmd = new MySqlDataAdapter("SELECT barcode,itemCode,itemDescription,uomCode,uomDescription,CAST(format((remaining),2) as CHAR(50)) as quantity, CAST(format(remaining,2) as CHAR(50)) as maxQTY, CAST(format(price,2) as CHAR(50)) as price, CAST(format(((remaining) * price),2) as CHAR(50)) as  Total,CAST(format(conversion,2) as CHAR(50)) as conversion, accountCode,CAST(format((remaining*conversion),2) as CHAR(50))  as totalConversion from PPR10 where transNum=@transNum and remaining > 0;", dbconfig.conn);
-                cmd.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
-                cmd.Fill(receivingDetail);
-                cmd.Dispose();
+                MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT barcode,itemCode,itemDescription,uomCode,uomDescription,CAST(format((remaining),2) as CHAR(50)) as quantity, CAST(format(remaining,2) as CHAR(50)) as maxQTY, CAST(format(price,2) as CHAR(50)) as price, CAST(format(((remaining) * price),2) as CHAR(50)) as  Total,CAST(format(conversion,2) as CHAR(50)) as conversion, accountCode,CAST(format((remaining*conversion),2) as CHAR(50))  as totalConversion from PPR10 where transNum=@transNum and remaining > 0;", dbconfig.conn);
+                adapter.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
+                adapter.Fill(receivingDetail);
+                adapter.Dispose();
             }
             catch(Exception)
             {
