@@ -89,7 +89,7 @@ namespace GARVEREL.Investment.Adapter
             return roi;
         }
 
-        internal void UpdateProject(ReturnOnInvestment roi)
+        internal void UpdateROI(ReturnOnInvestment roi)
         {
             try
             {
@@ -183,7 +183,7 @@ namespace GARVEREL.Investment.Adapter
         /// True when a row already exists for the same project and year, so a duplicate can be
         /// refused before adding.
         /// </summary>
-        public bool CheckIfExistingProject(ReturnOnInvestment roi)
+        public bool CheckIfExistingROI(ReturnOnInvestment roi)
         {
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
@@ -208,7 +208,7 @@ namespace GARVEREL.Investment.Adapter
         /// Errors are shown in a message box, not rethrown, so callers cannot tell whether the add
         /// succeeded.
         /// </summary>
-        public void AddProject(ReturnOnInvestment roi)
+        public void AddROI(ReturnOnInvestment roi)
         {
             try
             {

@@ -79,16 +79,16 @@ namespace GARVEREL.Investment.Forms
             ReturnOnInvestment roi = new ReturnOnInvestment { RoiNum = int.Parse(txtRoiNum.Text), PNum = Convert.ToInt32(cmbProject.SelectedValue), Year = txtYear.Text.Trim(), Percentage = percentage, IdUser = frmLogin.idUser };
             if (roi.RoiNum == 0)
             {
-                if (roia.CheckIfExistingProject(roi))
+                if (roia.CheckIfExistingROI(roi))
                 {
                     MetroMessageBox.Show(this, "This project already has a rate for " + roi.Year + ".", "ROI Rate", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                roia.AddProject(roi);
+                roia.AddROI(roi);
             }
             else
             {
-                roia.UpdateProject(roi);
+                roia.UpdateROI(roi);
             }
             MetroMessageBox.Show(this, "ROI rate saved.", "ROI Rate", MessageBoxButtons.OK, MessageBoxIcon.Information);
             clearForm();
