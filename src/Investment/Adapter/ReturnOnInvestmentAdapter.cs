@@ -220,10 +220,10 @@ namespace GARVEREL.Investment.Adapter
                 dbConfig.Begin_transaction(dbConfig.conn, System.Data.IsolationLevel.Serializable);
                 // The new roiNum is taken inside the same transaction as the insert so both
                 // succeed or fail together.
-                int transnum = tranNum.selectTransNum(dbConfig.conn, "inroi", "roiNum"); 
+                int roiNum = tranNum.selectTransNum(dbConfig.conn, "inroi", "roiNum"); 
                 dbConfig.Execute_Tsql($"insert into inroi (roiNum, pNum, percentage, year, idUser) " +
                     $"values(@roiNum, @pNum, @percentage, @year, @idUser)", dbConfig.conn);
-                dbConfig.cmd.Parameters.AddWithValue("@roiNum", transnum);
+                dbConfig.cmd.Parameters.AddWithValue("@roiNum", roiNum);
                 dbConfig.cmd.Parameters.AddWithValue("@pNum", roi.PNum);
                 dbConfig.cmd.Parameters.AddWithValue("@percentage", roi.Percentage);
                 dbConfig.cmd.Parameters.AddWithValue("@year", roi.Year);
