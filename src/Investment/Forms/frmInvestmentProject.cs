@@ -32,13 +32,13 @@ namespace GARVEREL.Investment.Forms
         private void ShowContextMenu()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
-            ToolStripMenuItem mnu1 = new ToolStripMenuItem("Previous");
-            ToolStripMenuItem mnu2 = new ToolStripMenuItem("Next");
+            ToolStripMenuItem mnuPrevious = new ToolStripMenuItem("Previous");
+            ToolStripMenuItem mnuNext = new ToolStripMenuItem("Next");
 
-            mnu1.Click += new EventHandler(mnuPrevious_Click);
-            mnu2.Click += new EventHandler(mnuNext_Click);
+            mnuPrevious.Click += new EventHandler(mnuPrevious_Click);
+            mnuNext.Click += new EventHandler(mnuNext_Click);
 
-            menu.Items.AddRange(new ToolStripItem[] { mnu1, mnu2 });
+            menu.Items.AddRange(new ToolStripItem[] { mnuPrevious, mnuNext });
             this.ContextMenuStrip = menu;
         }
 
