@@ -1518,7 +1518,7 @@ namespace GARVEREL.Purchasing.Forms
             }
 
         }
-        private void searchVendor2(string vendorCode)
+        private void setVendorFromBrowser(string vendorCode)
         {
             string vendorName = "";
             vendorAdapter = new VendorAdapter();
@@ -1547,7 +1547,7 @@ namespace GARVEREL.Purchasing.Forms
           
             if (vendorBrowser.DialogResult == DialogResult.OK)
             {
-                searchVendor2(frmBrowserVendor.vendorCode.ToString());
+                setVendorFromBrowser(frmBrowserVendor.vendorCode.ToString());
 
                 // Reorder items are loaded automatically only for a new document, which is one
                 // with no transaction number.

@@ -1106,7 +1106,7 @@ namespace GARVEREL.Purchasing.Forms
             }
         }
 
-        private void searchVendor2(string vendorCode)
+        private void setVendorFromBrowser(string vendorCode)
         {
             string vendorName = "";
             vendorAdapter = new VendorAdapter();
@@ -1131,7 +1131,7 @@ namespace GARVEREL.Purchasing.Forms
             this.vendorBrowser.ShowDialog();
             if (this.vendorBrowser.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                this.searchVendor2(frmBrowserVendor.vendorCode.ToString());
+                this.setVendorFromBrowser(frmBrowserVendor.vendorCode.ToString());
             }
         }
 
