@@ -1307,11 +1307,11 @@ namespace GARVEREL.Purchasing.Forms
         {
             reference = new Garverel.Global.Reference();
             frmPurchaseRequestSelect.DtSelectedItemFiltered = new DataTable();
-            string trnsNum = "";
+            string requestReference = "";
             int result = 0;
             transAdapterReceiving = new AdapterReceiptFromVendor();
             txtInventoryReference.Text = inventoryRequest;
-            result = transAdapterReceiving.validateReference(txtInventoryReference.Text, out trnsNum);
+            result = transAdapterReceiving.validateReference(txtInventoryReference.Text, out requestReference);
 
             if (result == 0)
             {
@@ -1325,7 +1325,7 @@ namespace GARVEREL.Purchasing.Forms
             }
             else
             {
-                txtInventoryReference.Text = trnsNum.ToString();
+                txtInventoryReference.Text = requestReference.ToString();
                 txtInvReqTransNum.Text = result.ToString();
                 receiptFromVendor = new ReceiptFromVendor();
                 receiptFromVendor.segment = new Systems.Setup.Class.Segment();
@@ -1362,7 +1362,7 @@ namespace GARVEREL.Purchasing.Forms
                 txtVendorCode.Text = receiptFromVendor.vendor.vendorCode;
                 lblVendorName.Text = receiptFromVendor.vendor.name;
                 txtVendorCode.Enabled = false;
-                trnsNum = trnsNum.ToString();
+                requestReference = requestReference.ToString();
                 // The request's lines go through a selection dialog. Only a Yes there binds the
                 // chosen lines, with only quantity and price editable.
                 dt = transAdapterReceiving.getInvRequestTransactionDetail(result.ToString());
