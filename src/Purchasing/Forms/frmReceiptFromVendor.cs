@@ -1325,7 +1325,7 @@ namespace GARVEREL.Purchasing.Forms
             }
             else
             {
-                txtInventoryReference.Text = requestReference.ToString();
+                txtInventoryReference.Text = requestReference;
                 txtInvReqTransNum.Text = result.ToString();
                 receiptFromVendor = new ReceiptFromVendor();
                 receiptFromVendor.segment = new Systems.Setup.Class.Segment();
@@ -1362,7 +1362,6 @@ namespace GARVEREL.Purchasing.Forms
                 txtVendorCode.Text = receiptFromVendor.vendor.vendorCode;
                 lblVendorName.Text = receiptFromVendor.vendor.name;
                 txtVendorCode.Enabled = false;
-                requestReference = requestReference.ToString();
                 // The request's lines go through a selection dialog. Only a Yes there binds the
                 // chosen lines, with only quantity and price editable.
                 dt = transAdapterReceiving.getInvRequestTransactionDetail(result.ToString());
