@@ -341,7 +341,6 @@ namespace GARVEREL.Purchasing.Forms
             }
             else
             {
-                resultDetail = resultDetail.ToString();
                 MetroMessageBox.Show(mainForm, "Failed to  update.\n" + resultDetail, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -391,7 +390,6 @@ namespace GARVEREL.Purchasing.Forms
                 }
                 else
                 {
-                    resultDetail = resultDetail.ToString();
                     MetroMessageBox.Show(mainForm, "Failed to approved.\n" + resultDetail, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -958,7 +956,6 @@ namespace GARVEREL.Purchasing.Forms
                     }
                     else
                     {
-                        resultDetail = resultDetail.ToString();
                         MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + resultDetail, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -1013,7 +1010,6 @@ namespace GARVEREL.Purchasing.Forms
                         }
                         else
                         {
-                            resultDetail = resultDetail.ToString();
                             MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + resultDetail, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
