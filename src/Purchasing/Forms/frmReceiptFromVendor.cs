@@ -815,7 +815,6 @@ namespace GARVEREL.Purchasing.Forms
             }
             else
             {
-                message = message.ToString();
                 MetroMessageBox.Show(mainForm, "Failed to  update.\n" + message, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -873,7 +872,6 @@ namespace GARVEREL.Purchasing.Forms
                     }
                     else
                     {
-                        messages = messages.ToString();
                         MetroMessageBox.Show(mainForm, "Failed to record transaction.\n" + messages, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }

@@ -809,7 +809,6 @@ namespace GARVEREL.Purchasing.Forms
             }
             else
             {
-                error = error.ToString();
                 MetroMessageBox.Show(this.mainForm, "Failed to update.\n" + error, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -861,7 +860,6 @@ namespace GARVEREL.Purchasing.Forms
                 }
                 else
                 {
-                    err = err.ToString();
                     MetroMessageBox.Show(this.mainForm, "Failed to record transaction.\n" + err, "Result", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
