@@ -1077,9 +1077,7 @@ namespace GARVEREL.Purchasing.Forms
         /// </summary>
         private bool validateFields()
         {
-            bool ret = false;
-            ret = checkVendorCode();
-            return ret;
+            return checkVendorCode();
         }
         private bool checkToWarehouse()
         {
