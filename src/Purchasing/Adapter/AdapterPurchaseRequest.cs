@@ -329,11 +329,11 @@ namespace GARVEREL.Purchasing.Adapter
 
         public PurchaseRequest getRequestStockTransaction(string transNum,string orderBy)
         {
-            PurchaseRequest list = new PurchaseRequest();
-            list.vendor = new Class.Vendor();
-            list.segment = new Segment();
-            list.bsegment = new BusinessSegments();
-            list.branch = new Branch();
+            PurchaseRequest purchaseRequest = new PurchaseRequest();
+            purchaseRequest.vendor = new Class.Vendor();
+            purchaseRequest.segment = new Segment();
+            purchaseRequest.bsegment = new BusinessSegments();
+            purchaseRequest.branch = new Branch();
             dbconfig = new DatabaseConfiguration();
 
             try
@@ -363,26 +363,26 @@ namespace GARVEREL.Purchasing.Adapter
                 // defaults and empty child objects.
                 foreach (DataRow dr in dt.Rows)
                 {
-                    list.transNum = Int32.Parse(dr["transNum"].ToString());
-                    list.transType = dr["description"].ToString();
-                    list.segment.segmentCode = dr["segmentCode"].ToString();
-                    list.bsegment.bussinessSegmentCode = dr["businessSegment"].ToString();
-                    list.branch.branchCode = dr["branchCode"].ToString();
-                    list.toWarehouse = dr["toWarehouse"].ToString();
-                    list.fromWarehouse = dr["fromWarehouse"].ToString();
-                    list.crossReference = dr["crossreference"].ToString();
-                    list.reference = dr["reference"].ToString();
-                    list.transDate = DateTime.Parse(dr["transDate"].ToString());
-                    list.total = decimal.Parse(dr["Total"].ToString());
-                    list.remarks = dr["remarks"].ToString();
+                    purchaseRequest.transNum = Int32.Parse(dr["transNum"].ToString());
+                    purchaseRequest.transType = dr["description"].ToString();
+                    purchaseRequest.segment.segmentCode = dr["segmentCode"].ToString();
+                    purchaseRequest.bsegment.bussinessSegmentCode = dr["businessSegment"].ToString();
+                    purchaseRequest.branch.branchCode = dr["branchCode"].ToString();
+                    purchaseRequest.toWarehouse = dr["toWarehouse"].ToString();
+                    purchaseRequest.fromWarehouse = dr["fromWarehouse"].ToString();
+                    purchaseRequest.crossReference = dr["crossreference"].ToString();
+                    purchaseRequest.reference = dr["reference"].ToString();
+                    purchaseRequest.transDate = DateTime.Parse(dr["transDate"].ToString());
+                    purchaseRequest.total = decimal.Parse(dr["Total"].ToString());
+                    purchaseRequest.remarks = dr["remarks"].ToString();
                     // These casts need non-null booleans in the cancelled and approved columns. A
                     // null throws, and the error is swallowed below, leaving a half-filled object.
-                    list.cancelled = (Boolean)dr["cancelled"];
-                    list.status = dr["status"].ToString();
-                    list.printed = dr["printed"].ToString();
-                    list.approved = (Boolean)dr["approved"];
-                    list.vendor.vendorCode = dr["vendorCode"].ToString();
-                    list.vendor.name = dr["vendorName"].ToString();
+                    purchaseRequest.cancelled = (Boolean)dr["cancelled"];
+                    purchaseRequest.status = dr["status"].ToString();
+                    purchaseRequest.printed = dr["printed"].ToString();
+                    purchaseRequest.approved = (Boolean)dr["approved"];
+                    purchaseRequest.vendor.vendorCode = dr["vendorCode"].ToString();
+                    purchaseRequest.vendor.name = dr["vendorName"].ToString();
 
                 }
                 reader.Close();
@@ -394,7 +394,7 @@ namespace GARVEREL.Purchasing.Adapter
             {
                 dbconfig.Close_Connection(dbconfig.conn);
             }
-            return list;
+            return purchaseRequest;
         }
 
         /// <summary>
