@@ -240,20 +240,20 @@ namespace GARVEREL.Purchasing.Adapter
                 // ascending order, so orderBy cannot inject SQL.
                 string sortOrder = string.Equals(orderBy == null ? null : orderBy.Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "";
 
-                string cmd = String.Format("SELECT a.vendorCode,a.vendorName,a.status,a.cancelled,b.description,a.transNum,a.reference,a.crossreference,a.Total,a.toWarehouse," +
+                string query = String.Format("SELECT a.vendorCode,a.vendorName,a.status,a.cancelled,b.description,a.transNum,a.reference,a.crossreference,a.Total,a.toWarehouse," +
                     "a.fromWarehouse,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM PRG00 a inner join sst00 b on b.transType = a.transType order by transNum " + sortOrder + " limit 1");
                 if (transNum != "" && transNum != "1")
                 {
                     // int.Parse limits what reaches the SQL text to a number. For example, "15"
                     // loads document 14.
-                    cmd = String.Format("SELECT a.vendorCode,a.vendorName,a.status,a.cancelled,b.description,a.transNum,a.reference,a.crossreference,a.Total,a.toWarehouse," +
+                    query = String.Format("SELECT a.vendorCode,a.vendorName,a.status,a.cancelled,b.description,a.transNum,a.reference,a.crossreference,a.Total,a.toWarehouse," +
                     "a.fromWarehouse,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate FROM PRG00 a inner join sst00 b on b.transType = a.transType  where a.transNum={0}", (int.Parse(transNum) - 1));
                 }
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
                 dbconfig.Begin_transaction(dbconfig.conn);
 
-                dbconfig.Execute_Tsql(cmd, dbconfig.conn);
+                dbconfig.Execute_Tsql(query, dbconfig.conn);
 
                 MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
 
