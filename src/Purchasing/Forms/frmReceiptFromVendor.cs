@@ -532,7 +532,7 @@ namespace GARVEREL.Purchasing.Forms
             result = transAdapterReceiving.validateReference(txtInventoryReference.Text, out tranNum);
             txtInvReqTransNum.Text = result.ToString();
             dt = transAdapter.getItemsInAdminUse("6", barcode, out itemExist);
-            if (bool.Parse(itemExist.ToString()) == true)
+            if (itemExist == true)
             {
                 if (!checkIfExist(barcode, rowindex.ToString()))
                 {
