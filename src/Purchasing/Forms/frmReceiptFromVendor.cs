@@ -526,10 +526,10 @@ namespace GARVEREL.Purchasing.Forms
             bool itemExist = false;
             transAdapter = new TransactionAdapter();
             receiptFromVendor = new ReceiptFromVendor();
-            string tranNum = "";
+            string requestReference = "";
             int result = 0;
             transAdapterReceiving = new AdapterReceiptFromVendor();
-            result = transAdapterReceiving.validateReference(txtInventoryReference.Text, out tranNum);
+            result = transAdapterReceiving.validateReference(txtInventoryReference.Text, out requestReference);
             txtInvReqTransNum.Text = result.ToString();
             dt = transAdapter.getItemsInAdminUse("6", barcode, out itemExist);
             if (itemExist == true)
