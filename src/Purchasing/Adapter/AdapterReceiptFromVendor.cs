@@ -83,10 +83,10 @@ namespace GARVEREL.Purchasing.Adapter
             int transNumInvRequest = getStockRequestReference(trans.inventoryRequest,dbconfig.conn);
             foreach (ReceiptFromVendor re in receiving)
             {
-                decimal conversion;
+                decimal totalConversion;
                 // The quantity in base units, used when the receipt has to be spread across
                 // request lines. For example, 2 of a unit with conversion 12 gives 24.
-                conversion = re.quantity * re.iuom.conversion;
+                totalConversion = re.quantity * re.iuom.conversion;
                 //check if barcode may exist in pr//
                 if (checkIfBarcodeExistInPR(transNumInvRequest, re.iuom.barcode, re.quantity, dbconfig.conn) == true)
                 {
@@ -113,7 +113,7 @@ namespace GARVEREL.Purchasing.Adapter
                     { 
                         // Last choice: the barcode is not on the request, so the base-unit
                         // quantity is drawn from any open lines of the same item.
-                        if (checkQtyInPRIfCanServeToRV(transNumInvRequest, re.item.itemCode, conversion, dbconfig.conn) == true)
+                        if (checkQtyInPRIfCanServeToRV(transNumInvRequest, re.item.itemCode, totalConversion, dbconfig.conn) == true)
                         {
                             decimal remainingInPR;
                             remainingInPR = 0;
@@ -122,7 +122,7 @@ namespace GARVEREL.Purchasing.Adapter
                             // the whole base quantity is used. For example, 10 against open lines
                             // of 4 and 8 sets the first line to 0, leaving 6, and then brings the
                             // second line down from 8 to 2.
-                            while (conversion != 0)//loop until receiving qty equal to remaining of pr
+                            while (totalConversion != 0)//loop until receiving qty equal to remaining of pr
                             {
                                 dbconfig.Execute_Tsql("SELECT detailNum,remaining as remaining FROM PPR10 item WHERE itemCode=@itemCode and remaining > 0 and transNum=@transNum;", dbconfig.conn);
                                 dbconfig.cmd.Parameters.AddWithValue("@transNum", transNumInvRequest);
@@ -141,27 +141,27 @@ namespace GARVEREL.Purchasing.Adapter
                                         remainingInPR = decimal.Parse(dr["remaining"].ToString());
                                         // The line is fully used: it is set to zero and the rest
                                         // carries over to the next line.
-                                        if (conversion >= remainingInPR)
+                                        if (totalConversion >= remainingInPR)
                                         {
-                                            conversion -= remainingInPR;
+                                            totalConversion -= remainingInPR;
                                             dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = 0 where  detailNum=@detailNum", dbconfig.conn);
                                             dbconfig.cmd.Parameters.AddWithValue("@detailNum", detailNum);
                                             dbconfig.cmd.ExecuteNonQuery();
                                         }
-                                        else if (conversion < remainingInPR)
+                                        else if (totalConversion < remainingInPR)
                                         {
                                             dbconfig.Execute_Tsql("UPDATE PPR10 set remaining = (remaining  " + quantityOperator + "  @remaining) where  detailNum=@detailNum", dbconfig.conn);
                                             dbconfig.cmd.Parameters.AddWithValue("@detailNum", detailNum);
-                                            dbconfig.cmd.Parameters.AddWithValue("@remaining", conversion);
+                                            dbconfig.cmd.Parameters.AddWithValue("@remaining", totalConversion);
                                             dbconfig.cmd.ExecuteNonQuery();
-                                            conversion = 0;
+                                            totalConversion = 0;
                                         }
                                     }
                                 }
                                 else
                                 {
                                     errorMessage = re.item.itemCode;
-                                    conversion = 0;
+                                    totalConversion = 0;
                                     return errorMessage;
                                 }
                                 reader.Close();
