@@ -483,13 +483,13 @@ namespace GARVEREL.Purchasing.Forms
         }
         //transfer the result of selected item to the tab
 
-        public void SelectedItem(object sender, EventArgs e, int _rowIndex, string _column)
+        public void SelectedItem(object sender, EventArgs e, int _rowIndex, string barcode)
         {
             // The same gating applies to the item picker. setResultValue sets activeForm just
             // before ShowDialog, so only the row that opened the picker receives the choice.
             if (activeForm == true)
             {
-                setResultValue(_rowIndex, _column, "barcode");
+                setResultValue(_rowIndex, barcode, "barcode");
             }
             activeForm = false;
         }

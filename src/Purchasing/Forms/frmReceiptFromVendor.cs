@@ -301,10 +301,10 @@ namespace GARVEREL.Purchasing.Forms
         /// Raised by the item picker. It is acted on only when this form opened the picker, so
         /// another screen's picker cannot write into this grid.
         /// </summary>
-        public void SelectedItem(object sender, EventArgs e,int _rowIndex,string _column)
+        public void SelectedItem(object sender, EventArgs e,int _rowIndex,string barcode)
         {
             if (activeForm){
-                setResultValue(_rowIndex, _column,"Barcode");
+                setResultValue(_rowIndex, barcode,"Barcode");
             }
             activeForm = false;
         }

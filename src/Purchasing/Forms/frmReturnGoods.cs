@@ -275,11 +275,11 @@ namespace GARVEREL.Purchasing.Forms
             dgvReceiving.Columns["num"].Visible = false;
         }
 
-        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string _column)
+        private void SelectedItem(object sender, EventArgs e, int _rowIndex, string barcode)
         {
             if (this.activeForm == true)
             {
-                this.setResultValue(_rowIndex, _column, "Barcode");
+                this.setResultValue(_rowIndex, barcode, "Barcode");
             }
             this.activeForm = false;
         }
