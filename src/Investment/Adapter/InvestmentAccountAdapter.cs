@@ -41,15 +41,15 @@ namespace GARVEREL.Investment.Adapter
             // The next inaNum is the highest existing value plus one, or 1 when INAI0 is empty.
             // For example, a highest value of 41 gives 42.
             int inaNum = this.getInaNum(dbConfig.conn);
-            int iNum;
+            int series;
             string investNum=string.Empty ;
             char acctType;
             if (!ia.Partial)
             {
                 // Series numbers are counted separately for each account type. 'I' and 'S'
                 // accounts can share a series value, and only investmentNumber tells them apart.
-                iNum=this.getLastInvestmentNumber('I');
-                investNum = r.setReferences(ia.ip.PNum, "",2) + r.setReferences(ia.io.OptNum, "-",2) + r.setReferences(iNum, "-", 5);
+                series=this.getLastInvestmentNumber('I');
+                investNum = r.setReferences(ia.ip.PNum, "",2) + r.setReferences(ia.io.OptNum, "-",2) + r.setReferences(series, "-", 5);
                 acctType='I';
                 // addPortfolio does not open a connection of its own. It must run here, after
                 // dbConfig and the transaction exist, so the portfolio row is committed or lost
@@ -60,8 +60,8 @@ namespace GARVEREL.Investment.Adapter
             {
                 // Partial ('S') accounts get no portfolio row. The queries for active accounts
                 // later pick them up through a separate branch that checks partial = 1.
-                iNum=this.getLastInvestmentNumber('S');
-                investNum = r.setReferences(iNum, "S", 5);
+                series=this.getLastInvestmentNumber('S');
+                investNum = r.setReferences(series, "S", 5);
                 acctType ='S';
             }
            
@@ -84,9 +84,9 @@ namespace GARVEREL.Investment.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@branchCode",ia.BranchCode);
             dbConfig.cmd.Parameters.AddWithValue("@origin",ia.Origin);
             dbConfig.cmd.Parameters.AddWithValue("@accountType",acctType);
-            // Storing iNum as the series is what lets the next getLastInvestmentNumber call for
+            // Storing the series is what lets the next getLastInvestmentNumber call for
             // this account type continue the count.
-            dbConfig.cmd.Parameters.AddWithValue("@series",iNum);
+            dbConfig.cmd.Parameters.AddWithValue("@series",series);
 
             dbConfig.cmd.ExecuteNonQuery();
 
