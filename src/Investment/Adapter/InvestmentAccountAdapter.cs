@@ -116,7 +116,7 @@ namespace GARVEREL.Investment.Adapter
             r = new Garverel.Global.Reference();
             tn = new TransactionNumber();
             // The portfolio number comes from the highest inai1Num plus one. The row's own
-            // inai1Num comes from TransactionNumber on line 82. The two numbers are obtained
+            // inai1Num comes from TransactionNumber below. The two numbers are obtained
             // separately, so they need not match.
             string portfolioNumber = r.setReferences(this.getLastInvestmentAccountSeries(), "PN", 6); 
             int inai1Num = tn.selectTransNum(dbConfig.conn, "INAI1", "inai1Num");
