@@ -266,22 +266,22 @@ namespace GARVEREL.Purchasing.Adapter
                 dbconfig.cmd.Parameters.AddWithValue("@Barcode", re.iuom.barcode);
                 dbconfig.cmd.Parameters.AddWithValue("@reference", trans.crossReference);
                 //Count records, if has records then proceed
-                MySqlDataReader GoodPrice = dbconfig.cmd.ExecuteReader();
+                MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
                 // With no earlier transaction the cost is left as it is and the reader is closed,
                 // so the next command can reuse the connection.
-                if (GoodPrice.HasRows==true)
+                if (reader.HasRows==true)
                 {
-                    while (GoodPrice.Read())
+                    while (reader.Read())
                     {
 
-                        Decimal transactionPrice = Convert.ToInt64(GoodPrice["Price"]);
-                        string itemCode = (string)GoodPrice["itemCode"];
-                        string transactionBarcode = GoodPrice["Barcode"].ToString();
+                        Decimal transactionPrice = Convert.ToInt64(reader["Price"]);
+                        string itemCode = (string)reader["itemCode"];
+                        string transactionBarcode = reader["Barcode"].ToString();
 
-                    } GoodPrice.Close();
+                    } reader.Close();
                     itemAdapter.updateItemCost(conn, re.item.itemCode, re.iuom.lastPurchasePrice, re.iuom.cost, re.uom.uomCode, false);
                 }
-                else GoodPrice.Close();
+                else reader.Close();
                 
             }
         }
