@@ -55,12 +55,12 @@ namespace GARVEREL.Systems.Setup.Adapter
                 dbconfig.Begin_transaction(dbconfig.conn, IsolationLevel.Serializable);
                 dbconfig.Execute_Tsql("SELECT branchCode, warehouseCode, description FROM ssw00 WHERE IsBranchFranchisee = 1 ORDER BY warehousecode ASC;", dbconfig.conn);
 
-                MySqlDataReader _warehouse = dbconfig.cmd.ExecuteReader();
-                while (_warehouse.Read())
+                MySqlDataReader _reader = dbconfig.cmd.ExecuteReader();
+                while (_reader.Read())
                 {
-                    _list.Add(new Warehouse() { bCode=_warehouse["branchCode"].ToString(), warehouseCode = _warehouse["warehouseCode"].ToString(), description = _warehouse["description"].ToString() });
+                    _list.Add(new Warehouse() { bCode=_reader["branchCode"].ToString(), warehouseCode = _reader["warehouseCode"].ToString(), description = _reader["description"].ToString() });
                 }
-                _warehouse.Close();
+                _reader.Close();
                 dbconfig.trans.Commit();
                 return _list;
             }
