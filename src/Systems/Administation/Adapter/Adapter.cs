@@ -44,17 +44,17 @@ namespace GARVEREL.Systems.Administation.Adapter
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql("select configValue from ssgs0 where configname='FLAT_FILE_PATH'", dbConfig.conn);
-            var _getConfigId = dbConfig.cmd.ExecuteReader();
+            var _getConfigValue = dbConfig.cmd.ExecuteReader();
 
-            if (_getConfigId.HasRows)
+            if (_getConfigValue.HasRows)
             {
-                while (_getConfigId.Read())
+                while (_getConfigValue.Read())
                 {
-                    csvPath = _getConfigId["configValue"].ToString();
+                    csvPath = _getConfigValue["configValue"].ToString();
                 }
 
             }
-            _getConfigId.Close();
+            _getConfigValue.Close();
         }
 
 
