@@ -154,8 +154,8 @@ left join (   SELECT   a.idUser, b.module, a.moduleNum, c.description, a.formNam
         public bool getAuthorization(string username, string password, string formName)
         {
             bool ret = true;
-            GARVEREL.Global.ACryptoServiceProvider cl = new Global.ACryptoServiceProvider();
-            password = cl.Encrypt(password, username);
+            GARVEREL.Global.ACryptoServiceProvider cryptoServiceProvider = new Global.ACryptoServiceProvider();
+            password = cryptoServiceProvider.Encrypt(password, username);
 
             dbconfig = new DatabaseConfiguration();
             dbconfig.Set_Connection(dbconfig.ConnectionString);

@@ -27,8 +27,8 @@ namespace GARVEREL.Systems.Administation.Adapter
             try
             {
                 //encrypt the password.
-                ACryptoServiceProvider cl = new ACryptoServiceProvider();
-                user.password = cl.Encrypt(user.password, user.username);
+                ACryptoServiceProvider cryptoServiceProvider = new ACryptoServiceProvider();
+                user.password = cryptoServiceProvider.Encrypt(user.password, user.username);
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
@@ -75,7 +75,7 @@ namespace GARVEREL.Systems.Administation.Adapter
         /// <returns></returns>
         public bool UpdateUser(Class.User user)
         {
-            ACryptoServiceProvider cl = new ACryptoServiceProvider();
+            ACryptoServiceProvider cryptoServiceProvider = new ACryptoServiceProvider();
             string sqlCmd = string.Empty;
             dbconfig = new DatabaseConfiguration();
             try
@@ -84,7 +84,7 @@ namespace GARVEREL.Systems.Administation.Adapter
                 dbconfig.Begin_transaction(dbconfig.conn, IsolationLevel.Serializable);
                 if (user.password != "******")
                 {
-                    user.password = cl.Encrypt(user.password, user.username);
+                    user.password = cryptoServiceProvider.Encrypt(user.password, user.username);
                     sqlCmd = @"UPDATE ssu00 SET position = @position, branch = @branch, employeeID = @employeeID,
 lastName = @lastName, firstName = @firstName, middleName = @middleName,  suffix = @suffix,
 password = md5(@password), active = @active WHERE idUser = @username;";
@@ -147,8 +147,8 @@ active = @active WHERE idUser = @username;";
             try
             {
                 //encrypt the password.
-                ACryptoServiceProvider cl = new ACryptoServiceProvider();
-                user.password = cl.Encrypt(user.password, user.username);
+                ACryptoServiceProvider cryptoServiceProvider = new ACryptoServiceProvider();
+                user.password = cryptoServiceProvider.Encrypt(user.password, user.username);
 
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
                 dbconfig.Begin_transaction(dbconfig.conn, IsolationLevel.Serializable);
