@@ -26,7 +26,7 @@ namespace GARVEREL.Purchasing.Transaction
         public static List<PurchaseRequest> transferItemsToList(DataGridView dgvItems, out string error)
         {
 
-            List<PurchaseRequest> purchaseRequest=new List<PurchaseRequest>();
+            List<PurchaseRequest> items=new List<PurchaseRequest>();
             // Commits any cell still being edited so that the value just typed is read.
             dgvItems.EndEdit();
 
@@ -79,12 +79,12 @@ namespace GARVEREL.Purchasing.Transaction
 
                   
                    
-                    purchaseRequest.Add(prItem);
+                    items.Add(prItem);
                    
                 }
             }
             error = "transfered";
-            return purchaseRequest;
+            return items;
             
 
         }

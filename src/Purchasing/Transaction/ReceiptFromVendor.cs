@@ -31,7 +31,7 @@ namespace GARVEREL.Purchasing.Transaction
         public static List<ReceiptFromVendor> transferItemsToList(DataGridView dgvItems,String transtype, out string error)
         {
             new AdapterReceiptFromVendor();
-            List<ReceiptFromVendor> receiptFromVendor=new List<ReceiptFromVendor>();
+            List<ReceiptFromVendor> items=new List<ReceiptFromVendor>();
             dgvItems.EndEdit();
 
            
@@ -116,12 +116,12 @@ namespace GARVEREL.Purchasing.Transaction
 
 
 
-                    receiptFromVendor.Add(rrItem);
+                    items.Add(rrItem);
 
                 }
             }
             error = "transfered";
-            return receiptFromVendor;
+            return items;
             
 
         }

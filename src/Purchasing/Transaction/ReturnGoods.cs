@@ -20,7 +20,7 @@ namespace GARVEREL.Purchasing.Transaction
         /// </summary>
         public static List<ReturnGoods> transferItemsToList(DataGridView dgvItems,String transtype, out string error)
         {
-            List<ReturnGoods> purchaseReq=new List<ReturnGoods>();
+            List<ReturnGoods> items=new List<ReturnGoods>();
             dgvItems.EndEdit();
 
            
@@ -94,12 +94,12 @@ namespace GARVEREL.Purchasing.Transaction
 
 
 
-                    purchaseReq.Add(poItem);
+                    items.Add(poItem);
 
                 }
             }
             error = "transfered";
-            return purchaseReq;
+            return items;
 
 
         }
