@@ -28,15 +28,15 @@ namespace GARVEREL.Purchasing.Transaction
             {
                 ItemAdapter itemAdapter = new ItemAdapter();
 
-                ReturnGoods poItem = new ReturnGoods();
-                poItem.vendor = new Vendor();
-                poItem.item = new Item();
-                poItem.uom = new UnitOfMeasure();
-                poItem.coa = new ChartOfAccount();
-                poItem.segment = new GARVEREL.Systems.Setup.Class.Segment();
-                poItem.bsegment = new GARVEREL.Systems.Setup.Class.BusinessSegments();
-                poItem.branch = new GARVEREL.Systems.Setup.Class.Branch();
-                poItem.iuom = new Inventory.Class.ItemUnitOfMeasure();
+                ReturnGoods rgItem = new ReturnGoods();
+                rgItem.vendor = new Vendor();
+                rgItem.item = new Item();
+                rgItem.uom = new UnitOfMeasure();
+                rgItem.coa = new ChartOfAccount();
+                rgItem.segment = new GARVEREL.Systems.Setup.Class.Segment();
+                rgItem.bsegment = new GARVEREL.Systems.Setup.Class.BusinessSegments();
+                rgItem.branch = new GARVEREL.Systems.Setup.Class.Branch();
+                rgItem.iuom = new Inventory.Class.ItemUnitOfMeasure();
 
                 if (row.Cells["total"].Value != null && row.Cells["total"].Value != null)
                 {
@@ -56,17 +56,17 @@ namespace GARVEREL.Purchasing.Transaction
                         error = "Quantity"; return null;
                     }
 
-                    poItem.iuom.barcode = row.Cells["Barcode"].Value.ToString();
-                    poItem.item.itemCode = row.Cells["ItemCode"].Value.ToString();
-                    poItem.item.description = row.Cells["itemDescription"].Value.ToString();
-                    poItem.uom.uomCode = row.Cells["uomCode"].Value.ToString();
-                    poItem.uom.uomdescription = row.Cells["uomDescription"].Value.ToString();
-                    poItem.quantity = decimal.Parse(row.Cells["quantity"].Value.ToString());
-                    poItem.price = decimal.Parse(row.Cells["price"].Value.ToString());
-                    poItem.detailTotal = decimal.Parse(row.Cells["total"].Value.ToString());
-                    poItem.coa.accountCode = row.Cells["accountCode"].Value.ToString();
-                    poItem.iuom.conversion = decimal.Parse(row.Cells["conversion"].Value.ToString());
-                    poItem.iuom.totalConversion = decimal.Parse(row.Cells["totalConversion"].Value.ToString());
+                    rgItem.iuom.barcode = row.Cells["Barcode"].Value.ToString();
+                    rgItem.item.itemCode = row.Cells["ItemCode"].Value.ToString();
+                    rgItem.item.description = row.Cells["itemDescription"].Value.ToString();
+                    rgItem.uom.uomCode = row.Cells["uomCode"].Value.ToString();
+                    rgItem.uom.uomdescription = row.Cells["uomDescription"].Value.ToString();
+                    rgItem.quantity = decimal.Parse(row.Cells["quantity"].Value.ToString());
+                    rgItem.price = decimal.Parse(row.Cells["price"].Value.ToString());
+                    rgItem.detailTotal = decimal.Parse(row.Cells["total"].Value.ToString());
+                    rgItem.coa.accountCode = row.Cells["accountCode"].Value.ToString();
+                    rgItem.iuom.conversion = decimal.Parse(row.Cells["conversion"].Value.ToString());
+                    rgItem.iuom.totalConversion = decimal.Parse(row.Cells["totalConversion"].Value.ToString());
 
                     //fetch cost
                     decimal computedPrice = 0, runningQuantity = 0, runningValue = 0, toRecomputeValue = 0, toRecomputeQty = 0; ;
@@ -75,26 +75,26 @@ namespace GARVEREL.Purchasing.Transaction
                     // conversion of 10 with a total of 150 give -30 and -150.
                     if (transtype != "Cancelled Document")
                     {
-                        toRecomputeValue = poItem.detailTotal * -1;
-                        toRecomputeQty = (poItem.quantity * poItem.iuom.conversion) * -1;
+                        toRecomputeValue = rgItem.detailTotal * -1;
+                        toRecomputeQty = (rgItem.quantity * rgItem.iuom.conversion) * -1;
 
                     }
                     else
                     {
-                        toRecomputeValue = poItem.detailTotal;
-                        toRecomputeQty = (poItem.quantity * poItem.iuom.conversion);
+                        toRecomputeValue = rgItem.detailTotal;
+                        toRecomputeQty = (rgItem.quantity * rgItem.iuom.conversion);
                     }
 
 
                     // Unlike receiving, the quantity is not rounded and the row price is passed as
                     // the purchase price.
-                    poItem.iuom.cost = itemAdapter.computeForAveragePrice(poItem.item.itemCode, toRecomputeQty, poItem.price, poItem.uom.uomCode, poItem.iuom.conversion, toRecomputeValue, false, out  runningQuantity, out runningValue, out  computedPrice);
-                    poItem.item.runningQuantity = runningQuantity;
-                    poItem.item.runningValue = runningValue;
+                    rgItem.iuom.cost = itemAdapter.computeForAveragePrice(rgItem.item.itemCode, toRecomputeQty, rgItem.price, rgItem.uom.uomCode, rgItem.iuom.conversion, toRecomputeValue, false, out  runningQuantity, out runningValue, out  computedPrice);
+                    rgItem.item.runningQuantity = runningQuantity;
+                    rgItem.item.runningValue = runningValue;
 
 
 
-                    items.Add(poItem);
+                    items.Add(rgItem);
 
                 }
             }
