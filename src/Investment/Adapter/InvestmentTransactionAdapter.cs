@@ -38,7 +38,7 @@ namespace GARVEREL.Investment.Adapter
         /// low, "5" when the project cap would be exceeded, and "6" for a first deposit under
         /// 50000. Every return other than "1" rolls back the whole batch.
         /// </summary>
-        public string InsertLedger(List<InvestmentTransaction> it, bool withAuthorization, Authorization aut)
+        public string InsertLedger(List<InvestmentTransaction> transactions, bool withAuthorization, Authorization aut)
         {
             string transactionType = "";
             r = new Reference();
@@ -58,7 +58,7 @@ namespace GARVEREL.Investment.Adapter
             int value = 0;
             try
             {
-                foreach (InvestmentTransaction it2 in it)
+                foreach (InvestmentTransaction it2 in transactions)
                 {
                 if (it2.TransType=="Withdraw")
                 {
@@ -562,7 +562,7 @@ namespace GARVEREL.Investment.Adapter
         /// Reverses deposits and withdrawals with CD rows, then marks the original transaction
         /// cancelled and closed. A closed account refuses the whole batch.
         /// </summary>
-        public string CancelTransaction(List<InvestmentTransaction> it)
+        public string CancelTransaction(List<InvestmentTransaction> transactions)
         {
             string transactionType = "";
             r = new Reference();
@@ -580,7 +580,7 @@ namespace GARVEREL.Investment.Adapter
             int value = 0;
             decimal amount = 0;
             int transNum2 = 0;
-            foreach (InvestmentTransaction it2 in it)
+            foreach (InvestmentTransaction it2 in transactions)
             {
                 // Status "CLOSED" reduces to 'C'. An empty or missing status gives ' ' and is
                 // allowed.
