@@ -296,7 +296,7 @@ namespace GARVEREL.Investment.Adapter
         /// same amount as an ID. All rows share one transaction number and commit together at the
         /// end.
         /// </summary>
-        internal void TransferInterestToCapital(List<InvestmentTransaction> ilt, DateTime transDate)
+        internal void TransferInterestToCapital(List<InvestmentTransaction> transactions, DateTime transDate)
         {
             tn = new TransactionNumber();
             dbConfig = new DatabaseConfiguration();
@@ -316,7 +316,7 @@ namespace GARVEREL.Investment.Adapter
 
             transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
 
-            foreach (InvestmentTransaction it in ilt)
+            foreach (InvestmentTransaction it in transactions)
             {
                 // The original IN row is closed first so it no longer appears in
                 // GetUnwithdrawnIntrest.
@@ -813,7 +813,7 @@ namespace GARVEREL.Investment.Adapter
             int value = 0;
             r = new Reference();
             string quantityOperator;
-            List<InvestmentTransaction> ilt = new List<InvestmentTransaction>();
+            List<InvestmentTransaction> transactions = new List<InvestmentTransaction>();
 
             //<3> Launching of Database Configuration
             dbConfig = new DatabaseConfiguration();
@@ -851,14 +851,14 @@ namespace GARVEREL.Investment.Adapter
                         it.Reference = reference;
                         it.ia.InvestmentNumber = dr["investmentNumber"].ToString();
                         it.PortfolioNumber = dr["portfolioNumber"].ToString();
-                        it.Amount = computeInterestPartial(dr["investmentNumber"].ToString(), ilt, it, year);
+                        it.Amount = computeInterestPartial(dr["investmentNumber"].ToString(), transactions, it, year);
                         it.Series = value.ToString();
                         it.ia.InaNum = int.Parse(dr["inaNum"].ToString());
                         // Zero or negative interest is dropped, so accounts that earned nothing
                         // produce no IN row.
                         if (it.Amount > 0)
                         {
-                            ilt.Add(it);
+                            transactions.Add(it);
                         }
                     }
                     else if (dr["partial"].ToString() == "0")
@@ -879,7 +879,7 @@ namespace GARVEREL.Investment.Adapter
                         it.ia.InaNum = int.Parse(dr["inaNum"].ToString());
                         if (it.Amount > 0)
                         {
-                            ilt.Add(it);
+                            transactions.Add(it);
                         }
                     }
 
@@ -891,7 +891,7 @@ namespace GARVEREL.Investment.Adapter
 
             dr.Close();
             dbConfig.Close_Connection(dbConfig.conn);
-            return ilt;
+            return transactions;
         }
 
         /// <summary>
@@ -1085,7 +1085,7 @@ namespace GARVEREL.Investment.Adapter
         /// the investment number dated in or before the year. Posted interest therefore earns
         /// interest in later years.
         /// </summary>
-        private decimal computeInterestPartial(string investmentNumber, List<InvestmentTransaction> il, InvestmentTransaction it, string year)
+        private decimal computeInterestPartial(string investmentNumber, List<InvestmentTransaction> transactions, InvestmentTransaction it, string year)
         {
            
             decimal interest= 0;
@@ -1197,7 +1197,7 @@ namespace GARVEREL.Investment.Adapter
         /// Posts the computed interest as IN rows with status 'O', all under one transaction
         /// number. Each amount is added to both the portfolio and the account interest balances.
         /// </summary>
-        public void saveInterest(List<InvestmentTransaction> ilt, DateTime transDate, string year)
+        public void saveInterest(List<InvestmentTransaction> transactions, DateTime transDate, string year)
         {
 
             dbConfig = new DatabaseConfiguration();
@@ -1209,7 +1209,7 @@ namespace GARVEREL.Investment.Adapter
             tn = new TransactionNumber();
             int transNum = tn.selectTransNum(dbConfig.conn, "int00", "transNum");
             string series = "";
-            foreach (InvestmentTransaction it1 in ilt)
+            foreach (InvestmentTransaction it1 in transactions)
             {
                 if (it1.Amount > 0)
                 {
@@ -1430,7 +1430,7 @@ namespace GARVEREL.Investment.Adapter
         /// and replays the old ID, IN and WI history under the new number. It then zeroes the old
         /// account and marks it TRANSFERRED.
         /// </summary>
-        public string transferToFull(List<InvestmentTransaction> itl)
+        public string transferToFull(List<InvestmentTransaction> transactions)
         {
             iaAdapter = new InvestmentAccountAdapter();
             dbConfig = new DatabaseConfiguration();
@@ -1452,7 +1452,7 @@ namespace GARVEREL.Investment.Adapter
             it.ci.PersonName = new General_Information.Class.Name();
             it.ia.io = new InvestmentOptions();
             it.ia.ip = new InvestmentProject();
-            foreach (InvestmentTransaction it2 in itl)
+            foreach (InvestmentTransaction it2 in transactions)
             {
                 decimal maxInvestment;
                 decimal totalInvestment = getTotalInvestment(it2.ia.ip.PNum, out maxInvestment);
