@@ -1469,11 +1469,11 @@ namespace GARVEREL.Purchasing.Forms
         private void dgvReceiving_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             int rowIndex = e.Row.Index;
-            int num = 0;
+            int deletedDetailNum = 0;
             // The row's detailNum is recorded before the grid removes it. A row never saved reads
             // the NullValue "0", so 0 can appear in the list.
-            Int32.TryParse(dgvReceiving.Rows[rowIndex].Cells["detailNum"].EditedFormattedValue.ToString(), out num);
-            listDetailNum.Add(num);
+            Int32.TryParse(dgvReceiving.Rows[rowIndex].Cells["detailNum"].EditedFormattedValue.ToString(), out deletedDetailNum);
+            listDetailNum.Add(deletedDetailNum);
         }
 
         private void txtToWarehouse_ButtonClick(object sender, EventArgs e)
