@@ -13,7 +13,7 @@ namespace GARVEREL.Purchasing.Adapter
         private DatabaseConfiguration dbconfig;
         String idUser = frmLogin.idUser;
 
-        public bool exportToExcel(string path, List<string> ls)
+        public bool exportToExcel(string path, List<string> references)
         {
             dbconfig = new DatabaseConfiguration();
 
@@ -33,8 +33,8 @@ namespace GARVEREL.Purchasing.Adapter
 
                 // The header sheet is filled before the detail sheet. Each call opens its own
                 // connection through dbconfig.
-                setHeader(dbconfig.conn, headerSheet, ls);
-                setDetail(dbconfig.conn, detailSheet, ls);
+                setHeader(dbconfig.conn, headerSheet, references);
+                setDetail(dbconfig.conn, detailSheet, references);
 
                 // The filled copy is saved to the caller's path, so the template file itself is
                 // not overwritten.
