@@ -105,11 +105,11 @@ namespace GARVEREL.Purchasing.Adapter
             addReferenceParameters(references);
 
             MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
-            DataTable table2 = new DataTable();
+            DataTable table = new DataTable();
 
-            table2.Load(reader);
+            table.Load(reader);
 
-            foreach (DataRow row in table2.Rows)
+            foreach (DataRow row in table.Rows)
             {
                 int rowNumber = 0;
                 // The sheet row comes from the query's rowNumber, not from the position in the
@@ -148,11 +148,11 @@ namespace GARVEREL.Purchasing.Adapter
             addReferenceParameters(references);
 
             MySqlDataReader reader = dbconfig.cmd.ExecuteReader();
-            DataTable table2 = new DataTable();
+            DataTable table = new DataTable();
 
-            table2.Load(reader);
+            table.Load(reader);
 
-            foreach (DataRow row in table2.Rows)
+            foreach (DataRow row in table.Rows)
             {
                 int rowNumber = 0;
                 rowNumber = int.Parse(row["rowNumber"].ToString());
@@ -173,20 +173,20 @@ namespace GARVEREL.Purchasing.Adapter
         /// </summary>
         public DataTable getPurchaseRequestForDTW()
         {
-            DataTable table1 = new DataTable();
+            DataTable table = new DataTable();
             try
             {
                 dbconfig = new DatabaseConfiguration();
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
 
-                MySqlDataAdapter adapter1 = new MySqlDataAdapter("SELECT reference FROM ppr00 where extractedToDTW is false;", dbconfig.conn);
-                adapter1.Fill(table1);
-                adapter1.Dispose();
-                return table1;
+                MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT reference FROM ppr00 where extractedToDTW is false;", dbconfig.conn);
+                adapter.Fill(table);
+                adapter.Dispose();
+                return table;
             }
             catch (Exception)
             {
-                return table1;
+                return table;
             }
             finally
             {
