@@ -433,7 +433,7 @@ namespace GARVEREL.Finance.Adapter
                         }
                     }
 
-                    InterestAdapter interestAdapter = new InterestAdapter();
+                    InterestAdpater interestAdapter = new InterestAdpater();
                     // The interest records are saved on the same connection, so they commit or
                     // roll back together with the voucher.
                     interestAdapter.SaveJvInterest(dbConfig.conn, intlist);
@@ -661,7 +661,7 @@ namespace GARVEREL.Finance.Adapter
                 // has items, and that record is the single interest argument.
                 if (interestList.Count > 0)
                 {
-                    InterestAdapter interestAdapter = new InterestAdapter();
+                    InterestAdpater interestAdapter = new InterestAdpater();
                     interestAdapter.SaveInterBranchInterest(hc.conn, interest);
                 }  
                 hc.trans.Commit();

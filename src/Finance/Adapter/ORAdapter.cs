@@ -408,7 +408,7 @@ namespace GARVEREL.Finance.Adapter
 
                 if(interestList.Count > 0)
                 {
-                    InterestAdapter ia = new InterestAdapter();
+                    InterestAdpater ia = new InterestAdpater();
                     ia.SaveInterestDetail(dbConfig.conn, interestList);
                 }
 

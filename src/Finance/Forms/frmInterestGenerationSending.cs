@@ -15,7 +15,7 @@ namespace GARVEREL.Finance.Forms
     /// </summary>
     public partial class frmInterestGenerationSending : MetroFramework.Forms.MetroForm
     {
-        InterestAdapter ia;
+        InterestAdpater ia;
         List<InterestMember> members = new List<InterestMember>();
 
         public frmInterestGenerationSending()
@@ -39,7 +39,7 @@ namespace GARVEREL.Finance.Forms
 
         private void showSaved()
         {
-            ia = new InterestAdapter();
+            ia = new InterestAdpater();
             lblLastGenerated.Text = "Last generated: " + ia.getLastGenerateInterest();
             showMembers(ia.GetAllMemberInterest());
         }
@@ -61,7 +61,7 @@ namespace GARVEREL.Finance.Forms
                     displayMessageBox("Select a transaction type.", MessageBoxIcon.Error);
                     return;
                 }
-                ia = new InterestAdapter();
+                ia = new InterestAdpater();
                 showMembers(ia.GetMemberInterest(tt.AccountCode, tt.IntAccount, tt.transtype, tt.transtypeLegder, dtpDateAsOf.Value, tt.InterestRate, tt.InterestAfter));
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace GARVEREL.Finance.Forms
                     displayMessageBox("Generate the members' interest first.", MessageBoxIcon.Error);
                     return;
                 }
-                ia = new InterestAdapter();
+                ia = new InterestAdpater();
                 ia.SaveMemberInterest(members);
                 displayMessageBox("Members' interest saved.", MessageBoxIcon.Information);
                 showSaved();
@@ -94,7 +94,7 @@ namespace GARVEREL.Finance.Forms
         {
             try
             {
-                ia = new InterestAdapter();
+                ia = new InterestAdpater();
                 ia.UpdateMemberContact(members);
                 displayMessageBox("Contact numbers updated.", MessageBoxIcon.Information);
             }
@@ -111,7 +111,7 @@ namespace GARVEREL.Finance.Forms
         {
             try
             {
-                ia = new InterestAdapter();
+                ia = new InterestAdpater();
                 string summary = ia.SendBulkSMS(ia.GetAllMemberInterest());
                 showSaved();
                 displayMessageBox(summary, MessageBoxIcon.Information);

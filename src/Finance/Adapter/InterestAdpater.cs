@@ -10,7 +10,7 @@ using GARVEREL.Database;
 
 namespace GARVEREL.Finance.Adapter
 {
-    class InterestAdapter
+    class InterestAdpater
     {
         private ARInterest interest;
         private Reference r;
