@@ -304,9 +304,9 @@ namespace GARVEREL
         }
 
 
-        public void setFromOther(int a, string b)
+        public void setFromOther(int rowindex, string barcode)
         {
-            setResultValue(a, b, "Num");
+            setResultValue(rowindex, barcode, "Num");
         }
 
 
