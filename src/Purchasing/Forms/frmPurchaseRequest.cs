@@ -35,7 +35,7 @@ namespace GARVEREL.Purchasing.Forms
         private frmBrowserWarehouse selectwarehousetemplate;
         private frmBrowserVendor vendorBrowser;
         private RequestTemplate requestTemplate;
-        private TransactionAdapterRequestTemplate requestStockAdapter;
+        private TransactionAdapterRequestTemplate requestTemplateAdapter;
         private WarehouseAdapter whsAdapter;
         private DataTable dt;
         private DataTable transtype;
@@ -137,8 +137,8 @@ namespace GARVEREL.Purchasing.Forms
         }
         private void getTemplateDetail(int transNum)
         {
-            requestStockAdapter = new TransactionAdapterRequestTemplate();
-            dt = requestStockAdapter.getDetail(transNum.ToString());
+            requestTemplateAdapter = new TransactionAdapterRequestTemplate();
+            dt = requestTemplateAdapter.getDetail(transNum.ToString());
             dgvReceiving.AutoGenerateColumns = false;
             // Each column is bound to the data column of the same name. So the adapter's table
             // columns must use exactly these grid column names.
