@@ -249,7 +249,7 @@ namespace GARVEREL.Tests
                     List<ReturnGoods> lines = ReturnGoods.transferItemsToList(grid(f, "PT-RG", quantity, 50), "Return Goods", out error);
                     Assert.Equal("transfered", error);
                     int transNum;
-                    bool saved = new AdapterReturnGoods().registerIssuance(header<ReturnGoods>("Return Goods", quantity * 50), lines, out error, out transNum);
+                    bool saved = new AdapterReturnGoods().registerReturnGoods(header<ReturnGoods>("Return Goods", quantity * 50), lines, out error, out transNum);
                     Assert.Equal(quantity == 4m, saved);
                     if (saved) Assert.Equal("RG", one("SELECT transType FROM prg00 WHERE transNum=@0", transNum));
                 }

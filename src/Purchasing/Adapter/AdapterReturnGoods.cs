@@ -35,7 +35,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// available stock is the header, detail and series update committed; otherwise everything
         /// rolls back and transNum comes back as 0.
         /// </summary>
-        public bool registerIssuance(ReturnGoods trans,List<ReturnGoods> iIssuance, out string errorMessage, out int transNum)
+        public bool registerReturnGoods(ReturnGoods trans,List<ReturnGoods> lines, out string errorMessage, out int transNum)
         {
             string message = "";
             string warehouse;
@@ -64,7 +64,7 @@ namespace GARVEREL.Purchasing.Adapter
                 // that the detail step uses for stock movement.
                 trans.reference = reference.getLastSeries(trans.transType, out transCode, out refSeries, dbconfig.conn, "Purchasing(RG)", out quantityOperator, 10);
 
-                insertHeaderIssuance(trans, dbconfig.conn, transCode);
+                insertHeaderReturnGoods(trans, dbconfig.conn, transCode);
                 // With the code "CD" the document is cancelled right after its header is written,
                 // still inside the same transaction.
                 if (transCode == "CD")
@@ -74,7 +74,7 @@ namespace GARVEREL.Purchasing.Adapter
                
                 // A non-empty result names the item whose stock was too low, and it makes the
                 // whole save roll back.
-                warehouse = insertDetailIssuance(trans, dbconfig.conn,iIssuance, quantityOperator);
+                warehouse = insertDetailReturnGoods(trans, dbconfig.conn,lines, quantityOperator);
 
                 if (string.IsNullOrEmpty(warehouse))
                 {
@@ -139,7 +139,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// The header takes the transaction code found by the series lookup as its transType, not
         /// trans.transType.
         /// </summary>
-        private void insertHeaderIssuance(ReturnGoods trans, MySqlConnection conn, string transCode)
+        private void insertHeaderReturnGoods(ReturnGoods trans, MySqlConnection conn, string transCode)
         {
             this.dbconfig.Execute_Tsql("INSERT INTO PRG00 (vendorCode,vendorName,transNum,reference,crossreference,Total,transType,toWarehouse,fromWarehouse,segmentCode,businessSegment,branchCode,remarks" +
                 ",cancelled,transDate,idUser, TerminalNo,status) VALUES (@vendorCode,@vendorName,@transNum,@reference,@crossreference,@Total,@transType,@toWarehouse,@fromWarehouse,@segmentCode,@businessSegment,@branchCode,@remarks" +
@@ -170,13 +170,13 @@ namespace GARVEREL.Purchasing.Adapter
         /// Writes one PRG10 row per line and moves stock by each line's total conversion. Returns
         /// null when every line went through, or the text from the first line that failed.
         /// </summary>
-        private string insertDetailIssuance(ReturnGoods trans, MySqlConnection conn, List<ReturnGoods> iIssuance, string quantityOperator)
+        private string insertDetailReturnGoods(ReturnGoods trans, MySqlConnection conn, List<ReturnGoods> lines, string quantityOperator)
         {
 
             // Stays null when the list is empty, and an empty list counts as a successful save.
             string warehouse = null;
 
-            foreach (ReturnGoods i in iIssuance)
+            foreach (ReturnGoods i in lines)
             {
 
                 this.dbconfig.Execute_Tsql("INSERT INTO PRG10 (barcode,transNum,itemCode,itemDescription,uomCode,uomDescription,quantity,price" +
@@ -225,7 +225,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// first or last document, depending on orderBy; any other value loads transNum minus 1.
         /// Any failure gives back an empty object with its child objects already created.
         /// </summary>
-        public ReturnGoods getIssuanceTransaction(string transNum,string orderBy)
+        public ReturnGoods getReturnGoodsTransaction(string transNum,string orderBy)
         {
             ReturnGoods transact = new ReturnGoods();
             transact.vendor = new Vendor();
@@ -303,7 +303,7 @@ namespace GARVEREL.Purchasing.Adapter
         /// totalConversion is conversion times quantity; for example 12 × 3 shows as "36.00".
         /// Errors give back an empty table.
         /// </summary>
-        public DataTable getIssuanceTransactionDetail(string transNum)
+        public DataTable getReturnGoodsTransactionDetail(string transNum)
         {
             DataTable dt = new DataTable();
             try

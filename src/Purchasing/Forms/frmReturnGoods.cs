@@ -464,11 +464,11 @@ namespace GARVEREL.Purchasing.Forms
                 returnGoods.segment = new Systems.Setup.Class.Segment();
                 returnGoods.bsegment = new Systems.Setup.Class.BusinessSegments();
                 returnGoods.branch = new Systems.Setup.Class.Branch();
-                returnGoods = transAdapterRG.getIssuanceTransaction(transNum, orderBy);
+                returnGoods = transAdapterRG.getReturnGoodsTransaction(transNum, orderBy);
                 dgvReceiving.AutoGenerateColumns = false;
                 // The detail rows are read before transNum is checked. For a 0 result the grid
                 // data is discarded by the reload.
-                dt = transAdapterRG.getIssuanceTransactionDetail(returnGoods.transNum.ToString());
+                dt = transAdapterRG.getReturnGoodsTransactionDetail(returnGoods.transNum.ToString());
                 if (returnGoods.transNum == 0)
                 {
                     // The adapter reports "nothing found in that direction" as transNum 0. In that
@@ -853,7 +853,7 @@ namespace GARVEREL.Purchasing.Forms
                 transaction.status = "CLOSED";
                 string err = "";
                 int transNum = 0;
-                if (transAdapterRG.registerIssuance(transaction, transItems, out err, out transNum))
+                if (transAdapterRG.registerReturnGoods(transaction, transItems, out err, out transNum))
                 {
                     MetroMessageBox.Show(this.mainForm, "Transaction saved.", "Result.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.clearForm();
