@@ -64,52 +64,52 @@ namespace GARVEREL.Global
             // Four groups of three digits cover values below one trillion; a larger value overruns
             // the array.
             long[] numSet = new long[4];              
-            int num2 = 0;              
+            int groupCount = 0;              
             
             while (number > 0L) 
             {                 
                 // Groups are stored lowest first, e.g. 1234567 becomes [567, 234, 1, 0].
-                numSet[num2++] = number % 1000L;                 
+                numSet[groupCount++] = number % 1000L;                 
                 number /= 1000L;             
             }              
             
             // Walks from the highest group down so words come out in reading order.
             for (int i = 3; i >= 0; i--) 
             {                 
-                long num3 = numSet[i];                  
-                if (num3 >= 100L) 
+                long group = numSet[i];                  
+                if (group >= 100L) 
                 {                     
-                    strB.Append(ones[num3 / 100L - 1L] + " Hundred ");                     
+                    strB.Append(ones[group / 100L - 1L] + " Hundred ");                     
                     
-                    num3 %= 100L;                     
+                    group %= 100L;                     
                     
-                    // An exact hundreds group, e.g. 200000, needs its scale word here because num3
+                    // An exact hundreds group, e.g. 200000, needs its scale word here because group
                     // is now zero and the check below would skip it.
-                    if (num3 == 0L && i > 0) 
+                    if (group == 0L && i > 0) 
                     {                         
                         strB.Append(thousands[i - 1]);                     
                     }                 
                 }                  
                 
-                if (num3 >= 20L) 
+                if (group >= 20L) 
                 {                     
-                    if (num3 % 10L != 0L) 
+                    if (group % 10L != 0L) 
                     {                         
-                        strB.Append(tens[num3 / 10L - 2L] + " " + ones[num3 % 10L - 1L] + " ");                     
+                        strB.Append(tens[group / 10L - 2L] + " " + ones[group % 10L - 1L] + " ");                     
                     }                     
                     else 
                     {                         
-                        strB.Append(tens[num3 / 10L - 2L] + " ");                     
+                        strB.Append(tens[group / 10L - 2L] + " ");                     
                     }                 
                 }                 
-                else if (num3 > 0L) 
+                else if (group > 0L) 
                 {                     
-                    strB.Append(ones[num3 - 1L] + " ");                 
+                    strB.Append(ones[group - 1L] + " ");                 
                 }                  
                 
                 // Only non-empty groups get a scale word, so 1000000 reads "One Million" with no
                 // trailing "Thousand".
-                if (num3 != 0L && i > 0) 
+                if (group != 0L && i > 0) 
                 {                     
                     strB.Append(thousands[i - 1]);                 
                 }             
