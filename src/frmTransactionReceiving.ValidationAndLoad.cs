@@ -16,13 +16,13 @@ namespace GARVEREL
     public partial class frmTransactionReceiving : MetroForm
     {
         /// <summary>
-        /// Validates the receipt before saving. Returns true only when one branch sets flag; every
-        /// rejection path shows a warning and leaves flag false. The item grid's placeholder row is
+        /// Validates the receipt before saving. Returns true only when one branch sets isValid; every
+        /// rejection path shows a warning and leaves isValid false. The item grid's placeholder row is
         /// hidden for the whole check so Rows.Count and the per-row loops see only real lines.
         /// </summary>
         private bool validateForm(Form2 mainForm)
         {
-            bool flag = false;
+            bool isValid = false;
             // Without this, the empty new row would count as an item and its null ItemCode cell
             // would throw in the MTP/FRV loops.
             dgvReceiving.AllowUserToAddRows = false;
@@ -62,7 +62,7 @@ namespace GARVEREL
                                 {
                                     if (txtCrossReference.Text.Substring(0, 2).ToUpper() == "ST" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "DR" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SB")
                                     {
-                                        flag = true;
+                                        isValid = true;
                                     }
                                     else
                                     {
@@ -73,7 +73,7 @@ namespace GARVEREL
                                 }
                                 else
                                 {
-                                    flag = true;
+                                    isValid = true;
                                 }
                             }
                             else
@@ -84,30 +84,30 @@ namespace GARVEREL
                         }
                         else if (txtCrossReference.Text.Length >= 2 && (txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU" || txtCrossReference.Text.Substring(0, 2).ToUpper() == "SO"))
                         {
-                            flag = true;
+                            isValid = true;
                         }
                         else if (forCorrection)
                         {
-                            flag = true;
+                            isValid = true;
                         }
                         else if (chkDummyRR.Checked)
                         {
                             if (txtCrossReference.Text.Length < 2)
                             {
                                 MetroMessageBox.Show(mainForm, "Please enter valid cross reference for dummy RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                flag = false;
+                                isValid = false;
                             }
                             else
                             {
                                 if (txtCrossReference.Text.Substring(0, 2) != "WS")
                                 {
                                     MetroMessageBox.Show(mainForm, "Please enter valid cross reference for dummy RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = false;
+                                    isValid = false;
                                 }
                                 else
                                 {
-                                    // The flag is set true per row and reset on the first
-                                    // mismatch. With zero rows the flag stays false, but
+                                    // isValid is set true per row and reset on the first
+                                    // mismatch. With zero rows isValid stays false, but
                                     // Rows.Count > 0 was already required.
                                     foreach (object current in dgvReceiving.Rows)
                                     {
@@ -115,10 +115,10 @@ namespace GARVEREL
                                         if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
                                         {
                                             MetroMessageBox.Show(mainForm, "Dummy RR is for meat products only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                            flag = false;
+                                            isValid = false;
                                             break;
                                         }
-                                        flag = true;
+                                        isValid = true;
                                     }
                                 }
                             }
@@ -128,14 +128,14 @@ namespace GARVEREL
                             if (txtCrossReference.Text.Length < 2)
                             {
                                 MetroMessageBox.Show(mainForm, "Please enter valid cross reference for manual RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                flag = false;
+                                isValid = false;
                             }
                             else
                             {
                                 if (txtCrossReference.Text.Substring(0, 2) != "ST")
                                 {
                                     MetroMessageBox.Show(mainForm, "Please enter valid cross reference for manual RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = false;
+                                    isValid = false;
                                 }
                                 else
                                 {
@@ -145,17 +145,17 @@ namespace GARVEREL
                                         if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
                                         {
                                             MetroMessageBox.Show(mainForm, "Manuall RR is for fruits and vegetables only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                            flag = false;
+                                            isValid = false;
                                             break;
                                         }
-                                        flag = true;
+                                        isValid = true;
                                     }
                                 }
                             }
                         }
                         else if (lblReference.Text == "ST" && !string.IsNullOrEmpty(txtCrossReference.Text))
                         {
-                            flag = true;
+                            isValid = true;
                         }
                         else if (txtCrossReference.Text.Length >= 4 || txtCrossReference.Text.Length >= 7)
                         {
@@ -164,32 +164,32 @@ namespace GARVEREL
                             {
                                 if (txtCrossReference.Text.Substring(0, 4) == "PROD")
                                 {
-                                    flag = true;
+                                    isValid = true;
                                 }
                                 else if (txtCrossReference.Text.Length >= 7)
                                 {
                                     if (txtCrossReference.Text.Substring(0, 7) == "ADDPROD")
                                     {
-                                        flag = true;
+                                        isValid = true;
                                     }
                                     else
                                     {
                                         MetroMessageBox.Show(mainForm, "Invalid crossreference.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         txtCrossReference.Focus();
-                                        flag = false;
+                                        isValid = false;
                                     }
                                 }
                                 else
                                 {
                                     MetroMessageBox.Show(mainForm, "Invalid crossreference.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     txtCrossReference.Focus();
-                                    flag = false;
+                                    isValid = false;
                                 }
                             }
                         }
                         else
                         {
-                            flag = false;
+                            isValid = false;
                             MetroMessageBox.Show(mainForm, "Fill required fields.\n - Receiving report (require Inventory request, Crossreference and atleast 1 items in worksheet)\n - Trade deals report (require Crossreference and atleast 1 items in worksheet)", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
@@ -199,28 +199,28 @@ namespace GARVEREL
                         {
                             MetroMessageBox.Show(mainForm, "Please enter vendor code.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             txtVendorCode.Focus();
-                            flag = false;
+                            isValid = false;
                         }
                         else
                         {
-                            flag = true;
+                            isValid = true;
                         }
                     }
                     else if (commandMode == "New" && cmbTranstype.Text == "Cancelled Document")
                     {
-                        flag = true;
+                        isValid = true;
                     }
                     else if (chkDummyRR.Checked)
                     {
                         if (txtCrossReference.Text.Length < 2)
                         {
                             MetroMessageBox.Show(mainForm, "Please enter valid cross reference for dummy RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            flag = false;
+                            isValid = false;
                         }
                         else if (txtCrossReference.Text.Substring(0, 2) != "WS")
                         {
                             MetroMessageBox.Show(mainForm, "Please enter valid cross reference for dummy RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            flag = false;
+                            isValid = false;
                         }
                         else
                         {
@@ -230,10 +230,10 @@ namespace GARVEREL
                                 if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "MTP")
                                 {
                                     MetroMessageBox.Show(mainForm, "Dummy RR is for meat products only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = false;
+                                    isValid = false;
                                     break;
                                 }
-                                flag = true;
+                                isValid = true;
                             }
                         }
                     }
@@ -242,12 +242,12 @@ namespace GARVEREL
                         if (txtCrossReference.Text.Length < 2)
                         {
                             MetroMessageBox.Show(mainForm, "Please enter valid cross reference for manual RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            flag = false;
+                            isValid = false;
                         }
                         else if (txtCrossReference.Text.Substring(0, 2) != "ST")
                         {
                             MetroMessageBox.Show(mainForm, "Please enter valid cross reference for manual RR.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            flag = false;
+                            isValid = false;
                         }
                         else
                         {
@@ -257,16 +257,16 @@ namespace GARVEREL
                                 if (dataGridViewRow.Cells["ItemCode"].Value.ToString().Substring(0, 3) != "FRV")
                                 {
                                     MetroMessageBox.Show(mainForm, "Manuall RR is for fruits and vegetables only. It cannot save transaction", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = false;
+                                    isValid = false;
                                     break;
                                 }
-                                flag = true;
+                                isValid = true;
                             }
                         }
                     }
                     else if (txtInventoryReference.Text.Length == 12 && dgvReceiving.Rows.Count > 0)
                     {
-                        flag = true;
+                        isValid = true;
                     }
                     else
                     {
@@ -275,7 +275,7 @@ namespace GARVEREL
                 }
                 else
                 {
-                    flag = false;
+                    isValid = false;
                     MetroMessageBox.Show(mainForm, "Please fill out the cost of each item.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
@@ -285,7 +285,7 @@ namespace GARVEREL
             }
             // The placeholder row is restored on every path, because no branch returns early.
             dgvReceiving.AllowUserToAddRows = true;
-            return flag;
+            return isValid;
         }
 
         /// <summary>
