@@ -263,17 +263,17 @@ namespace GARVEREL.Sales.POS.Forms
         /// </summary>
         private bool IsActiveMember(string memberDescription, string transtype)
         {
-            bool flag = false;
+            bool isActive = false;
             if (memberDescription == "ACTIVE" || (memberDescription == "ON-HOLD" && transtype == "SI" || (memberDescription == "TRANSFERRED")))
             {
-                flag = true;
+                isActive = true;
             }
             else
             {
                 MetroMessageBox.Show(this.mainForm, "Member status is " + memberDescription + ". It cannot proceed transaction.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                flag = false;
+                isActive = false;
             }
-            return flag;
+            return isActive;
         }
 
         private void txtBarcodeEnterPressed(object sender, KeyEventArgs e)
@@ -333,8 +333,8 @@ namespace GARVEREL.Sales.POS.Forms
             {
                 // A quantity counts as whole when its remainder modulo 1 is zero. For example, 3.0
                 // passes and 2.5 is refused for items without allowDecQty.
-                bool flag = quantity % new Decimal(1) == Convert.ToDecimal(0);
-                if (!this.item.allowDecQty && !flag)
+                bool isWholeQuantity = quantity % new Decimal(1) == Convert.ToDecimal(0);
+                if (!this.item.allowDecQty && !isWholeQuantity)
                 {
                     MetroMessageBox.Show(this.mainForm, "Item does not allow decimal quantity.", "Error in " + this.item.description, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
