@@ -609,7 +609,7 @@ namespace GARVEREL.Sales.POS.Adapter
         public bool checkItemIfExist(MySqlConnection conn, string barCode, int transNum)
         {
 
-            bool flag = true;
+            bool exists = true;
             dbconfig.Execute_Tsql("SELECT itemCode FROM sapt1 where barcode=@barCode and transNum=@transNum", conn);
             dbconfig.cmd.Parameters.AddWithValue("@barCode", barCode);
             dbconfig.cmd.Parameters.AddWithValue("@transNum", transNum);
@@ -620,10 +620,10 @@ namespace GARVEREL.Sales.POS.Adapter
             
             if (resultTable.Rows.Count == 0)
             {
-                flag = false;
+                exists = false;
             }
             result.Close();
-            return flag;
+            return exists;
         }
 
         /// <summary>
