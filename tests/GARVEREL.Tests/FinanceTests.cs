@@ -290,6 +290,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ShareCapitalRecordStaysReadOnlyWithoutEditRights()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName, scNum, shareCapital) VALUES ('T-C4', 'Fe', 'Ong', 9904, 300)");
+            using (var frm = new GARVEREL.Accounting.Forms.frmShareCapital())
+            {
+                Assert.Empty(Fin.Boxes(() => frm.mnuNext_Click(frm, EventArgs.Empty)));
+                Assert.Equal("UPDATE", Fin.Get<Control>(frm, "cmdSave").Text);
+                Assert.False(Fin.Get<Control>(frm, "cmdSave").Enabled);
+            }
+        }
+
+        [Fact]
         public void RevaluationSetsTheNewCostOnEveryUnitOfTheItem()
         {
             Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT1'");

@@ -269,7 +269,7 @@ namespace GARVEREL.Accounting.Forms
                     txtMemberId.Text = sc.MemberId;
                     txtName.Text = sc.MemberName;
                     txtShareCapital.Text = sc.ShareCapitalAmount.ToString();
-                    cmdSave.Enabled = true;
+                    cmdSave.Enabled = canEdit;
                     cmdSave.Text = "UPDATE";
                 }
             }
