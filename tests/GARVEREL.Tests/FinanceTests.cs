@@ -302,6 +302,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ShareCapitalTakesTheMemberPickedInTheBrowser()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, lastName) VALUES ('T-C5', 'Gil', 'Lao')");
+            using (var frm = new GARVEREL.Accounting.Forms.frmShareCapital())
+            {
+                frm.GetType().GetField("ca", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new GARVEREL.Customer.Adapter.CustomerAdapter());
+                Assert.Empty(Ui.Modal(() => frm.frm_PassValue("T-C5", "Gil Lao", "")));
+                Assert.Equal(Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C5'").ToString(), Fin.Get<Control>(frm, "lblMemberNum").Text);
+            }
+        }
+
+        [Fact]
         public void RevaluationSetsTheNewCostOnEveryUnitOfTheItem()
         {
             Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT1'");

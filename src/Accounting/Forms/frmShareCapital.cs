@@ -383,7 +383,7 @@ namespace GARVEREL.Accounting.Forms
         {
             txtMemberId.Text = memberId;
             txtName.Text = memberName;
-            searchCustomer("memberId", memberName);
+            searchCustomer("memberId", memberId);
         }
 
         private void lblMemberNum_TextChanged(object sender, EventArgs e)
