@@ -86,6 +86,14 @@ namespace GARVEREL.Tests
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM aca00 WHERE accountCode='T901'"));
             }
         }
+
+        [Fact]
+        public void AccountCodeChecksGiveTheirConnectionBack()
+        {
+            var ca = new GARVEREL.Accounting.Adapter.coaAdapter();
+            // One more check than the connection pool holds (100).
+            for (int i = 0; i < 101; i++) Assert.False(ca.CheckExistingAccountCode("T999"));
+        }
     }
 }
 

@@ -82,7 +82,10 @@ namespace GARVEREL.Accounting.Adapter
             dbConfig.cmd.Parameters.AddWithValue("@accountCode", accountCode);
 
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
-            if (reader.HasRows)
+            bool exists = reader.HasRows;
+            reader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
+            if (exists)
             {
                 return true;
             }
@@ -260,6 +263,8 @@ namespace GARVEREL.Accounting.Adapter
             {
                 coa = null;
             }
+            reader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return coa;
         }
@@ -272,8 +277,8 @@ namespace GARVEREL.Accounting.Adapter
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
 
-            // getLastCNum replaces the dbConfig field with its own connection, so the query below
-            // runs on that one, not the one opened above.
+            // getLastCNum reads on a connection of its own and closes it; the query below runs on
+            // the one opened above.
             if (getLastCNum() == cNum)
             {
                 // Wraps to the first active row: with active cNums 3, 7 and 9, the step after 9
@@ -300,6 +305,8 @@ namespace GARVEREL.Accounting.Adapter
                 // no active rows.
                 coa = null;
             }
+            reader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return coa;
         }
@@ -311,7 +318,7 @@ namespace GARVEREL.Accounting.Adapter
         {
             int lastCNum = 0;
 
-            dbConfig = new DatabaseConfiguration();
+            DatabaseConfiguration dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql("select cNum from aca00 where active =1 order by cNum desc limit 1", dbConfig.conn);
@@ -326,6 +333,7 @@ namespace GARVEREL.Accounting.Adapter
                 }
             }
             reader.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
 
             return lastCNum;
         }
