@@ -157,5 +157,21 @@ namespace GARVEREL.Tests
             proc.GetType().GetMethod("RunStoredProcedure").Invoke(proc, null);
             Assert.Equal("Y", Db.Scalar("SELECT extracted FROM sapt0 WHERE transNum=987001"));
         }
+
+        [Fact]
+        public void StoredProcedureRunnerSpreadsAPaymentTenderedAboveItsLines()
+        {
+            Db.Exec("DELETE FROM fp000 WHERE transNum=987002");
+            Db.Exec("DELETE FROM fp100 WHERE transNum=987002");
+            Db.Exec("DELETE FROM ftp00 WHERE transNum=987002");
+            Db.Exec("INSERT INTO fp000 (transNum, reference, total, transDate, memberId, type, accountCode, branchCode) VALUES (987002, 'OR-987002', 300, NOW(), 'M-1', 1, '112010000000000', 'B01')");
+            Db.Exec("INSERT INTO fp100 (detailNum, transNum, crossReference, accountCode, amount) VALUES (987002, 987002, '', '112010000000000', 300)");
+            Db.Exec("INSERT INTO ftp00 (transNum, transType, paymentCode, amount) VALUES (987002, 'OR', 'CASH', 500)");
+            object proc = System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
+            var run = System.Threading.Tasks.Task.Run(() => proc.GetType().GetMethod("LoopThroughPayment").Invoke(proc, null));
+            Assert.True(run.Wait(30000));
+            Assert.Equal(300m, Db.Scalar("SELECT amount FROM tmp_ip WHERE reference='OR-987002'"));
+            Assert.Equal("Y", Db.Scalar("SELECT extracted FROM fp000 WHERE transNum=987002"));
+        }
     }
 }

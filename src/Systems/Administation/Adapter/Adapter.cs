@@ -109,9 +109,9 @@ namespace GARVEREL.Systems.Administation.Adapter
                     amt = decimal.Parse(drfp["amount"].ToString());
                 }
 
-                // The loop ends only once this payment is fully spread; if every line in dt is
-                // already zero, amt never drops and the loop does not exit.
-                while (amt > 0)
+                // One pass spreads this payment over the lines still open in dt; a part that
+                // exceeds them has no line left to go to and is not spread.
+                if (amt > 0)
                 {
 
                     // Payment amounts are taken from dt in row order, and each row's Amount is
