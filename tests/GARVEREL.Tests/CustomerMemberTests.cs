@@ -113,5 +113,21 @@ namespace GARVEREL.Tests
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM ccfp0 WHERE MemberID='T-M4'"));
             f.Dispose();
         }
+
+        [Fact]
+        public void SignatoryWithoutFinishedEnrolmentIsNotSavedWithTheLastOnesTemplates()
+        {
+            var f = Filled("T-M5");
+            f.fpThumb = f.fpIndex = new byte[] { 1, 2, 3 };
+            Call(f, "btnClearFP_Click", null, EventArgs.Empty);
+            Ctl<TextBox>(f, "txtCodeNo").Text = "T-M5";
+            Ctl<TextBox>(f, "txtSigLname").Text = "Reyes";
+            Ctl<ComboBox>(f, "cboTransType").SelectedValue = "TC";
+            Boxes(() => Call(f, "pbThumb_Click", null, EventArgs.Empty), DialogResult.Yes);
+            Boxes(() => Call(f, "pbIndex_Click", null, EventArgs.Empty), DialogResult.Yes);
+            Assert.Contains("Please complete fingerprint registration before you save", Boxes(() => Call(f, "btnSaveFP_Click", null, EventArgs.Empty), DialogResult.Yes));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM ccfp0 WHERE MemberID='T-M5'"));
+            f.Dispose();
+        }
     }
 }

@@ -390,8 +390,10 @@ namespace GARVEREL.Customer.Forms
             this.txtSigMname.Clear();
             this.pbIndex.Image = null;
             this.pbThumb.Image = null;
-            // Only the images and counters are reset. The serialized fpThumb and fpIndex templates
-            // are kept until the next enrollment overwrites them.
+            // The serialized templates are reset with the images and counters, so the next
+            // signatory cannot be saved with this one's fingerprints.
+            this.fpThumb = null;
+            this.fpIndex = null;
             this.txtRTCount.Text = "0";
             this.txtRICount.Text = "0";
         }
@@ -415,7 +417,7 @@ namespace GARVEREL.Customer.Forms
                     MetroMessageBox.Show(mainForm, "Please select transaction type.", "Member Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cboTransType.Focus();
                 }
-                else if ((pbThumb.Image == null && txtRTCount.Text == "0") || (pbIndex.Image == null && txtRICount.Text == "0"))
+                else if ((pbThumb.Image == null && txtRTCount.Text == "0") || (pbIndex.Image == null && txtRICount.Text == "0") || fpThumb == null || fpIndex == null)
                 {
                     MetroMessageBox.Show(mainForm, "Please complete fingerprint registration before you save", "Member Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -441,8 +443,8 @@ namespace GARVEREL.Customer.Forms
                         if (fp.SaveFingerprint(finger))
                         {
                             MetroMessageBox.Show(mainForm, "Fingerprint saved successfully", "Signatory", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            // Clearing resets the images and sets both counters to "0", so the
-                            // save check above requires new captures for the next signatory.
+                            // Clearing resets the images and templates and sets both counters to
+                            // "0", so the save check above requires new captures for the next signatory.
                             btnClearFP.PerformClick();
                         }
                         else
