@@ -129,5 +129,24 @@ namespace GARVEREL.Tests
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM ccfp0 WHERE MemberID='T-M5'"));
             f.Dispose();
         }
+
+        [Fact]
+        public void NextOnTheSignatoryTabMovesToTheFollowingSignatory()
+        {
+            foreach (int size in new[] { 2, 3 })
+                using (var bmp = new Bitmap(size, size))
+                using (var png = new MemoryStream())
+                {
+                    bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    Db.Exec("INSERT INTO ccfp0 (MemberID, TransType, LastNameSignatory, RightThumb, RightIndex) VALUES ('T-M6', 'TC', @1, @0, @0)", png.ToArray(), "Size" + size);
+                }
+            var f = Filled("T-M6");
+            var tabs = Ctl<TabControl>(f, "mtMemberInformation");
+            tabs.SelectedTab = tabs.TabPages["tpSignatory"];
+            for (long i = 0; i < (long)Db.Scalar("SELECT COUNT(*) FROM ccfp0"); i++)
+                Boxes(() => f.btnNext_Click(null, EventArgs.Empty));
+            Assert.Equal(3, Ctl<PictureBox>(f, "pbThumb").Image.Width);
+            f.Dispose();
+        }
     }
 }

@@ -1043,8 +1043,9 @@ inner join ccs00 on x.status=statusNum;");
         }
 
         /// <summary>
-        /// Reads one signatory fingerprint record. A null or empty id returns the lowest-ID record.
-        /// When nothing matches, an empty Signatory is returned.
+        /// Reads one signatory fingerprint record. A null or empty id returns the lowest-ID record,
+        /// any other id the record that follows it. When nothing matches, an empty Signatory is
+        /// returned.
         /// </summary>
         public Signatory GetSignatories(string id)
         {
@@ -1062,7 +1063,7 @@ inner join ccs00 on x.status=statusNum;");
                 }
                 else
                 {
-                    strSQL = "SELECT * FROM ccfp0 WHERE ID = @id";
+                    strSQL = "SELECT * FROM ccfp0 WHERE ID > @id ORDER BY ID ASC LIMIT 1";
                 }
 
                 dbConfig.Execute_Tsql(strSQL, dbConfig.conn);

@@ -25,6 +25,7 @@ namespace GARVEREL.Customer.Forms
         internal byte[] fpThumb, fpIndex;
         string formName = "frmMemberInformation";
         private string fileName, newFileName, sourcePath;
+        private string signatoryID;
         private int memberNum;
         BranchAdapter ba = new BranchAdapter();
         GARVEREL.Customer.Class.MemberStatus ms = new GARVEREL.Customer.Class.MemberStatus();
@@ -332,9 +333,10 @@ namespace GARVEREL.Customer.Forms
             try
             {
                 CustomerAdapter ca = new CustomerAdapter();
-                Signatory s = ca.GetSignatories(null);
+                Signatory s = ca.GetSignatories(signatoryID);
                 if (s.ID != null)
                 {
+                    signatoryID = s.ID;
                     pbThumb.Image = Image.FromStream(new MemoryStream(s.RightThumb));
                 }
             }
