@@ -174,6 +174,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void EditedContractKeepsItsSignatory()
+        {
+            var contract = NewContract("");
+            contract.signatory = "Maria Santos";
+            string err; int transNum;
+            Assert.True(new TransactionAdapterContractGrowing().registerContractGrowing(contract, ContractGrowing.transferItemsToList(PaiwiData.Grid(3), out err), out err, out transNum), err);
+            contract.remarks = "feed moved to pen 2";
+            Assert.True(new TransactionAdapterContractGrowing().updateContractCrowing(contract, new List<ContractGrowing>(), new List<int>(), out err, out transNum), err);
+            Assert.Equal("Maria Santos", Db.Scalar("SELECT signatory FROM sapt0 WHERE transNum=" + transNum));
+        }
+
+        [Fact]
         public void ZeroQuantityLineIsRejectedBeforeSaving()
         {
             string err;

@@ -604,7 +604,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
             dbconfig.cmd.Parameters.AddWithValue("@Total", trans.total);
             dbconfig.cmd.Parameters.AddWithValue("@idUser", idUser);
             dbconfig.cmd.Parameters.AddWithValue("@remarks", trans.remarks);
-            dbconfig.cmd.Parameters.AddWithValue("@signatory", trans.remarks);
+            dbconfig.cmd.Parameters.AddWithValue("@signatory", trans.signatory);
 
             dbconfig.cmd.ExecuteNonQuery();
         }
