@@ -133,6 +133,21 @@ namespace GARVEREL.Tests
             Assert.Equal("Farm A", Db.Scalar("SELECT pigletSource FROM sapp0 WHERE transType='PS'"));
         }
 
+        [Fact]
+        public void PricePerKiloEnteredBeforeTheHeadsFillsTheGrossSales()
+        {
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip())
+            {
+                frm.Show();
+                Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                c("txtNetWeight").Text = "400";
+                c("txtPricePerKilo").Text = "120";
+                frm.GetType().GetMethod("txtCost_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("48,000.00", c("txtGrossSales").Text);
+                Assert.Equal("0.00", c("txtPricePerHead").Text);
+            }
+        }
+
         /// <summary>Opens a slip screen, presses Back (the toolbar's call) and reads the reference shown.</summary>
         static string Browse(Form frm)
         {

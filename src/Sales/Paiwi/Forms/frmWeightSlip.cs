@@ -1112,7 +1112,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
             {
                 if (chkBulk.Checked)
                 {
-                    this.txtPricePerHead.Text = (Convert.ToDecimal(this.txtGrossSales.Text) / Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
+                    this.txtPricePerHead.Text = (Convert.ToDecimal(this.txtHeads.Text) == 0 ? 0 : Convert.ToDecimal(this.txtGrossSales.Text) / Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
                     this.txtPenFee.Text = (tisisi * Convert.ToDecimal(this.txtNetWeight.Text)).ToString("N2");
                     this.txtCommision.Text = (Convert.ToDecimal(this.txtDiscount.Text) * Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
                     this.txtNetSales.Text = (Convert.ToDecimal(this.txtGrossSales.Text) - Convert.ToDecimal(this.txtCommision.Text) - Convert.ToDecimal(this.txtPenFee.Text)).ToString("N2");
@@ -1125,7 +1125,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
                     // 50.00 discount × 10 heads = 500.00. Net sales are 48,000.00 − 500.00 − 5.00
                     // = 47,495.00.
                     this.txtGrossSales.Text = (Convert.ToDecimal(this.txtNetWeight.Text) * Convert.ToDecimal(this.txtPricePerKilo.Text)).ToString("N2");
-                    this.txtPricePerHead.Text = (Convert.ToDecimal(this.txtGrossSales.Text) / Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
+                    this.txtPricePerHead.Text = (Convert.ToDecimal(this.txtHeads.Text) == 0 ? 0 : Convert.ToDecimal(this.txtGrossSales.Text) / Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
                     this.txtPenFee.Text = (tisisi * Convert.ToDecimal(this.txtNetWeight.Text)).ToString("N2");
                     this.txtCommision.Text = (Convert.ToDecimal(this.txtDiscount.Text) * Convert.ToDecimal(this.txtHeads.Text)).ToString("N2");
                     this.txtNetSales.Text = (Convert.ToDecimal(this.txtGrossSales.Text) - Convert.ToDecimal(this.txtCommision.Text) - Convert.ToDecimal(this.txtPenFee.Text)).ToString("N2");
