@@ -67,6 +67,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void PassbookPrintingClearsToAnEmptyPage()
+        {
+            Account("T-RS-10", balance: 1000);
+            Line(990031, "T-RS-10", DateTime.Today, 1000, 1000, 1);
+            using (var f = new frmPassbookPrinting())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txtdepositorId").Text = "T-RS-10";
+                Call(f, "txtdepositorId_Leave", f, EventArgs.Empty);
+                Call(Controller(f), "ClearFields");
+                Assert.Equal(0, Ctl<DataGridView>(f, "dgvLines").Rows.Count);
+            }
+        }
+
+        [Fact]
         public void MobilizationPrintingAndTransactionStatusKeepTheirOwnFlags()
         {
             Account("T-RS-8", balance: 1000);

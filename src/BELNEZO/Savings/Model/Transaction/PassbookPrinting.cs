@@ -20,14 +20,15 @@ namespace GARVEREL.BELNEZO.Savings.Model.Transaction
 
         public PassbookPrinting(int[] arraypagenumber, Depositor account)
         {
-            // Only the page list is kept; Account and Passbook stay null with this constructor.
+            // The page list and the account are kept; Passbook stays null with this constructor.
             ArrayPageNumber = arraypagenumber;
+            Account = account;
         }
 
         public PassbookPrinting(List<Passbook> passbook,Depositor account, int pagenumber)
         {
-            // The passbook argument is not stored, so Passbook stays null after this constructor.
-            new List<Passbook>();
+            // The passbook argument is stored in Passbook.
+            Passbook = passbook;
             Account = new Depositor();
 
             Account = account;
