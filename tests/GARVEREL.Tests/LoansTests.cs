@@ -117,6 +117,24 @@ namespace GARVEREL.Tests
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllr0 WHERE ltNum = 1 AND requirementNum = 3"));
         }
 
+        [Fact]
+        public void LoanTypeUpdateKeepsTheRequirementsDeletedOnAnotherType()
+        {
+            Db.Exec("UPDATE sllts SET loanReceivableCodeP = '1-1301', interestIncomeCodeP = '4-1101'");
+            Db.Exec("INSERT INTO sllts (ltNum, loanDesc, interestRate, interestType, status, terms, ceilingAmount, loanReceivableCodeC, interestIncomeCodeC, loanReceivableCodeP, interestIncomeCodeP) VALUES (2, 'Feed Loan', 12, 'Flat', 'ACTIVE', 6, 50000, '1-1301', '4-1101', '1-1301', '4-1101')");
+            Db.Exec("INSERT INTO sllr0 (requirementNum, ltNum) VALUES (3, 2)");
+            var f = new frmLoanTypeSetup();
+            f.Show();
+            f.mnuNext_Click(null, EventArgs.Empty);
+            var grid = Ui.Get<DataGridView>(f, "dgvRequirements");
+            Ui.Call(f, "dgvRequirements_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+            grid.Rows.RemoveAt(0);
+            f.mnuNext_Click(null, EventArgs.Empty);
+            Ui.Modal(() => Ui.Click(f, "cmdSave_Click"));
+
+            Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM sllr0 WHERE ltNum = 1"));
+        }
+
         private frmLoanApplication Application(string memberId, string approved)
         {
             var f = new frmLoanApplication();

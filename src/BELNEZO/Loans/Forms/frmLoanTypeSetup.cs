@@ -169,8 +169,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                         }
                     }
 
-                    // llrd holds the requirements removed from the grid since the form opened, so
-                    // the update receives both the surviving rows and the deleted ones.
+                    // llrd holds the requirements removed from the grid since this record was
+                    // loaded, so the update receives both the surviving rows and the deleted ones.
                     lta.updateLoanType(lt, llr, llrd);
                     MetroMessageBox.Show(this.mainForm, "Loan Type Updated!", "Loan Type Setup", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     clearForm();
@@ -489,6 +489,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 column.DataPropertyName = column.Name;
             }
             dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
+            llrd.Clear();
             // This switches cmdSave into update mode for the record that was loaded.
             cmdSave.Text = "Update";
         }
@@ -539,6 +540,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 column.DataPropertyName = column.Name;
             }
             dgvRequirements.DataSource = lra.retrieveLoanRequirement(lt.LtNum);
+            llrd.Clear();
             cmdSave.Text = "Update";
         }
 
