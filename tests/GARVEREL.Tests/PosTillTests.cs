@@ -203,6 +203,28 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ChitSaleWithinTheChitAccountLimitIsSaved()
+        {
+            Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");
+            Db.Exec("INSERT INTO hei00 (employeeId, lastName, firstName, memberID) VALUES ('E-01', 'Cruz', 'Pedro', 'M-001')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, creditLimit, chargeAmount, status) VALUES ('E-01', 'CT-01', 'CT', 1000, 0, 1)");
+            var till = OpenTill();
+            using (var pick = new frmSelectTransaction(0))
+            {
+                pick.Show();
+                var grid = (DataGridView)pick.Controls.Find("dgvTransactions", true)[0];
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CT").Cells["transType"];
+                Call(pick, "btnSelect_Click", null, EventArgs.Empty);
+            }
+            PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "E-01"; Call(till, "setGetCustomer"); }, till);
+            PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
+            var seen = PosTests.Closing(() => Call(till, "saveChit", 0m, new DataGridView()), Answer, till);
+            CloseOtherThreadsWindows();
+            Assert.True(Db.Scalar("SELECT Total FROM sapt0 WHERE employeeID='E-01'") != null, string.Join("|", seen));
+            Close(till);
+        }
+
+        [Fact]
         public void ColaSlipRedeemedByItsReferenceIsSavedAsACOSaleAndACashSaleFollowsOnTheSameTill()
         {
             Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");

@@ -94,8 +94,8 @@ namespace GARVEREL.Sales.POS.Forms
             trans.vatableAmount = decimal.Parse(lblVatableAmount.Text);
             trans.srDiscount = decimal.Parse(lblSeniorDiscount.Text);
             trans.feedsDiscount = decimal.Parse(lblDiscount.Text);
-            // The employee object was just created and its chitLimit is never assigned here, so
-            // this compares against the type's default value for that property.
+            // The limit is the one the till shows for the customer, as in the other credit saves.
+            trans.customer.employee.chitLimit = decimal.Parse(lblCreditLimit.Text);
             if (trans.customer.employee.chitLimit >= decimal.Parse(trans.total.ToString()))//if within balance
             {
                 string msg = "";
