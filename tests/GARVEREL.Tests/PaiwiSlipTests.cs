@@ -148,6 +148,19 @@ namespace GARVEREL.Tests
             }
         }
 
+        [Fact]
+        public void HeadsClearedAndLeftReadZero()
+        {
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip())
+            {
+                frm.Show();
+                Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                c("txtHeads").Text = "";
+                frm.GetType().GetMethod("txtHeads_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("0", c("txtHeads").Text);
+            }
+        }
+
         /// <summary>Opens a slip screen, presses Back (the toolbar's call) and reads the reference shown.</summary>
         static string Browse(Form frm)
         {

@@ -1180,6 +1180,10 @@ namespace GARVEREL.Sales.Paiwi.Forms
 
         private void txtHeads_Leave(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(this.txtHeads.Text) || checkIfNumeric(this.txtHeads.Text) == false)
+            {
+                this.txtHeads.Text = "0";
+            }
             this.getHeadCount();
         }
 
