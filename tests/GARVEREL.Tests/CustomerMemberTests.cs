@@ -148,5 +148,17 @@ namespace GARVEREL.Tests
             Assert.Equal(3, Ctl<PictureBox>(f, "pbThumb").Image.Width);
             f.Dispose();
         }
+
+        [Fact]
+        public void NextOnTheSignatoryTabGivesItsConnectionBack()
+        {
+            var f = Filled("T-M7");
+            var tabs = Ctl<TabControl>(f, "mtMemberInformation");
+            tabs.SelectedTab = tabs.TabPages["tpSignatory"];
+            // One more press than the connection pool holds (100).
+            for (int i = 0; i < 101; i++)
+                Assert.Empty(Boxes(() => f.btnNext_Click(null, EventArgs.Empty)));
+            f.Dispose();
+        }
     }
 }

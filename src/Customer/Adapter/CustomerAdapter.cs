@@ -1095,6 +1095,7 @@ inner join ccs00 on x.status=statusNum;");
             {
                 throw;
             }
+            finally { dbConfig.Close_Connection(dbConfig.conn); }
         }
 
         /// <summary>
