@@ -134,30 +134,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void PricePerKiloEnteredBeforeTheHeadsFillsTheGrossSales()
+        public void HeadsClearedAndLeftReadZeroAndThePricePerKiloStillFillsTheGrossSales()
         {
             using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip())
             {
                 frm.Show();
                 Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Action<string> leave = handler => frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                c("txtHeads").Text = "";
+                leave("txtHeads_Leave");
+                Assert.Equal("0", c("txtHeads").Text);
                 c("txtNetWeight").Text = "400";
                 c("txtPricePerKilo").Text = "120";
-                frm.GetType().GetMethod("txtCost_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                leave("txtCost_Leave");
                 Assert.Equal("48,000.00", c("txtGrossSales").Text);
                 Assert.Equal("0.00", c("txtPricePerHead").Text);
-            }
-        }
-
-        [Fact]
-        public void HeadsClearedAndLeftReadZero()
-        {
-            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip())
-            {
-                frm.Show();
-                Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-                c("txtHeads").Text = "";
-                frm.GetType().GetMethod("txtHeads_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-                Assert.Equal("0", c("txtHeads").Text);
             }
         }
 

@@ -182,8 +182,8 @@ namespace GARVEREL.Tests
             Close(till);
         }
 
-        [Fact]
-        public void ChitPickedFromTheSetupFindsTheEmployeeByTheirChitAccount()
+        /// <summary>Employee E-01 with chit account CT-01 (limit 1,000), and a till switched to Chit in the setup picker.</summary>
+        static frmPointOfSale ChitTillForEmployeeE01()
         {
             Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");
             Db.Exec("INSERT INTO hei00 (employeeId, lastName, firstName, memberID) VALUES ('E-01', 'Cruz', 'Pedro', 'M-001')");
@@ -196,6 +196,13 @@ namespace GARVEREL.Tests
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CT").Cells["transType"];
                 Call(pick, "btnSelect_Click", null, EventArgs.Empty);
             }
+            return till;
+        }
+
+        [Fact]
+        public void ChitPickedFromTheSetupFindsTheEmployeeByTheirChitAccount()
+        {
+            var till = ChitTillForEmployeeE01();
             var seen = PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "E-01"; Call(till, "setGetCustomer"); }, till);
             Assert.True("CT-01" == till.Controls.Find("lblAccountNumber", true)[0].Text, string.Join("|", seen));
             Assert.Equal("E-01", till.Controls.Find("lblEmployeeCode", true)[0].Text);
@@ -205,17 +212,7 @@ namespace GARVEREL.Tests
         [Fact]
         public void ChitSaleWithinTheChitAccountLimitIsSaved()
         {
-            Db.Exec("DELETE FROM hei00 WHERE employeeId='E-01'");
-            Db.Exec("INSERT INTO hei00 (employeeId, lastName, firstName, memberID) VALUES ('E-01', 'Cruz', 'Pedro', 'M-001')");
-            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, creditLimit, chargeAmount, status) VALUES ('E-01', 'CT-01', 'CT', 1000, 0, 1)");
-            var till = OpenTill();
-            using (var pick = new frmSelectTransaction(0))
-            {
-                pick.Show();
-                var grid = (DataGridView)pick.Controls.Find("dgvTransactions", true)[0];
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["transType"].Value.ToString() == "CT").Cells["transType"];
-                Call(pick, "btnSelect_Click", null, EventArgs.Empty);
-            }
+            var till = ChitTillForEmployeeE01();
             PosTests.Closing(() => { till.Controls.Find("txtCodeNumber", true)[0].Text = "E-01"; Call(till, "setGetCustomer"); }, till);
             PosTests.Closing(() => till.getItem("B-FEED1", "barcode", 2), till);
             var seen = PosTests.Closing(() => Call(till, "saveChit", 0m, new DataGridView()), Answer, till);
