@@ -322,6 +322,17 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ShareCapitalAmountLeftAsADotReadsZero()
+        {
+            using (var frm = new GARVEREL.Accounting.Forms.frmShareCapital())
+            {
+                Fin.Get<Control>(frm, "txtShareCapital").Text = ".";
+                Fin.Call(frm, "txtShareCapital_Leave", frm, EventArgs.Empty);
+                Assert.Equal("0.00", Fin.Get<Control>(frm, "txtShareCapital").Text);
+            }
+        }
+
+        [Fact]
         public void RevaluationSetsTheNewCostOnEveryUnitOfTheItem()
         {
             Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT1'");

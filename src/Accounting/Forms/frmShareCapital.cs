@@ -210,6 +210,11 @@ namespace GARVEREL.Accounting.Forms
 
         private void txtShareCapital_Leave(object sender, EventArgs e)
         {
+            decimal amount;
+            if (!decimal.TryParse(txtShareCapital.Text, out amount))
+            {
+                txtShareCapital.Text = "0.00";
+            }
             changeToAccountingFormat();
         }
 
