@@ -322,6 +322,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ShareCapitalLookupLeavesNoHandlerOnTheCustomerBrowser()
+        {
+            using (var frm = new GARVEREL.Accounting.Forms.frmShareCapital())
+            {
+                frm.GetType().GetField("ca", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new GARVEREL.Customer.Adapter.CustomerAdapter());
+                Assert.Single(Ui.Modal(() => Fin.Call(frm, "searchCustomer", "memberId", "T-C9")));
+                var handlers = (Delegate)typeof(GARVEREL.Customer.Forms.frmCustomerBrowser).GetField("PassValue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.DoesNotContain(frm, handlers == null ? new object[0] : handlers.GetInvocationList().Select(h => h.Target));
+            }
+        }
+
+        [Fact]
         public void ShareCapitalAmountLeftAsADotReadsZero()
         {
             using (var frm = new GARVEREL.Accounting.Forms.frmShareCapital())

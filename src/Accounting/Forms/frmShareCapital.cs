@@ -381,6 +381,7 @@ namespace GARVEREL.Accounting.Forms
                 frmCustomerBrowser.getName(fieldName, searchKey);
                 lblMemberNum.Text = frmCustomerBrowser.memberNum.ToString();
                 frmCustomerBrowser.ShowDialog();
+                GARVEREL.Customer.Forms.frmCustomerBrowser.PassValue -= new GARVEREL.Customer.Forms.frmCustomerBrowser.ValueHandler(frm_PassValue);
             }
         }
 
