@@ -345,6 +345,23 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void RevaluationOfTheLargerUnitScalesTheOtherUnitsFromIt()
+        {
+            Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT2'");
+            Db.Exec("DELETE FROM ii000 WHERE itemCode='T-IT2'");
+            Db.Exec("INSERT INTO ii000 (itemCode, itemDescription) VALUES ('T-IT2', 'Test Feed')");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, conversion, cost) VALUES ('T-IT2', 'KG', 1, 10), ('T-IT2', 'SACK', 50, 500)");
+            using (var frm = new GARVEREL.Accounting.Forms.frmRevalue())
+            {
+                frm.ClearForm();
+                var grid = Fin.Get<DataGridView>(frm, "dgvItems");
+                grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ItemCode"].Value == "T-IT2" && (string)r.Cells["Uom"].Value == "SACK").Cells["Cost"].Value = "550";
+                Assert.Contains("Revalued cost saved.", Fin.Boxes(() => Fin.Click(frm, "cmdSave_Click")));
+            }
+            Assert.Equal(new object[] { 11m, 550m }, Db.Table("SELECT cost FROM iiuom WHERE itemCode='T-IT2' ORDER BY conversion").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
         public void RevaluationSetsTheNewCostOnEveryUnitOfTheItem()
         {
             Db.Exec("DELETE FROM iiuom WHERE itemCode='T-IT1'");

@@ -179,8 +179,9 @@ namespace GARVEREL.Accounting.Adapter
         }
 
         /// <summary>
-        /// Writes the new base cost into every unit of measure of the item, scaled by that unit's
-        /// conversion. For example, a cost of 10 on a unit with conversion 12 stores 120.
+        /// Writes the new cost of the line's unit into every unit of measure of the item, scaled by
+        /// the conversions. For example, a cost of 120 on a unit with conversion 12 stores 10 on the
+        /// unit with conversion 1.
         /// </summary>
         private int UpdateCostPerItem(List<RevalueItems> items)
         {
@@ -189,13 +190,14 @@ namespace GARVEREL.Accounting.Adapter
             {
                 // The filter is by ItemCode only. If the same item appears on two lines, the later
                 // statement in the batch sets the final cost for all of its units.
-                detailsQuery.Append(string.Format(@"UPDATE iiuom SET cost = @cost{0} * conversion WHERE ItemCode = @item{1}; {2}", i, i, Environment.NewLine));
+                detailsQuery.Append(string.Format(@"UPDATE iiuom u INNER JOIN iiuom l ON l.ItemCode = u.ItemCode AND l.uomCode = @uom{0} SET u.cost = @cost{1} * u.conversion / l.conversion WHERE u.ItemCode = @item{2}; {3}", i, i, i, Environment.NewLine));
             }
             db.Execute_Tsql(detailsQuery.ToString(), db.conn);
             for (int i = 0; i < items.Count; i++)
             {
                 db.cmd.Parameters.AddWithValue(string.Format("@cost{0}", i), items[i].Cost);
                 db.cmd.Parameters.AddWithValue(string.Format("@item{0}", i), items[i].ItemCode);
+                db.cmd.Parameters.AddWithValue(string.Format("@uom{0}", i), items[i].Uom);
             }
             return db.cmd.ExecuteNonQuery();
         }

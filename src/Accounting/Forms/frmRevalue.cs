@@ -9,7 +9,7 @@ using GARVEREL.Accounting.Class;
 namespace GARVEREL.Accounting.Forms
 {
     /// <summary>
-    /// Sets a new base cost on items; each save is one revaluation reference (RP series).
+    /// Sets a new cost on item units; each save is one revaluation reference (RP series).
     /// </summary>
     public partial class frmRevalue : MetroFramework.Forms.MetroForm
     {
