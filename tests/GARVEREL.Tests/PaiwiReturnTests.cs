@@ -131,5 +131,15 @@ namespace GARVEREL.Tests
             Assert.Equal(99m, PaiwiData.Stock());
             Assert.Equal(value + 20, Convert.ToDecimal(Db.Scalar("SELECT runningValue FROM ii000 WHERE itemCode='FD1'")));
         }
+
+        [Fact]
+        public void OutletSaleIsBrowsedForTheReturnWithItsCancelledFlag()
+        {
+            string err;
+            Assert.True(PaiwiOutletTests.Sell("CG-1001", 4, out err) > 0, err);
+            Assert.Equal("CG-1001", new AdapterReturnFromOutlet().getContractGrowingOutletTransaction("", "desc", "").reference);
+            Db.Exec("UPDATE cgo00 SET cancelled=1");
+            Assert.True(new AdapterReturnFromOutlet().getContractGrowingOutletTransaction("0", "", ">").cancelled);
+        }
     }
 }

@@ -410,17 +410,17 @@ namespace GARVEREL.Sales.Return.Adapter
             {
                 // Only "asc" or "desc" ever reaches the SQL text, whatever orderBy holds.
                 string sortOrder = string.Equals((orderBy ?? string.Empty).Trim(), "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc";
-                string sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType where b.module = 'Paiwi Outlet'  order by transNum " + sortOrder + " limit 1");
+                string sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = 'GO' where b.module = 'Paiwi Outlet'  order by transNum " + sortOrder + " limit 1");
                 if (transNum != "" && transNum != "1" && operand == ">")
                 {
                     // int.Parse keeps non-numeric input out of the SQL text. A non-numeric value
                     // throws and lands in the empty catch.
-                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' limit 1", operand, int.Parse(transNum));
+                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' limit 1", operand, int.Parse(transNum));
 
                 }
                 else if (transNum != "" && transNum != "1" && operand == "<")
                 {
-                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = a.transType  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' order by a.transNum desc limit 1", operand, int.Parse(transNum));
+                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' order by a.transNum desc limit 1", operand, int.Parse(transNum));
 
                 }
                 dbconfig.Set_Connection(dbconfig.ConnectionString);
