@@ -415,7 +415,7 @@ namespace GARVEREL.Sales.Return.Adapter
                 {
                     // int.Parse keeps non-numeric input out of the SQL text. A non-numeric value
                     // throws and lands in the empty catch.
-                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' limit 1", operand, int.Parse(transNum));
+                    sqlCommandText = string.Format(@"SELECT b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate,a.cancelled FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' order by a.transNum limit 1", operand, int.Parse(transNum));
 
                 }
                 else if (transNum != "" && transNum != "1" && operand == "<")
