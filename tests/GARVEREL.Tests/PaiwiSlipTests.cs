@@ -152,6 +152,34 @@ namespace GARVEREL.Tests
             }
         }
 
+        [Fact]
+        public void WeightSlipUpdatedOnItsScreenLeavesTheFormReadyForANewSlip()
+        {
+            string err; int ps, ws;
+            Assert.True(new AdapterPigletSlip().registerPigletSlip(Slip<PigletSlip>("Piglet Slip", 10), out err, out ps), err);
+            Db.Exec("INSERT INTO acl00 (memberId, transType, accountNumber, creditLimit, chargeAmount, creditBalance) VALUES ('H01', 'WS', 'A1', 5000, 0, 5000)");
+            var weight = Slip<WeightSlip>("Weight Slip", 5);
+            weight.coa = new ChartOfAccount();
+            weight.customer.HaulerID = "H01";
+            weight.AccountNumber = "A1";
+            Assert.True(new AdapterWeightSlip().registerWeightSlip(weight, out err, out ws), err);
+            var roles = frmLogin.dtRoles;
+            frmLogin.dtRoles = Db.Table("SELECT formName, canAdd, canAuthorize FROM ssur0 WHERE idUser='ADMINISTRATOR'");
+            using (var boxes = new PaiwiBoxes())
+            using (var frm = new GARVEREL.Sales.Paiwi.Forms.frmWeightSlip())
+            {
+                frm.Show();
+                Func<string, Control> c = name => (Control)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                frm.btnPrev_Click(null, EventArgs.Empty);
+                frm.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                frmLogin.dtRoles = roles;
+                Assert.Equal("Are you sure you want to save this transaction?/Transaction Saved.", string.Join("/", boxes.Texts));
+                Assert.True(c("txtMemberCode").Enabled && c("dtpDate").Enabled);
+                Assert.Equal("0", c("txtHeads").Tag);
+                Assert.True(((DateTimePicker)c("dtpDate")).MinDate > DateTime.Now.AddDays(-8));
+            }
+        }
+
         /// <summary>Opens a slip screen, presses Back (the toolbar's call) and reads the reference shown.</summary>
         static string Browse(Form frm)
         {

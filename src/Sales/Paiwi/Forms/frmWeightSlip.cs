@@ -565,8 +565,8 @@ namespace GARVEREL.Sales.Paiwi.Forms
             transaction.paiwi.type = cmblrType.Text;
             transaction.numberOfHeads = decimal.Parse(this.txtHeads.Text);
             // The Tag holds the head count that was loaded with the slip, set in getPSTransaction,
-            // or "0" from the designer for a new slip. The adapter receives both the old and the
-            // new count.
+            // or "0" from the designer or clearForm for a new slip. The adapter receives both the
+            // old and the new count.
             transaction.oldnumberofheads = decimal.Parse(this.txtHeads.Tag.ToString());
             transaction.weight = decimal.Parse(this.txtNetWeight.Text);
             transaction.uom.uomCode = this.txtUnit.Text;
@@ -700,6 +700,7 @@ namespace GARVEREL.Sales.Paiwi.Forms
             cmbBatch.Text = "";
             cmblrType.Text = "";
             txtHeads.Text = "0";
+            txtHeads.Tag = "0";
             txtGWeight.Text = "0.00";
             txtUnit.Text = "Head";
             txtPricePerHead.Text = "";
@@ -729,6 +730,12 @@ namespace GARVEREL.Sales.Paiwi.Forms
             txtCustomerName.Visible = false;
 
             chkBulk.Checked = false;
+            // A loaded slip locked the member and the date and lowered the date's floor; a new
+            // slip gets them back.
+            txtMemberCode.Enabled = true;
+            dtpDate.Enabled = true;
+            dtpDate.MinDate = DateTime.Now.AddDays(-7);
+            dtpDate.Value = dtpDate.MaxDate;
         }
 
         public void btnPrev_Click(object sender, EventArgs e)
