@@ -273,9 +273,7 @@ namespace GARVEREL.Sales.Paiwi.Adapter
                 
                 if (transNum != "" && operand == ">")
                 {
-                    // The ">" query has no ORDER BY, so which later row comes back depends on the
-                    // server's row order.
-                    query_string = string.Format(@"SELECT a.crossreference,a.NoEffectOnInventory,a.memberId,a.memberName,a.cancelled,a.lrBatch,a.lrType,b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate, a.status,a.outletCode, a.outletName FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' and (left(crossReference,2) in ('CG','VS','CD') or left(reference,2) in ('CG')) limit 1", operand, int.Parse(transNum));
+                    query_string = string.Format(@"SELECT a.crossreference,a.NoEffectOnInventory,a.memberId,a.memberName,a.cancelled,a.lrBatch,a.lrType,b.description,a.transNum,a.reference, a.Total,a.segmentCode,a.businessSegment,a.branchCode,a.remarks,a.transDate, a.status,a.outletCode, a.outletName FROM cgo00 a inner join sst00 b on b.transType = 'GO'  where a.transNum {0} {1} and b.module = 'Paiwi Outlet' and (left(crossReference,2) in ('CG','VS','CD') or left(reference,2) in ('CG')) order by a.transNum asc limit 1", operand, int.Parse(transNum));
                 }
                 else if (transNum != "" && transNum != "1" && operand == "<")
                 {
