@@ -20,8 +20,9 @@ namespace GARVEREL.BELNEZO.Savings.Model.Transaction
 
         public TransactionStatus(int[] arraypagenumber, Depositor account)
         {
-            // Only the page list is kept; Account and Passbook stay null with this constructor.
+            // The page list and the account are kept; Passbook stays null with this constructor.
             ArrayPageNumber = arraypagenumber;
+            Account = account;
         }
 
         public TransactionStatus(List<Passbook> passbook, Depositor account, int pagenumber)
