@@ -99,6 +99,17 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanTypeSetupRefusesANonNumericFilingFee()
+        {
+            var f = new frmLoanTypeSetup();
+            Ui.Set(f, "txtLoanDesc", "Livestock Loan"); Ui.Set(f, "txtInterest", "10");
+            Ui.Get<ComboBox>(f, "cmbInterestType").Text = "Flat";
+            Ui.Set(f, "txtFilingFee", "abc");
+            Assert.Contains("Filing fee is required!", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllts"));
+        }
+
+        [Fact]
         public void LoanTypeUpdateAddsARequirementPickedOnANewLine()
         {
             Db.Exec("UPDATE sllts SET loanReceivableCodeP = '1-1301', interestIncomeCodeP = '4-1101'");

@@ -217,6 +217,12 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 return false;
             }
 
+            if (!checkIfNumeric(txtFilingFee.Text))
+            {
+                MetroMessageBox.Show(this.mainForm, "Filing fee is required!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             if (!checkIfNumeric(txtPenalty.Text))
             {
                 MetroMessageBox.Show(this.mainForm, "Penalty rate is required!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
