@@ -110,6 +110,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanTypeSetupRefusesEmptyTermsAndAnEmptyHiddenCeiling()
+        {
+            var f = new frmLoanTypeSetup();
+            Ui.Set(f, "txtLoanDesc", "Salary Loan"); Ui.Set(f, "txtInterest", "10");
+            Ui.Get<ComboBox>(f, "cmbInterestType").Text = "Flat";
+            Ui.Get<CheckBox>(f, "chkWithMonthlyPayment").Checked = true;
+            Ui.Click(f, "chkWithMonthlyPayment_Click");
+            Ui.Set(f, "txtTerms", "");
+            Assert.Contains("Terms are required!", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Ui.Set(f, "txtTerms", "12"); Ui.Set(f, "txtCeilingAmount", "");
+            Assert.Contains("Ceiling amount is required!", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllts"));
+        }
+
+        [Fact]
         public void LoanTypeUpdateAddsARequirementPickedOnANewLine()
         {
             Db.Exec("UPDATE sllts SET loanReceivableCodeP = '1-1301', interestIncomeCodeP = '4-1101'");

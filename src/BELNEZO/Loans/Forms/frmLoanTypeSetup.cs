@@ -180,8 +180,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
         /// <summary>
         /// This only checks the description, interest type and the numeric fields listed here.
-        /// Terms, ceiling amount and the ledger combos go unchecked, so their Parse and ToString
-        /// calls in cmdSave_Click can still throw.
+        /// The ledger combos go unchecked, so their ToString calls in cmdSave_Click can still throw.
         /// </summary>
         public bool validateEntry()
         {
@@ -226,6 +225,19 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             if (!checkIfNumeric(txtPenalty.Text))
             {
                 MetroMessageBox.Show(this.mainForm, "Penalty rate is required!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            int terms;
+            if (!int.TryParse(txtTerms.Text, out terms))
+            {
+                MetroMessageBox.Show(this.mainForm, "Terms are required!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (!checkIfNumeric(txtCeilingAmount.Text))
+            {
+                MetroMessageBox.Show(this.mainForm, "Ceiling amount is required!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
