@@ -72,6 +72,23 @@ namespace GARVEREL.Tests
         }
     
         [Fact]
+        public void CustomerInformationKeepsTheEducationLevelPicked()
+        {
+            using (var f = new frmCustomerInformation())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txtMemberID").Text = "T-C5";
+                Ctl<ComboBox>(f, "cmbMemberType").SelectedIndex = 0;
+                Ctl<TextBox>(f, "txtFirstName").Text = "Juan";
+                Ctl<ComboBox>(f, "cmbMaritalStatus").SelectedIndex = 1;
+                Ctl<ComboBox>(f, "cmbEducationLevel").SelectedIndex = 0;
+                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Contains("Member/Customer Successfully registered!", boxes);
+                Assert.Equal("Elementary", Db.Scalar("SELECT educLevel FROM cci00 WHERE memberId='T-C5'"));
+            }
+        }
+
+        [Fact]
         public void CustomerInformationShowsAFemaleMemberWithHerDates()
         {
             Db.Exec("INSERT INTO cci00 (memberId, firstName, gender) VALUES ('T-C3', 'Pedro', 'MALE')");

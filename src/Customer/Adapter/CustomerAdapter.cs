@@ -1686,7 +1686,7 @@ inner join ccs00 on x.status=statusNum;");
                 dbConfig.cmd.Parameters.AddWithValue("@DateMembership", ci.DateMembership);
                 dbConfig.cmd.Parameters.AddWithValue("@MembershipStatus", ci.MembershipStatus);
                 dbConfig.cmd.Parameters.AddWithValue("@Branchcode", ci.BranchCode);
-                // @EducLevel is not bound here, although the INSERT lists it.
+                dbConfig.cmd.Parameters.AddWithValue("@EducLevel", ci.EducLevel);
                 dbConfig.cmd.Parameters.AddWithValue("@EducStatus", ci.EducStatus);
                 dbConfig.cmd.Parameters.AddWithValue("@School", ci.School);
                 dbConfig.cmd.Parameters.AddWithValue("@SchoolAddress", ci.SchoolAddress);
