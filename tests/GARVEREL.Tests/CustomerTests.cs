@@ -152,6 +152,16 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void YoungCoopGivesBackTheNumberOfTheRegisteredMember()
+        {
+            Db.Exec("INSERT INTO cci00 (memberNum, memberId) VALUES (987004, 'T-Y5')");
+            var yc = new GARVEREL.Customer.Class.YoungCooperative { MemberId = "T-Y4", PersonName = new GARVEREL.General_Information.Class.Name(), PersonAddress = new GARVEREL.General_Information.Class.Address(), FatherName = new GARVEREL.General_Information.Class.Name(), MotherName = new GARVEREL.General_Information.Class.Name() };
+            int memberNum;
+            Assert.True(new GARVEREL.Customer.Adapter.YoungCoopAdapter().registerNewMember(yc, out memberNum));
+            Assert.Equal(Db.Scalar("SELECT mNum FROM cli00 WHERE memberId='T-Y4'"), memberNum);
+        }
+
+        [Fact]
         public void YoungCoopRefusesADuplicateMemberId()
         {
             Db.Exec("INSERT INTO cli00 (memberId, lastName, firstName) VALUES ('T-Y3', 'Cruz', 'Ben')");

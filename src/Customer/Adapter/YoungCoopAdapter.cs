@@ -152,8 +152,8 @@ namespace GARVEREL.Customer.Adapter
         }
 
         /// <summary>
-        /// Inserts one member and commits. memberNum is then read back as the highest memberNum in
-        /// cci00, so it reflects that table's latest row, not necessarily the row just inserted.
+        /// Inserts one member and commits. memberNum is then read back as the highest mNum in
+        /// cli00, so a row that another session inserts meanwhile could be read instead.
         /// </summary>
         public bool registerNewMember(YoungCooperative yc, out int memberNum)
         {
@@ -222,7 +222,7 @@ namespace GARVEREL.Customer.Adapter
                 // The commit happens before the memberNum lookup. If that lookup throws, the
                 // catch's rollback finds the transaction already committed and leaves it.
                 dbConfig.trans.Commit();
-                dbConfig.Execute_Tsql("SELECT memberNum FROM cci00 ORDER BY memberNum DESC limit 1", dbConfig.conn);
+                dbConfig.Execute_Tsql("SELECT mNum FROM cli00 ORDER BY mNum DESC limit 1", dbConfig.conn);
                 memberNum = Convert.ToInt32(dbConfig.cmd.ExecuteScalar());
                 return true;
 
