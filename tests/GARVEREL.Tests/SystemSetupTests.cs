@@ -173,5 +173,23 @@ namespace GARVEREL.Tests
             Assert.Equal(300m, Db.Scalar("SELECT amount FROM tmp_ip WHERE reference='OR-987002'"));
             Assert.Equal("Y", Db.Scalar("SELECT extracted FROM fp000 WHERE transNum=987002"));
         }
+
+        [Fact]
+        public void StoredProcedureRunnerClosesItsPaymentConnection()
+        {
+            Db.Exec("DELETE FROM fp000 WHERE transNum=987003");
+            Db.Exec("DELETE FROM fp100 WHERE transNum=987003");
+            Db.Exec("INSERT INTO fp000 (transNum, reference, total, transDate, memberId, type, accountCode, branchCode) VALUES (987003, 'OR-987003', 300, NOW(), 'M-1', 1, '112010000000000', 'B01')");
+            Db.Exec("INSERT INTO fp100 (detailNum, transNum, crossReference, accountCode, amount) VALUES (987003, 987003, '', '112010000000000', 300)");
+            object proc = System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
+            // Once the pools are closed, only the connections that were never given back stay open
+            // (the collector gives back the ones left over from earlier tests).
+            System.GC.Collect(); System.GC.WaitForPendingFinalizers();
+            MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
+            object open = Db.Scalar("SELECT COUNT(*) FROM information_schema.processlist");
+            proc.GetType().GetMethod("LoopThroughPayment").Invoke(proc, null);
+            MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
+            Assert.Equal(open, Db.Scalar("SELECT COUNT(*) FROM information_schema.processlist"));
+        }
     }
 }

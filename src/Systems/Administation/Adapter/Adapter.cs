@@ -55,6 +55,7 @@ namespace GARVEREL.Systems.Administation.Adapter
 
             }
             _getConfigValue.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
         }
 
 
@@ -80,6 +81,7 @@ namespace GARVEREL.Systems.Administation.Adapter
 
             }
             _getBranchCode.Close();
+            dbConfig.Close_Connection(dbConfig.conn);
         }
 
         public void IP(int transNum, DataTable dt)
@@ -292,7 +294,7 @@ namespace GARVEREL.Systems.Administation.Adapter
         public DataTable GetPaymentDataTable(int transNum)
         {
             DataTable dt = new DataTable();
-            dbConfig = new DatabaseConfiguration();
+            DatabaseConfiguration dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             MySqlDataAdapter a = new MySqlDataAdapter("select a.transDate, b.crossreference, a.reference, b.amount, a.memberId, b.accountCode, a.branchCode from fp000 a, fp100 b where a.transNum = b.transNum and a.transNum =@transNum", dbConfig.conn);
             a.SelectCommand.Parameters.AddWithValue("@transNum", transNum);
