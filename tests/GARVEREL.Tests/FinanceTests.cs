@@ -540,6 +540,43 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void JournalVoucherTakesTheInvoicePickedInTheCrossReferenceBrowser()
+        {
+            Db.Exec("DELETE FROM fdcpr");
+            Db.Exec("DELETE FROM acl00 WHERE memberId='T-P1'");
+            Db.Exec("INSERT IGNORE INTO aca00 (cNum, accountCode, accountName) VALUES (90, '1100', 'Accounts Receivable')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, accountCode, interestAccount, creditLimit, interestRate, terms) VALUES ('T-P1', 'A-P1', 'CI', '1100', '1100', 5000, 12, 30)");
+            using (var frm = new GARVEREL.Finance.Forms.frmJournalVoucher())
+            {
+                frm.Show();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var b = Application.OpenForms.OfType<GARVEREL.Sales.POS.Forms.frmInvoiceBrowser>().FirstOrDefault();
+                    if (b == null) return;
+                    timer.Stop();
+                    Fin.Get<TextBox>(b, "txtMemberId").Text = "T-P1";
+                    Fin.Call(b, "txtMemberID_Leave", b, EventArgs.Empty);
+                    Fin.Get<ComboBox>(b, "cmbTransaction").SelectedValue = "CI";
+                    Fin.Call(b, "cmbTransaction_Leave", b, EventArgs.Empty);
+                    Fin.Get<ComboBox>(b, "cmbAccountNumber").SelectedValue = "A-P1";
+                    Fin.Call(b, "cmbAccountNumber_Leave", b, EventArgs.Empty);
+                    Fin.Get<TextBox>(b, "txtTotal").Text = "1000";
+                    Fin.Call(b, "txtTotal_Leave", b, EventArgs.Empty);
+                    Fin.Click(b, "cmdSelect_Click");
+                };
+                timer.Start();
+                try { frm.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Crossreference").PerformClick(); }
+                finally { timer.Stop(); timer.Dispose(); }
+                var rows = Fin.Get<DataGridView>(frm, "dgvJV").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "CI-P1", "1,000.00" }, new[] { rows[0].Cells["crossReference"].Value, rows[0].Cells["credit"].Value });
+                // The whole amount paid goes to debit on the inter-branch account (seeded 1050).
+                Assert.Equal(new object[] { "1050", "1,000.00" }, new[] { rows[1].Cells["accountCode"].Value, rows[1].Cells["debit"].Value });
+                Assert.Equal("1,000.00", Fin.Get<TextBox>(frm, "txtTotalDebit").Text);
+            }
+        }
+
+        [Fact]
         public void BalancedJournalVoucherIsSavedAndFoundInTheBrowser()
         {
             var header = new JV { TransDate = DateTime.Now, Remarks = "test voucher", Total = 100 };

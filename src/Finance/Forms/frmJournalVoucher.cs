@@ -742,11 +742,11 @@ namespace GARVEREL.Finance.Forms
 
                     if(c.accountCode == gc.configValue)
                     {
-                        newRow.Cells["debit"].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
+                        newRow.Cells[dgvJV.Columns["debit"].Index].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
                     }
                     else
                     {
-                        newRow.Cells["credit"].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
+                        newRow.Cells[dgvJV.Columns["credit"].Index].Value = string.Format("{0:C}", c.total.ToString("N", CultureInfo.InvariantCulture));
                     }
                     
 
