@@ -63,6 +63,10 @@ namespace MetroFramework.Forms
             if (!value && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
         }
 
+        // On Windows a modal form that disposes itself ends its ShowDialog and its owner is enabled
+        // again; under Mono the windows it disabled would stay disabled, so disposing it closes it.
+        protected override void Dispose(bool disposing) { if (disposing && Modal) Close(); base.Dispose(disposing); }
+
         // On Windows ShowDialog starts with no dialog result, so a form shown again and closed
         // gives Cancel; Mono keeps the result of the last time it was shown.
         public new DialogResult ShowDialog()
