@@ -167,6 +167,21 @@ namespace MetroFramework.Controls
         public bool UseCustomForeColor { get; set; }
         public bool UseStyleColors { get; set; }
 
+        // A row cloned on Windows has its cells' properties but not their values (a screen clones a
+        // filled row for each line it adds); Mono's clone copies the values. The rows come from
+        // this template, so their clones start empty here.
+        public MetroGrid() { RowTemplate = new EmptyCloneRow(); }
+
+        private class EmptyCloneRow : DataGridViewRow
+        {
+            public override object Clone()
+            {
+                var row = (DataGridViewRow)base.Clone();
+                foreach (DataGridViewCell cell in row.Cells) cell.Value = null;
+                return row;
+            }
+        }
+
         // On Windows CellLeave is raised while the cell being left is still in edit mode, and the
         // screens look a typed barcode up only then; Mono ends the edit first. The cell whose edit
         // has just ended still counts as in edit mode while its CellLeave runs.

@@ -570,9 +570,10 @@ namespace GARVEREL.Tests
                 finally { timer.Stop(); timer.Dispose(); }
                 var rows = Fin.Get<DataGridView>(frm, "dgvJV").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new object[] { "CI-P1", "1,000.00" }, new[] { rows[0].Cells["crossReference"].Value, rows[0].Cells["credit"].Value });
-                // The whole amount paid goes to debit on the inter-branch account (seeded 1050).
-                Assert.Equal(new object[] { "1050", "1,000.00" }, new[] { rows[1].Cells["accountCode"].Value, rows[1].Cells["debit"].Value });
-                Assert.Equal("1,000.00", Fin.Get<TextBox>(frm, "txtTotalDebit").Text);
+                // The whole amount paid goes to debit on the inter-branch account (seeded 1050), and
+                // that line carries no credit of the invoice line it was cloned from.
+                Assert.Equal(new object[] { "1050", "1,000.00", null }, new[] { rows[1].Cells["accountCode"].Value, rows[1].Cells["debit"].Value, rows[1].Cells["credit"].Value });
+                Assert.Equal(new[] { "1,000.00", "1,000.00" }, new[] { Fin.Get<TextBox>(frm, "txtTotalDebit").Text, Fin.Get<TextBox>(frm, "txtTotalCredit").Text });
             }
         }
 
