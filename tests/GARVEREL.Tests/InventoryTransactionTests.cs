@@ -212,6 +212,34 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AStockCountCodeWithSeveralMatchesTakesTheOnePickedInTheSelection()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("DELETE FROM ii000 WHERE itemCode = 'ZITEM2'");
+            Db.Exec("DELETE FROM iiuom WHERE itemCode = 'ZITEM2'");
+            Db.Exec("INSERT INTO ii000 (iNum, itemCode, itemDescription, category, runningQuantity, runningValue) VALUES (902, 'ZITEM2', 'Z Screws', 'Hardware', 8, 160)");
+            Db.Exec("INSERT INTO iiuom (itemCode, uomCode, barcode, conversion, cost, lastPurchasePrice) VALUES ('ZITEM1', 'PK', 'Z0009', 1, 10, 10), ('ZITEM2', 'PCS', 'Z0009', 1, 20, 20)");
+            using (var form = new frmStockCount())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                form.Show();
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                string picked = null;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Garverel.Inventory.Forms.frmSelectItem pick) { pick.selectRow(1); picked = pick.ItemCode; break; }
+                };
+                timer.Start();
+                form.setResultValue(grid.Rows.Add(), "Z0009", "barcode");
+                timer.Stop();
+                Assert.NotNull(picked);
+                Assert.Equal(picked, grid.Rows[0].Cells["ItemCode"].Value);
+            }
+        }
+
+        [Fact]
         public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

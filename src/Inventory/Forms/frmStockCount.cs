@@ -127,7 +127,7 @@ namespace GARVEREL.Inventory.Forms
 
         private void SelectedItem(Object sender, EventArgs e, int _rowIndex, string _itemNum)
         {
-            // activeForm is set only after this form opens the selection dialog. That way, clicks
+            // activeForm is set just before this form opens the selection dialog. That way, clicks
             // meant for another form's dialog are ignored here, and the flag is reset after each
             // call.
             if (activeForm)
@@ -224,8 +224,8 @@ namespace GARVEREL.Inventory.Forms
                         morethanOneResult = moreThanOne;
                         selectItem.setDatasource(barcode);
                         selectItem.ItemCode = barcode;
-                        selectItem.ShowDialog();
                         activeForm = true;
+                        selectItem.ShowDialog();
                     }
                     else
                     {
