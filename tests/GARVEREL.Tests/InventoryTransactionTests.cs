@@ -240,6 +240,32 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AStockCountFormTakesNewLinesAgainAfterALoadedSheetIsSaved()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            var count = Header(Line<StockCount>(0, 10), "Stock Count");
+            count.item.runningQuantity = 5;
+            count.warehouse = frmLogin.company.warehouse;
+            count.status = "SAVED";
+            string error; int countNum;
+            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                form.getReceivingTransaction((countNum + 1).ToString(), "DESC");
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.Rows[0].Cells["Count"].Value = "5.00";
+                grid.Rows[0].Cells["variance"].Value = "0.00";
+                var shown = InventoryUi.Answering(DialogResult.Yes, () => InventoryUi.Call(form, "btnSave_Click", null, null));
+                Assert.Equal(new[] { "Save transaction?", "Stock count saved." }, shown);
+                Assert.True(grid.AllowUserToAddRows);
+                Assert.False(grid.Columns["ItemCode"].ReadOnly);
+                Assert.False(grid.Columns["Count"].Visible);
+            }
+            Assert.Equal("COUNTED", Db.Scalar("SELECT status FROM iisc0 WHERE transNum=@0", countNum));
+        }
+
+        [Fact]
         public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

@@ -47,8 +47,8 @@ namespace GARVEREL.Inventory.Forms
             readOnlydgvReceiving(true, false, false, false, true, false, "");
             setContextMenu("new");
             setFormAccess();
-            // Dates later than the moment the form was built are rejected by the picker. Without
-            // back-date access, the picker is also disabled.
+            // Dates later than the moment the form was built (or cleared for a new sheet) are
+            // rejected by the picker. Without back-date access, the picker is also disabled.
             dtpDate.MaxDate = DateTime.Now;
 
             if (!this.canBackDate)
@@ -1140,6 +1140,17 @@ namespace GARVEREL.Inventory.Forms
             {
                 dgvReceiving.Columns["cost"].ReadOnly = true;
             }
+            // A loaded or saved sheet leaves the form locked; it is opened again for a new sheet
+            // as when the form was built: rows can be added and deleted, barcode and item code
+            // typed, the count columns hidden, Save, remarks and the date (with back-date access)
+            // open, and the date set to now.
+            readOnlydgvReceiving(true, false, false, false, true, false, "");
+            dgvReceiving.Columns["barcode"].ReadOnly = false;
+            dgvReceiving.AllowUserToDeleteRows = true;
+            btnSave.Visible = btnSave.Enabled = true;
+            txtRemarks.ReadOnly = false;
+            dtpDate.Value = dtpDate.MaxDate = DateTime.Now;
+            dtpDate.Enabled = canBackDate;
         }
 
         private void computeTotal()
