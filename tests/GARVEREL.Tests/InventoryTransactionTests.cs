@@ -266,6 +266,26 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AStockCountSheetSavedAfterTheFormWasOpenedLoadsWithItsDate()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                System.Threading.Thread.Sleep(1100);
+                var count = Header(Line<StockCount>(0, 10), "Stock Count");
+                count.item.runningQuantity = 5;
+                count.warehouse = frmLogin.company.warehouse;
+                count.status = "SAVED";
+                string error; int countNum;
+                Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+                var shown = InventoryUi.Answering(DialogResult.OK, () => form.getReceivingTransaction((countNum + 1).ToString(), "DESC"));
+                Assert.Empty(shown);
+                Assert.Equal(count.transDate.Date, InventoryUi.Get<DateTimePicker>(form, "dtpDate").Value.Date);
+            }
+        }
+
+        [Fact]
         public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

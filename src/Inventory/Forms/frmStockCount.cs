@@ -47,8 +47,9 @@ namespace GARVEREL.Inventory.Forms
             readOnlydgvReceiving(true, false, false, false, true, false, "");
             setContextMenu("new");
             setFormAccess();
-            // Dates later than the moment the form was built (or cleared for a new sheet) are
-            // rejected by the picker. Without back-date access, the picker is also disabled.
+            // Dates later than the moment the form was built (or cleared for a new sheet, or
+            // loaded a sheet) are rejected by the picker. Without back-date access, the picker is
+            // also disabled.
             dtpDate.MaxDate = DateTime.Now;
 
             if (!this.canBackDate)
@@ -889,6 +890,9 @@ namespace GARVEREL.Inventory.Forms
                         loadedRowCount = dt.Rows.Count;
                         this.labelStatus.Text = this.stockCount.status;
                         this.lblTransNum.Text = this.stockCount.transNum.ToString();
+                        // A sheet saved after this form was built is dated later than the
+                        // picker's limit, so the limit is moved up to now first.
+                        this.dtpDate.MaxDate = DateTime.Now;
                         this.dtpDate.Value = this.stockCount.transDate;
                         this.txtRemarks.Text = this.stockCount.Remarks;
                         txtTotal.Text = this.stockCount.total.ToString();
