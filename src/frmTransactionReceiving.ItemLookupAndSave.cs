@@ -193,6 +193,7 @@ namespace GARVEREL
             else
             {
                 selectItemForAdminUse.setDatasource(barcode);
+                this.activeForm = true;
                 selectItemForAdminUse.ShowDialog();
             }
 

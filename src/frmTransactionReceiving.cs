@@ -187,8 +187,13 @@ namespace GARVEREL
         private void SelectedItemInAdminUse(string barcode)
         {
             // This depends on the static rowIndex having been set before the admin-use browser
-            // raises its event. A null value here throws.
-            setResultValueForAdminUse(int.Parse(rowIndex.ToString()), barcode);
+            // raises its event. A null value here throws. Only the form that opened the browser
+            // takes the item.
+            if (activeForm)
+            {
+                setResultValueForAdminUse(int.Parse(rowIndex.ToString()), barcode);
+            }
+            activeForm = false;
         }
         private void SelectedTransaction(string a)
         {

@@ -193,6 +193,32 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AnAdminUseItemGoesOnlyToTheReceivingScreenThatOpenedTheBrowser()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("INSERT INTO iii10 (transNum, barcode, itemCode, itemDescription, uomCode, uomDescription, quantity, price, Total, conversion, accountCode) VALUES (6, 'Z0001', 'ZITEM1', 'Z Nails', 'PCS', 'PCS', 2, 10, 20, 1, '0')");
+            using (var other = new frmTransactionReceiving(new Form2()))
+            using (var form = new frmTransactionReceiving(new Form2()))
+            using (var timer = new Timer { Interval = 50 })
+            {
+                other.Show();
+                form.Show();
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.AllowUserToAddRows = false;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is frmBrowserItemAdminUse browser && browser.Visible) { InventoryUi.Call(browser, "dgvItems_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)); break; }
+                };
+                timer.Start();
+                form.setResultValueForAdminUse(grid.Rows.Add(), "Z00");
+                timer.Stop();
+                Assert.Equal("ZITEM1", grid.Rows[0].Cells["ItemCode"].Value);
+                Assert.Null(InventoryUi.Get<DataGridView>(other, "dgvReceiving").DataSource);
+            }
+        }
+
+        [Fact]
         public void ANewStockCountSheetIsSavedWhileItsCountsAreStillEmpty()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

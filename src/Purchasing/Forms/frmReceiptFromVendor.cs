@@ -125,7 +125,11 @@ namespace GARVEREL.Purchasing.Forms
 
         private void SelectedItemInAdminUse(string barcode)
         {
-            setResultValueForAdminUse(int.Parse(rowIndex.ToString()), barcode);
+            if (activeForm)
+            {
+                setResultValueForAdminUse(int.Parse(rowIndex.ToString()), barcode);
+            }
+            activeForm = false;
         }
 
         /// <summary>
