@@ -516,7 +516,15 @@ namespace GARVEREL
                         // A cross reference shorter than two characters is not an admin use.
                         if (txtCrossReference.Text.Length >= 2 && txtCrossReference.Text.Substring(0, 2).ToUpper() == "AU")
                         {
-                            setResultValueForAdminUse(rowIndex, itemcode);
+                            // The admin-use lookup rebinds the grid, which cannot be done while a
+                            // cell is being left, so it and the line's totals run once the move has
+                            // ended.
+                            BeginInvoke(new MethodInvoker(() =>
+                            {
+                                setResultValueForAdminUse(rowIndex, itemcode);
+                                computeTotalPriceAndConversion(rowIndex, rowIndex);
+                                computeTotal();
+                            }));
                         }
                         else
                         {

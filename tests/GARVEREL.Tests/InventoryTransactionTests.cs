@@ -219,6 +219,27 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AnAdminUseBarcodeTypedInTheGridFillsItsLineWhenTheCellIsLeft()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            Db.Exec("INSERT INTO iii10 (transNum, barcode, itemCode, itemDescription, uomCode, uomDescription, quantity, price, Total, conversion, accountCode) VALUES (6, 'Z0001', 'ZITEM1', 'Z Nails', 'PCS', 'PCS', 2, 10, 20, 1, '0')");
+            using (var form = new frmTransactionReceiving(new Form2()))
+            {
+                form.Show();
+                InventoryUi.Get<ComboBox>(form, "cmbTranstype").SelectedValue = "RR";
+                InventoryUi.Get<TextBox>(form, "txtCrossReference").Text = "AU0000000001";
+                var grid = InventoryUi.Get<DataGridView>(form, "dgvReceiving");
+                grid.CurrentCell = grid.Rows[0].Cells["Barcode"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Z0001";
+                grid.CurrentCell = grid.Rows[0].Cells["quantity"];
+                Application.DoEvents();
+                Assert.Equal("ZITEM1", grid.Rows[0].Cells["ItemCode"].Value);
+                Assert.Equal("20.00", InventoryUi.Get<TextBox>(form, "txtTotal").Text);
+            }
+        }
+
+        [Fact]
         public void ANewStockCountSheetIsSavedWhileItsCountsAreStillEmpty()
         {
             frmLogin.dtRoles = new System.Data.DataTable();
