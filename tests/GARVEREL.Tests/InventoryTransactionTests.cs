@@ -48,6 +48,18 @@ namespace GARVEREL.Tests
             };
         }
 
+        // A stock count sheet of one line counted 0 against 5 on hand, registered with the status given.
+        static int CountSheet(string status)
+        {
+            var count = Header(Line<StockCount>(0, 10), "Stock Count");
+            count.item.runningQuantity = 5;
+            count.warehouse = frmLogin.company.warehouse;
+            count.status = status;
+            string error; int countNum;
+            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            return countNum;
+        }
+
         static T Header<T>(T line, string transType) where T : Transaction
         {
             line.transType = transType;
@@ -97,12 +109,7 @@ namespace GARVEREL.Tests
         [Fact]
         public void AnApprovedStockCountIsAdjustedIntoTheOnHandQuantity()
         {
-            var count = Header(Line<StockCount>(0, 10), "Stock Count");
-            count.item.runningQuantity = 5;
-            count.warehouse = frmLogin.company.warehouse;
-            count.status = "OPEN";
-            string error; int countNum;
-            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            int countNum = CountSheet("OPEN");
             Assert.Equal(-5m, Convert.ToDecimal(Db.Scalar("SELECT variance FROM iisc1 WHERE transNum=@0", countNum)));
 
             using (var form = new frmTransactionStockAdjustment())
@@ -290,12 +297,7 @@ namespace GARVEREL.Tests
         public void AStockCountFormTakesNewLinesAgainAfterALoadedSheetIsSaved()
         {
             frmLogin.dtRoles = new System.Data.DataTable();
-            var count = Header(Line<StockCount>(0, 10), "Stock Count");
-            count.item.runningQuantity = 5;
-            count.warehouse = frmLogin.company.warehouse;
-            count.status = "SAVED";
-            string error; int countNum;
-            Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+            int countNum = CountSheet("SAVED");
             using (var form = new frmStockCount())
             {
                 form.Show();
@@ -320,15 +322,10 @@ namespace GARVEREL.Tests
             {
                 form.Show();
                 System.Threading.Thread.Sleep(1100);
-                var count = Header(Line<StockCount>(0, 10), "Stock Count");
-                count.item.runningQuantity = 5;
-                count.warehouse = frmLogin.company.warehouse;
-                count.status = "SAVED";
-                string error; int countNum;
-                Assert.True(new TransactionAdapterStockCount().registerStockCount(count, new List<StockCount> { count }, out error, out countNum), error);
+                int countNum = CountSheet("SAVED");
                 var shown = InventoryUi.Answering(DialogResult.OK, () => form.getReceivingTransaction((countNum + 1).ToString(), "DESC"));
                 Assert.Empty(shown);
-                Assert.Equal(count.transDate.Date, InventoryUi.Get<DateTimePicker>(form, "dtpDate").Value.Date);
+                Assert.Equal(DateTime.Today, InventoryUi.Get<DateTimePicker>(form, "dtpDate").Value.Date);
             }
         }
 
