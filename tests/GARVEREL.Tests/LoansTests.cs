@@ -99,22 +99,14 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void LoanTypeSetupRefusesANonNumericFilingFee()
-        {
-            var f = new frmLoanTypeSetup();
-            Ui.Set(f, "txtLoanDesc", "Livestock Loan"); Ui.Set(f, "txtInterest", "10");
-            Ui.Get<ComboBox>(f, "cmbInterestType").Text = "Flat";
-            Ui.Set(f, "txtFilingFee", "abc");
-            Assert.Contains("Filing fee is required!", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
-            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sllts"));
-        }
-
-        [Fact]
-        public void LoanTypeSetupRefusesEmptyTermsAndAnEmptyHiddenCeiling()
+        public void LoanTypeSetupRefusesANonNumericFilingFeeEmptyTermsAndAnEmptyHiddenCeiling()
         {
             var f = new frmLoanTypeSetup();
             Ui.Set(f, "txtLoanDesc", "Salary Loan"); Ui.Set(f, "txtInterest", "10");
             Ui.Get<ComboBox>(f, "cmbInterestType").Text = "Flat";
+            Ui.Set(f, "txtFilingFee", "abc");
+            Assert.Contains("Filing fee is required!", Ui.Modal(() => Ui.Click(f, "cmdSave_Click")));
+            Ui.Set(f, "txtFilingFee", "0");
             Ui.Get<CheckBox>(f, "chkWithMonthlyPayment").Checked = true;
             Ui.Click(f, "chkWithMonthlyPayment_Click");
             Ui.Set(f, "txtTerms", "");
