@@ -120,6 +120,13 @@ namespace GARVEREL.Tests
             }
         }
 
+        [Fact]
+        public void CustomerLookupFindsAMemberByItsExactId()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, lastName, firstName, middleName) VALUES ('T-C6', 'Dela Cruz', 'Juan', 'Santos')");
+            Assert.Equal("Juan", new GARVEREL.Customer.Adapter.CustomerAdapter().getCustomerInfo("T-C6").PersonName.FirstName);
+        }
+
         private static frmYoungCoop YoungCoop(string id, int age)
         {
             var f = new frmYoungCoop();

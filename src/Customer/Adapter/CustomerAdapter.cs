@@ -1729,9 +1729,8 @@ inner join ccs00 on x.status=statusNum;");
         }
 
         /// <summary>
-        /// Finds one member by id or by name substring. The id compare also receives the %-wrapped
-        /// key, so it matches only ids that contain percent signs. When several rows match, the
-        /// last one wins.
+        /// Finds one member by exact id or by name substring. When several rows match, the last
+        /// one wins.
         /// </summary>
         public Member getCustomerInfo(string searchKey)
         {
@@ -1743,7 +1742,8 @@ inner join ccs00 on x.status=statusNum;");
             {
                 dbConfig.Set_Connection(dbConfig.ConnectionString);
                 dbConfig.Begin_transaction(dbConfig.conn);
-                dbConfig.Execute_Tsql(string.Format(@"SELECT memberId as id, memberStatus as status, lastName, firstName, left(middleName,1) as middleName, suffixName, barangay, city,province FROM cci00 where memberId=@searchKey or concat(firstName, ' ', middleName,' ', lastName) like @searchKey"),dbConfig.conn);
+                dbConfig.Execute_Tsql(string.Format(@"SELECT memberId as id, memberStatus as status, lastName, firstName, left(middleName,1) as middleName, suffixName, barangay, city,province FROM cci00 where memberId=@memberId or concat(firstName, ' ', middleName,' ', lastName) like @searchKey"),dbConfig.conn);
+                dbConfig.cmd.Parameters.AddWithValue("@memberId", searchKey);
                 dbConfig.cmd.Parameters.AddWithValue("@searchKey", "%" + searchKey + "%");
                 MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
 
