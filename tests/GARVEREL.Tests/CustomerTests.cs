@@ -127,6 +127,18 @@ namespace GARVEREL.Tests
             Assert.Equal("Juan", new GARVEREL.Customer.Adapter.CustomerAdapter().getCustomerInfo("T-C6").PersonName.FirstName);
         }
 
+        [Fact]
+        public void MemberUpdateLeavesAnUnsetHaulingDateEmpty()
+        {
+            Db.Exec("DELETE FROM acl00 WHERE memberId LIKE 'T-%'");
+            Db.Exec("INSERT INTO cci00 (memberId, firstName) VALUES ('T-C7', 'Juan')");
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType) VALUES ('T-C7', 'T-AC7', 'CH')");
+            var m = new GARVEREL.Customer.Class.Member { MemberId = "T-C7", PersonName = new GARVEREL.General_Information.Class.Name { FirstName = "Juan" }, PersonAddress = new GARVEREL.General_Information.Class.Address(), MAAddress = new GARVEREL.General_Information.Class.Address() };
+            var account = new GARVEREL.Customer.Class.Member { MemberId = "T-C7", Prefix = "CH", AccountNumber = "T-AC7" };
+            Assert.True(new GARVEREL.Customer.Adapter.CustomerAdapter().updateMemberInfo(m, new List<GARVEREL.Customer.Class.Member> { account }));
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT haulingDate FROM acl00 WHERE memberId='T-C7'"));
+        }
+
         private static frmYoungCoop YoungCoop(string id, int age)
         {
             var f = new frmYoungCoop();

@@ -1426,10 +1426,9 @@ inner join ccs00 on x.status=statusNum;");
             {
                 foreach (Member member in memberlist)
                 {
-                    // Members whose HaulingDate prints as that text are skipped, so unset dates
-                    // never overwrite acl00. The match depends on how the current culture formats
-                    // the default DateTime.
-                    if (Convert.ToString(member.HaulingDate) != "1 Jan 0001 12:00:00 am")
+                    // Members whose HaulingDate is unset (DateTime.MinValue) are skipped, so
+                    // unset dates never overwrite acl00.
+                    if (member.HaulingDate != DateTime.MinValue)
                     {
                         // Each pass replaces the command on dbConfig and reuses the caller's open
                         // transaction. One acl00 row is updated for each member, matched by member
