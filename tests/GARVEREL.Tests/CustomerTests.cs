@@ -139,6 +139,18 @@ namespace GARVEREL.Tests
             Assert.Equal(DBNull.Value, Db.Scalar("SELECT haulingDate FROM acl00 WHERE memberId='T-C7'"));
         }
 
+        [Fact]
+        public void SecondYoungCoopRepresentativeIsRefused()
+        {
+            Db.Exec("INSERT INTO cci00 (memberId, firstName, isYoungCoopRepresentative) VALUES ('T-C8', 'Ana', 1), ('T-C9', 'Ben', 0)");
+            var m = new GARVEREL.Customer.Class.Member { MemberId = "T-C9", IsYoungCoopRepresentative = true, PersonName = new GARVEREL.General_Information.Class.Name { FirstName = "Ben" }, PersonAddress = new GARVEREL.General_Information.Class.Address(), MAAddress = new GARVEREL.General_Information.Class.Address() };
+            bool saved = true;
+            var boxes = Boxes(() => saved = new GARVEREL.Customer.Adapter.CustomerAdapter().updateMemberInfo(m, new List<GARVEREL.Customer.Class.Member>()));
+            Assert.False(saved);
+            Assert.Contains("T-C8 is already assigned as young coop representative. Only one representative is allowed.", boxes);
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cci00 WHERE memberId='T-C9' AND isYoungCoopRepresentative=1"));
+        }
+
         private static frmYoungCoop YoungCoop(string id, int age)
         {
             var f = new frmYoungCoop();

@@ -1453,10 +1453,13 @@ inner join ccs00 on x.status=statusNum;");
         /// <summary>
         /// Updates the cci00 row matched by memberId and the hauling dates in memberlist in one
         /// transaction. Returns true when the update touched a row. On error it shows a message,
-        /// rolls back and returns false.
+        /// rolls back and returns false. A member flagged as young cooperator representative while
+        /// another member holds the flag is refused (withYoungCoopRep) and nothing is saved.
         /// </summary>
         public bool updateMemberInfo(Member ci, List<Member> memberlist)
         {
+            if (withYoungCoopRep(ci))
+                return false;
             dbConfig = new DatabaseConfiguration();
             try
             {
@@ -1595,16 +1598,20 @@ inner join ccs00 on x.status=statusNum;");
         }
 
         /// <summary>
-        /// True when this member is already flagged as the young cooperator representative. A
-        /// message is shown for each matching row.
+        /// True when this member is flagged as the young cooperator representative while another
+        /// member already holds the flag (only one is allowed: the cash look-up of a young
+        /// cooperator reads the representative as a single row). A message is shown for each
+        /// member holding it.
         /// </summary>
         internal bool withYoungCoopRep(Member ci)
         {
             bool isExist = false;
+            if (!ci.IsYoungCoopRepresentative)
+                return isExist;
             dbConfig = new DatabaseConfiguration();
             dbConfig.Set_Connection(dbConfig.ConnectionString);
             dbConfig.Begin_transaction(dbConfig.conn);
-            dbConfig.Execute_Tsql("SELECT isYoungCoopRepresentative, memberId FROM cci00 WHERE memberid=@MemberID and isYoungCoopRepresentative =1", dbConfig.conn);
+            dbConfig.Execute_Tsql("SELECT isYoungCoopRepresentative, memberId FROM cci00 WHERE memberid<>@MemberID and isYoungCoopRepresentative =1", dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@MemberID", ci.MemberId);
             MySqlDataReader reader = dbConfig.cmd.ExecuteReader();
             DataTable src = new DataTable();
