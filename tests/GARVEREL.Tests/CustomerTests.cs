@@ -151,6 +151,14 @@ namespace GARVEREL.Tests
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cci00 WHERE memberId='T-C9' AND isYoungCoopRepresentative=1"));
         }
 
+        [Fact]
+        public void MemberIdChecksGiveTheirConnectionBack()
+        {
+            var ca = new GARVEREL.Customer.Adapter.CustomerAdapter();
+            // One more check than the connection pool holds (100).
+            for (int i = 0; i < 101; i++) Assert.True(ca.CheckIfMemberExist("T-C10"));
+        }
+
         private static frmYoungCoop YoungCoop(string id, int age)
         {
             var f = new frmYoungCoop();

@@ -1941,8 +1941,7 @@ inner join ccs00 on x.status=statusNum;");
 
 
         /// <summary>
-        /// The result is inverted: true means the id is not yet used. The connection is not closed
-        /// here.
+        /// The result is inverted: true means the id is not yet used.
         /// </summary>
         public bool CheckIfMemberExist(string memberId)
         {
@@ -1951,7 +1950,9 @@ inner join ccs00 on x.status=statusNum;");
             dbConfig.Begin_transaction(dbConfig.conn);
             dbConfig.Execute_Tsql("SELECT memberId FROM cci00 WHERE memberId = @MemberId", dbConfig.conn);
             dbConfig.cmd.Parameters.AddWithValue("@MemberId", memberId);
-            if(dbConfig.cmd.ExecuteReader().HasRows)
+            bool hasRows = dbConfig.cmd.ExecuteReader().HasRows;
+            dbConfig.Close_Connection(dbConfig.conn);
+            if(hasRows)
             {
                 return false;
             }
