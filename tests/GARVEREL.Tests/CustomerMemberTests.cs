@@ -99,6 +99,16 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void RowHeaderClickOnTheAccountGridOpensNoDatePicker()
+        {
+            using (var f = Filled("T-M8"))
+            {
+                Call(f, "dgvView_CellClick", null, new DataGridViewCellEventArgs(-1, 0));
+                Assert.False(Ctl<DateTimePicker>(f, "DatePicker").Visible);
+            }
+        }
+
+        [Fact]
         public void FingerprintEnrolmentWithoutReaderCapturesNothing()
         {
             var f = Filled("T-M4");

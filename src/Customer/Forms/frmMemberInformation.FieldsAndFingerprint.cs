@@ -687,10 +687,12 @@ namespace GARVEREL.Customer.Forms
         /// <summary>
         /// Only the HAULING_DATE column gets the picker overlay. It is placed over the cell's
         /// displayed rectangle, so it must be hidden on scroll or cell leave, or it would sit over
-        /// the wrong cell.
+        /// the wrong cell. A row header click (column index -1) opens nothing.
         /// </summary>
         private void dgvView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             string headerText = dgvView.Columns[e.ColumnIndex].Name;
 
             if (headerText == "HAULING_DATE")
