@@ -330,6 +330,25 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AStockCountSheetPickedInTheBrowserReachesNoClosedStockCountForm()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            int countNum = CountSheet("SAVED");
+            var closed = new frmStockCount();
+            closed.Show();
+            closed.Dispose();
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                var pick = (Delegate)typeof(frmBrowserStockCount).GetField("OnCellClickStockCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                var shown = InventoryUi.Answering(DialogResult.OK, () => pick.DynamicInvoke(countNum.ToString()));
+                Assert.Empty(shown);
+                Assert.DoesNotContain(closed, Array.ConvertAll(pick.GetInvocationList(), h => h.Target));
+                Assert.Equal(countNum.ToString(), InventoryUi.Get<Label>(form, "lblTransNum").Text);
+            }
+        }
+
+        [Fact]
         public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

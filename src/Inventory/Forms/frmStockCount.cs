@@ -39,11 +39,12 @@ namespace GARVEREL.Inventory.Forms
         public frmStockCount()
         {
             InitializeComponent();
-            // These are static events, so the handlers stay subscribed to the other forms' events
-            // for the process lifetime.
+            // These are static events, so the handlers are removed once the form is disposed
+            // (closed, or replaced by New); else a closed form would still take the picks.
             Garverel.Inventory.Forms.frmSelectItem.OnCellClickStockCount += SelectedItem;
             setClassInit();
             frmBrowserStockCount.OnCellClickStockCount += SelectedTransNum;
+            Disposed += (s, e) => { Garverel.Inventory.Forms.frmSelectItem.OnCellClickStockCount -= SelectedItem; frmBrowserStockCount.OnCellClickStockCount -= SelectedTransNum; };
             readOnlydgvReceiving(true, false, false, false, true, false, "");
             setContextMenu("new");
             setFormAccess();
