@@ -349,6 +349,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void ACountedStockCountSheetOffersApproveAndEditToAnApproverWithoutCancelRights()
+        {
+            frmLogin.dtRoles = Db.Table("SELECT formName, canApprove FROM ssur0 WHERE idUser='ADMINISTRATOR'");
+            int countNum = CountSheet("COUNTED");
+            using (var form = new frmStockCount())
+            {
+                form.Show();
+                form.getReceivingTransaction((countNum + 1).ToString(), "DESC");
+                var menu = new List<string>();
+                foreach (ToolStripItem i in form.ContextMenuStrip.Items) menu.Add(i.Text);
+                Assert.Equal(new[] { "Next", "Previous", "Approve Document", "Edit Document" }, menu);
+            }
+        }
+
+        [Fact]
         public void AStockTransferForABranchRequestCapsAQuantityAboveTheRequestWithItsWarning()
         {
             frmLogin.dtRoles = new System.Data.DataTable();

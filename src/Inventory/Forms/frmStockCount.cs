@@ -974,8 +974,8 @@ namespace GARVEREL.Inventory.Forms
             }
             else
             {
-                // Approve appears only when both approve and cancel rights are held. Approve
-                // rights without cancel rights leave only navigation.
+                // Approve appears with approve rights and Cancel with cancel rights; Edit is
+                // always offered.
                 if (this.labelStatus.Text.ToUpper() == "COUNTED" || this.labelStatus.Text.ToUpper() == "MODIFIED")
                 {
                     if (canApprove == true && canCancel == true)
@@ -985,7 +985,7 @@ namespace GARVEREL.Inventory.Forms
                     else if (canApprove == false && canCancel == false)
                         menu.Items.AddRange(new ToolStripItem[] { menuNexts, menuPrevs, menuEdits, });
                     else
-                        menu.Items.AddRange(new ToolStripItem[] { menuNexts, menuPrevs, });
+                        menu.Items.AddRange(new ToolStripItem[] { menuNexts, menuPrevs, menuPost, menuEdits, });
                 }
                 else if (this.labelStatus.Text.ToUpper() == "APPROVED" && canCancel == true)
                 {
