@@ -340,11 +340,36 @@ namespace GARVEREL.Tests
             using (var form = new frmStockCount())
             {
                 form.Show();
+                form.activeForm = true;
                 var pick = (Delegate)typeof(frmBrowserStockCount).GetField("OnCellClickStockCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
                 var shown = InventoryUi.Answering(DialogResult.OK, () => pick.DynamicInvoke(countNum.ToString()));
                 Assert.Empty(shown);
                 Assert.DoesNotContain(closed, Array.ConvertAll(pick.GetInvocationList(), h => h.Target));
                 Assert.Equal(countNum.ToString(), InventoryUi.Get<Label>(form, "lblTransNum").Text);
+            }
+        }
+
+        [Fact]
+        public void AStockCountSheetPickedInTheBrowserLoadsOnlyInTheStockCountFormThatOpenedIt()
+        {
+            frmLogin.dtRoles = new System.Data.DataTable();
+            int countNum = CountSheet("SAVED");
+            using (var other = new frmStockCount())
+            using (var form = new frmStockCount())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                other.Show();
+                form.Show();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is frmBrowserStockCount browser && browser.Visible) { InventoryUi.Call(browser, "dgvItems_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)); break; }
+                };
+                timer.Start();
+                form.showSelectTransaction();
+                timer.Stop();
+                Assert.Equal(countNum.ToString(), InventoryUi.Get<Label>(form, "lblTransNum").Text);
+                Assert.Equal("", InventoryUi.Get<Label>(other, "lblTransNum").Text);
             }
         }
 

@@ -85,8 +85,9 @@ namespace GARVEREL.Inventory.Forms
         {
             // One is added to the chosen number before the DESC lookup. btnNext uses the same kind
             // of offset (two above the current number), so both depend on how getStockCount treats
-            // the number it is given.
-            getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
+            // the number it is given. Only the form that opened the browser (activeForm) loads it.
+            if (activeForm)
+                getReceivingTransaction((int.Parse(transNum) + 1).ToString(), "DESC");
         }
 
         /// <summary>
@@ -926,7 +927,9 @@ namespace GARVEREL.Inventory.Forms
         public void showSelectTransaction()
         {
             BrowserStockCount = new frmBrowserStockCount("frmStockCount");
+            activeForm = true;
             BrowserStockCount.ShowDialog();
+            activeForm = false;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
