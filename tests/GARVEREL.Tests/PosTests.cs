@@ -247,6 +247,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void CancellingAMemberChargeThatNamesAnEmployeeGivesTheChargeBackToTheMember()
+        {
+            Db.Exec("INSERT INTO acl00 (memberId, accountNumber, transType, chargeType, creditLimit, chargeAmount, creditBalance, status) VALUES ('M-001', 'CI-01', 'CI', 'Charge', 1000, 0, 1000, 1)");
+            var sale = Sale<ChargeInvoice>("Charge Invoice"); sale.accountNo = "CI-01"; sale.EmployeeID = "E-01";
+            string msg, refNo, cdRef; int transNum;
+            new TransactionAdapterChargeInvoice().registerChargeInvoice(sale, Lines<ChargeInvoice>(), true, out msg, out transNum, out refNo, true);
+            Assert.Equal(200m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CI-01'"));
+
+            var cancel = Sale<ChargeInvoice>("Cancel Document"); cancel.accountNo = "CI-01"; cancel.EmployeeID = "E-01"; cancel.crossReference = refNo;
+            Assert.True(new TransactionAdapterChargeInvoice().registerChargeInvoice(cancel, Lines<ChargeInvoice>(), true, out msg, out transNum, out cdRef), msg);
+
+            Assert.Equal(0m, Db.Scalar("SELECT chargeAmount FROM acl00 WHERE accountNumber='CI-01'"));
+        }
+
+        [Fact]
         public void PosOfficeStepsThroughTheSalesAndReprintsTheReceipt()
         {
             string msg, first, second; int n1, n2;

@@ -318,9 +318,9 @@ namespace GARVEREL.Sales.POS.Adapter
                     // account, so crossReference must hold at least two characters here.
                     if (withCL) //subtract transaction CD to charge limit
                     {
-                        // This branch tests whether EmployeeID is present rather than the
-                        // EmployeeOnly flag used in the charge branch above.
-                        if (!string.IsNullOrEmpty(trans.EmployeeID))
+                        // The same EmployeeOnly flag as the charge branch above picks the
+                        // account, so the cancel reverses the account that was charged.
+                        if (trans.EmployeeOnly)
                         {
                             transAdapter.updateCharge(dbConfig.conn, trans.EmployeeID, trans.total, "-", trans.crossReference.Substring(0, 2), trans.accountNo);
                         }
