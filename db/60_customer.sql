@@ -39,7 +39,7 @@ CREATE TABLE IF NOT EXISTS cci00 (
   idUser VARCHAR(50),
   systemDate TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
   KEY (memberId)
-);
+) AUTO_INCREMENT=2; -- memberNum 1 is never a member: the member screen's navigation reads 1 as "the newest member"
 
 CREATE TABLE IF NOT EXISTS ccs00 (
   statusNum INT PRIMARY KEY,
