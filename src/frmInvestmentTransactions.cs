@@ -902,10 +902,9 @@ namespace GARVEREL
                     dgvTransactions.CurrentRow.Cells["amount"].Value = dgvTransactions.CurrentRow.Cells["interestBalance"].EditedFormattedValue;
                 }
 
-                // A withdrawal on a zero balance is switched to Deposit. Decimal.Parse throws if
-                // column 5 is empty, which is the case when no account has been chosen for the
-                // row.
-                if (Decimal.Parse(dgvTransactions.CurrentRow.Cells[5].EditedFormattedValue.ToString()) == 0 && dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw")
+                // A withdrawal on a zero balance is switched to Deposit. Column 5 is empty when no
+                // account has been chosen for the row yet; that counts as a zero balance.
+                if ((dgvTransactions.CurrentRow.Cells[5].EditedFormattedValue.ToString() == String.Empty || Decimal.Parse(dgvTransactions.CurrentRow.Cells[5].EditedFormattedValue.ToString()) == 0) && dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw")
                 {
                     dgvTransactions.EndEdit();
                     dgvTransactions.CurrentRow.Cells[3].Value = "Deposit";
@@ -913,7 +912,7 @@ namespace GARVEREL
                 }
                 // An account whose balance is already 50,000 or more takes no further deposits.
                 // The type is cleared, so the teller has to choose again.
-                if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Deposit" && Decimal.Parse(dgvTransactions.CurrentRow.Cells["accountBalance"].EditedFormattedValue.ToString()) >= 50000) 
+                if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Deposit" && dgvTransactions.CurrentRow.Cells["accountBalance"].EditedFormattedValue.ToString() != String.Empty && Decimal.Parse(dgvTransactions.CurrentRow.Cells["accountBalance"].EditedFormattedValue.ToString()) >= 50000) 
                 {
                     displayMessageBox("You have reached the maximum deposit for this account! Please create new portfolio for this account.", "Investment Transaction", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     dgvTransactions.EndEdit();

@@ -131,6 +131,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void WithdrawPickedBeforeTheAccountCountsAsAZeroBalance()
+        {
+            var f = new frmInvestmentTransactions();
+            f.Show();
+            Ui.Set(f, "txtMemberId", "IV-1"); Ui.Set(f, "txtName", "Carla D Santos");
+            var grid = Ui.Get<DataGridView>(f, "dgvTransactions");
+            grid.Rows.Add();
+            grid.Rows[0].Cells["transType"].Value = "Withdraw";
+            grid.CurrentCell = grid.Rows[0].Cells["transType"];
+            var texts = Ui.Modal(() => Ui.Call(f, "dgvTransactions_CellEndEdit", null, new DataGridViewCellEventArgs(3, 0)));
+            Assert.Equal(new[] { "Account Balance is zero." }, texts);
+            Assert.Equal("Deposit", grid.Rows[0].Cells["transType"].Value);
+        }
+
+        [Fact]
         public void LoadedDepositIsCancelledFromTheRightClickMenu()
         {
             Account(0);
