@@ -959,7 +959,7 @@ namespace GARVEREL
                         dgvTransactions.CurrentRow.Cells[4].Value = changeToAccountingFormat("0");
                     }
                 }
-                else if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw" && Decimal.Parse(dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()) != Decimal.Parse(dgvTransactions.CurrentRow.Cells["accountBalance"].EditedFormattedValue.ToString()))
+                else if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw" && (dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString() == String.Empty || Decimal.Parse(dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()) != Decimal.Parse(dgvTransactions.CurrentRow.Cells["accountBalance"].EditedFormattedValue.ToString())))
                 {
                     displayMessageBox("Withraw amount must be the account balance.", "Investment Transaction", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     dgvTransactions.EndEdit();
@@ -970,7 +970,7 @@ namespace GARVEREL
                     displayMessageBox("No interest to withdraw.", "Investment Transaction", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     dgvTransactions.EndEdit();
                 }
-                else if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw Interest" && Decimal.Parse(dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()) != Decimal.Parse(dgvTransactions.CurrentRow.Cells["interestBalance"].EditedFormattedValue.ToString()))	
+                else if (dgvTransactions.CurrentRow.Cells[3].EditedFormattedValue.ToString() == "Withdraw Interest" && (dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString() == String.Empty || Decimal.Parse(dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString()) != Decimal.Parse(dgvTransactions.CurrentRow.Cells["interestBalance"].EditedFormattedValue.ToString())))	
                 {
                     displayMessageBox("Interest amount must be the interest balance.", "Investment Transaction", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     dgvTransactions.EndEdit();

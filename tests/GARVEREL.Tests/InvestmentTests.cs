@@ -146,6 +146,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void WithdrawAmountLeftEmptyIsPutBackToTheBalance()
+        {
+            Account(60000);
+            var f = Transaction("Withdraw", "");
+            var grid = Ui.Get<DataGridView>(f, "dgvTransactions");
+            grid.CurrentCell = grid.Rows[0].Cells["amount"];
+            var texts = Ui.Modal(() => Ui.Call(f, "dgvTransactions_CellEndEdit", null, new DataGridViewCellEventArgs(4, 0)), DialogResult.Yes);
+            Assert.Equal(new[] { "Withraw amount must be the account balance.", "This account will be closed after this transaction. Do you want to proceed?" }, texts);
+            Assert.Equal("60,000.00", grid.Rows[0].Cells["amount"].Value);
+        }
+
+        [Fact]
         public void LoadedDepositIsCancelledFromTheRightClickMenu()
         {
             Account(0);
