@@ -976,9 +976,13 @@ namespace GARVEREL
                     dgvTransactions.EndEdit();
                     dgvTransactions.CurrentRow.Cells["amount"].Value = dgvTransactions.CurrentRow.Cells["interestBalance"].Value;
                 }
-                // Every amount leaves this branch formatted with two decimals and thousands
-                // separators, for example "1500" becomes "1,500.00".
-                dgvTransactions.CurrentRow.Cells["amount"].Value = changeToAccountingFormat(dgvTransactions.CurrentRow.Cells["amount"].Value.ToString());  
+                // Every amount that is not empty leaves this branch formatted with two decimals and
+                // thousands separators, for example "1500" becomes "1,500.00". An amount still empty
+                // here (no transaction type yet, or no interest to withdraw) is left empty.
+                if (dgvTransactions.CurrentRow.Cells["amount"].EditedFormattedValue.ToString() != String.Empty)
+                {
+                    dgvTransactions.CurrentRow.Cells["amount"].Value = changeToAccountingFormat(dgvTransactions.CurrentRow.Cells["amount"].Value.ToString());  
+                }
             }
 
             if (dgvTransactions.CurrentCell.ColumnIndex == 4 || dgvTransactions.CurrentCell.ColumnIndex == 3  || dgvTransactions.CurrentCell.ColumnIndex == 1)

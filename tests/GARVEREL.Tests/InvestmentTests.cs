@@ -158,6 +158,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void AmountClearedBeforeATypeIsChosenIsLeftEmpty()
+        {
+            Account(60000);
+            var f = Transaction(null, "");
+            var grid = Ui.Get<DataGridView>(f, "dgvTransactions");
+            grid.CurrentCell = grid.Rows[0].Cells["amount"];
+            var texts = Ui.Modal(() => Ui.Call(f, "dgvTransactions_CellEndEdit", null, new DataGridViewCellEventArgs(4, 0)));
+            Assert.Empty(texts);
+            Assert.Equal("", grid.Rows[0].Cells["amount"].Value);
+        }
+
+        [Fact]
         public void LoadedDepositIsCancelledFromTheRightClickMenu()
         {
             Account(0);
