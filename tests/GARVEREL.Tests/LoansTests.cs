@@ -136,6 +136,20 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanTypeRequirementLookupLeavesNoHandlerOnTheBrowser()
+        {
+            var f = new frmLoanTypeSetup();
+            f.Show();
+            var grid = Ui.Get<DataGridView>(f, "dgvRequirements");
+            grid.Rows.Add();
+            grid.Rows[0].Cells["requirementDesc"].Value = "a";   // matches all three requirements, so the browser opens
+            grid.CurrentCell = grid.Rows[0].Cells["requirementDesc"];
+            Assert.Single(Ui.Modal(() => Ui.Call(f, "browseRequirement")));
+            var handlers = (Delegate)typeof(frmRequirementBrowser).GetField("PassValue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.DoesNotContain(f, handlers == null ? new object[0] : handlers.GetInvocationList().Select(h => h.Target));
+        }
+
+        [Fact]
         public void LoanTypeUpdateKeepsTheRequirementsDeletedOnAnotherType()
         {
             Db.Exec("UPDATE sllts SET loanReceivableCodeP = '1-1301', interestIncomeCodeP = '4-1101'");

@@ -363,12 +363,10 @@ namespace GARVEREL.BELNEZO.Loans.Forms
             {
                 dgvRequirements.EndEdit();
                 frmRequirementBrowser frm = new frmRequirementBrowser();
-                // PassValue is a static event, and a handler is added on every lookup without
-                // being removed. After several lookups, one pick in the browser calls
-                // frm_PassValue more than once.
                 frmRequirementBrowser.PassValue += new frmRequirementBrowser.ValueHandler(frm_PassValue);
                 frm.getRequirement((dgvRequirements.CurrentRow.Cells[2].EditedFormattedValue.ToString()));
                 frm.ShowDialog();
+                frmRequirementBrowser.PassValue -= new frmRequirementBrowser.ValueHandler(frm_PassValue);
             }
             else if (matchCount == 0)
             {
@@ -377,6 +375,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 frmRequirementBrowser.PassValue += new frmRequirementBrowser.ValueHandler(frm_PassValue);
                 frm.getRequirement("");
                 frm.ShowDialog();
+                frmRequirementBrowser.PassValue -= new frmRequirementBrowser.ValueHandler(frm_PassValue);
             }
         }
 
