@@ -281,6 +281,26 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanPaymentSplitsTheTotalOverItsOwnLoanWhileAnotherPaymentFormIsOpen()
+        {
+            Db.Exec("DELETE FROM fp100 WHERE crossReference IN ('LR8','LR7')");
+            Db.Exec("UPDATE sllts SET transType = 'AP', withMonthlyPayment = 1 WHERE ltNum = 1");
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, approvalDate, lastPaymentDate, maturityDate, ltNum, approvedAmount, balance, terms, status, accountCode, outstandingServiceCharge, outstandingNotarialFee) " +
+                "VALUES (1, 'LR8', 'LT-1', 'Ana B Cruz', NOW(), NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 20000, 20000, 6, 'OPEN', '1-1301', 400, 150), " +
+                "(2, 'LR7', 'LT-2', 'Ben C Reyes', NOW(), NOW(), NOW(), DATE_ADD(CURDATE(), INTERVAL 6 MONTH), 1, 10000, 10000, 6, 'OPEN', '1-1301', 0, 0)");
+            Fin.LogIn("frmLoanPayment");
+            var f = new frmLoanPayment(); f.Show();
+            Ui.Set(f, "txtMemberId", "LT-1"); Ui.Set(f, "txtCrossReference", "LR8");
+            Ui.Call(f, "browseLoanAccount");
+            var g = new frmLoanPayment(); g.Show();   // a second payment form, on a loan without charges
+            Ui.Set(g, "txtMemberId", "LT-2"); Ui.Set(g, "txtCrossReference", "LR7");
+            Ui.Call(g, "browseLoanAccount");
+            Ui.Set(f, "txtTotal", "500"); Ui.Call(f, "txtTotal_Leave", null, EventArgs.Empty);
+            var pay = Ui.Get<DataGridView>(f, "dgvPayment").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null);
+            Assert.Equal(new[] { "P:0.00", "S:400.00", "N:100.00" }, pay.Select(r => r.Cells[4].Value + ":" + r.Cells[2].Value));
+        }
+
+        [Fact]
         public void CollateralAndBatchAreSavedAndBrowsed()
         {
             var c = new frmCollateral();

@@ -39,7 +39,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         Form2 mainForm;
         
         Boolean onPreviewMode;
-        internal static LoanType lt;
+        internal LoanType lt;
         LoanTypeAdapter lta;
 
         private const string LOAN_PENALTY_CODE = "LOAN_PENALTY_ACCOUNT_CODE";
@@ -58,8 +58,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         decimal totalInterestOnCash = 0;
 
         /// <summary>
-        /// Static state is shared by every open loan payment form, and the most recently loaded
-        /// loan overwrites it.
+        /// Static state is shared by every open loan payment form, and the most recent payment
+        /// overwrites it. The loan type and balances below belong to each form's own loan.
         /// </summary>
         internal static List<PosTransaction> posTransactionsList;
 
@@ -68,14 +68,14 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         internal static decimal interestCashCompoPayTransaction = 0;
         internal static decimal cashCompoPayTransaction = 0;
 
-        internal static decimal principalBalance = 0;
-        internal static decimal interestBalance = 0;
-        internal static decimal penaltyBalance = 0;
+        internal decimal principalBalance = 0;
+        internal decimal interestBalance = 0;
+        internal decimal penaltyBalance = 0;
 
-        internal static decimal notarialBalance = 0;
-        internal static decimal serviceBalance = 0;
+        internal decimal notarialBalance = 0;
+        internal decimal serviceBalance = 0;
 
-        internal static bool withMonthlyPayment = false;
+        internal bool withMonthlyPayment = false;
 
         List<ChargeLedger> lledger, lledgerInterest;
 
@@ -242,8 +242,6 @@ namespace GARVEREL.BELNEZO.Loans.Forms
 
                             // If any sum throws, the balances computed before that point stay set,
                             // and the ones after it keep their values from the previous lookup.
-                            // These are static fields, so they are shared by every open instance
-                            // of this form.
                             try
                             {
                                 // The ledger stores its amounts as strings. Values that cannot be
