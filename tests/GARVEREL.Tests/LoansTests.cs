@@ -301,6 +301,18 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanPaymentLoanAccountLookupLeavesNoHandlerOnTheBrowser()
+        {
+            Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, ltNum, status) VALUES (1, 'LR8', 'LT-1', 'Ana B Cruz', NOW(), 1, 'OPEN'), (2, 'LR7', 'LT-1', 'Ana B Cruz', NOW(), 1, 'OPEN')");
+            Fin.LogIn("frmLoanPayment");
+            var f = new frmLoanPayment();
+            Ui.Set(f, "txtMemberId", "LT-1");
+            Assert.Single(Ui.Modal(() => Ui.Call(f, "browseLoanAccount")));   // two open loans: the browser opens
+            var handlers = (Delegate)typeof(frmLoanAccountBrowser).GetField("PassValue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.DoesNotContain(f, handlers == null ? new object[0] : handlers.GetInvocationList().Select(h => h.Target));
+        }
+
+        [Fact]
         public void CollateralAndBatchAreSavedAndBrowsed()
         {
             var c = new frmCollateral();

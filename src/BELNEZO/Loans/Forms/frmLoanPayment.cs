@@ -292,6 +292,7 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                     frmLoanAccountBrowser.PassValue += new frmLoanAccountBrowser.ValueHandler(frm_PassValue);
                     loanAccountBrowser.getLoanAccount(txtMemberId.Text);
                     loanAccountBrowser.ShowDialog();
+                    frmLoanAccountBrowser.PassValue -= new frmLoanAccountBrowser.ValueHandler(frm_PassValue);
                 }
                 else if (numRows == 0)
                 {
