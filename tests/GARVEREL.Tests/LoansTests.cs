@@ -301,6 +301,15 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
+        public void LoanPaymentRefusesPaymentMeansWithoutALoanAccount()
+        {
+            Fin.LogIn("frmLoanPayment");
+            var f = new frmLoanPayment();
+            Ui.Set(f, "txtMemberId", "LT-1"); Ui.Set(f, "txtPaidBy", "Ana B Cruz");   // no loan account picked
+            Assert.Equal(new[] { "Loan account is empty!" }, Ui.Modal(() => Ui.Click(f, "cmdPaymentMeans_Click")));
+        }
+
+        [Fact]
         public void LoanPaymentLoanAccountLookupLeavesNoHandlerOnTheBrowser()
         {
             Db.Exec("INSERT INTO slla0 (accountNum, reference, memberId, memberName, applicationDate, ltNum, status) VALUES (1, 'LR8', 'LT-1', 'Ana B Cruz', NOW(), 1, 'OPEN'), (2, 'LR7', 'LT-1', 'Ana B Cruz', NOW(), 1, 'OPEN')");

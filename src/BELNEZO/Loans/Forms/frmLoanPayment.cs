@@ -676,8 +676,8 @@ namespace GARVEREL.BELNEZO.Loans.Forms
         }
 
         /// <summary>
-        /// Only Paid By stops the save. The principal and interest lookup above does not reject
-        /// anything.
+        /// Only a loan account that was not loaded and an empty Paid By stop the save. The
+        /// principal and interest lookup above does not reject anything.
         /// </summary>
         private bool verifyRequiredFields()
         {
@@ -692,6 +692,11 @@ namespace GARVEREL.BELNEZO.Loans.Forms
                 DataGridViewRow turnOverInterestRow = dgvPayment.Rows[rowIndexInterest];
             }
 
+            if (txtAccountNum.Text.Trim() == "")
+            {
+                MetroMessageBox.Show(new Form2(), "Loan account is empty!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             if (txtPaidBy.Text.Trim() == "")
             {
                 MetroMessageBox.Show(new Form2(), "Paid by is empty!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
