@@ -153,21 +153,11 @@ namespace GARVEREL.Tests
             var f = Filled("T-M6");
             var tabs = Ctl<TabControl>(f, "mtMemberInformation");
             tabs.SelectedTab = tabs.TabPages["tpSignatory"];
-            for (long i = 0; i < (long)Db.Scalar("SELECT COUNT(*) FROM ccfp0"); i++)
-                Boxes(() => f.btnNext_Click(null, EventArgs.Empty));
-            Assert.Equal(3, Ctl<PictureBox>(f, "pbThumb").Image.Width);
-            f.Dispose();
-        }
-
-        [Fact]
-        public void NextOnTheSignatoryTabGivesItsConnectionBack()
-        {
-            var f = Filled("T-M7");
-            var tabs = Ctl<TabControl>(f, "mtMemberInformation");
-            tabs.SelectedTab = tabs.TabPages["tpSignatory"];
-            // One more press than the connection pool holds (100).
+            // One more press than the connection pool holds (100); past the last signatory Next
+            // stays on it.
             for (int i = 0; i < 101; i++)
                 Assert.Empty(Boxes(() => f.btnNext_Click(null, EventArgs.Empty)));
+            Assert.Equal(3, Ctl<PictureBox>(f, "pbThumb").Image.Width);
             f.Dispose();
         }
     }

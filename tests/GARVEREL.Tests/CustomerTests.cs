@@ -63,31 +63,16 @@ namespace GARVEREL.Tests
                 Ctl<RadioButton>(f, "rdoMale").Checked = true;
                 Ctl<ComboBox>(f, "cmbMaritalStatus").SelectedIndex = 1;
                 Ctl<TextBox>(f, "txtBarangay").Text = "Poblacion";
+                Ctl<ComboBox>(f, "cmbEducationLevel").SelectedIndex = 0;
                 var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
                 Assert.Contains("Member/Customer Successfully registered!", boxes);
                 Assert.Equal("Juan", Db.Scalar("SELECT firstName FROM cci00 WHERE memberId='T-C1'"));
                 Assert.Equal("M", Db.Scalar("SELECT maritalStatus FROM cci00 WHERE memberId='T-C1'"));
+                Assert.Equal("Elementary", Db.Scalar("SELECT educLevel FROM cci00 WHERE memberId='T-C1'"));
                 Assert.Equal(Db.Scalar("SELECT memberNum FROM cci00 WHERE memberId='T-C1'").ToString(), Ctl<Control>(f, "dispMemberNum").Text);
             }
         }
     
-        [Fact]
-        public void CustomerInformationKeepsTheEducationLevelPicked()
-        {
-            using (var f = new frmCustomerInformation())
-            {
-                f.Show();
-                Ctl<TextBox>(f, "txtMemberID").Text = "T-C5";
-                Ctl<ComboBox>(f, "cmbMemberType").SelectedIndex = 0;
-                Ctl<TextBox>(f, "txtFirstName").Text = "Juan";
-                Ctl<ComboBox>(f, "cmbMaritalStatus").SelectedIndex = 1;
-                Ctl<ComboBox>(f, "cmbEducationLevel").SelectedIndex = 0;
-                var boxes = Boxes(() => Call(f, "btnSave_Click", null, EventArgs.Empty));
-                Assert.Contains("Member/Customer Successfully registered!", boxes);
-                Assert.Equal("Elementary", Db.Scalar("SELECT educLevel FROM cci00 WHERE memberId='T-C5'"));
-            }
-        }
-
         [Fact]
         public void CustomerInformationShowsAFemaleMemberWithHerDates()
         {

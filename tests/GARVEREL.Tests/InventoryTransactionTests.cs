@@ -330,36 +330,21 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void AStockCountSheetPickedInTheBrowserReachesNoClosedStockCountForm()
+        public void AStockCountSheetPickedInTheBrowserLoadsOnlyInTheStockCountFormThatOpenedIt()
         {
             frmLogin.dtRoles = new System.Data.DataTable();
             int countNum = CountSheet("SAVED");
             var closed = new frmStockCount();
             closed.Show();
             closed.Dispose();
-            using (var form = new frmStockCount())
-            {
-                form.Show();
-                form.activeForm = true;
-                var pick = (Delegate)typeof(frmBrowserStockCount).GetField("OnCellClickStockCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-                var shown = InventoryUi.Answering(DialogResult.OK, () => pick.DynamicInvoke(countNum.ToString()));
-                Assert.Empty(shown);
-                Assert.DoesNotContain(closed, Array.ConvertAll(pick.GetInvocationList(), h => h.Target));
-                Assert.Equal(countNum.ToString(), InventoryUi.Get<Label>(form, "lblTransNum").Text);
-            }
-        }
-
-        [Fact]
-        public void AStockCountSheetPickedInTheBrowserLoadsOnlyInTheStockCountFormThatOpenedIt()
-        {
-            frmLogin.dtRoles = new System.Data.DataTable();
-            int countNum = CountSheet("SAVED");
             using (var other = new frmStockCount())
             using (var form = new frmStockCount())
             using (var timer = new Timer { Interval = 50 })
             {
                 other.Show();
                 form.Show();
+                var pick = (Delegate)typeof(frmBrowserStockCount).GetField("OnCellClickStockCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                Assert.DoesNotContain(closed, Array.ConvertAll(pick.GetInvocationList(), h => h.Target));
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms)

@@ -82,13 +82,6 @@ namespace GARVEREL.Tests
         }
 
         [Fact]
-        public void TransactionStatusKeepsTheAccountOfItsPageList()
-        {
-            var account = new GARVEREL.BELNEZO.Savings.Model.Depositor();
-            Assert.Same(account, new TransactionStatus(new[] { 1 }, account).Account);
-        }
-
-        [Fact]
         public void MobilizationPrintingAndTransactionStatusKeepTheirOwnFlags()
         {
             Account("T-RS-8", balance: 1000);

@@ -161,13 +161,9 @@ namespace GARVEREL.Tests
         [Fact]
         public void StoredProcedureRunnerSpreadsAPaymentTenderedAboveItsLines()
         {
-            Db.Exec("DELETE FROM fp000 WHERE transNum=987002");
-            Db.Exec("DELETE FROM fp100 WHERE transNum=987002");
+            object proc = PaymentOf300(987002);
             Db.Exec("DELETE FROM ftp00 WHERE transNum=987002");
-            Db.Exec("INSERT INTO fp000 (transNum, reference, total, transDate, memberId, type, accountCode, branchCode) VALUES (987002, 'OR-987002', 300, NOW(), 'M-1', 1, '112010000000000', 'B01')");
-            Db.Exec("INSERT INTO fp100 (detailNum, transNum, crossReference, accountCode, amount) VALUES (987002, 987002, '', '112010000000000', 300)");
             Db.Exec("INSERT INTO ftp00 (transNum, transType, paymentCode, amount) VALUES (987002, 'OR', 'CASH', 500)");
-            object proc = System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
             var run = System.Threading.Tasks.Task.Run(() => proc.GetType().GetMethod("LoopThroughPayment").Invoke(proc, null));
             Assert.True(run.Wait(30000));
             Assert.Equal(300m, Db.Scalar("SELECT amount FROM tmp_ip WHERE reference='OR-987002'"));
@@ -177,11 +173,7 @@ namespace GARVEREL.Tests
         [Fact]
         public void StoredProcedureRunnerClosesItsPaymentConnection()
         {
-            Db.Exec("DELETE FROM fp000 WHERE transNum=987003");
-            Db.Exec("DELETE FROM fp100 WHERE transNum=987003");
-            Db.Exec("INSERT INTO fp000 (transNum, reference, total, transDate, memberId, type, accountCode, branchCode) VALUES (987003, 'OR-987003', 300, NOW(), 'M-1', 1, '112010000000000', 'B01')");
-            Db.Exec("INSERT INTO fp100 (detailNum, transNum, crossReference, accountCode, amount) VALUES (987003, 987003, '', '112010000000000', 300)");
-            object proc = System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
+            object proc = PaymentOf300(987003);
             // Once the pools are closed, only the connections that were never given back stay open
             // (the collector gives back the ones left over from earlier tests).
             System.GC.Collect(); System.GC.WaitForPendingFinalizers();
@@ -190,6 +182,17 @@ namespace GARVEREL.Tests
             proc.GetType().GetMethod("LoopThroughPayment").Invoke(proc, null);
             MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
             Assert.Equal(open, Db.Scalar("SELECT COUNT(*) FROM information_schema.processlist"));
+        }
+
+        // An official receipt of 300 on one line (fp000/fp100), and the stored procedure runner
+        // that reads it.
+        private static object PaymentOf300(int transNum)
+        {
+            Db.Exec("DELETE FROM fp000 WHERE transNum=" + transNum);
+            Db.Exec("DELETE FROM fp100 WHERE transNum=" + transNum);
+            Db.Exec(string.Format("INSERT INTO fp000 (transNum, reference, total, transDate, memberId, type, accountCode, branchCode) VALUES ({0}, 'OR-{0}', 300, NOW(), 'M-1', 1, '112010000000000', 'B01')", transNum));
+            Db.Exec(string.Format("INSERT INTO fp100 (detailNum, transNum, crossReference, accountCode, amount) VALUES ({0}, {0}, '', '112010000000000', 300)", transNum));
+            return System.Activator.CreateInstance(typeof(frmLogin).Assembly.GetType("GARVEREL.Systems.Administation.Adapter.StoreProc"), true);
         }
     }
 }
